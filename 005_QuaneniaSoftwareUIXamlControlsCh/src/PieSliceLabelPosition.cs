@@ -1,0 +1,7 @@
+namespace QuaneniaSoftware.UI.Xaml.Controls.Charts {
+
+	public enum PieSliceLabelPosition {
+		Inside,
+		Sides,
+	}
+}

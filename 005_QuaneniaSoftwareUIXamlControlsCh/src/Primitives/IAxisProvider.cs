@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
+
+	internal interface IAxisProvider {
+		IEnumerable<IXYAxisPlotter> XAxes { get; }
+		IEnumerable<IXYAxisPlotter> YAxes { get; }
+	}
+}

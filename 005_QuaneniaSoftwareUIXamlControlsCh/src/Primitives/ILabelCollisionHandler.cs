@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
+
+	internal interface ILabelCollisionHandler {
+		void FixLabelCollisions(IEnumerable<DataPointLabel> labels);
+	}
+}

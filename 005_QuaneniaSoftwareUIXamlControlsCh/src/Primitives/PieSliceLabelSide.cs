@@ -1,0 +1,8 @@
+namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
+
+	internal enum PieSliceLabelSide {
+		Inside,
+		Left,
+		Right,
+	}
+}

@@ -1,0 +1,8 @@
+namespace QuaneniaSoftware.UI.Xaml.Controls.Charts {
+
+	public enum XYSeriesLineKind {
+		Normal,
+		Spline,
+		Step,
+	}
+}

@@ -1,0 +1,66 @@
+using System;
+using Windows.Foundation;
+
+namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
+
+	/// <summary>
+	/// Represents a formattable part for a <see cref="Rect"/>'s Y component.
+	/// </summary>
+	// A Nullable<Rect> is used to model both Rect and Nullable<Rect> values
+	internal class RectYPart : DoublePart, ISpinnablePart<Rect?> {
+
+		/// <summary>
+		/// Applies an incremental change to the value.
+		/// </summary>
+		/// <param name="request">The <see cref="IncrementalChangeRequest{T}"/>.</param>
+		/// <returns>
+		/// <c>true</c> if the value was changed; otherwise, <c>false</c>.
+		/// </returns>
+		/// <exception cref="ArgumentNullException"><paramref name="request"/> is <c>null</c>.</exception>
+		public Boolean ApplyIncrementalChange(IncrementalChangeRequest<Rect?> request) {
+			// Validate
+			if (request == null) throw new ArgumentNullException("request");
+			// A null rectangle is not stepped, so a nullable rectangle stays empty.
+			if (!request.Value.HasValue) return false;
+
+			// Cache the old value to check whether it changed
+			var oldValue = request.Value;
+
+			// Cache the small change and large change values
+			var smallChange = (request.SmallChange != null ? request.SmallChange.Value.Y : 1);
+			// Only the Y of the change rectangles is read. An omitted change defaults to 1 for
+			// both the small and the large step.
+			var largeChange = (request.LargeChange != null ? request.LargeChange.Value.Y : 1);
+
+			// Check the kind of incremental change requested
+			switch (request.Kind) {
+				case IncrementalChangeRequestKind.Decrease:
+					// Only Y is stepped through RectHelper, with the negated change for decreases.
+					// Any clamping against Minimum and Maximum happens in the helper.
+					request.Value = RectHelper.IncrementY(request.Value.Value, -1 * smallChange, request.Minimum, request.Maximum);
+					break;
+				case IncrementalChangeRequestKind.Increase:
+					request.Value = RectHelper.IncrementY(request.Value.Value, smallChange, request.Minimum, request.Maximum);
+					break;
+				case IncrementalChangeRequestKind.MultipleDecrease:
+					request.Value = RectHelper.IncrementY(request.Value.Value, -1 * largeChange, request.Minimum, request.Maximum);
+					break;
+				case IncrementalChangeRequestKind.MultipleIncrease:
+					request.Value = RectHelper.IncrementY(request.Value.Value, largeChange, request.Minimum, request.Maximum);
+					break;
+			}
+
+			// Return whether the value changed
+			return ((oldValue.HasValue != request.Value.HasValue) || ((oldValue.HasValue) && (oldValue.Value != request.Value.Value)));
+		}
+
+		/// <summary>
+		/// Gets a value indicating whether this part is a composite or an entire value.
+		/// </summary>
+		protected override Boolean IsComposited {
+			// As a rectangle component, parsing stops at the part separator so the remaining
+			// components can be parsed.
+			get { return true; }
+		}
+	}
+}

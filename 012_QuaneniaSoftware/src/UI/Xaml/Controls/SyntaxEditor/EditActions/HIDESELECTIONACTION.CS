@@ -1,0 +1,41 @@
+using System;
+using QuaneniaSoftware.Text;
+
+namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions {
+
+	/// <summary>
+	/// An action that hides the current selection.
+	/// </summary>
+	public class HideSelectionAction : Implementation.EditActionBase {
+
+		//* PUBLIC PROPERTIES ****************************************************
+
+		//************************************************************* CanExecute
+		/// <summary>
+		/// Returns whether the action can be executed.
+		/// </summary>
+		/// <param name="view">An IEditorView.</param>
+		/// <returns>true if the edit action can be executed; otherwise, false.</returns>
+		public override bool CanExecute(IEditorView view) {
+			if (view == null) throw new ArgumentNullException("view");
+			
+			IEditorDocument document = view.SyntaxEditor.Document;
+			if ((document == null) || (document.OutliningManager == null) || (document.OutliningManager.ActiveMode != Outlining.OutliningMode.Manual)) return false;
+			return (!view.Selection.IsZeroLength);
+		}
+
+		//* PUBLIC METHODS *******************************************************
+		
+		//********************************************************** Execute
+		/// <summary>
+		/// Executes the edit action.
+		/// </summary>
+		/// <param name="view">An IEditorView.</param>
+		public override void Execute(IEditorView view) {
+			if (view == null) throw new ArgumentNullException("view");
+			
+			Outlining.IOutliningManager outliningManager = view.SyntaxEditor.Document.OutliningManager;
+			if ((outliningManager != null) && (!view.Selection.IsZeroLength)) outliningManager.AddManualNode(view.Selection.SnapshotRange, null);
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using QuaneniaSoftware.Text;
+namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implementation
+{
+    public class CompletionItemSortComparer : IComparer<ICompletionItem>
+    {
+        public CompletionItemSortComparer(ICompletionSession session)
+        {
+            if (session == null)
+            {
+                throw new ArgumentNullException("session");
+            }
+            this.Session = session;
+        }
+        /// <summary>
+        /// Compares ordinally ignoring case, so "abc" and "ABC" tie. A null item or null text sorts
+        /// before any string. When display text is targeted, Text is preferred and
+        /// AutoCompletePreText is the fallback.
+        /// </summary>
+        public virtual int Compare(ICompletionItem x, ICompletionItem y)
+        {
+            bool flag = (this.Session.MatchOptions & CompletionMatchOptions.TargetsDisplayText) == CompletionMatchOptions.TargetsDisplayText;
+            string text = (x == null) ? null : ((!flag) ? (x.AutoCompletePreText ?? x.Text) : (x.Text ?? x.AutoCompletePreText));
+            string text2 = (y == null) ? null : ((!flag) ? (y.AutoCompletePreText ?? y.Text) : (y.Text ?? y.AutoCompletePreText));
+            return string.Compare(text, text2, StringComparison.OrdinalIgnoreCase);
+        }
+        public ICompletionSession Session
+        {
+            get;
+            private set;
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System.CodeDom.Compiler;
+
+namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
+  
+	/// <summary>
+	/// An implemented <see cref="Statement"/> for an
+	/// <see cref="IExitStatement"/>.
+	/// </summary>
+	[GeneratedCode("LanguageDesigner", "12.2.572.0")]
+	public class ExitStatement : Statement {
+		
+		private ExitKind kindValue;
+		
+		/// <summary>
+		/// Gets the ID of the node that should match the ID found on the related
+		/// grammar node.
+		/// </summary>
+		/// <value>The ID that is unique to the class of node.</value>
+		/// <remarks>The IDs of all available node types are stored in the
+		/// <see cref="DotNetAstNodeIds"/> class.</remarks>
+		public override int Id {
+			get { return 10041; }
+		}
+		
+		/// <summary>
+		/// Gets and sets the <see cref="ExitKind"/> of the
+		/// <see cref="ExitStatement"/>.
+		/// </summary>
+		/// <value>The <see cref="ExitKind"/> of the
+		/// <see cref="ExitStatement"/>.</value>
+		public ExitKind Kind {
+			get { return this.kindValue; }
+			set { this.kindValue = value; }
+		}
+
+    }
+}

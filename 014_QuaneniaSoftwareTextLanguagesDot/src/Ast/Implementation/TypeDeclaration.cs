@@ -1,0 +1,113 @@
+namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
+using System;
+using System.Collections.Generic;
+using QuaneniaSoftware.Text;
+using QuaneniaSoftware.Text.Utility;
+using QuaneniaSoftware.Text.Implementation;
+using QuaneniaSoftware.Text.Ast;
+using QuaneniaSoftware.Text.Parsing;
+using QuaneniaSoftware.Text.Parsing.Implementation;
+using QuaneniaSoftware.Text.Tagging;
+using QuaneniaSoftware.Text.Languages.DotNet;
+using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
+using QuaneniaSoftware.Text.Languages.DotNet.Ast;
+using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
+
+	/// <summary>Represents a type declaration.</summary>
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("LanguageDesigner", "12.2.572.0")]
+	public abstract class TypeDeclaration : AstNodeBase, IDecoratedMember {
+		
+		// Fields
+		private IList<AttributeSection> attributeSectionsValue;
+		/// <summary>
+		/// Null until assigned; the child walk skips it rather than yielding a null node.
+		/// </summary>
+		private DocumentationComment documentationCommentValue;
+		private Modifiers modifiersValue;
+		/// <summary>
+		/// Yielded first among this node's own children, ahead of the documentation comment and
+		/// attributes.
+		/// </summary>
+		private SimpleName nameValue;
+		
+		/// <summary>Gets the kind of the type declaration.</summary>
+		/// <returns>A <see cref="Ast.TypeDeclarationKind" /> representing the kind of the type declaration.</returns>
+		public abstract TypeDeclarationKind Kind { get; }
+
+		/// <summary>Gets the id, which uniquely identifies the node type.</summary>
+		/// <value>An <see cref="System.Int32" /> indicating the node type id.</value>
+		public override int Id { get { return 10115; } }
+		
+		/// <summary>Gets the sequence of attribute sections.</summary>
+		/// <value>The sequence of <see cref="Ast.AttributeSection" />'s.</value>
+		public IList<AttributeSection> AttributeSections {
+			get {
+				// Created on first read, so merely reading this property allocates a list; the
+				// child walk then enumerates it even when it is empty.
+				if (attributeSectionsValue == null) attributeSectionsValue = new List<AttributeSection>();;
+				return attributeSectionsValue;
+			}
+		}
+		
+		/// <summary>Gets a value indicating whether the <see cref="TypeDeclaration" /> instance contains one more more <see cref="Ast.AttributeSection" /> instances.</summary>
+		/// <returns>
+		///		<b>true</b> if the <see cref="TypeDeclaration" /> instance contains one more more <see cref="Ast.AttributeSection" /> instances; otherwise, <b>false</b>.
+		/// </returns>
+		public bool HasAttributeSections {
+			get {
+				// Reads the field rather than the property so the check never allocates the list.
+				if ((attributeSectionsValue != null) &&
+					(attributeSectionsValue.Count > 0)) return true;
+				return false;
+			}
+		}
+		
+		/// <summary>Gets or sets the documentation comment.</summary>
+		/// <value>The <see cref="Ast.DocumentationComment" />.</value>
+		public DocumentationComment DocumentationComment {
+			get { return documentationCommentValue; }
+			set { documentationCommentValue = value; }
+		}
+		
+		/// <summary>Gets or sets the <see cref="Ast.Modifiers" />.</summary>
+		/// <value>A <see cref="Ast.Modifiers" />.</value>
+		public Modifiers Modifiers {
+			get { return modifiersValue; }
+			set { modifiersValue = value; }
+		}
+		
+		/// <summary>Gets or sets the name.</summary>
+		/// <value>The <see cref="Ast.SimpleName" />.</value>
+		public SimpleName Name {
+			get { return nameValue; }
+			set { nameValue = value; }
+		}
+		
+		/// <summary>Gets an enumerator for child nodes.</summary>
+		/// <returns>An enumerator for child nodes or empty if the node has no children.</returns>
+		protected override IEnumerator<IAstNode> GetChildrenEnumerator() {
+			// Invoke base implementation
+			IEnumerator<IAstNode> baseEnumerator = base.GetChildrenEnumerator();
+			// Base children come before this node's own, so a walker sees inherited children
+			// first.
+			if (baseEnumerator != null) {
+				while (baseEnumerator.MoveNext()) yield return baseEnumerator.Current;
+			}
+			
+			// Check each property to see if it's instantiated, in which case we enumerate it
+			if (this.nameValue != null) {
+				yield return this.nameValue;
+			}
+			if (this.documentationCommentValue != null) {
+				yield return this.documentationCommentValue;
+			}
+			// A null entry in the list is skipped rather than yielded, so the walk never returns a
+			// null child.
+			if (this.attributeSectionsValue != null) {
+				foreach (AttributeSection childNode in this.attributeSectionsValue) {
+					if (childNode != null) yield return childNode;
+				}
+			}
+		}
+	}
+}

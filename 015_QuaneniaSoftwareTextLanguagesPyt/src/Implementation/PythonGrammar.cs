@@ -1,0 +1,137 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Linq;
+using QuaneniaSoftware.Text.Languages.Python.Ast;
+using QuaneniaSoftware.Text.Languages.Python.Ast.Implementation;
+using QuaneniaSoftware.Text.Parsing;
+using QuaneniaSoftware.Text.Parsing.LLParser;
+using QuaneniaSoftware.Text.Parsing.LLParser.Implementation;
+
+namespace QuaneniaSoftware.Text.Languages.Python.Implementation
+{
+	/// <summary>
+	/// Implements the grammar for the Python language.
+	/// </summary>
+	[SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
+	[SuppressMessage("Microsoft.Maintainability", "CA1505:AvoidUnmaintainableCode")]
+	public partial class PythonGrammar : Grammar
+	{
+		/// <summary>
+		/// Initializes a new instance of the <see cref="PythonGrammar"/> class.
+		/// </summary>
+		public PythonGrammar()
+			: this(new PythonGrammarOptions())
+		{
+		}
+
+		#region CanMatchCallInlineCompFor
+		
+		/// <summary>
+		/// CanMatchCallInlineCompFor.
+		/// </summary>
+		private static bool CanMatchCallInlineCompFor(IParserState state, NonTerminal compForNonTerminal)
+		{
+			// Synopsis: Peek at our sibling match and see if he has a `(argument)` AST node
+			if (compForNonTerminal.CanMatch(state))
+			{
+				IAstNodeMatchCollection matches = state.AstNodeBuilder.Matches;
+				if (matches != null)
+				{
+					// Only the first match labelled "args" is examined.
+					IAstNodeMatch argsMatch = matches.FirstOrDefault(m => m.Label == "args");
+					if ((argsMatch != null) && (argsMatch.Node != null))
+					{
+						// It must be exactly one argument, a simple one with no name, so a call
+						// with several arguments or a keyword argument is rejected.
+						if ((argsMatch.Node.HasChildren) && (argsMatch.Node.Children.Count == 1))
+						{
+							Argument argument = argsMatch.Node.Children[0] as Argument;
+							if ((argument != null) && (argument.Kind == ArgumentKind.Simple) && (argument.Name == null))
+								return true;
+						}
+					}
+				}
+			}
+			return false;
+		}
+		
+		#endregion
+		
+		#region CanMatchDictDisplay
+		
+		/// <summary>
+		/// CanMatchDictDisplay.
+		/// </summary>
+		private bool CanMatchDictDisplay(IParserState state)
+		{
+			// Peek ahead for a closing curly brace
+			ITokenReader tokenReader = state.TokenReader;
+			if (tokenReader.LookAheadToken.Id == PythonTokenId.CurlyLeft)
+			{
+				tokenReader.Push();
+				try
+				{
+					tokenReader.Advance();
+					while (!tokenReader.IsAtEnd)
+					{
+						// The scan stops at the first right curly brace, so nested curly braces
+						// are not balanced; a left brace, right brace, newline or semicolon before
+						// it means the braces are not treated as a dictionary display.
+						switch (tokenReader.LookAheadToken.Id)
+						{
+							case PythonTokenId.BraceLeft:
+							case PythonTokenId.NewLine:
+							case PythonTokenId.BraceRight:
+							case PythonTokenId.SemiColon:
+								return false;
+							case PythonTokenId.CurlyRight:
+								return true;
+							// A colon does not decide the result; scanning simply continues past
+							// it.
+							case PythonTokenId.Colon:
+								break;
+						}
+						tokenReader.Advance();
+					}
+				}
+				finally
+				{
+					// Pop restores the position saved by Push on every exit path, including the
+					// early returns inside the loop, so the lookahead never consumes tokens.
+					tokenReader.Pop();
+				}
+			}
+			// Also reached when the input ends before a right curly brace, or when the lookahead
+			// token is not a left curly brace.
+			return false;
+		}
+		#endregion
+		
+		#region CanMatchItemContinuation
+
+		/// <summary>
+		/// CanMatchItemContinuation.
+		/// </summary>
+		private static bool CanMatchItemContinuation(IParserState state, int delimiterTokenId, NonTerminal itemNonTerminal)
+		{
+			ITokenReader tokenReader = state.TokenReader;
+			if (tokenReader.LookAheadToken.Id == delimiterTokenId)
+			{
+				tokenReader.Push();
+				try
+				{
+					// Skips the delimiter so the item check starts at the token after it; the
+					// position is restored afterwards.
+					tokenReader.Advance();
+					return itemNonTerminal.CanMatch(state);
+				}
+				finally
+				{
+					tokenReader.Pop();
+				}
+			}
+			return false;
+		}
+
+		#endregion
+	}
+}

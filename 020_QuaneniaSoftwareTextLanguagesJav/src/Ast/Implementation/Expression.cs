@@ -1,0 +1,37 @@
+namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
+	using QuaneniaSoftware.Text.Parsing;
+	using QuaneniaSoftware.Text.Parsing.Ast;
+	using QuaneniaSoftware.Text.Parsing.Implementation;
+	using System.Diagnostics.CodeAnalysis;
+	using System.CodeDom.Compiler;
+	
+	#region Expression
+	
+	/// <summary>
+	/// Expression
+	/// </summary>
+	[GeneratedCode("LanguageDesigner", "13.1.581.0")]
+	public class Expression : AstNodeBase {
+		
+		#region Id
+		/// <summary>
+		/// Gets the unique identifier for the parsing entity.
+		/// </summary>
+		/// <value>The unique identifier for the parsing entity.</value>
+		public override int Id {
+			get {
+				return (int)SyntaxNodeType.Expression;
+			}
+		}
+		#endregion
+
+		#region Constructor
+		/// <summary>
+		/// Initializes a new instance of the <see cref="Expression"/> class.
+		/// </summary>
+		public Expression() {
+		}
+		#endregion
+	}
+	#endregion
+}
