@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -39,7 +40,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes
         /// <param name="isControlChar">Whether the character is a start/stop control character.</param>
         private static void AppendBarDataInstructions(StringBuilder barData, Dictionary<char, string> encodingTable, char ch, bool isControlChar)
         {
-            barData.Append(GetInstructionChar(isControlChar ? LinearBarCodeSymbologyInstruction.ExtendedBarStart : LinearBarCodeSymbologyInstruction.BarStart));
+            barData.Append(GetInstructionChar(isControlChar ? LinearBarCodeSymbologyInstruction.ControlCharacterStart : LinearBarCodeSymbologyInstruction.EncodedCharacterStart));
             // The lookup relies on validation having limited every character to the table's 20
             // keys.
             barData.Append(encodingTable[ch]);

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations;
 using System.Text;
 using System.Runtime.InteropServices.WindowsRuntime;
 using Windows.Foundation;
@@ -484,10 +485,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes
             var codeATable = CreateCodeATable();
             var codeBTable = CreateCodeBTable();
 
-            // Characters at 0x80 and above, which include the Fnc constants, are not checked
-            // against the tables.
+            // The Fnc constants are in the tables; the internal markers above them are not valid
+            // input.
             foreach (var c in value)
-                if ((c < 0x80) && (codeATable.IndexOf(c) == -1) && (codeBTable.IndexOf(c) == -1))
+                if ((c > Fnc4Char) || ((codeATable.IndexOf(c) == -1) && (codeBTable.IndexOf(c) == -1)))
                     return new ValidationResult(String.Format(CultureInfo.CurrentCulture, 
                         "The value '{0}' cannot be used with Code 128 because the character '{1}' is not able to be encoded by this symbology.", value, c));
 

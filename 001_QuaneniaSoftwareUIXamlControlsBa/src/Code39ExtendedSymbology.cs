@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using Windows.UI.Xaml;
 
 namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {

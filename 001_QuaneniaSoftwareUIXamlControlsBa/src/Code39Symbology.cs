@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.Text;
 using Windows.UI.Xaml;
 
@@ -49,7 +50,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 		/// <param name="ch">The character being encoded.</param>
 		/// <param name="isControlChar">true if the character is a control character; otherwise, false.</param>
 		private static void AppendBarDataInstructions(StringBuilder barData, Dictionary<char, EncodingData> encodingTable, char ch, bool isControlChar) {
-			barData.Append(LinearBarCodeSymbology.GetInstructionChar(isControlChar ? LinearBarCodeSymbologyInstruction.Control7 : LinearBarCodeSymbologyInstruction.Run7));
+			barData.Append(LinearBarCodeSymbology.GetInstructionChar(isControlChar ? LinearBarCodeSymbologyInstruction.ControlCharacterStart : LinearBarCodeSymbologyInstruction.EncodedCharacterStart));
 			barData.Append(encodingTable[ch].Instructions);
 			barData.Append(LinearBarCodeSymbology.GetInstructionChar(LinearBarCodeSymbologyInstruction.CharacterEnd));
 		}

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations;
 using Windows.UI.Xaml;
 
 namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {

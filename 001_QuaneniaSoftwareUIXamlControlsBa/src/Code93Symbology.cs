@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.Text;
 using Windows.UI.Xaml;
 
@@ -66,10 +67,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 		/// <param name="ch">The character being encoded.</param>
 		/// <param name="isControlChar">true if the character is a control character; otherwise, false.</param>
 		private static void AppendBarDataInstructions(StringBuilder barData, Dictionary<char, EncodingData> encodingTable, char ch, bool isControlChar) {
-			// Control7 marks a character that is drawn but not shown as readable text, which
-			// applies to the check characters and to hidden start and stop characters; Run7 marks
-			// one that is shown.
-			barData.Append(LinearBarCodeSymbology.GetInstructionChar(isControlChar ? LinearBarCodeSymbologyInstruction.Control7 : LinearBarCodeSymbologyInstruction.Run7));
+			// ControlCharacterStart marks a character that is drawn but not shown as readable
+			// text, which applies to the check characters and to hidden start and stop
+			// characters; EncodedCharacterStart marks one that is shown.
+			barData.Append(LinearBarCodeSymbology.GetInstructionChar(isControlChar ? LinearBarCodeSymbologyInstruction.ControlCharacterStart : LinearBarCodeSymbologyInstruction.EncodedCharacterStart));
 			barData.Append(encodingTable[ch].Instructions);
 			barData.Append(LinearBarCodeSymbology.GetInstructionChar(LinearBarCodeSymbologyInstruction.CharacterEnd));
 		}

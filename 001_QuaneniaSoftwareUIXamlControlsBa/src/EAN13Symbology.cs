@@ -1,5 +1,6 @@
 namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 	using System;
+	using System.ComponentModel.DataAnnotations;
 	using System.Diagnostics.CodeAnalysis;
 	using System.Globalization;
 	using System.Text;

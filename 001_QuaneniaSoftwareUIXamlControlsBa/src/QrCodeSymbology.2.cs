@@ -1,11 +1,11 @@
 namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 	using System;
 	using System.Collections.Generic;
+	using System.ComponentModel.DataAnnotations;
 	using System.Diagnostics.CodeAnalysis;
 	using System.Linq;
 	using Windows.UI.Xaml;
 	using QuaneniaSoftware.UI.Xaml.Controls.BarCodes.Primitives;
-	using QuaneniaSoftware.UI.Xaml.Utilities;
 
 	/// <summary>
 	/// Represents a QR Code vectorized barcode symbology.
@@ -131,30 +131,30 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 			// Determine encoding mode
 			QrEncodingMode encodingMode;
 			if (this.EncodingMode != null) encodingMode = this.EncodingMode.Value;
-			else encodingMode = this.GetOptimalEncodingMode(data);
+			else encodingMode = QrCodeSymbology.GetOptimalEncodingMode(data);
 
 			// Determine symbol version
 			QrVersion version;
 			if (this.Version != null) version = this.Version.Value;
-			else version = this.GetOptimialVersion(data, level, encodingMode);
+			else version = QrCodeSymbology.GetOptimialVersion(data, level, encodingMode);
 			
 			// 1) Encode data
-			var bitStream = this.EncodeData(data, encodingMode, level, version);
+			var bitStream = QrCodeSymbology.EncodeData(data, encodingMode, level, version);
 			
 			// 2) Convert bitstream to codewords
-			var codewords = this.ConvertBitStreamToCodewords(bitStream);
+			var codewords = QrCodeSymbology.ConvertBitStreamToCodewords(bitStream);
 			
 			// 3) Add padding codewords
-			this.PadCodewords(codewords, level, version);
+			QrCodeSymbology.PadCodewords(codewords, level, version);
 			
 			// 4) Split codewords into data blocks
-			var dataBlocks = this.CreateDataBlocks(codewords, level, version);
+			var dataBlocks = QrCodeSymbology.CreateDataBlocks(codewords, level, version);
 			
 			// 5) Generate error correction blocks
-			var ecBlocks = this.CreateErrorCorrectionBlocks(dataBlocks);
+			var ecBlocks = QrCodeSymbology.CreateErrorCorrectionBlocks(dataBlocks);
 			
 			// 6) Create final data
-			var finalData = this.CreateFinalData(dataBlocks, ecBlocks);
+			var finalData = QrCodeSymbology.CreateFinalData(dataBlocks, ecBlocks);
 			
 			// 7) Create base grid barcode data
 			var versionIndex = Versions[version] - 1;
@@ -166,11 +166,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 			var baseGridData = new bool[dimensions, dimensions];
 			
 				// Add finder patterns
-				this.AddFinderPattern(baseGridData, 0, 0);
+				QrCodeSymbology.AddFinderPattern(baseGridData, 0, 0);
 				// Finders go at three corners, with the bottom-right left open; each is 7 modules
 				// wide, hence the dimensions - 7 offset.
-				this.AddFinderPattern(baseGridData, dimensions - 7, 0);
-				this.AddFinderPattern(baseGridData, 0, dimensions - 7);
+				QrCodeSymbology.AddFinderPattern(baseGridData, dimensions - 7, 0);
+				QrCodeSymbology.AddFinderPattern(baseGridData, 0, dimensions - 7);
 				
 				// Add timing patterns
 				for (int n = 8; n < dimensions - 7 - 1; n++) {
@@ -201,7 +201,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 					var x = AlignmentPatternPositionsTable[versionIndex, positionIndexX].Value;
 					var y = AlignmentPatternPositionsTable[versionIndex, positionIndexY].Value;
 					// Pattern coordinates are centers, so drawing starts two modules before them.
-					this.AddAlignmentPattern(baseGridData, x - 2, y - 2);
+					QrCodeSymbology.AddAlignmentPattern(baseGridData, x - 2, y - 2);
 				}
 			}
 			
@@ -306,14 +306,14 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 				for (var n = 7; n >= 0; n--) {
 					var bitSet = (b & (1 << n)) > 0;
 					var point = points[index++];
-					for (var maskIndex = 0; maskIndex < 8; maskIndex++) gridData[maskIndex][point.Item1, point.Item2] = bitSet ^ this.GenerateModuleMask(maskIndex, point.Item1, point.Item2);
+					for (var maskIndex = 0; maskIndex < 8; maskIndex++) gridData[maskIndex][point.Item1, point.Item2] = bitSet ^ QrCodeSymbology.GenerateModuleMask(maskIndex, point.Item1, point.Item2);
 				}
 			}
 			// Remainder modules left after the final data get only the mask value, which equals a
 			// zero bit masked.
 			for (var n = index; n < points.Count; n++) {
 				var point = points[n];
-				for (var maskIndex = 0; maskIndex < 8; maskIndex++) gridData[maskIndex][point.Item1, point.Item2] = this.GenerateModuleMask(maskIndex, point.Item1, point.Item2);
+				for (var maskIndex = 0; maskIndex < 8; maskIndex++) gridData[maskIndex][point.Item1, point.Item2] = QrCodeSymbology.GenerateModuleMask(maskIndex, point.Item1, point.Item2);
 			}
 
 		   // 9) Add metadata
@@ -363,7 +363,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 					}
 				}
 				// The lowest penalty wins; on a tie the earlier mask index is kept.
-				var score = this.CalculateMaskPenalty(gridData[maskIndex]);
+				var score = QrCodeSymbology.CalculateMaskPenalty(gridData[maskIndex]);
 				if (score < bestScore) {
 					bestScore = score;
 					bestMask = maskIndex;

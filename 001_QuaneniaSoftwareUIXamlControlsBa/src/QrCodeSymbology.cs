@@ -11,7 +11,6 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
   using Windows.UI.Xaml;
   using QuaneniaSoftware.UI.Xaml.Controls;
   using QuaneniaSoftware.UI.Xaml.Controls.BarCodes.Primitives;
-  using QuaneniaSoftware.UI.Xaml.Media;
 
   /// <summary>
   /// Represents a symbol that is encoded within a QR code barcode.
@@ -45,12 +44,12 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
     /// <summary>
     /// Identifies the <see cref="QrCodeSymbology.ErrorCorrectionLevel"/> dependency property.
     /// </summary>
-    public static readonly DependencyProperty ErrorCorrectionLevelProperty = DependencyProperty.Register("ErrorCorrectionLevel", typeof(QrErrorCorrectionLevel), typeof(QrCodeSymbology), new PropertyMetadata(QrErrorCorrectionLevel.ErrorCorrectionLevel7Percent, QrCodeSymbology.OnErrorCorrectionLevelPropertyValueChanged));
+    public static readonly DependencyProperty ErrorCorrectionLevelProperty = DependencyProperty.Register("ErrorCorrectionLevel", typeof(QrErrorCorrectionLevel), typeof(QrCodeSymbology), new PropertyMetadata(QrErrorCorrectionLevel.L, QrCodeSymbology.OnErrorCorrectionLevelPropertyValueChanged));
 
     /// <summary>
     /// Identifies the <see cref="QrCodeSymbology.MaskIndex"/> dependency property.
     /// </summary>
-    public static readonly DependencyProperty MaskIndexProperty = DependencyProperty.Register("MaskIndex", typeof(int), typeof(QrCodeSymbology), new PropertyMetadata(0, QrCodeSymbology.OnMaskIndexPropertyValueChanged));
+    public static readonly DependencyProperty MaskIndexProperty = DependencyProperty.Register("MaskIndex", typeof(int?), typeof(QrCodeSymbology), new PropertyMetadata(null, QrCodeSymbology.OnMaskIndexPropertyValueChanged));
 
     /// <summary>
     /// Identifies the <see cref="QrCodeSymbology.Version"/> dependency property.
@@ -58,18 +57,18 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
     public static readonly DependencyProperty VersionProperty = DependencyProperty.Register("Version", typeof(QrVersion?), typeof(QrCodeSymbology), new PropertyMetadata(null, QrCodeSymbology.OnVersionPropertyValueChanged));
 
     [SuppressMessage("Microsoft.Performance", "CA1814:PreferJaggedArraysOverMultidimensional", MessageId = "Member")]
-    private static int?[,] AlignmentPatternPositionsTable = new int?[40, 7];
-    private static Dictionary<char, uint> AlphanumericEncodings = new Dictionary<char, uint>();
-    private static Dictionary<ValueSet<QrVersion, QrErrorCorrectionLevel>, List<QrErrorCorrectionCharacteristics>> ErrorCorrectionCharacteristics = new Dictionary<ValueSet<QrVersion, QrErrorCorrectionLevel>, List<QrErrorCorrectionCharacteristics>>();
-    private static Dictionary<ValueSet<QrVersion, QrErrorCorrectionLevel?>, int> MaxDataBits = new Dictionary<ValueSet<QrVersion, QrErrorCorrectionLevel?>, int>();
-    private static Dictionary<ValueSet<QrVersion, QrErrorCorrectionLevel?, QrEncodingMode>, int> MaxDataCapacities = new Dictionary<ValueSet<QrVersion, QrErrorCorrectionLevel?, QrEncodingMode>, int>();
+    private static int?[,] AlignmentPatternPositionsTable = QrCodeTables.AlignmentPatternPositionsTable;
+    private static Dictionary<char, uint> AlphanumericEncodings = QrCodeTables.AlphanumericEncodings;
+    private static Dictionary<ValueSet<QrVersion, QrErrorCorrectionLevel>, List<QrErrorCorrectionCharacteristics>> ErrorCorrectionCharacteristics = QrCodeTables.ErrorCorrectionCharacteristics;
+    private static Dictionary<ValueSet<QrVersion, QrErrorCorrectionLevel?>, int> MaxDataBits = QrCodeTables.MaxDataBits;
+    private static Dictionary<ValueSet<QrVersion, QrErrorCorrectionLevel?, QrEncodingMode>, int> MaxDataCapacities = QrCodeTables.MaxDataCapacities;
 
     /// <summary>
     /// Encodings to use to place metadata at certain coordinates
     /// </summary>
-    private static Dictionary<int, int> MetadataEncodings = new Dictionary<int, int>();
-    private static Dictionary<QrVersion, int> VersionInformationEncodings = new Dictionary<QrVersion, int>();
-    private static Dictionary<QrVersion, int> Versions = new Dictionary<QrVersion, int>();
+    private static Dictionary<int, int> MetadataEncodings = QrCodeTables.MetadataEncodings;
+    private static Dictionary<QrVersion, int> VersionInformationEncodings = QrCodeTables.VersionInformationEncodings;
+    private static Dictionary<QrVersion, int> Versions = QrCodeTables.Versions;
 
     /// <summary>
     /// Adds an alignment pattern to the data at the coordinates.
@@ -299,8 +298,12 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 
     private static byte[] ConvertToShiftJISBytes(string value) {
       try {
-        if (shiftJisEncoding == null)
+        if (shiftJisEncoding == null) {
+          // Shift_JIS comes from the code page provider, which must be registered before the
+          // first look-up.
+          Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
           shiftJisEncoding = Encoding.GetEncoding("Shift_JIS");
+        }
 
         // GetEncoding throws ArgumentException when Shift_JIS is not available. In that case the
         // method returns null, and callers treat it as not Kanji.
@@ -535,7 +538,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
     /// </summary>
     /// <param name="version">The version.</param>
     /// <param name="mode">The encoding mode.</param>
-    private static int GetCharacterCountIndicatorBitLength(QrVersion version, QrEncodingMode mode) {
+    internal static int GetCharacterCountIndicatorBitLength(QrVersion version, QrEncodingMode mode) {
       switch (mode) {
         case QrEncodingMode.Numeric:
           // The three arguments are the bit counts for versions 1-9, 10-26 and 27-40.

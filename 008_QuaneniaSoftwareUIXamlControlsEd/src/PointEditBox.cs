@@ -6,6 +6,7 @@ using QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives;
 using System.Globalization;
 
 namespace QuaneniaSoftware.UI.Xaml.Controls.Editors {
+	using PointHelper = QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives.PointHelper;
 
 	/// <summary>
 	/// Provides a text box for editing values of type <see cref="Point"/>.
@@ -141,7 +142,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors {
 			IncrementalChangeRequest<Point?> request = new IncrementalChangeRequest<Point?>();
 
 			// Determine the appropriate direction kind
-			request.Kind = (IntermediateValue != null ? kind : IncrementalChangeRequestKind.None);
+			request.Kind = (IntermediateValue != null ? kind : IncrementalChangeRequestKind.ChangeAll);
 
 			// Setup relevant properties
 			request.LargeChange = LargeChange;
@@ -149,8 +150,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors {
 			request.Minimum = Minimum;
 			request.SmallChange = SmallChange;
 			// With no intermediate value, the request starts from the default point clamped into
-			// Minimum..Maximum, and Kind is set to None, so an empty box receives a starting value
-			// instead of a step.
+			// Minimum..Maximum, and Kind is set to ChangeAll, so an empty box receives a starting
+			// value instead of a step.
 			request.Value = IntermediateValue ?? PointHelper.Range(PointHelper.DefaultPoint, Minimum, Maximum);
 
 			// Return the object

@@ -4,7 +4,6 @@ using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Media;
 using System;
-using QuaneniaSoftware.Properties.Shared;
 using Windows.UI.Xaml.Input;
 
 namespace QuaneniaSoftware.UI.Xaml.Controls.Editors {
@@ -48,6 +47,14 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors {
 		/// Occurs when the <see cref="Saturation"/> property value changes.
 		/// </summary>
 		public event EventHandler SaturationChanged;
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="SaturationBrightnessPicker"/> class.
+		/// </summary>
+		public SaturationBrightnessPicker() {
+			this.DefaultStyleKey = typeof(SaturationBrightnessPicker);
+			this.SizeChanged += this.OnSizeChanged;
+		}
 
 		/// <summary>
 		/// Called when a brightness value is changed.

@@ -1,5 +1,3 @@
-using QuaneniaSoftware.Utility;
-
 namespace QuaneniaSoftware.Text.Languages.Xml
 {
 	/// <summary>

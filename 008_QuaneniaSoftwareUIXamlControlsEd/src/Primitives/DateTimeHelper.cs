@@ -292,14 +292,12 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
 				case MonthCalendarViewMode.Century:
 					// The last day of the century is the start of the next century minus one day.
 					// Example: 1987 gives 31 December 1999.
-					DateTime startCentury = new DateTime(value.Year / 100 * 100, 1, 1);
-					DateTime startCenturyNext = startCentury.AddYears(100);
+					DateTime startCenturyNext = new DateTime(value.Year / 100 * 100 + 100, 1, 1);
 					// The result is midnight on the last day, so later times on that same day
 					// compare as greater than this maximum.
 					return startCenturyNext.AddDays(-1);
 				case MonthCalendarViewMode.Decade:
-					DateTime startDecade = new DateTime(value.Year / 10 * 10, 1, 1);
-					DateTime startDecadeNext = startDecade.AddYears(10);
+					DateTime startDecadeNext = new DateTime(value.Year / 10 * 10 + 10, 1, 1);
 					return startDecadeNext.AddDays(-1);
 				case MonthCalendarViewMode.Year:
 					DateTime startYear = new DateTime(value.Year, 1, 1);
@@ -323,11 +321,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
 		public static DateTime GetMinimumForViewMode(MonthCalendarViewMode viewMode, DateTime value) {
 			switch (viewMode) {
 				case MonthCalendarViewMode.Century:
-					// Year 0 is not a valid DateTime year, so for years 1 to 99 this constructor
-					// throws.
-					return new DateTime(value.Year / 100 * 100, 1, 1);
+					// Year 0 is not a valid DateTime year, so the first century and decade start at
+					// year 1.
+					return new DateTime(Math.Max(1, value.Year / 100 * 100), 1, 1);
 				case MonthCalendarViewMode.Decade:
-					return new DateTime(value.Year / 10 * 10, 1, 1);
+					return new DateTime(Math.Max(1, value.Year / 10 * 10), 1, 1);
 				case MonthCalendarViewMode.Year:
 					return new DateTime(value.Year, 1, 1);
 				case MonthCalendarViewMode.Month:

@@ -81,8 +81,6 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
 			int minCount = 0;
 			int maxCount = 0;
 			
-			// "fffffff" and "FFFFFFF" have no case, so they leave maxCount at zero and never
-			// parse.
 			switch (this.Format) {
 				case "%f":
 					// Lowercase f counts are fixed: "fff" takes exactly three digits, no more and
@@ -95,6 +93,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
 				case "ffff":
 				case "fffff":
 				case "ffffff":
+				case "fffffff":
 					minCount = this.Format.Length;
 					maxCount = minCount;
 					break;
@@ -109,6 +108,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
 				case "FFFF":
 				case "FFFFF":
 				case "FFFFFF":
+				case "FFFFFFF":
 					minCount = 0;
 					maxCount = this.Format.Length;
 					break;
@@ -117,13 +117,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
 		    // Formats not listed leave maxCount at zero and fail here.
 		    if (maxCount > 0) {
                 int count = 0;
-		        while (text.IsNumberAt(startOffset + count)) {
-                    // The count is checked after incrementing, so a run longer than maxCount stops
-                    // at maxCount + 1; with "fff" and "12345" count ends at 4 and the part
-                    // consumes four digits.
+		        while ((count < maxCount) && text.IsNumberAt(startOffset + count)) {
+                    // A run longer than maxCount stops at maxCount; with "fff" and "12345" the
+                    // part consumes three digits.
                     count++;
-                    if (count > maxCount)
-                        break;
                 }
 
 				if (count >= minCount) {

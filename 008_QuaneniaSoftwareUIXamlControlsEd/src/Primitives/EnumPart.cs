@@ -19,9 +19,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
           if (request.Maximum != null) request.Value = request.Maximum;
           break;
       }
-      // The comparison is by reference because both values are boxed objects, so any assignment
-      // from Minimum or Maximum reports a change, even when that value equals the original.
-      return originalValue != request.Value;
+      // Both values are boxed, so they are compared by value: a limit equal to the original
+      // reports no change.
+      return !object.Equals(originalValue, request.Value);
     }
 
     public override bool TryParseText(string text, int startOffset, System.Globalization.CultureInfo culture, out int offset) {

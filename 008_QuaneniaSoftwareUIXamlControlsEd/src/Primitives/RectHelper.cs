@@ -276,7 +276,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives
                     DoubleHelper.TryConvertFromString(match.Groups[4].Value, format, out height);
                 }
 
-                // Any field that fails to parse becomes 0 instead of rejecting the text.
+                // Any field that fails to parse becomes 0 instead of rejecting the text. A negative
+                // width or height is no rectangle, so the text does not convert.
+                if (((width ?? 0) < 0) || ((height ?? 0) < 0))
+                    return false;
                 value = new Rect(x == null ? 0 : (double)x, y == null ? 0 : (double)y, width == null ? 0 : (double)width, height == null ? 0 : (double)height);
 
                 return true;
@@ -297,10 +300,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives
                 }
                 
                 // Both sizes must parse here, unlike the four-value form, which falls back to 0.
-                if ((width != null) && (height != null))
+                if ((width != null) && (height != null) && (width >= 0) && (height >= 0))
                 {
-                    // The Rect constructor throws ArgumentException for a negative width or
-                    // height, and that is not caught here.
                     value = new Rect(0, 0, (double)width, (double)height);
 
                     return true;

@@ -13,7 +13,9 @@ using QuaneniaSoftware.UI.Xaml.Input;
 using Windows.UI.Xaml.Input;
 #endif
 
-namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
+namespace QuaneniaSoftware.UI.Xaml.Controls.Editors {
+	using SizeHelper = QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives.SizeHelper;
+
 	/// <summary>
 	/// Implements an <see cref="EditBoxBase{T}"/> to edit <see cref="Size"/> values.
 	/// </summary>
@@ -111,7 +113,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
 		/// <returns>An <see cref="IncrementalChangeRequest{T}"/>.</returns>
 		protected override IncrementalChangeRequest<Size?> CreateIncrementalChangeRequest(IncrementalChangeRequestKind kind) {
 			return new IncrementalChangeRequest<Size?> {
-				Kind = (this.IntermediateValue != null) ? kind : IncrementalChangeRequestKind.None,
+				Kind = (this.IntermediateValue != null) ? kind : IncrementalChangeRequestKind.ChangeAll,
 				LargeChange = this.LargeChange,
 				Maximum = this.Maximum,
 				Minimum = this.Minimum,

@@ -222,6 +222,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
                 if (leftTopRightBottomMatch.Groups.Count > 1)
 					DoubleHelper.TryConvertFromString(leftTopRightBottomMatch.Groups[2].Value, format, out heightDouble);
 
+				// A negative width or height is no size, so the text does not convert.
+				if (((widthDouble ?? 0) < 0) || ((heightDouble ?? 0) < 0))
+					return false;
+
 				// Map to size
                 value = new Size(widthDouble ?? 0, heightDouble ?? 0);
 				return true;
@@ -238,7 +242,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
 			if (leftTopRightBottomMatch.Success) {
 				double? sizeDouble = null;
 				DoubleHelper.TryConvertFromString(leftTopRightBottomMatch.Groups[1].Value, format, out sizeDouble);
-				if (sizeDouble != null) {
+				if ((sizeDouble != null) && (sizeDouble.Value >= 0)) {
 					value = new Size(sizeDouble.Value, sizeDouble.Value);
 					return true;
 				}

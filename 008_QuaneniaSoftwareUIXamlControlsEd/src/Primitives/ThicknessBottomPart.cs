@@ -1,5 +1,3 @@
-using QuaneniaSoftware.Properties.Shared;
-using QuaneniaSoftware.UI.Xaml.Controls.Primitives;
 using System;
 using Windows.UI.Xaml;
 

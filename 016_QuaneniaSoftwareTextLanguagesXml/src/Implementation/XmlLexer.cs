@@ -6,10 +6,8 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 	using QuaneniaSoftware.Text.Lexing;
 	using QuaneniaSoftware.Text.Lexing.Implementation;
 	using QuaneniaSoftware.Text.Parsing;
-	using QuaneniaSoftware.Text.Reflection;
 	using QuaneniaSoftware.Text.RegularExpressions;
 	using QuaneniaSoftware.Text.Utility;
-	using QuaneniaSoftware.Text.Utility.Implementation;
 
 	/// <summary>A lexer for tokenizing Xml.</summary>
 	[GeneratedCode("LanguageDesigner", "11.2.550.0")]

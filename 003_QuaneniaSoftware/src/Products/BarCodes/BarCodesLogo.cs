@@ -1,7 +1,6 @@
 using Windows.Foundation;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
-using AS.Core.Windows8.Interop;
 
 namespace QuaneniaSoftware.Products.BarCodes
 {

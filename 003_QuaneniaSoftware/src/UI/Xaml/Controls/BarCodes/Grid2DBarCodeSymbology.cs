@@ -2,8 +2,6 @@ using System;
 using Windows.Foundation;
 using Windows.UI;
 using Windows.UI.Xaml;
-using AS.Shared.Windows8;
-using AS.Core.Windows8.Utility;
 using System.Diagnostics.CodeAnalysis;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Media;
@@ -160,9 +158,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes
 
 			var context = new DrawingContext(canvas, zoomLevel);
 			// The background covers the whole bounds, including the quiet zone, before any cells
-			// are drawn over it.
+			// are drawn over it. The bounds are in zoomed pixels, so they are unzoomed for the
+			// context.
 			if (backgroundBrush != null)
-				context.FillRectangle(backgroundBrush, totalBounds);
+				context.FillRectangle(backgroundBrush, new Rect(totalBounds.X / zoomLevel, totalBounds.Y / zoomLevel, totalBounds.Width / zoomLevel, totalBounds.Height / zoomLevel));
 
 			// With no grid only the background is drawn, and the watermark is skipped too.
 			if (grid == null)

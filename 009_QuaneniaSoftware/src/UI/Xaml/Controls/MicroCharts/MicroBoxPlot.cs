@@ -48,6 +48,20 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts {
 		internal static System.Nullable<AssemblyLicenseType> licenseType = null;
 
 		/// <summary>
+		/// Initializes a new instance of the <see cref="MicroBoxPlot"/> class.
+		/// </summary>
+		public MicroBoxPlot() {
+			// The license is validated once per process, for the first chart created.
+			if (licenseType == null)
+				licenseType = QuaneniaLicenseValidator.ValidateLicense(QuaneniaSoftware.Products.MicroCharts.AssemblyInfo.Instance, this.GetType());
+
+			this.plotter = new MicroBoxPlotPlotter(this);
+			// The plotter exists before the default style can set a property that replots.
+			this.DefaultStyleKey = typeof(MicroBoxPlot);
+			this.SizeChanged += this.OnSizeChanged;
+		}
+
+		/// <summary>
 		/// Gets the plotting canvas.
 		/// </summary>
 		/// <value>The plotting canvas.</value>

@@ -1,5 +1,4 @@
 using QuaneniaSoftware.Compatibility;
-using QuaneniaSoftware.Properties.Shared;
 using QuaneniaSoftware.Products;
 using QuaneniaSoftware.UI.Xaml;
 using QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Automation.Peers;
@@ -57,6 +56,22 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts {
 		private MicroQualitativeRangeCollection qualitativeRanges;
 
 		internal static AssemblyLicenseType? licenseType;
+
+		/// <summary>Initializes a new instance of the <see cref="MicroBulletGraph"/> class.</summary>
+		public MicroBulletGraph() {
+			// The license is validated once per process, for the first chart created.
+			if (licenseType == null)
+				licenseType = QuaneniaLicenseValidator.ValidateLicense(QuaneniaSoftware.Products.MicroCharts.AssemblyInfo.Instance, this.GetType());
+
+			// The ranges exist before the first plot, which reads them, and any change to them
+			// replots the graph.
+			this.qualitativeRanges = new MicroQualitativeRangeCollection(this);
+			this.qualitativeRanges.CollectionChanged += this.OnQualitativeRangeCollectionChanged;
+			this.plotter = new MicroBulletGraphPlotter(this);
+			// The plotter exists before the default style can set a property that replots.
+			this.DefaultStyleKey = typeof(MicroBulletGraph);
+			this.SizeChanged += this.OnSizeChanged;
+		}
 
 		/// <summary>Gets the Canvas the chart is hosted in.</summary>
 		internal Canvas Canvas {
@@ -275,10 +290,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts {
 		/// <summary>Gets the list of qualitative ranges underlying the chart.</summary>
 		public MicroQualitativeRangeCollection QualitativeRanges {
 			get {
-				// Created lazily with this chart as owner; ranges added before the template is
-				// applied are placed into the logical grid in OnApplyTemplate.
-				if (this.qualitativeRanges == null)
-					this.qualitativeRanges = new MicroQualitativeRangeCollection(this);
+				// Created with this chart as owner in the constructor; ranges added before the
+				// template is applied are placed into the logical grid in OnApplyTemplate.
 				return this.qualitativeRanges;
 			}
 		}

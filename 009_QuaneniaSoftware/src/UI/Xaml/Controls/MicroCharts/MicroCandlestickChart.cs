@@ -1,5 +1,4 @@
 using QuaneniaSoftware.Compatibility;
-using QuaneniaSoftware.Properties.Shared;
 using QuaneniaSoftware.Products;
 using QuaneniaSoftware.UI.Xaml;
 using QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Automation.Peers;
@@ -41,6 +40,18 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts {
 		private MicroCandlestickChartPlotter plotter;
 
 		internal static AssemblyLicenseType? licenseType;
+
+		/// <summary>Initializes a new instance of the <see cref="MicroCandlestickChart"/> class.</summary>
+		public MicroCandlestickChart() {
+			// The license is validated once per process, for the first chart created.
+			if (licenseType == null)
+				licenseType = QuaneniaLicenseValidator.ValidateLicense(QuaneniaSoftware.Products.MicroCharts.AssemblyInfo.Instance, this.GetType());
+
+			this.plotter = new MicroCandlestickChartPlotter(this);
+			// The plotter exists before the default style can set a property that replots.
+			this.DefaultStyleKey = typeof(MicroCandlestickChart);
+			this.SizeChanged += this.OnSizeChanged;
+		}
 
 		/// <summary>Gets the Canvas the chart is hosted in.</summary>
 		internal Canvas Canvas {

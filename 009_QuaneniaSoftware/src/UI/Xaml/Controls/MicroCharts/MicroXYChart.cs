@@ -93,6 +93,26 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts
 
 		#endregion
 
+		#region Constructors
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="MicroXYChart"/> class.
+		/// </summary>
+		public MicroXYChart()
+		{
+			// The license is validated once per process, for the first chart created.
+			if (licenseType == null)
+				licenseType = QuaneniaLicenseValidator.ValidateLicense(QuaneniaSoftware.Products.MicroCharts.AssemblyInfo.Instance, this.GetType());
+
+			this.plotter = new MicroXYChartPlotter(this);
+			// The plotter exists before the default style can set a property that replots.
+			this.DefaultStyleKey = typeof(MicroXYChart);
+			this.SizeChanged += this.OnSizeChanged;
+			this.Unloaded += this.OnUnloaded;
+		}
+
+		#endregion
+
 		#region Properties
 
 		/// <summary>

@@ -81,7 +81,7 @@ public sealed class MicroXYDataPointCollectionView : MicroDataPointCollectionVie
 
 			// With no previous stacked series, stackedDataPoints stays null and values are used
 			// unchanged.
-			if (series.StackKind != MicroStackKind.None) {
+			if (series.StackKind != MicroXYSeriesStackKind.None) {
 				// Get the previous series's data points since this series will be stacking on top of it
 				MicroXYSeriesBase previousSeries = series.GetPreviousStackedSeries();
 				if (previousSeries != null) this.stackedDataPoints = previousSeries.DataPoints;
@@ -94,12 +94,12 @@ public sealed class MicroXYDataPointCollectionView : MicroDataPointCollectionVie
 
 				// The mapping is built only for stacking series, and a series stacked above this
 				// one uses it for lookups.
-				if (series.StackKind != MicroStackKind.None) this.xyMapping = new Dictionary<object, MicroXYDataPoint>();	// Will be used to find the matching Y value for an existing X value
+				if (series.StackKind != MicroXYSeriesStackKind.None) this.xyMapping = new Dictionary<object, MicroXYDataPoint>();	// Will be used to find the matching Y value for an existing X value
 			}
 			else {
 				this.baselineValue = DataTypeHelper.ConvertBaselineTo(xType, baselineValue);
 
-				if (series.StackKind != MicroStackKind.None) this.yxMapping = new Dictionary<object, MicroXYDataPoint>();	// Will be used to find the matching X value for an existing Y value
+				if (series.StackKind != MicroXYSeriesStackKind.None) this.yxMapping = new Dictionary<object, MicroXYDataPoint>();	// Will be used to find the matching X value for an existing Y value
 			}
 		}
 	}
@@ -219,9 +219,10 @@ public sealed class MicroXYDataPointCollectionView : MicroDataPointCollectionVie
 								if (this.xPathResolver != null) {
 									var val = (object)this.xPathResolver.GetValue(point.Value);
 									switch (xAggregation) {
-										// The running count feeds the incremental average. It
-										// advances only in the Average case.
-										case MicroAggregationKind.Average: xValue = DataTypeHelper.Average(xValue, xIndex, val); xIndex++; break;
+										// The running count feeds the incremental average, which
+										// expects it to include the new value. It advances only in
+										// the Average case.
+										case MicroAggregationKind.Average: xIndex++; xValue = DataTypeHelper.Average(xValue, xIndex, val); break;
 										case MicroAggregationKind.Maximum: if (xValue == null || DataTypeHelper.Compare(val, xValue) > 0) xValue = val; break;
 										case MicroAggregationKind.Minimum: if (xValue == null || DataTypeHelper.Compare(val, xValue) < 0) xValue = val; break;
 										// A null result from the resolver leaves the value unset,
@@ -233,7 +234,7 @@ public sealed class MicroXYDataPointCollectionView : MicroDataPointCollectionVie
 								if (this.yPathResolver != null) {
 									var val = (object)this.yPathResolver.GetValue(point.Value);
 									switch (yAggregation) {
-										case MicroAggregationKind.Average: yValue = DataTypeHelper.Average(yValue, yIndex, val); yIndex++; break;
+										case MicroAggregationKind.Average: yIndex++; yValue = DataTypeHelper.Average(yValue, yIndex, val); break;
 										case MicroAggregationKind.Maximum: if (yValue == null || DataTypeHelper.Compare(val, yValue) > 0) yValue = val; break;
 										case MicroAggregationKind.Minimum: if (yValue == null || DataTypeHelper.Compare(val, yValue) < 0) yValue = val; break;
 										case MicroAggregationKind.First:   if (yValue == null) yValue = val; break;

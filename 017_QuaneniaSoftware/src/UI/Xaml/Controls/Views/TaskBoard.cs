@@ -225,6 +225,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Views
 					dragStartLocation = e.GetPosition(sourcePanel),
 					dragChildRelativeStartLocation = e.GetPosition(child),
 				};
+				// The card is rejected when the column's ItemsSource is neither null nor an IList,
+				// because the commit step can only reorder through IList or Items.
+				if (!processor.CanChildrenDragResolved)
+					return false;
 				// The scroll manager calls back with pointer events while auto-scrolling, so the
 				// drag keeps updating even when the pointer itself is still.
 				processor.scrollManager = new TaskBoardDragScrollManager(sourcePanel, sourcePanel.Orientation, ownerBoard.ColumnPanel, ownerBoard.ColumnPanel?.Orientation ?? Orientation.Horizontal,
@@ -232,10 +236,6 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Views
 					{
 						await processor.StartOrContinueChildDragIfApplicableAsync(e2);
 					});
-				// The card is rejected when the column's ItemsSource is neither null nor an IList,
-				// because the commit step can only reorder through IList or Items.
-				if (!processor.CanChildrenDragResolved)
-					return false;
 
 				// Start the drag
 				processor.AttachToInputAdapter();
@@ -411,7 +411,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Views
 							var itemsSourceList = this.targetColumn.ItemsSource as IList;
 							if (itemsSourceList != null)
 							{
-								TypeInfo typeInfo = typeof(object).GetTypeInfo();
+								TypeInfo typeInfo = itemsSourceList.GetType().GetTypeInfo();
 
 								var isObservableCollection = typeInfo.IsGenericType
 										&& !typeInfo.IsGenericTypeDefinition
@@ -457,8 +457,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Views
 							{
 								// Target column's ItemsSource is null, and it has items; the items are within the ItemsControl, move within it and containers will take care of themselves
 								child.IsDropReordering = true;
+								var item = this.targetColumn.Items[oldIndex];
 								this.targetColumn.Items.RemoveAt(oldIndex);
-								this.targetColumn.Items.Insert(newIndex, child);
+								this.targetColumn.Items.Insert(newIndex, item);
 								child.IsDropReordering = false;
 							}
 						}
@@ -518,8 +519,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Views
 
 						if (!e.Cancel)
 						{
+							var item = this.sourceColumn.Items[oldIndex];
 							this.sourceColumn.Items.RemoveAt(oldIndex);
-							this.targetColumn.Items.Insert(newIndex, child);
+							this.targetColumn.Items.Insert(newIndex, item);
 						}
 					}
 				}
@@ -916,14 +918,14 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Views
 					dragStartLocation = e.GetPosition(ownerPanel),
 					dragChildRelativeStartLocation = e.GetPosition(child),
 				};
+				if (!processor.CanChildrenDragResolved)
+					return false;
 				processor.scrollManager = new TaskBoardDragScrollManager(ownerPanel, ownerPanel.Orientation, null, Orientation.Horizontal,
 					(e2) =>
 					{
 						processor.StartOrContinueChildDragIfApplicable(e2);
 					}
 				);
-				if (!processor.CanChildrenDragResolved)
-					return false;
 
 				// Start the drag
 				processor.AttachToInputAdapter();
@@ -991,7 +993,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Views
 									 && newIndex != -1
 									 && oldIndex != newIndex)
 								{
-									TypeInfo typeInfo = typeof(object).GetTypeInfo();
+									TypeInfo typeInfo = itemsSourceList.GetType().GetTypeInfo();
 									var isObservableCollection = typeInfo.IsGenericType
 											&& !typeInfo.IsGenericTypeDefinition
 											&& typeInfo.GetGenericTypeDefinition() == typeof(System.Collections.ObjectModel.ObservableCollection<>);

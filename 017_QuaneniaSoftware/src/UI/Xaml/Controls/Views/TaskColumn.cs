@@ -175,6 +175,16 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Views {
 		private FrameworkElement gripper;
 
 		/// <summary>
+		/// Initializes a new instance of the <see cref="TaskColumn"/> class.
+		/// </summary>
+		public TaskColumn() {
+			this.DefaultStyleKey = typeof(TaskColumn);
+
+			this.Loaded += this.OnLoaded;
+			this.Unloaded += this.OnUnloaded;
+		}
+
+		/// <summary>
 		/// Gets or sets the animated height of the column arrangement.
 		/// </summary>
 		/// <value>The animated height of the column arrangement.</value>

@@ -252,14 +252,14 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 		private void PlotMean() {
 			// The line spans the full cross axis and is drawn only when the mean lies inside the
 			// displayed range.
-			if (this.mean >= this.minimum && this.mean <= this.maximum) this.PlotPerpendicularPath(this.mean, this.chart.MeanStyle, new Unit(100, UnitType.Percentage), MeanZIndex);
+			if (this.mean >= this.minimum && this.mean <= this.maximum) this.PlotPerpendicularPath(this.mean, this.chart.MeanStyle, new Unit(100, UnitType.Percent), MeanZIndex);
 		}
 
 		/// <summary>
 		/// Plots the median line within the box plot.
 		/// </summary>
 		private void PlotMedian() {
-			if (this.median >= this.minimum && this.median <= this.maximum) this.PlotPerpendicularPath(this.median, this.chart.MedianStyle, new Unit(100, UnitType.Percentage), MedianZIndex);
+			if (this.median >= this.minimum && this.median <= this.maximum) this.PlotPerpendicularPath(this.median, this.chart.MedianStyle, new Unit(100, UnitType.Percent), MedianZIndex);
 		}
 
 		/// <summary>

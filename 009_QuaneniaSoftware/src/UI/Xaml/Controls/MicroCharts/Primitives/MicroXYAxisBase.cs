@@ -222,16 +222,17 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 
 			if (isXAxis) {
 				UpdateMinMax(view.MinXValueResolved, view.MaxXValueResolved);
-				isMyAxis = (series.LogicalOrientation == Orientation.Vertical);
+				isMyAxis = (series.LogicalOrientation == Orientation.Horizontal);
 			}
 			else {
 				UpdateMinMax(view.MinYValueResolved, view.MaxYValueResolved);
-				isMyAxis = (series.LogicalOrientation == Orientation.Horizontal);
+				isMyAxis = (series.LogicalOrientation == Orientation.Vertical);
 			}
 
-			// On the X axis vertical series, and on the Y axis horizontal series, may switch on
-			// slotted layout; once on, it stays on. Other series can only be kept as the stacked
-			// percentage series, and the last one added replaces any earlier one.
+			// The axis a series' categories run along is the one it may switch to slotted layout
+			// (the X axis for horizontal series, as the data view lays them out); once on, it
+			// stays on. On its value axis a series can only be kept as the stacked percentage
+			// series, and the last one added replaces any earlier one.
 			if (isMyAxis) {
 				requiresSlottedLayout |= series.RequiresSlottedLayout;
 			}

@@ -130,12 +130,12 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 			this.range = Math.Max(0, (this.maximum - this.minimum).TotalMilliseconds);
 
 			double minimumBarWidth = 0;
+			// Ranges under 1 ms use 0.1 ms slots and ranges under 10 ms use 1 ms slots; larger
+			// ranges use a power of ten one step below the range's magnitude. Example: 3,600,000 ms
+			// gives a width of 100,000 ms and 37 slots.
 			if (this.range < 1)
 				minimumBarWidth = 0.1;
-			// Ranges under 10 ms use 1 ms slots; larger ranges use a power of ten one step below
-			// the range's magnitude. Example: 3,600,000 ms gives a width of 100,000 ms and 37
-			// slots.
-			if (this.range < 10)
+			else if (this.range < 10)
 				minimumBarWidth = 1.0;
 			else
 				minimumBarWidth = Math.Pow(10.0f, Math.Floor(Math.Log10(this.range)) - 1.0);

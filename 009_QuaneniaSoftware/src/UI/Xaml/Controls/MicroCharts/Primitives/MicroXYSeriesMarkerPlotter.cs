@@ -1,6 +1,5 @@
 using System;
 using Windows.UI.Xaml;
-using QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.DataModel;
 
 namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 

@@ -28,7 +28,7 @@ namespace QuaneniaSoftware.Compatibility {
 	/// Helpers that stand in for desktop XAML calls so the editor can share code with the Windows
 	/// Phone runtime.
 	/// </summary>
-	internal static class CompatibilityHelper {
+	public static class CompatibilityHelper {
 		public const double MaxElementWidth = 10000d;
 
 		[SuppressMessage("Microsoft.Usage", "CA1801:ReviewUnusedParameters", MessageId = "geometry")]
@@ -157,7 +157,7 @@ namespace QuaneniaSoftware.Compatibility {
 			await obj.Dispatcher.RunAsync(CoreDispatcherPriority.Normal, handler);
 		}
 
-		internal static Binding CreateBinding(object source, string propertyName, BindingMode mode, IValueConverter converter) {
+		public static Binding CreateBinding(object source, string propertyName, BindingMode mode, IValueConverter converter) {
 			Binding binding = new Binding();
 			binding.Path = new PropertyPath(propertyName);
 			binding.Source = source;

@@ -1,0 +1,37 @@
+namespace QuaneniaSoftware.Text.Implementation {
+
+	/// <summary>
+	/// Represents the options for a text change.
+	/// </summary>
+	public class TextChangeOptions : ITextChangeOptions {
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="TextChangeOptions"/> class.
+		/// </summary>
+		public TextChangeOptions() {}
+
+		/// <summary>
+		/// Gets or sets whether the change is refused while the document is read-only.
+		/// </summary>
+		/// <value><c>true</c> if a read-only document refuses the change; otherwise, <c>false</c>.</value>
+		public bool CheckReadOnly { get; set; }
+
+		/// <summary>
+		/// Gets or sets how operation offsets are adjusted for the operations added before them.
+		/// </summary>
+		/// <value>The offset delta mode.</value>
+		public TextChangeOffsetDelta OffsetDelta { get; set; }
+
+		/// <summary>
+		/// Gets or sets whether views keep their selection when the change is applied.
+		/// </summary>
+		/// <value><c>true</c> if the selection is kept; otherwise, <c>false</c>.</value>
+		public bool RetainSelection { get; set; }
+
+		/// <summary>
+		/// Gets or sets the object that makes the change, such as an editor view.
+		/// </summary>
+		/// <value>The source, or <c>null</c>.</value>
+		public object Source { get; set; }
+	}
+}
