@@ -75,12 +75,12 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts {
 		/// <summary>
 		/// Identifies the <see cref="ChildrenLength"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty ChildLengthProperty = DependencyProperty.Register("ChildrenLength", typeof(double), typeof(PieSeries), new PropertyMetadata(1.0, OnPropertyChangedThatNeedsRefresh));
+		public static readonly DependencyProperty ChildrenLengthProperty = DependencyProperty.Register("ChildrenLength", typeof(double), typeof(PieSeries), new PropertyMetadata(1.0, OnPropertyChangedThatNeedsRefresh));
 
 		/// <summary>
 		/// Identifies the <see cref="ChildrenPosition"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty ChildPositionProperty = DependencyProperty.Register("ChildrenPosition", typeof(PieSeriesChildPosition), typeof(PieSeries), new PropertyMetadata(PieSeriesChildPosition.Outside, OnPropertyChangedThatNeedsRefresh));
+		public static readonly DependencyProperty ChildrenPositionProperty = DependencyProperty.Register("ChildrenPosition", typeof(PieSeriesChildPosition), typeof(PieSeries), new PropertyMetadata(PieSeriesChildPosition.Outside, OnPropertyChangedThatNeedsRefresh));
 
 		/// <summary>
 		/// Identifies the <see cref="ChildSliceLabelFormat"/> dependency property.
@@ -100,7 +100,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts {
 		/// <summary>
 		/// Identifies the <see cref="ChildSliceValuePath"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty ChildValuePathProperty = DependencyProperty.Register("ChildSliceValuePath", typeof(string), typeof(PieSeries), new PropertyMetadata(null, OnPropertyChangedThatNeedsRefresh));
+		public static readonly DependencyProperty ChildSliceValuePathProperty = DependencyProperty.Register("ChildSliceValuePath", typeof(string), typeof(PieSeries), new PropertyMetadata(null, OnPropertyChangedThatNeedsRefresh));
 
 		/// <summary>
 		/// Identifies the <see cref="ChildrenPath"/> dependency property.
@@ -273,20 +273,18 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts {
 		/// Gets or sets the path to the value of a child slice.
 		/// </summary>
 		public string ChildSliceValuePath {
-            // The backing field is ChildValuePathProperty while the registered name is
-            // "ChildSliceValuePath"; XAML and bindings use the registered name.
-            get { return (string)GetValue(ChildValuePathProperty); }
-            set { SetValue(ChildValuePathProperty, value); }
+            // Path into each child item for the value that sizes its slice.
+            get { return (string)GetValue(ChildSliceValuePathProperty); }
+            set { SetValue(ChildSliceValuePathProperty, value); }
 		}
 
 		/// <summary>
 		/// Gets or sets the length of child slices.
 		/// </summary>
         public double ChildrenLength {
-            // The backing field is ChildLengthProperty while the registered name is
-            // "ChildrenLength"; defaults to 1.0.
-            get { return (double)GetValue(ChildLengthProperty); }
-            set { SetValue(ChildLengthProperty, value); }
+            // Defaults to 1.0.
+            get { return (double)GetValue(ChildrenLengthProperty); }
+            set { SetValue(ChildrenLengthProperty, value); }
 		}
 
         /// <summary>
@@ -302,10 +300,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts {
 		/// Gets or sets the position of child slices.
 		/// </summary>
 		public PieSeriesChildPosition ChildrenPosition {
-            // The backing field is ChildPositionProperty while the registered name is
-            // "ChildrenPosition"; defaults to Outside.
-            get { return (PieSeriesChildPosition)GetValue(ChildPositionProperty); }
-            set { SetValue(ChildPositionProperty, value); }
+            // Defaults to Outside.
+            get { return (PieSeriesChildPosition)GetValue(ChildrenPositionProperty); }
+            set { SetValue(ChildrenPositionProperty, value); }
 		}
 
 		/// <summary>

@@ -1,3 +1,5 @@
+using QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives;
+
 namespace QuaneniaSoftware.UI.Xaml.Controls.Charts {
 
 	/// <summary>

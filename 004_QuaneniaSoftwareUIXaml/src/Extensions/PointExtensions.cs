@@ -79,6 +79,20 @@ namespace QuaneniaSoftware.UI.Xaml.Extensions {
 		}
 
 		/// <summary>
+		/// Rotates the point about the origin by the specified angle.
+		/// </summary>
+		/// <param name="point">The point.</param>
+		/// <param name="angleInDegrees">The angle, in degrees. Screen Y grows downward, so a positive angle turns clockwise on screen.</param>
+		/// <returns>The rotated point; for example (0, 10) rotated by 90 gives (-10, 0).</returns>
+		public static Point Rotate(this Point point, double angleInDegrees) {
+			var radians = angleInDegrees * Math.PI / 180D;
+			var cos = Math.Cos(radians);
+			var sin = Math.Sin(radians);
+
+			return new Point(point.X * cos - point.Y * sin, point.X * sin + point.Y * cos);
+		}
+
+		/// <summary>
 		/// Gets whether the specified point is within a radius of another point.
 		/// </summary>
 		/// <param name="point">The original point.</param>

@@ -114,7 +114,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 
 				var collidingLabels = GetCollidingLabels(label, sortedLabels);
 				foreach (var collidinLabel in collidingLabels) {
-					var labelSize2 = GetMeasuredSize(label);
+					var labelSize2 = GetMeasuredSize(collidinLabel);
 					collidinLabel.Top = newLabelTop;
 					newLabelTop = collidinLabel.Top + labelSize2.Height + 1;
 				}

@@ -35,7 +35,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
         /// </summary>
         private readonly global::System.Collections.ObjectModel.ObservableCollection<global::QuaneniaSoftware.UI.Xaml.Controls.Charts.LegendKey> legendKeys = new global::System.Collections.ObjectModel.ObservableCollection<global::QuaneniaSoftware.UI.Xaml.Controls.Charts.LegendKey>();
         
-        private global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Legend legend;
+        private global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives.Legend legend;
         
         private global::Windows.UI.Xaml.Controls.Canvas legendSurface;
         
@@ -110,7 +110,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
         
         private void CreateLegendIfNeeded() {
             if ((this.legend == null)) {
-                this.legend = new global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Legend();
+                this.legend = new global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives.Legend();
                 // Placement comes only from Canvas.Left and Canvas.Top, which already include
                 // LegendMargin. A Margin on the element would offset it again.
                 this.legend.Margin = new global::Windows.UI.Xaml.Thickness(0);
@@ -196,7 +196,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
         /// a legend 40 high at BottomOutside reserve 50. Both axes are checked, so a corner
         /// position can reserve two sides.
         /// </summary>
-        private global::Windows.UI.Xaml.Thickness GetSpaceNeededForLegend(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Legend targetLegend, global::QuaneniaSoftware.UI.Xaml.Controls.Charts.LegendHorizontalPosition horizontalPosition, global::QuaneniaSoftware.UI.Xaml.Controls.Charts.LegendVerticalPosition verticalPosition, global::Windows.Foundation.Size plotSize) {
+        private global::Windows.UI.Xaml.Thickness GetSpaceNeededForLegend(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives.Legend targetLegend, global::QuaneniaSoftware.UI.Xaml.Controls.Charts.LegendHorizontalPosition horizontalPosition, global::QuaneniaSoftware.UI.Xaml.Controls.Charts.LegendVerticalPosition verticalPosition, global::Windows.Foundation.Size plotSize) {
             global::Windows.Foundation.Size desiredLegendSize = targetLegend.GetDesiredSize();
             double top = 0;
             double bottom = 0;
@@ -222,7 +222,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
             return PieLegendPlotter.FixMarginToRespectMinimumSize(result, plotSize);
         }
         
-        private void UpdateLegendPosition(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Legend targetLegend, global::QuaneniaSoftware.UI.Xaml.Controls.Charts.LegendHorizontalPosition horizontalPosition, global::QuaneniaSoftware.UI.Xaml.Controls.Charts.LegendVerticalPosition verticalPosition, global::Windows.Foundation.Size plotSize) {
+        private void UpdateLegendPosition(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives.Legend targetLegend, global::QuaneniaSoftware.UI.Xaml.Controls.Charts.LegendHorizontalPosition horizontalPosition, global::QuaneniaSoftware.UI.Xaml.Controls.Charts.LegendVerticalPosition verticalPosition, global::Windows.Foundation.Size plotSize) {
             global::Windows.Foundation.Size legendSize = targetLegend.GetMeasuredSize();
             double horizontalPositionY = this.GetLegendHorizontalPosition(horizontalPosition, plotSize, legendSize);
             double verticalPositionY = this.GetLegendVerticalPosition(verticalPosition, plotSize, legendSize);
@@ -235,7 +235,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
         /// plus its margins leaves at least 80 of the plot on each axis. Plot 300 wide, margins 10
         /// and 10, legend 250: 220 &lt; 270, so the width becomes 200.
         /// </summary>
-        private void UpdateLegendSize(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Legend targetLegend, global::Windows.Foundation.Size plotSize) {
+        private void UpdateLegendSize(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives.Legend targetLegend, global::Windows.Foundation.Size plotSize) {
             global::Windows.Foundation.Size desiredLegendSize = targetLegend.GetDesiredSize();
             if (((this.VerticalPosition == global::QuaneniaSoftware.UI.Xaml.Controls.Charts.LegendVerticalPosition.TopOutside) 
                         || (this.VerticalPosition == global::QuaneniaSoftware.UI.Xaml.Controls.Charts.LegendVerticalPosition.BottomOutside))) {

@@ -64,7 +64,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
         /// </summary>
         public static readonly global::Windows.UI.Xaml.DependencyProperty HoleRadiusProperty = global::Windows.UI.Xaml.DependencyProperty.Register("HoleRadius", typeof(double), typeof(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives.PieSlice), new global::Windows.UI.Xaml.PropertyMetadata(0d));
 
-        public static readonly global::Windows.UI.Xaml.DependencyProperty LabelPositionProperty = global::Windows.UI.Xaml.DependencyProperty.Register("LabelPosition", typeof(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives.PieSliceLabelPosition), typeof(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives.PieSlice), new global::Windows.UI.Xaml.PropertyMetadata(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives.PieSliceLabelPosition.Inside));
+        public static readonly global::Windows.UI.Xaml.DependencyProperty LabelPositionProperty = global::Windows.UI.Xaml.DependencyProperty.Register("LabelPosition", typeof(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.PieSliceLabelPosition), typeof(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives.PieSlice), new global::Windows.UI.Xaml.PropertyMetadata(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.PieSliceLabelPosition.Inside));
 
         public static readonly global::Windows.UI.Xaml.DependencyProperty PathDataProperty = global::Windows.UI.Xaml.DependencyProperty.Register("PathData", typeof(global::Windows.UI.Xaml.Media.Geometry), typeof(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives.PieSlice), new global::Windows.UI.Xaml.PropertyMetadata(null));
 
@@ -131,9 +131,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
             }
         }
         
-        public global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives.PieSliceLabelPosition LabelPosition {
+        public global::QuaneniaSoftware.UI.Xaml.Controls.Charts.PieSliceLabelPosition LabelPosition {
             get {
-                return ((global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives.PieSliceLabelPosition)(this.GetValue(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives.PieSlice.LabelPositionProperty)));
+                return ((global::QuaneniaSoftware.UI.Xaml.Controls.Charts.PieSliceLabelPosition)(this.GetValue(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives.PieSlice.LabelPositionProperty)));
             }
             set {
                 this.SetValue(global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives.PieSlice.LabelPositionProperty, value);

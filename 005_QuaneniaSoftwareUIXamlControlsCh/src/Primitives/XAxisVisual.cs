@@ -204,6 +204,46 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 			DrawLineOnGeometry(majorTicksGeometry, 0, y + paddingOffset, plotSize.Width, y + paddingOffset);
 		}
 		#endregion
+		#region DrawMajorTickAtPosition
+
+		/// <summary>
+		/// Draws a major tick at a position along the axis.
+		/// </summary>
+		/// <param name="position">The position along the axis in control space.</param>
+		/// <param name="plotSize">Size of the plot.</param>
+		protected override void DrawMajorTickAtPosition(double position, Size plotSize) {
+			this.DrawTickAtPosition(majorTicksGeometry, position, MajorTickSize, TickMajorMidPixel, plotSize);
+		}
+		#endregion
+		#region DrawMinorTickAtPosition
+
+		/// <summary>
+		/// Draws a minor tick at a position along the axis.
+		/// </summary>
+		/// <param name="position">The position along the axis in control space.</param>
+		/// <param name="plotSize">Size of the plot.</param>
+		protected override void DrawMinorTickAtPosition(double position, Size plotSize) {
+			this.DrawTickAtPosition(minorTicksGeometry, position, MinorTickSize, TickMinorMidPixel, plotSize);
+		}
+		#endregion
+		#region DrawTickAtPosition
+
+		/// <summary>
+		/// Draws a tick running from the spine away from the plot: down at the near edge, up at the far edge.
+		/// </summary>
+		private void DrawTickAtPosition(Windows.UI.Xaml.Media.PathGeometry geometry, double position, double length, double midPixel, Size plotSize) {
+			var x = Math.Round(position) + midPixel;
+			var paddingOffset = GetPaddingOffset();
+			var y1 = paddingOffset;
+			var y2 = paddingOffset + length;
+			if (AxisPlotter.Position == AxisPosition.FarEdge) {
+				y1 = plotSize.Height + paddingOffset;
+				y2 = plotSize.Height + paddingOffset - length;
+			}
+			DrawLineOnGeometry(geometry, x, y1, x, y2);
+		}
+		#endregion
+
 		#region GetTitleTemplateFromResources
 
 		/// <summary>

@@ -8,9 +8,17 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.Parsing {
 
 	/// <summary>
-	/// A document parses itself with its language's parser, through the ambient dispatcher when one is set, and keeps
-	/// the result as its parse data. Both tests are in one class because they use the ambient dispatcher.
+	/// Runs the tests that set the ambient parse request dispatcher alone, since every document parses through it.
 	/// </summary>
+	[CollectionDefinition("AmbientParseRequestDispatcher", DisableParallelization = true)]
+	public class AmbientParseRequestDispatcherCollection {
+	}
+
+	/// <summary>
+	/// A document parses itself with its language's parser, through the ambient dispatcher when one is set, and keeps
+	/// the result as its parse data.
+	/// </summary>
+	[Collection("AmbientParseRequestDispatcher")]
 	public class DocumentParsingTests {
 
 		private class ParseData : IParseData {

@@ -1,0 +1,59 @@
+using System;
+
+namespace QuaneniaSoftware.Products.Charts {
+
+	/// <summary>
+	/// Provides programmatic access to the assembly's information.  This class cannot be inherited.
+	/// </summary>
+	public sealed class AssemblyInfo : QuaneniaSoftware.Products.AssemblyInfo {
+
+		// Singleton
+		private static AssemblyInfo instance;
+
+		/// <summary>
+		/// Prevents a default instance of the <see cref="AssemblyInfo" /> class from being created.
+		/// </summary>
+		private AssemblyInfo() { }
+
+		/// <summary>
+		/// Gets the single instance of this class.
+		/// </summary>
+		public static AssemblyInfo Instance {
+			// The charts pass this instance to the license validator.
+			get {
+				if (instance == null) instance = new AssemblyInfo();
+				return instance;
+			}
+		}
+
+		/// <summary>
+		/// Gets the license type of the assembly.
+		/// </summary>
+		public override AssemblyLicenseType LicenseType {
+			get { return AssemblyLicenseType.None; }
+		}
+
+		/// <summary>
+		/// Gets the platform the assembly targets.
+		/// </summary>
+		public override AssemblyPlatform Platform {
+			get { return AssemblyPlatform.WinRT; }
+		}
+
+		/// <summary>
+		/// Gets the product's 3-character code.
+		/// </summary>
+		public sealed override string ProductCode {
+			get { return "CHT"; }
+		}
+
+		/// <summary>
+		/// Gets the product's identifier.
+		/// </summary>
+		public sealed override Int32 ProductId {
+			get { return 12; }
+		}
+
+	}
+
+}

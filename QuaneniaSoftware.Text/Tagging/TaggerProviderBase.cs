@@ -1,0 +1,24 @@
+namespace QuaneniaSoftware.Text.Tagging {
+
+	using System;
+
+	/// <summary>
+	/// Provides the base class of a language service that creates taggers of one type.
+	/// </summary>
+	/// <typeparam name="TTagger">The type of the taggers that the provider creates.</typeparam>
+	public abstract class TaggerProviderBase<TTagger> where TTagger : class {
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="TaggerProviderBase{TTagger}"/> class.
+		/// </summary>
+		protected TaggerProviderBase() {}
+
+		/// <summary>
+		/// Gets the type of the taggers that the provider creates.
+		/// </summary>
+		/// <value>The type of the taggers.</value>
+		public Type TaggerType {
+			get { return typeof(TTagger); }
+		}
+	}
+}

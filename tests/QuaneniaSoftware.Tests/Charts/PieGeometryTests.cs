@@ -1,0 +1,109 @@
+using System.Collections.Generic;
+using QuaneniaSoftware.UI.Xaml.Controls.Charts;
+using QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives;
+using QuaneniaSoftware.UI.Xaml.Extensions;
+using Windows.Foundation;
+using Xunit;
+
+namespace QuaneniaSoftware.Tests.Charts {
+
+	/// <summary>
+	/// The angle and polygon maths a pie slice, its labels and its tether rest on.
+	/// </summary>
+	public class PieGeometryTests {
+
+		/// <summary>
+		/// A slice edge is the point (0, r) turned by the slice's angle: clockwise on screen, where Y grows downward.
+		/// </summary>
+		[Theory]
+		[InlineData(0, 0, 100)]
+		[InlineData(90, -100, 0)]
+		[InlineData(180, 0, -100)]
+		[InlineData(270, 100, 0)]
+		public void RotateTurnsSliceEdgeClockwise(double angle, double x, double y) {
+			var point = new Point(0, 100).Rotate(angle);
+
+			Assert.Equal(x, point.X, 9);
+			Assert.Equal(y, point.Y, 9);
+		}
+
+		/// <summary>
+		/// An inside label is hidden unless its corners lie within the slice's collision polygon.
+		/// </summary>
+		[Fact]
+		public void PointInsideSlicePolygon() {
+			// A quarter slice from the centre (100, 100) with radius 100, drawn as its corners and arc.
+			var polygon = new List<Point>() { new Point(100, 100), new Point(100, 200) };
+			for (int step = 1; step <= 8; step++)
+				polygon.Add(new Point(100, 100).Add(new Point(0, 100).Rotate(step * 90.0 / 8)));
+
+			Assert.True(new Point(70, 150).IsInsidePolygon(polygon));
+			Assert.False(new Point(150, 150).IsInsidePolygon(polygon));
+			Assert.False(new Point(70, 150).IsInsidePolygon(new List<Point>() { new Point(0, 0), new Point(10, 10) }));
+		}
+
+		/// <summary>
+		/// Label angles are compared after being brought into 0 to 360 degrees.
+		/// </summary>
+		[Theory]
+		[InlineData(-90, 270)]
+		[InlineData(450, 90)]
+		[InlineData(360, 0)]
+		public void AnglesNormalize(double angle, double expected) {
+			Assert.Equal(expected, angle.ConvertAngleInDegreesToRangeBetween0And360());
+		}
+
+		/// <summary>
+		/// Flat angles lay text along an axis; any other angle turns the label about an edge.
+		/// </summary>
+		[Theory]
+		[InlineData(180, true, false)]
+		[InlineData(-90, false, true)]
+		[InlineData(45, false, false)]
+		public void FlatAngles(double angle, bool horizontallyFlat, bool verticallyFlat) {
+			Assert.Equal(horizontallyFlat, angle.IsAngleInDegreesHorizontallyFlat());
+			Assert.Equal(verticallyFlat, angle.IsAngleInDegreesVerticallyFlat());
+		}
+
+		/// <summary>
+		/// A tether ends at the label's edge nearest the pie, at the label's middle.
+		/// </summary>
+		[Theory]
+		[InlineData(PieSliceLabelSideValue.Left, 60, 25)]
+		[InlineData(PieSliceLabelSideValue.Right, 10, 25)]
+		public void TetherEndsAtNearEdgeOfLabel(PieSliceLabelSideValue side, double x, double y) {
+			var label = new FakeLabel() { Left = 10, Top = 20, Width = 50, Height = 10, Side = (PieSliceLabelSide)side };
+
+			var anchor = PieTetherPlotter.GetLabelAnchorPoint(label);
+
+			Assert.Equal(new Point(x, y), anchor);
+		}
+
+		/// <summary>
+		/// The sides a label can take, public for the test rows.
+		/// </summary>
+		public enum PieSliceLabelSideValue {
+			Inside,
+			Left,
+			Right,
+		}
+
+		private class FakeLabel : IPieSliceLabel {
+			public double Height;
+			public double Width;
+			public double Left { get; set; }
+			public double MeasuredHeight { get { return this.Height; } }
+			public double MeasuredWidth { get { return this.Width; } }
+			public IPieSlice PieSlice { get { return null; } }
+			public PieSliceLabelSide Side { get; set; }
+			public string Text { get; set; }
+			public double Top { get; set; }
+		}
+	}
+
+	internal static class PointTestExtensions {
+		public static Point Add(this Point point, Point other) {
+			return new Point(point.X + other.X, point.Y + other.Y);
+		}
+	}
+}
