@@ -1,0 +1,16 @@
+namespace QuaneniaSoftware.Products.BarCodes.Design.Models
+{
+	using System;
+
+	/// <summary>
+	/// The design model of the <c>BarCodeSymbology</c> control.
+	/// </summary>
+	public static class BarCodeSymbologyModel
+	{
+		/// <summary>
+		/// Gets or sets the platform type that the model describes.
+		/// </summary>
+		/// <value>The platform type that the model describes.</value>
+		public static Type PlatformType { get; set; }
+	}
+}

@@ -1,0 +1,16 @@
+namespace QuaneniaSoftware.Products.BarCodes.Design.Models
+{
+	using System;
+
+	/// <summary>
+	/// The design model of the <c>Code39Symbology</c> control.
+	/// </summary>
+	public static class Code39SymbologyModel
+	{
+		/// <summary>
+		/// Gets or sets the platform type that the model describes.
+		/// </summary>
+		/// <value>The platform type that the model describes.</value>
+		public static Type PlatformType { get; set; }
+	}
+}

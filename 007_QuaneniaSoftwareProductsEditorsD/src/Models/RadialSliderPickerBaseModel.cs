@@ -1,0 +1,17 @@
+using System;
+
+namespace QuaneniaSoftware.Products.Editors.Design.Models {
+
+	/// <summary>
+	/// The design model of the <c>RadialSliderPickerBase</c> control.
+	/// </summary>
+	public static class RadialSliderPickerBaseModel {
+
+		/// <summary>
+		/// Gets or sets the platform type that the model describes.
+		/// </summary>
+		/// <value>The platform type that the model describes.</value>
+		public static Type PlatformType { get; set; }
+
+	}
+}

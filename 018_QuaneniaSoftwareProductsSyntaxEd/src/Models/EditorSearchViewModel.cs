@@ -1,0 +1,16 @@
+using System;
+
+namespace QuaneniaSoftware.Products.SyntaxEditor.Design.Models
+{
+	/// <summary>
+	/// The design model of the <c>EditorSearchView</c> control.
+	/// </summary>
+	public static class EditorSearchViewModel
+	{
+		/// <summary>
+		/// Gets or sets the platform type that the model describes.
+		/// </summary>
+		/// <value>The platform type that the model describes.</value>
+		public static Type PlatformType { get; set; }
+	}
+}
