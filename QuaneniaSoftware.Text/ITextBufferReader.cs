@@ -50,10 +50,20 @@ namespace QuaneniaSoftware.Text {
 		char PeekReverse();
 
 		/// <summary>
+		/// Restores the offset saved by the last <see cref="Push"/> that has not been popped.
+		/// </summary>
+		void Pop();
+
+		/// <summary>
 		/// Gets the line and character position of the offset.
 		/// </summary>
 		/// <value>The position.</value>
 		TextPosition Position { get; }
+
+		/// <summary>
+		/// Saves the offset, to be restored by <see cref="Pop"/>.
+		/// </summary>
+		void Push();
 
 		/// <summary>
 		/// Returns the character at the offset and moves past it, or returns <c>'\0'</c> at the end.

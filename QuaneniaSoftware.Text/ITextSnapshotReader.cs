@@ -96,6 +96,12 @@ namespace QuaneniaSoftware.Text {
 		bool IsCharacterWhitespace { get; }
 
 		/// <summary>
+		/// Gets the syntax language of the text at the offset.
+		/// </summary>
+		/// <value>The syntax language, or <c>null</c>.</value>
+		ISyntaxLanguage Language { get; }
+
+		/// <summary>
 		/// Gets or sets the offset of the reader.
 		/// </summary>
 		/// <value>The offset.</value>

@@ -154,6 +154,15 @@ namespace QuaneniaSoftware.Text {
 		}
 
 		/// <summary>
+		/// Returns whether the offset is in the normalized range or at either of its ends.
+		/// </summary>
+		/// <param name="offset">The offset.</param>
+		/// <returns><c>true</c> if the offset touches the range; otherwise, <c>false</c>.</returns>
+		public bool IntersectsWith(int offset) {
+			return (offset >= this.FirstOffset) && (offset <= this.LastOffset);
+		}
+
+		/// <summary>
 		/// Gets whether the range is <see cref="Deleted"/>.
 		/// </summary>
 		public bool IsDeleted {

@@ -73,6 +73,13 @@ namespace QuaneniaSoftware.Text {
 		}
 
 		/// <summary>
+		/// Gets the line that contains the offset.
+		/// </summary>
+		public ITextSnapshotLine Line {
+			get { return this.IsDeleted ? null : this.snapshot.Lines[this.snapshot.OffsetToPosition(this.offset).Line]; }
+		}
+
+		/// <summary>
 		/// Gets the offset.
 		/// </summary>
 		public int Offset {

@@ -55,6 +55,13 @@ namespace QuaneniaSoftware.Text {
 		#region Operators
 
 		/// <summary>
+		/// Returns the offset range of a snapshot range.
+		/// </summary>
+		public static implicit operator TextRange(TextSnapshotRange snapshotRange) {
+			return snapshotRange.textRange;
+		}
+
+		/// <summary>
 		/// Returns whether two snapshot ranges are equal.
 		/// </summary>
 		public static bool operator ==(TextSnapshotRange left, TextSnapshotRange right) {
@@ -155,6 +162,15 @@ namespace QuaneniaSoftware.Text {
 			if (this.IsDeleted || snapshotRange.IsDeleted)
 				return false;
 			return this.textRange.IntersectsWith(snapshotRange.TranslateTo(this.snapshot).textRange);
+		}
+
+		/// <summary>
+		/// Returns whether the offset is in the range or at either of its ends.
+		/// </summary>
+		/// <param name="offset">The offset.</param>
+		/// <returns><c>true</c> if the offset touches the range; otherwise, <c>false</c>.</returns>
+		public bool IntersectsWith(int offset) {
+			return this.textRange.IntersectsWith(offset);
 		}
 
 		/// <summary>

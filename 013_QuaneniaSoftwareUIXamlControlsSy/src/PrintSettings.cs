@@ -6,7 +6,6 @@ using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting.Implementation;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Margins;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Margins.Implementation;
-using QuaneniaSoftware.Windows;
 using Windows.Foundation;
 using Windows.Graphics.Printing;
 using Windows.UI.Core;

@@ -9,10 +9,10 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser {
 		/// caller, so changing one shared instance affects all of them. Initialization has no
 		/// locking, so concurrent first reads may create separate instances.
 		/// </summary>
-		private static IParserErrorResult continueResolution;
-		private static IParserErrorResult defaulted;
-		private static IParserErrorResult ignore;
-		private static IParserErrorResult noReporting;
+		private static ParserErrorResult continueResolution;
+		private static ParserErrorResult defaulted;
+		private static ParserErrorResult ignore;
+		private static ParserErrorResult noReporting;
 
 		/// <summary>
 		/// Gets an <see cref="IParserErrorResult" /> indicating to simply continue resolving with parse error reporting.

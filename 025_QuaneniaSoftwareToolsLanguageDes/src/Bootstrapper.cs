@@ -5,7 +5,7 @@ using QuaneniaSoftware.Windows.Prism.Regions;
 using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.Regions;
 using Microsoft.Practices.Prism.UnityExtensions;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace QuaneniaSoftware.Tools.LanguageDesigner {
 	/// <summary>

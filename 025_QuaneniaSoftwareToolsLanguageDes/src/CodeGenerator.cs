@@ -4,7 +4,7 @@ using System.CodeDom.Compiler;
 using QuaneniaSoftware.Text.LanguageGeneration;
 using QuaneniaSoftware.Text.LanguageSerialization;
 using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace QuaneniaSoftware.Tools.LanguageDesigner {
 	/// <summary>

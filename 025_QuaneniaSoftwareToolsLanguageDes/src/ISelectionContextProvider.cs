@@ -1,5 +1,5 @@
 using System;
-using Microsoft.Practices.Unity;
+using Unity;
 using QuaneniaSoftware.Windows.Controls.Ribbon;
 
 namespace QuaneniaSoftware.Tools.LanguageDesigner {

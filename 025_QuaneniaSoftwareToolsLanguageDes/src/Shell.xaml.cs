@@ -3,7 +3,7 @@ using System.ComponentModel;
 using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels;
 using QuaneniaSoftware.Windows.Controls.Ribbon;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Windows;
 using System.Windows.Input;
 using QuaneniaSoftware.Properties;

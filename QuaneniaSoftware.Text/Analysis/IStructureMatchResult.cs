@@ -18,10 +18,10 @@ namespace QuaneniaSoftware.Text.Analysis {
 		StructureMatchEdges MatchEdges { get; }
 
 		/// <summary>
-		/// Gets the offset to which the caret moves when navigating to the element.
+		/// Gets the offset, in the snapshot of <see cref="SnapshotRange"/>, to which the caret moves when navigating to the element.
 		/// </summary>
 		/// <value>The navigation offset, or <c>null</c> when the match was not a navigation request.</value>
-		TextSnapshotOffset? NavigationSnapshotOffset { get; }
+		int? NavigationSnapshotOffset { get; }
 
 		/// <summary>
 		/// Gets the range of the element.

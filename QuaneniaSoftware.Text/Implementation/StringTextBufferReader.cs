@@ -1,6 +1,7 @@
 namespace QuaneniaSoftware.Text.Implementation {
 
 	using System;
+	using System.Collections.Generic;
 
 	/// <summary>
 	/// Represents a character reader over a string.
@@ -8,6 +9,7 @@ namespace QuaneniaSoftware.Text.Implementation {
 	public class StringTextBufferReader : ITextBufferReader {
 
 		private int offset;
+		private Stack<int> savedOffsets;
 		private string text;
 
 		/// <summary>
@@ -75,6 +77,15 @@ namespace QuaneniaSoftware.Text.Implementation {
 		}
 
 		/// <summary>
+		/// Restores the offset saved by the last <see cref="Push"/> that has not been popped; does
+		/// nothing when none is saved.
+		/// </summary>
+		public void Pop() {
+			if ((this.savedOffsets != null) && (this.savedOffsets.Count > 0))
+				this.offset = this.savedOffsets.Pop();
+		}
+
+		/// <summary>
 		/// Gets the line and character position of the offset; lines end at newline characters.
 		/// </summary>
 		public virtual TextPosition Position {
@@ -89,6 +100,15 @@ namespace QuaneniaSoftware.Text.Implementation {
 				}
 				return new TextPosition(line, this.offset - lineStart);
 			}
+		}
+
+		/// <summary>
+		/// Saves the offset, to be restored by <see cref="Pop"/>.
+		/// </summary>
+		public void Push() {
+			if (this.savedOffsets == null)
+				this.savedOffsets = new Stack<int>();
+			this.savedOffsets.Push(this.offset);
 		}
 
 		/// <summary>

@@ -13,12 +13,15 @@ namespace QuaneniaSoftware.Text.Implementation {
 	internal class TextChange : IUndoableTextChange {
 
 		private bool isApplied;
+		private bool isSequential = true;	// Whether each operation starts at or after the end of the one before it
 		private List<TextChangeOperation> operations = new List<TextChangeOperation>();
 		private ITextChangeOptions options;
 		private List<int> originalOffsets = new List<int>();
 		private TextSnapshot snapshot;
 		private ITextChangeType type;
-		private StringBuilder workingText;
+		private int lastInsertionEndOffset;	// Where the last operation's inserted text ends
+		private int lengthDelta;	// The sum of the operations' length deltas
+		private StringBuilder workingText;	// The text after the operations; made only once an operation starts before the end of the one before it
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="TextChange"/> class.
@@ -45,17 +48,15 @@ namespace QuaneniaSoftware.Text.Implementation {
 			if (this.isApplied)
 				throw new InvalidOperationException("The text change has already been applied.");
 
-			if (this.workingText == null)
-				this.workingText = new StringBuilder(this.snapshot.Text);
-
 			// Move the offset past the operations added before it
 			int startOffset = offset;
 			TextChangeOffsetDelta offsetDelta = (this.options != null ? this.options.OffsetDelta : TextChangeOffsetDelta.None);
-			if (offsetDelta != TextChangeOffsetDelta.None) {
+			if (offsetDelta == TextChangeOffsetDelta.SequentialOnly)
+				startOffset += this.lengthDelta;
+			else if (offsetDelta != TextChangeOffsetDelta.None) {
 				for (int index = 0; index < this.operations.Count; index++) {
 					int previousOffset = this.originalOffsets[index];
-					if ((offsetDelta == TextChangeOffsetDelta.SequentialOnly) ||
-						((offsetDelta == TextChangeOffsetDelta.Forward) && (previousOffset < offset)) ||
+					if (((offsetDelta == TextChangeOffsetDelta.Forward) && (previousOffset < offset)) ||
 						((offsetDelta == TextChangeOffsetDelta.Positive) && (previousOffset <= offset)))
 						startOffset += this.operations[index].LengthDelta;
 				}
@@ -65,13 +66,25 @@ namespace QuaneniaSoftware.Text.Implementation {
 			if ((deletionLength == 0) && (insertedText.Length == 0))
 				return;
 
-			string deletedText = this.workingText.ToString(startOffset, deletionLength);
-			TextPosition startPosition = GetPosition(this.workingText, startOffset);
-			this.workingText.Remove(startOffset, deletionLength);
-			this.workingText.Insert(startOffset, insertedText);
+			// While each operation starts at or after the end of the one before it, the text it
+			// deletes is still the snapshot's text, and the result is built in one pass on Apply
+			string deletedText;
+			if (this.isSequential && ((this.operations.Count == 0) || (startOffset >= this.lastInsertionEndOffset)))
+				deletedText = this.snapshot.Text.Substring(startOffset - this.lengthDelta, deletionLength);
+			else {
+				if (this.isSequential) {
+					this.workingText = this.BuildText(this.operations.Count);
+					this.isSequential = false;
+				}
+				deletedText = this.workingText.ToString(startOffset, deletionLength);
+				this.workingText.Remove(startOffset, deletionLength);
+				this.workingText.Insert(startOffset, insertedText);
+			}
 
-			this.operations.Add(new TextChangeOperation(startOffset, startPosition, deletedText, insertedText, isTextReplacement));
+			this.operations.Add(new TextChangeOperation(startOffset, this.GetStartPosition, deletedText, insertedText, isTextReplacement));
 			this.originalOffsets.Add(offset);
+			this.lastInsertionEndOffset = startOffset + insertedText.Length;
+			this.lengthDelta += insertedText.Length - deletedText.Length;
 		}
 
 		/// <summary>
@@ -127,18 +140,59 @@ namespace QuaneniaSoftware.Text.Implementation {
 		}
 
 		/// <summary>
-		/// Returns the line and character position of an offset in a text.
+		/// Returns the snapshot's text with the first operations applied.
 		/// </summary>
-		private static TextPosition GetPosition(StringBuilder text, int offset) {
+		/// <param name="count">The number of operations to apply.</param>
+		/// <returns>The text.</returns>
+		private StringBuilder BuildText(int count) {
+			string text = this.snapshot.Text;
+			StringBuilder builder = new StringBuilder(text.Length + Math.Max(0, this.lengthDelta));
+			if (this.isSequential || (count == 0)) {
+				// The operations are in ascending order and do not overlap: copy the text between them
+				int offset = 0;
+				int delta = 0;
+				for (int index = 0; index < count; index++) {
+					TextChangeOperation operation = this.operations[index];
+					int originalStartOffset = operation.StartOffset - delta;
+					builder.Append(text, offset, originalStartOffset - offset);
+					builder.Append(operation.InsertedText);
+					offset = originalStartOffset + operation.DeletionLength;
+					delta += operation.LengthDelta;
+				}
+				builder.Append(text, offset, text.Length - offset);
+			}
+			else {
+				// Replay the operations one after another
+				builder.Append(text);
+				for (int index = 0; index < count; index++) {
+					TextChangeOperation operation = this.operations[index];
+					builder.Remove(operation.StartOffset, operation.DeletionLength);
+					builder.Insert(operation.StartOffset, operation.InsertedText);
+				}
+			}
+			return builder;
+		}
+
+		/// <summary>
+		/// Returns the line and character position of an operation's start offset in the text before the operation.
+		/// </summary>
+		/// <param name="operation">The operation.</param>
+		/// <returns>The position.</returns>
+		private TextPosition GetStartPosition(TextChangeOperation operation) {
+			int count = this.operations.IndexOf(operation);
+			if (count <= 0)
+				return this.snapshot.OffsetToPosition(operation.StartOffset);
+
+			StringBuilder text = this.BuildText(count);
 			int line = 0;
 			int lineStart = 0;
-			for (int index = 0; index < offset; index++) {
+			for (int index = 0; index < operation.StartOffset; index++) {
 				if (text[index] == '\n') {
 					line++;
 					lineStart = index + 1;
 				}
 			}
-			return new TextPosition(line, offset - lineStart);
+			return new TextPosition(line, operation.StartOffset - lineStart);
 		}
 
 		/// <summary>
@@ -245,7 +299,11 @@ namespace QuaneniaSoftware.Text.Implementation {
 		/// Gets the text after all operations, or <c>null</c> when there are none.
 		/// </summary>
 		internal string ResultText {
-			get { return (this.workingText != null ? this.workingText.ToString() : null); }
+			get {
+				if (this.operations.Count == 0)
+					return null;
+				return (this.isSequential ? this.BuildText(this.operations.Count) : this.workingText).ToString();
+			}
 		}
 
 		/// <summary>

@@ -12,19 +12,20 @@ namespace QuaneniaSoftware.Text.Implementation {
 		private string insertedText;
 		private bool isTextReplacement;
 		private int startOffset;
-		private TextPosition startPosition;
+		private TextPosition? startPosition;
+		private Func<TextChangeOperation, TextPosition> startPositionProvider;
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="TextChangeOperation"/> class.
 		/// </summary>
 		/// <param name="startOffset">The offset at which the operation starts.</param>
-		/// <param name="startPosition">The position of the start offset in the text before the operation.</param>
+		/// <param name="startPositionProvider">Returns the position of the start offset in the text before the operation; called once, when first needed.</param>
 		/// <param name="deletedText">The deleted text.</param>
 		/// <param name="insertedText">The inserted text.</param>
 		/// <param name="isTextReplacement">Whether the operation replaces the whole text.</param>
-		public TextChangeOperation(int startOffset, TextPosition startPosition, string deletedText, string insertedText, bool isTextReplacement) {
+		public TextChangeOperation(int startOffset, Func<TextChangeOperation, TextPosition> startPositionProvider, string deletedText, string insertedText, bool isTextReplacement) {
 			this.startOffset = startOffset;
-			this.startPosition = startPosition;
+			this.startPositionProvider = startPositionProvider;
 			this.deletedText = deletedText ?? String.Empty;
 			this.insertedText = insertedText ?? String.Empty;
 			this.isTextReplacement = isTextReplacement;
@@ -97,7 +98,13 @@ namespace QuaneniaSoftware.Text.Implementation {
 		/// Gets the line and character position of the start offset in the text before the operation.
 		/// </summary>
 		public TextPosition StartPosition {
-			get { return this.startPosition; }
+			get {
+				if (!this.startPosition.HasValue) {
+					this.startPosition = this.startPositionProvider(this);
+					this.startPositionProvider = null;
+				}
+				return this.startPosition.Value;
+			}
 		}
 
 		/// <summary>

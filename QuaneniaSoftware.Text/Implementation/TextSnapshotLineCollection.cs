@@ -68,6 +68,13 @@ namespace QuaneniaSoftware.Text.Implementation {
 			return ((item != null) && (item.Snapshot == this.snapshot) && (item.Index >= 0) && (item.Index < this.Count)) ? item.Index : -1;
 		}
 
+		/// <summary>
+		/// Returns the index of the line that contains the offset.
+		/// </summary>
+		public int IndexOf(int offset) {
+			return this.snapshot.GetLineIndex(offset);
+		}
+
 		void IList<ITextSnapshotLine>.Insert(int index, ITextSnapshotLine item) {
 			throw new NotSupportedException();
 		}

@@ -196,6 +196,16 @@ namespace QuaneniaSoftware.Text.Implementation {
 		}
 
 		/// <summary>
+		/// Gets the syntax language of the text at the offset, which is the language of the snapshot's document.
+		/// </summary>
+		public ISyntaxLanguage Language {
+			get {
+				ICodeDocument document = this.snapshot.Document as ICodeDocument;
+				return (document != null ? document.Language : null);
+			}
+		}
+
+		/// <summary>
 		/// Gets or sets the offset of the reader; values are clamped to the snapshot.
 		/// </summary>
 		public int Offset {

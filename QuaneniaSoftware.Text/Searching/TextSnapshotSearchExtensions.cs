@@ -34,19 +34,6 @@ namespace QuaneniaSoftware.Text.Searching {
 		}
 
 		/// <summary>
-		/// Finds all matches of the options' find text in the whole snapshot.
-		/// </summary>
-		/// <param name="snapshot">The snapshot.</param>
-		/// <param name="options">The search options.</param>
-		/// <returns>The matches, in document order.</returns>
-		/// <exception cref="InvalidRegexPatternException">The pattern is not a valid regular expression.</exception>
-		public static ISearchResultSet FindAll(this ITextSnapshot snapshot, ISearchOptions options) {
-			if (snapshot == null)
-				throw new ArgumentNullException("snapshot");
-			return FindAll(snapshot, options, snapshot.SnapshotRange);
-		}
-
-		/// <summary>
 		/// Finds all matches of the options' find text in a range of the snapshot, up to the options' maximum result count.
 		/// </summary>
 		/// <param name="snapshot">The snapshot.</param>

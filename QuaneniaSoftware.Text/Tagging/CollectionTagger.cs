@@ -25,15 +25,6 @@ namespace QuaneniaSoftware.Text.Tagging {
 		/// <param name="document">The document whose text is tagged.</param>
 		protected CollectionTagger(string key, IEnumerable<Ordering> orderings, ICodeDocument document) : base(key, orderings, document) {}
 
-		/// <summary>
-		/// Initializes a new instance of the <see cref="CollectionTagger{T}"/> class.
-		/// </summary>
-		/// <param name="key">The key that identifies the tagger.</param>
-		/// <param name="orderings">Where the tagger's tags go relative to those of other taggers, or <c>null</c>.</param>
-		/// <param name="document">The document whose text is tagged.</param>
-		/// <param name="isForLanguage">Whether the tagger closes when the document's language changes.</param>
-		protected CollectionTagger(string key, IEnumerable<Ordering> orderings, ICodeDocument document, bool isForLanguage) : base(key, orderings, document, isForLanguage) {}
-
 		#region Changes
 
 		/// <summary>

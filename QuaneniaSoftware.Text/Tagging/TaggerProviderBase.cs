@@ -1,7 +1,5 @@
 namespace QuaneniaSoftware.Text.Tagging {
 
-	using System;
-
 	/// <summary>
 	/// Provides the base class of a language service that creates taggers of one type.
 	/// </summary>
@@ -12,13 +10,5 @@ namespace QuaneniaSoftware.Text.Tagging {
 		/// Initializes a new instance of the <see cref="TaggerProviderBase{TTagger}"/> class.
 		/// </summary>
 		protected TaggerProviderBase() {}
-
-		/// <summary>
-		/// Gets the type of the taggers that the provider creates.
-		/// </summary>
-		/// <value>The type of the taggers.</value>
-		public Type TaggerType {
-			get { return typeof(TTagger); }
-		}
 	}
 }

@@ -29,7 +29,7 @@ namespace QuaneniaSoftware.Text.Utility {
 		public T GetOrCreateSingleton<T>(object key, Creator<T> creator) {
 			lock (this) {
 				object value;
-				if (this.TryGetValue(key, out value) && (value is T))
+				if (base.TryGetValue(key, out value) && (value is T))
 					return (T)value;
 				T result = creator();
 				this[key] = result;
@@ -47,7 +47,7 @@ namespace QuaneniaSoftware.Text.Utility {
 		public bool TryGetValue<T>(object key, out T value) {
 			lock (this) {
 				object result;
-				if (this.TryGetValue(key, out result) && (result is T)) {
+				if (base.TryGetValue(key, out result) && (result is T)) {
 					value = (T)result;
 					return true;
 				}

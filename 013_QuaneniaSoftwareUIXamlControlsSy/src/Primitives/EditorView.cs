@@ -11,14 +11,14 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 	///   Represents the main view of a syntax editor.
 	/// </devdoc>
 	public partial class EditorView : TextView,
-		QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives.IEditorView,
+		QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IEditorView,
 		ITextView,
 		ITextPositionFinder,
 		ITextViewLineFormattingOptions,
-		QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives.IEditorViewIntelliPrompt,
-		QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives.IEditorViewScroller,
-		QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives.IEditorViewSearcher,
-		QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives.IEditorViewTextChangeActions,
+		QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IEditorViewIntelliPrompt,
+		QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IEditorViewScroller,
+		QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IEditorViewSearcher,
+		QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IEditorViewTextChangeActions,
 		QuaneniaSoftware.Text.Tagging.ITextViewTaggerProvider {
 
 		#region Types

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Text;
-using QuaneniaSoftware.Compatibility;
 using QuaneniaSoftware.Products.Text.LLParser;
 
 namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation

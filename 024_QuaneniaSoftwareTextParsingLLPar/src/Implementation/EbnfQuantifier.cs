@@ -28,7 +28,7 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 		public EbnfQuantifier(EbnfQuantifiableTerm child, Int32 minimum, Int32? maximum) {
 			this.child = child;
 			// Minimum is set before Maximum, and neither setter compares the two, so a maximum
-			// below the minimum is not rejected.
+			// below the minimum is left for grammar validation to reject.
 			this.Minimum = minimum;
 			this.Maximum = maximum;
 		}

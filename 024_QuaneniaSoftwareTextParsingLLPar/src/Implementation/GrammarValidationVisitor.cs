@@ -133,8 +133,8 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 				case GrammarNodeType.EbnfAlternation:
 					EbnfAlternation alternation = (EbnfAlternation)node;
 					if ((alternation.Productions == null) || (alternation.Productions.Count == 0)) throw new InvalidGrammarException(SR.GetString(SRName.ExEbnfAlternationNoProductions, this.CurrentNonTerminalKey));
-					foreach (EbnfProduction production in alternation.Productions) {
-						if (production == null) throw new InvalidGrammarException(SR.GetString(SRName.ExEbnfAlternationNullProduction, this.CurrentNonTerminalKey));
+					foreach (EbnfProduction alternationProduction in alternation.Productions) {
+						if (alternationProduction == null) throw new InvalidGrammarException(SR.GetString(SRName.ExEbnfAlternationNullProduction, this.CurrentNonTerminalKey));
 					}
 					break;
 				case GrammarNodeType.EbnfConcatenation:
@@ -158,9 +158,8 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 					{
 						EbnfQuantifier quantifier = (EbnfQuantifier)node;
 						if (quantifier.Minimum < 0) throw new InvalidGrammarException(SR.GetString(SRName.ExEbnfQuantifierInvalidMinimum, this.CurrentNonTerminalKey));
-						// A maximum is rejected only when it is below 1 and also below the
-						// minimum; for example minimum 3 with maximum 2 passes this test.
-						if ((quantifier.Maximum.HasValue) && ((quantifier.Maximum.Value < 1) && (quantifier.Maximum.Value < quantifier.Minimum))) throw new InvalidGrammarException(SR.GetString(SRName.ExEbnfQuantifierInvalidMaximum, this.CurrentNonTerminalKey));
+						// A maximum is rejected when it is below 1 or below the minimum.
+						if ((quantifier.Maximum.HasValue) && ((quantifier.Maximum.Value < 1) || (quantifier.Maximum.Value < quantifier.Minimum))) throw new InvalidGrammarException(SR.GetString(SRName.ExEbnfQuantifierInvalidMaximum, this.CurrentNonTerminalKey));
 						break;
 					}
 				case GrammarNodeType.EbnfTerminal:

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Text;
-using QuaneniaSoftware.Compatibility;
 using QuaneniaSoftware.Products.Text.LLParser;
 namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation
 {

@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
-using QuaneniaSoftware.Compatibility;
 using QuaneniaSoftware.Products.Text.LLParser;
 
 namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {

@@ -27,10 +27,10 @@ namespace QuaneniaSoftware.Text.Analysis.Implementation {
 		public StructureMatchEdges MatchEdges { get; set; }
 
 		/// <summary>
-		/// Gets or sets the offset to which the caret moves when navigating to the element.
+		/// Gets or sets the offset, in the snapshot of <see cref="SnapshotRange"/>, to which the caret moves when navigating to the element.
 		/// </summary>
 		/// <value>The navigation offset, or <c>null</c>.</value>
-		public TextSnapshotOffset? NavigationSnapshotOffset { get; set; }
+		public int? NavigationSnapshotOffset { get; set; }
 
 		/// <summary>
 		/// Gets the range of the element.

@@ -149,7 +149,7 @@ namespace QuaneniaSoftware.Text.Analysis.Implementation {
 		private static StructureMatchResult CreateResult(ITextSnapshot snapshot, IToken token, bool isOpen, bool isSource, bool isNavigationRequest) {
 			StructureMatchResult result = new StructureMatchResult(new TextSnapshotRange(snapshot, token.TextRange)) { IsSource = isSource };
 			if (isNavigationRequest)
-				result.NavigationSnapshotOffset = new TextSnapshotOffset(snapshot, (isOpen ? token.StartOffset : token.EndOffset));
+				result.NavigationSnapshotOffset = (isOpen ? token.StartOffset : token.EndOffset);
 			return result;
 		}
 	}

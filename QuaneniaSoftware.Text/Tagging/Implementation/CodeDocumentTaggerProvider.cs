@@ -17,12 +17,6 @@ namespace QuaneniaSoftware.Text.Tagging.Implementation {
 		private object singletonKey;
 
 		/// <summary>
-		/// Initializes a new instance of the <see cref="CodeDocumentTaggerProvider{TTagger}"/> class that creates a new
-		/// tagger for each request.
-		/// </summary>
-		public CodeDocumentTaggerProvider() : this(null) {}
-
-		/// <summary>
 		/// Initializes a new instance of the <see cref="CodeDocumentTaggerProvider{TTagger}"/> class.
 		/// </summary>
 		/// <param name="singletonKey">The key under which a document's only tagger is stored in its properties, or

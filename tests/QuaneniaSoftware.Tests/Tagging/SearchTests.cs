@@ -21,7 +21,7 @@ namespace QuaneniaSoftware.Tests.Tagging {
 
 		private static string[] FindAll(string text, SearchOptions options) {
 			ITextSnapshot snapshot = CreateDocument(text).CurrentSnapshot;
-			return snapshot.FindAll(options).Results.Select(r => r.FindSnapshotRange.Text).ToArray();
+			return snapshot.FindAll(options, snapshot.SnapshotRange).Results.Select(r => r.FindSnapshotRange.Text).ToArray();
 		}
 
 		/// <summary>
@@ -40,7 +40,7 @@ namespace QuaneniaSoftware.Tests.Tagging {
 		public void ReplaceAllRewritesEveryMatchOfARegularExpression() {
 			CodeDocument document = CreateDocument("x = 1;\ny = 22;");
 			SearchOptions options = new SearchOptions() { FindText = @"(\w) = (\d+)", ReplaceText = "$2 =: $1", PatternProvider = SearchPatternProviders.RegularExpression };
-			Assert.Equal(new[] { "x = 1", "y = 22" }, document.CurrentSnapshot.FindAll(options).Results.Select(r => r.FindSnapshotRange.Text).ToArray());
+			Assert.Equal(new[] { "x = 1", "y = 22" }, document.CurrentSnapshot.FindAll(options, document.CurrentSnapshot.SnapshotRange).Results.Select(r => r.FindSnapshotRange.Text).ToArray());
 
 			ISearchResultSet resultSet = document.CurrentSnapshot.ReplaceAll(options, document.CurrentSnapshot.SnapshotRange);
 
@@ -76,7 +76,7 @@ namespace QuaneniaSoftware.Tests.Tagging {
 		[Fact]
 		public void InvalidRegularExpressionThrowsInvalidRegexPatternException() {
 			ITextSnapshot snapshot = CreateDocument("text").CurrentSnapshot;
-			Assert.Throws<InvalidRegexPatternException>(() => snapshot.FindAll(new SearchOptions() { FindText = "(a", PatternProvider = SearchPatternProviders.RegularExpression }));
+			Assert.Throws<InvalidRegexPatternException>(() => snapshot.FindAll(new SearchOptions() { FindText = "(a", PatternProvider = SearchPatternProviders.RegularExpression }, snapshot.SnapshotRange));
 		}
 	}
 }

@@ -82,7 +82,7 @@ namespace QuaneniaSoftware.Tests.Tagging {
 
 			IStructureMatchResultSet resultSet = matcher.Match(new TextSnapshotOffset(snapshot, 2), new StructureMatchOptions() { IsNavigationRequest = true });
 
-			Assert.Equal(new[] { 2, 7 }, resultSet.Results.Select(r => r.NavigationSnapshotOffset.Value.Offset).ToArray());
+			Assert.Equal(new[] { 2, 7 }, resultSet.Results.Select(r => r.NavigationSnapshotOffset.Value).ToArray());
 			Assert.Null(matcher.Match(new TextSnapshotOffset(snapshot, 2)).Results[0].NavigationSnapshotOffset);
 		}
 	}

@@ -46,7 +46,7 @@ namespace QuaneniaSoftware.Tests.Text {
 		}
 
 		/// <summary>
-		/// Offsets given in the original snapshot are moved past earlier operations as the offset delta mode says.
+		/// Offsets given in the original snapshot are moved past earlier operations as the offset delta mode says; undo restores the text.
 		/// </summary>
 		[Theory]
 		[InlineData(TextChangeOffsetDelta.SequentialOnly, 1, 3, "ace")]
@@ -60,6 +60,8 @@ namespace QuaneniaSoftware.Tests.Text {
 
 			Assert.True(change.Apply());
 			Assert.Equal(expected, document.CurrentSnapshot.Text);
+			Assert.True(document.UndoHistory.Undo());
+			Assert.Equal("abcde", document.CurrentSnapshot.Text);
 		}
 
 		/// <summary>

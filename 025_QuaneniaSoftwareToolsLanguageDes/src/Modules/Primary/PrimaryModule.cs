@@ -1,13 +1,11 @@
 using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels;
 using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Services.Implementation;
 using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Services;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Lifetime;
 using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.Regions;
 using QuaneniaSoftware.Windows.Controls.Docking;
-using QuaneniaSoftware.Windows.Controls.Docking.Implementation;
-using QuaneniaSoftware.Windows.Media.Imaging;
-using QuaneniaSoftware.Windows.Media.Theming;
 using QuaneniaSoftware.Windows.Themes;
 using System.Windows.Controls;
 using QuaneniaSoftware.Windows.Controls.PropertyGrid;
@@ -16,10 +14,8 @@ using System.Windows;
 using QuaneniaSoftware.Text.Languages.DotNet;
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Utility;
-using QuaneniaSoftware.Windows.Media.Converters;
 using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
-using QuaneniaSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt;
 using QuaneniaSoftware.Windows.Controls.SyntaxEditor;
 
 namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary {

@@ -30,14 +30,16 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 		string searchPath;
 		ICodeDocument document = new NoQueueDocument();
 		DebuggerWrapper wrapper;
+		System.Runtime.Loader.AssemblyLoadContext loadContext;
 
 		/// <summary>
 		/// Initializes a new instance of the <c>DebuggerProxy</c> class.
 		/// </summary>
-		public DebuggerProxy() : base() {
+		public DebuggerProxy(System.Runtime.Loader.AssemblyLoadContext loadContext) : base() {
 			// Parser assemblies are loaded from bytes, so the runtime has no folder to find their
 			// dependencies in; this handler looks beside the loaded parser instead.
-			AppDomain.CurrentDomain.AssemblyResolve += this.OnAppDomainAssemblyResolve;
+			this.loadContext = loadContext;
+			loadContext.Resolving += (context, name) => this.OnAppDomainAssemblyResolve(context, new ResolveEventArgs(name.FullName));
 		}
 
 		/// <summary>
@@ -68,7 +70,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 		/// <summary>
 		/// Gets the <see cref="DebuggerMode"/> of the debugger.
 		/// </summary>
-		public DebuggerMode Mode { get { return (debugger != null ? debugger.Mode : DebuggerMode.NotAttached); } }
+		public DebuggerMode Mode { get { return (debugger != null ? debugger.Mode : DebuggerMode.Stopped); } }
 		
 		/// <summary>
 		/// Occurs when the mode has changed.
@@ -147,11 +149,11 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 				debugger.Stop();
 		}
 
-		static Assembly LoadAssembly(string path) {
+		Assembly LoadAssembly(string path) {
 			// Reading the bytes first keeps the file unlocked, so the parser can be rebuilt while
 			// it is loaded.
 			Byte[] data = File.ReadAllBytes(path);
-			Assembly result = Assembly.Load(data);
+			Assembly result = this.loadContext.LoadFromStream(new MemoryStream(data));
 			return result;
 		}
 

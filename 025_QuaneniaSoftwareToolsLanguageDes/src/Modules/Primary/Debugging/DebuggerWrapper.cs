@@ -13,7 +13,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 	public class DebuggerWrapper : InfiniteLifetimeObjectBase, IDebugger {
 
 		DebuggerProxy debuggerProxy;
-		AppDomain loaderDomain;
+		System.Runtime.Loader.AssemblyLoadContext loaderDomain;
 
 		/// <summary>
 		/// Attaches the debugger to a <see cref="QuaneniaSoftware.Text.ICodeDocument"/> object.
@@ -41,7 +41,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 		/// <summary>
 		/// Gets the <see cref="DebuggerMode"/> of the debugger.
 		/// </summary>
-		public DebuggerMode Mode { get { return (debuggerProxy != null ? debuggerProxy.Mode : DebuggerMode.NotAttached); } }
+		public DebuggerMode Mode { get { return (debuggerProxy != null ? debuggerProxy.Mode : DebuggerMode.Stopped); } }
 
 		/// <summary>
 		/// Occurs when the mode has changed.
@@ -116,19 +116,11 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 		}
 
 		/// <summary>
-		/// The new domain shares this application's base folder so this assembly, which holds
-		/// DebuggerProxy, can be found there.
+		/// The new load context is collectible, so the parser assemblies loaded into it are released when it is unloaded;
+		/// the application's own assemblies (the text framework, the LL parser) are shared from the default context.
 		/// </summary>
-		static AppDomain CreateAppDomain(string name) {
-			AppDomainSetup setupInfo = new AppDomainSetup();
-			setupInfo.ApplicationName = name;
-			setupInfo.ApplicationBase = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-			// The caller's trust is copied only when one is set; otherwise the domain gets the
-			// defaults.
-			if (AppDomain.CurrentDomain.ApplicationTrust != null)
-				setupInfo.ApplicationTrust = AppDomain.CurrentDomain.ApplicationTrust;
-
-			return AppDomain.CreateDomain(name, null, setupInfo);
+		static System.Runtime.Loader.AssemblyLoadContext CreateAppDomain(string name) {
+			return new System.Runtime.Loader.AssemblyLoadContext(name, true);
 		}
 
 		/// <summary>
@@ -148,9 +140,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 			try {
 				loaderDomain = CreateAppDomain("LanguageDesignerParserLoader");
 				if (loaderDomain != null) {
-					// The proxy lives in the loader domain and is used here through a remote
-					// reference; the parser's assemblies load only there.
-					debuggerProxy = (DebuggerProxy)loaderDomain.CreateInstanceAndUnwrap(Assembly.GetExecutingAssembly().FullName, typeof(DebuggerProxy).FullName);
+					// The proxy loads the parser's assemblies into the loader context only.
+					debuggerProxy = new DebuggerProxy(loaderDomain);
 					if (debuggerProxy != null)
 						debuggerProxy.Load(this, path, parserTypeName);
 				}
@@ -181,7 +172,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 			var result = CreateAppDomain("LanguageDesignerParserScanner");
 			if (result != null) {
 				try {
-					DebuggerProxy proxy = (DebuggerProxy)result.CreateInstanceAndUnwrap(Assembly.GetExecutingAssembly().FullName, typeof(DebuggerProxy).FullName);
+					DebuggerProxy proxy = new DebuggerProxy(result);
 					if (proxy != null) {
 						string[] types = proxy.ScanForParsers(path);
 						// Clears the proxy's search path before its domain is torn down.
@@ -191,7 +182,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 				} finally {
 					// The domain is unloaded even when scanning throws, so no inspected assembly
 					// stays loaded.
-					AppDomain.Unload(result);
+					result.Unload();
 				}
 			}
 			return null;
@@ -214,7 +205,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 					debuggerProxy = null;
 				}
 
-				AppDomain.Unload(loaderDomain);
+				loaderDomain.Unload();
 				loaderDomain = null;
 			}
 		}

@@ -153,8 +153,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 			// Set the current term text range
 			this.currentTermTextRange = null;
 			// The top of the term stack is the term being parsed; nothing is highlighted when
-			// detached or when the stack is empty.
-			if ((debuggerState != null) && (debuggerState.TermStack.Count > 0) && (debugger.Mode != DebuggerMode.NotAttached) && (debuggerState.TermStack.Peek().EbnfPositionRange is TextPositionRange position))
+			// stopped (or detached) or when the stack is empty.
+			if ((debuggerState != null) && (debuggerState.TermStack.Count > 0) && (debugger.Mode != DebuggerMode.Stopped) && (debuggerState.TermStack.Peek().EbnfPositionRange is TextPositionRange position))
 				this.currentTermTextRange = snapshot.PositionRangeToTextRange(position);
 
 			if (((this.currentTermTextRange) is TextRange currentRange)) {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 

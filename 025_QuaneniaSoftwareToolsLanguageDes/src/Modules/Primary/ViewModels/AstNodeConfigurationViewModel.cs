@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Microsoft.Practices.Prism.Commands;
-using Microsoft.Practices.Unity;
+using Unity;
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.LanguageSerialization;
 using QuaneniaSoftware.Text.Utility;

@@ -4,7 +4,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 	using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Services;
 	using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views;
 	using Microsoft.Practices.Prism.Commands;
-	using Microsoft.Practices.Unity;
+	using Unity;
 	using System;
 	using System.Linq;
 	using System.Text;

@@ -5,7 +5,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 	using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views;
 	using Microsoft.Practices.Prism.Commands;
 	using Microsoft.Practices.Prism.Events;
-	using Microsoft.Practices.Unity;
+	using Unity;
 	using System;
 	using System.Collections.Generic;
 	using System.Collections.ObjectModel;

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Windows;
 using QuaneniaSoftware.Text.Utility.Collections;
-using Microsoft.Practices.Unity;
+using Unity;
 using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Services;
 
 namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {

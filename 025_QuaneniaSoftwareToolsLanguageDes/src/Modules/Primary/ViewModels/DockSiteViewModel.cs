@@ -5,7 +5,7 @@ using QuaneniaSoftware.Windows.Controls.SyntaxEditor;
 using QuaneniaSoftware.Windows.DocumentManagement;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 	/// <summary>Provides a ViewModel for the DockSiteView.</summary>

@@ -2,7 +2,7 @@ using System;
 using Microsoft.Practices.Prism;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using QuaneniaSoftware.Windows.Controls.Docking;
 
 namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
@@ -11,7 +11,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 	/// Implements a base class for a view model that contains a <b>DockingWindow</b>.
 	/// </summary>
 	/// <typeparam name="T">The type of object this class wraps.</typeparam>
-	public abstract class DockingWindowViewModelBase<T> : ViewModelBase<T>, IDockingWindowViewModel where T : DockingWindow {
+	public abstract class DockingWindowViewModelBase<T> : ViewModelBase<T>, IDockingWindowViewModel, ISelectionContextProvider where T : DockingWindow {
 
 		private System.Collections.IEnumerable	selectedObjects;
 

@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views;
 using QuaneniaSoftware.Text.LanguageSerialization;
 using QuaneniaSoftware.Text.Parsing.Implementation;
@@ -58,7 +58,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 					break;
 				case "LEX001":
 				case "LEX010":
-				case "LEX11":
+				case "LEX011":
 				case "LEX020":
 				case "LEX021":
 				case "LEX022":

@@ -1,5 +1,5 @@
 using QuaneniaSoftware.Windows.Controls.Docking;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
 using System.ComponentModel;

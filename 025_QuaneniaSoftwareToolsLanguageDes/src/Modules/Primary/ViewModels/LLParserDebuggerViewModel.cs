@@ -1,6 +1,5 @@
 namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 	using QuaneniaSoftware.Text;
-	using QuaneniaSoftware.Text.Collections;
 	using QuaneniaSoftware.Text.LanguageSerialization;
 	using QuaneniaSoftware.Text.Parsing;
 	using QuaneniaSoftware.Text.Parsing.LLParser.Debugging;
@@ -9,7 +8,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 	using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Services;
 	using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views;
 	using Microsoft.Practices.Prism.Commands;
-	using Microsoft.Practices.Unity;
+	using Unity;
 	using Microsoft.Win32;
 	using System;
 	using System.Collections.Generic;
@@ -50,9 +49,9 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 			debugger.ModeChanged += new EventHandler(this.OnDebuggerModeChanged);
 
 			// Setup command logic
-			this.DebuggerOpenAssemblyCommand = new DelegateCommand<object>(param => OpenAssembly(), param => (debugger == null) || (debugger.Mode == DebuggerMode.Idle));
-			this.DebuggerRefreshAssemblyCommand = new DelegateCommand<object>(param => RefreshAssembly(), param => ((debugger != null) && debugger.IsLoaded && (debugger.Mode == DebuggerMode.Idle)));
-			this.DebuggerCloseAssemblyCommand = new DelegateCommand<object>(param => CloseAssembly(), param => ((debugger != null) && debugger.IsLoaded && (debugger.Mode == DebuggerMode.Idle)));
+			this.DebuggerOpenAssemblyCommand = new DelegateCommand<object>(param => OpenAssembly(), param => (debugger == null) || (debugger.Mode == DebuggerMode.Stopped));
+			this.DebuggerRefreshAssemblyCommand = new DelegateCommand<object>(param => RefreshAssembly(), param => ((debugger != null) && debugger.IsLoaded && (debugger.Mode == DebuggerMode.Stopped)));
+			this.DebuggerCloseAssemblyCommand = new DelegateCommand<object>(param => CloseAssembly(), param => ((debugger != null) && debugger.IsLoaded && (debugger.Mode == DebuggerMode.Stopped)));
 			this.DebuggerStartCommand = new DelegateCommand<object>(
 				delegate(object param) {
 					try {
@@ -60,13 +59,13 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 					}
 					catch (Exception ex) {
 						// A parser exception leaves the debugger mid-parse, so it is stopped first
-						// to return to Idle before the message box is shown.
+						// to return to Stopped before the message box is shown.
 						debugger.Stop();
 						this.Container.Resolve<IDialogManagerService>().ShowMessageBox(string.Format("An exception occurred in the parser:\r\n{0}\r\n\r\nStack trace:\r\n{1}", ex.Message, ex.StackTrace), "Parser Exception", MessageBoxButton.OK, MessageBoxImage.Exclamation);
 					}
 				},
 				param => ((debugger != null) && debugger.IsAttached && (debugger.Mode != DebuggerMode.Running)));
-			this.DebuggerStopCommand = new DelegateCommand<object>(param => debugger.Stop(), param => ((debugger != null) && debugger.IsAttached && (debugger.Mode != DebuggerMode.Idle)));
+			this.DebuggerStopCommand = new DelegateCommand<object>(param => debugger.Stop(), param => ((debugger != null) && debugger.IsAttached && (debugger.Mode != DebuggerMode.Stopped)));
 			this.DebuggerStepIntoCommand = new DelegateCommand<object>(
 				delegate(object param) {
 					try {
@@ -219,11 +218,11 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 				case DebuggerMode.Running:
 					this.ParseErrors = new List<ParseErrorViewModel>(debugger.State.ParseErrors.Select(error => new ParseErrorViewModel(error)));
 					break;
-				case DebuggerMode.Idle:
+				case DebuggerMode.Stopped:
 					this.Conditions = null;
 					this.NonTerminalStack = null;
 
-					this.ParseErrors = new List<ParseErrorViewModel>(debugger.State.ParseErrors.Select(error => new ParseErrorViewModel(error)));
+					this.ParseErrors = (debugger.State != null) ? new List<ParseErrorViewModel>(debugger.State.ParseErrors.Select(error => new ParseErrorViewModel(error))) : null;
 					// When idle, the match list holds only the finished root node, or is null when
 					// the parse produced no root.
 					List<AstNodeMatchViewModel> singleMatchViewModelList = debugger.State != null && debugger.State.RootNode != null ? new List<AstNodeMatchViewModel>(new[] { new AstNodeMatchViewModel(debugger.State.RootNode) { Index = 1 } }) : null;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Data;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views;
 using QuaneniaSoftware.Windows.Controls.Docking;
 using QuaneniaSoftware.Windows.Controls.PropertyGrid;

@@ -12,7 +12,7 @@ using QuaneniaSoftware.Properties;
 using QuaneniaSoftware.Text.LanguageSerialization;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Commands;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Windows;
 
 namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
@@ -550,6 +550,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 			// These commands depend on IsLanguageProjectOpen and are re-queried whenever the
 			// project changes.
 			this.BuildProjectCommand.RaiseCanExecuteChanged();
+			this.CloseLanguageProjectCommand.RaiseCanExecuteChanged();
 			this.OpenViewModelCommand.RaiseCanExecuteChanged();
 			this.SaveAsLanguageProjectCommand.RaiseCanExecuteChanged();
 			this.SaveLanguageProjectCommand.RaiseCanExecuteChanged();
@@ -692,8 +693,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 
 			// Check to see if the file exists
 			if ((project.Filename == null) || (!System.IO.File.Exists(project.Filename))) {
-				this.SaveAsLanguageProject(parameter);
-				return false;
+				return this.SaveAsLanguageProject(parameter);
 			}
 			else {
 

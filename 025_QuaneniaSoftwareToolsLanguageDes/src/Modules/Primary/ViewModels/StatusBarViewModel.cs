@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views;
 
 namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {

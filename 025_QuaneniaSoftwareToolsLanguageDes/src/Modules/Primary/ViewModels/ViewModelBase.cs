@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using QuaneniaSoftware.Text.Utility.Collections;
 using System.Windows;
-using Microsoft.Practices.Unity;
+using Unity;
 using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Services;
 using Microsoft.Practices.Prism.Regions;
 using Microsoft.Practices.Prism.Events;

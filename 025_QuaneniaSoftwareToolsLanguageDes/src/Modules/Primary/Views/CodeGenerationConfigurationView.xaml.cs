@@ -7,7 +7,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views {
 	using QuaneniaSoftware.Text.LanguageSerialization;
 	using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels;
 	using QuaneniaSoftware.Windows.Controls.Docking;
-	using Microsoft.Practices.Unity;
+	using Unity;
 
 	/// <summary>
 	/// Interaction logic for CodeGenerationConfigurationView.xaml
@@ -104,6 +104,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views {
 		private void OnOutputLanguageDefinitionCheckedChanged(object sender, System.Windows.RoutedEventArgs e) {
 			// This option changes which code files are offered, so the list is rebuilt on both
 			// Checked and Unchecked.
+			this.ViewModel.LanguageProject.OutputLanguageDefinition = (((System.Windows.Controls.CheckBox)sender).IsChecked == true);
 			this.ViewModel.RefreshCodeFiles();
 		}
 

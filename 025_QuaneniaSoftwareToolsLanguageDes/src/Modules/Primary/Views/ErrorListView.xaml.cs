@@ -29,7 +29,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views {
 		/// <param name="e">The event arguments.</param>
 		void OnListBoxMouseDoubleClick(object sender, MouseButtonEventArgs e) {
 			// A double-click with no selection passes null to ShowErrorSource.
-			var item = this.itemListBox.SelectedItem as ValidationError;
+			var item = this.itemListBox.SelectedItem as QuaneniaSoftware.Text.LanguageSerialization.ValidationError;
 			// Throws a NullReferenceException if the DataContext is not an ErrorListViewModel.
 			this.ViewModel.ShowErrorSource(item);
 		}

@@ -229,7 +229,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views {
 		/// </summary>
 		/// <param name="textRange">The <see cref="TextRange" /> to be selected.</param>
 		/// <param name="focus">Whether to focus the input edtior.</param>
-		public void SelectInputEditor(TextRange textRange, bool focus = false) {
+		public void SelectInputEditor(QuaneniaSoftware.Text.TextRange textRange, bool focus = false) {
 			// Select
 			this.inputEditor.ActiveView.Selection.SelectRange(textRange);
 
@@ -272,9 +272,9 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views {
 		public void UpdateInputEditor(IDebugger debugger) {
 			SourceDebuggingTagger tagger;
 			if (this.inputEditor.Document.Properties.TryGetValue<SourceDebuggingTagger>(typeof(SourceDebuggingTagger), out tagger)) tagger.Update(debugger);
-			// The input text can be edited only in lexing mode; every other debugger mode locks
-			// it.
-			this.inputEditor.Document.IsReadOnly = (debugger.Mode != DebuggerMode.Lexing);
+			// The input text can be edited only while the debugger is stopped; running or paused
+			// locks it.
+			this.inputEditor.Document.IsReadOnly = (debugger.Mode != DebuggerMode.Stopped);
 		}
 
 	}

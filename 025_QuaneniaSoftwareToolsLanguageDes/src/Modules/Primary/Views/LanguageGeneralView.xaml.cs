@@ -17,7 +17,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views {
 
 		/// <summary>Activates the view for a specified error.</summary>
 		/// <param name="error">A <see cref="ValidationError"/> instance.</param>
-		public void ActivateForError(ValidationError error) {
+		public void ActivateForError(QuaneniaSoftware.Text.LanguageSerialization.ValidationError error) {
 			switch (error.Code) {
 				// Only "GNL001" moves focus, to the language key box; other error codes leave
 				// focus where it is.

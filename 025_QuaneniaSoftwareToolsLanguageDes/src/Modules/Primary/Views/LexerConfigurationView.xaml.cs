@@ -6,7 +6,7 @@ using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Dialogs;
 using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels;
 using QuaneniaSoftware.Windows.Controls.Docking;
 using QuaneniaSoftware.Windows.Controls.Wizard;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -1069,7 +1069,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 			lexerTypeRadioButtonList.SelectedIndex = index;
 		}
 
-		public void ActivateForError(ValidationError error)
+		public void ActivateForError(QuaneniaSoftware.Text.LanguageSerialization.ValidationError error)
 		{
 			LanguageProject p = ViewModel.LanguageProject;
 
@@ -1086,7 +1086,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 				// Dynamic
 
 				case "LEX010": // No default dynamic lexical state
-				case "LEX11": // Default dynamic lexical state has already been declared
+				case "LEX011": // Default dynamic lexical state has already been declared
 					LinkedList<TreeItemContext> dynamicLexicalStateInList = new LinkedList<TreeItemContext>();
 					dynamicLexicalStateInList.AddLast(new TreeItemContext() { Id = 0 });	// Lexer
 					dynamicLexicalStateInList.AddLast(new TreeItemContext() { Id = 2 });	// Dynamic Lexical States
@@ -1144,10 +1144,10 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 						dlScopes.AddLast(new TreeItemContext() { Id = 0 });		// Lexer
 						dlScopes.AddLast(new TreeItemContext() { Id = 2 });		// Dynamic Lexical States
 						dlScopes.AddLast(new TreeItemContext() { Id = 3, Data = ((object[])error.Context)[0] });		// Dynamic Lexical State
-						dlScopes.AddLast(new TreeItemContext() { Id = 5 });		// Dynamic Child Lexical States
+						dlScopes.AddLast(new TreeItemContext() { Id = 4 });		// Dynamic Lexical Scopes
 						SelectTreeViewItem(treeView, dlScopes.First);
-						if ((error.Context != null) && (dynamicChildLexicalStateListBox.Items.Contains(((object[])error.Context)[1]))) dynamicChildLexicalStateListBox.SelectedItem = ((object[])error.Context)[1];
-						if (dynamicChildLexicalStateListBox.IsVisible) dynamicChildLexicalStateListBox.Focus();
+						if ((error.Context != null) && (dynamicLexicalScopeListBox.Items.Contains(((object[])error.Context)[1]))) dynamicLexicalScopeListBox.SelectedItem = ((object[])error.Context)[1];
+						if (dynamicLexicalScopeListBox.IsVisible) dynamicLexicalScopeListBox.Focus();
 					}
 					break;
 				case "LEX050": // End pattern group needed at end of text input

@@ -3,7 +3,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views {
 	using QuaneniaSoftware.Windows.Controls.SyntaxEditor;
 	using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels;
 	using QuaneniaSoftware.Text;
-	using Microsoft.Practices.Unity;
+	using Unity;
 	using QuaneniaSoftware.Text.LanguageSerialization;
 
 	/// <summary>

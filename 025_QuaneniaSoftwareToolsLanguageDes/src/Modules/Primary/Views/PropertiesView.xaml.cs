@@ -10,7 +10,7 @@ using QuaneniaSoftware.Windows.Controls.PropertyGrid.Primitives;
 using System.ComponentModel;
 using QuaneniaSoftware.Text.LanguageSerialization;
 using QuaneniaSoftware.Windows.Media;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views {
 	/// <summary>

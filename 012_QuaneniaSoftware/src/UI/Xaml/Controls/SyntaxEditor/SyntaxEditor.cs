@@ -1,7 +1,6 @@
 namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 
 	using QuaneniaSoftware.Compatibility;
-	using QuaneniaSoftware.Properties.Shared;
 	using QuaneniaSoftware.Text;
 	using QuaneniaSoftware.Text.Implementation;
 	using QuaneniaSoftware.Text.Parsing;

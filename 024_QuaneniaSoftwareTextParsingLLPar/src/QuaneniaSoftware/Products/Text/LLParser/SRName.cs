@@ -183,6 +183,11 @@ public enum SRName {
   ParseErrorCompletedParsingBeforeEof,
 
   /// <summary>
+  ///   Represents the <c>{0} expected.</c> string resource.
+  /// </summary>
+  ParseErrorExpected,
+
+  /// <summary>
   ///   Represents the <c>A "{0}" non-terminal was expected.</c> string resource.
   /// </summary>
   [SuppressMessage("Microsoft.Naming", "CA1702:CompoundWordsShouldBeCasedCorrectly", MessageId = "NonTerminal")]
@@ -192,5 +197,10 @@ public enum SRName {
   ///   Represents the <c>A "{0}" terminal was expected.</c> string resource.
   /// </summary>
   ParseErrorTerminalExpected,
+
+  /// <summary>
+  ///   Represents the <c>Unexpected token; {0} expected.</c> string resource.
+  /// </summary>
+  ParseErrorUnexpectedToken,
 }
 }

@@ -4,6 +4,7 @@ using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation;
 using QuaneniaSoftware.Text.Utility;
+using Range = QuaneniaSoftware.Text.Utility.Range;
 
 
 namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions {

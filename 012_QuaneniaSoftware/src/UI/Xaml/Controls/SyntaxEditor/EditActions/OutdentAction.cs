@@ -1,5 +1,6 @@
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Utility;
+using Range = QuaneniaSoftware.Text.Utility.Range;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation;
 using System;
 using System.Diagnostics.CodeAnalysis;

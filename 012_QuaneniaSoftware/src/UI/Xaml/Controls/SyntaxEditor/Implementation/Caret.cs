@@ -115,7 +115,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation {
 		/// </summary>
 		public int CharacterColumn {
 			get {
-				ISyntaxEditorView view = this.syntaxEditor.ActiveView;
+				IEditorView view = this.syntaxEditor.ActiveView;
 				// Zero-based. DisplayCharacterColumn adds one.
 				return view.GetCharacterColumn(this.Position);
 			}

@@ -1,6 +1,7 @@
 using QuaneniaSoftware.Compatibility;
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Utility;
+using Range = QuaneniaSoftware.Text.Utility.Range;
 using System;
 using System.Collections.Generic;
 using Windows.UI.Xaml.Media;

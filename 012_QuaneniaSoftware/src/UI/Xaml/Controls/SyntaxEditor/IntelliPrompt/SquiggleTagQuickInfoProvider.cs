@@ -2,6 +2,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt {
 
 	using QuaneniaSoftware.Text;
 	using QuaneniaSoftware.Text.Tagging;
+	using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implementation;
 	using System;
 	using System.Collections.Generic;
 

@@ -1,9 +1,5 @@
 using QuaneniaSoftware.Compatibility;
-using QuaneniaSoftware.Text.Settings;
 using QuaneniaSoftware.UI.Xaml;
-using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Settings;
-using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Utility;
-using QuaneniaSoftware.UI.Xaml.Controls.Utility;
 using QuaneniaSoftware.UI.Xaml.Media;
 using System;
 using System.Threading.Tasks;

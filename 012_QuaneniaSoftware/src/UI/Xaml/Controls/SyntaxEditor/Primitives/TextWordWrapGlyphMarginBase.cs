@@ -1,10 +1,7 @@
 using QuaneniaSoftware.Compatibility;
-using QuaneniaSoftware.Text.Language.Implementation;
-using QuaneniaSoftware.Text.Settings;
 using QuaneniaSoftware.UI.Xaml;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Margins;
-using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Settings;
 using System;
 using Windows.Foundation;
 using Windows.UI;

@@ -3,9 +3,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.TextFormatting {
 	using QuaneniaSoftware.Compatibility;
 	using QuaneniaSoftware.Products.SyntaxEditor;
 	using QuaneniaSoftware.Text;
+	using TextRange = QuaneniaSoftware.Text.TextRange;
 	using QuaneniaSoftware.Text.Tagging;
 	using QuaneniaSoftware.Text.Tagging.Implementation;
 	using QuaneniaSoftware.Text.Utility;
+	using Range = QuaneniaSoftware.Text.Utility.Range;
 	using QuaneniaSoftware.UI.Xaml;
 	using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor;
 	using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation;

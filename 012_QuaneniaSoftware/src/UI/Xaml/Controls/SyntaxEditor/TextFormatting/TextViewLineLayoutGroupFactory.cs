@@ -1,6 +1,7 @@
 namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.TextFormatting
 {
     using QuaneniaSoftware.Text;
+    using TextRange = QuaneniaSoftware.Text.TextRange;
     using QuaneniaSoftware.Text.Implementation;
     using QuaneniaSoftware.Text.RegularExpressions.Implementation;
     using QuaneniaSoftware.Text.Searching;
@@ -10,7 +11,6 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.TextFormatting
     using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting;
     using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting.Implementation;
     using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation;
-    using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IO.Implementation;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -29,8 +29,6 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.TextFormatting
     using Windows.UI.Xaml.Media.TextFormatting;
     using Windows.UI.Xaml.Printing;
     using Windows.UI.Xaml.Shapes;
-    using QuaneniaSoftware.UI.Xaml.Implementation;
-    using QuaneniaSoftware.UI.Xaml.Scrolling;
 
     /// <summary>
     /// Provides factory methods to produce layout groups of formatted lines from text ranges of a view.

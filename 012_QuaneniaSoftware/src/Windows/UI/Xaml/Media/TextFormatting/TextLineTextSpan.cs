@@ -1,7 +1,7 @@
 namespace Windows.UI.Xaml.Media.TextFormatting {
-	using System;
-	using System.Collections.Generic;
-	using System.Runtime.InteropServices;
+	using global::System;
+	using global::System.Collections.Generic;
+	using global::System.Runtime.InteropServices;
 	using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor;
 	using Windows.Foundation;
 	using Windows.UI.Xaml;
@@ -275,7 +275,7 @@ namespace Windows.UI.Xaml.Media.TextFormatting {
 		/// <remarks>
 		/// To support SL, SL compatible Xaml features and property values should be used only.
 		/// </remarks>
-		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Globalization", "CA1303:Do not pass literals as localized parameters", MessageId = "System.Windows.Documents.Run.set_Text(System.String)")]
+		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Globalization", "CA1303:Do not pass literals as localized parameters", MessageId = "System.Windows.Documents.Run.set_Text(System.String)")]
 		public Boolean AddInline(TextRunProperties properties, String text) {
 			Run inline = new Run();
 			// The text must be non-empty, because text[0] throws on an empty string. A terminator

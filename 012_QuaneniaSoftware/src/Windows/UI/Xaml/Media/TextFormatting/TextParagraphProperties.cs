@@ -1,5 +1,5 @@
 namespace Windows.UI.Xaml.Media.TextFormatting {
-	using System;
+	using global::System;
 	using Windows.UI.Xaml;
 
 	/// <summary>

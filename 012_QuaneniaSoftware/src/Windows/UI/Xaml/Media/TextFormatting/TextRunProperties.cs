@@ -1,6 +1,6 @@
 namespace Windows.UI.Xaml.Media.TextFormatting {
-	using System;
-	using System.Globalization;
+	using global::System;
+	using global::System.Globalization;
 	using QuaneniaSoftware.Compatibility;
 
 	/// <summary>

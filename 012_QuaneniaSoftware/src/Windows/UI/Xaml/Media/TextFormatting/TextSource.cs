@@ -1,5 +1,5 @@
 namespace Windows.UI.Xaml.Media.TextFormatting {
-	using System;
+	using global::System;
 
 	/// <summary>
 	/// Provides all text for a <see cref="TextLayout" /> instance.

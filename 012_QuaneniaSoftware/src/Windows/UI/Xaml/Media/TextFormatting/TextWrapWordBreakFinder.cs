@@ -1,5 +1,5 @@
 namespace Windows.UI.Xaml.Media.TextFormatting {
-	using System;
+	using global::System;
 	using QuaneniaSoftware.Text.Implementation;
 
 	/// <summary>
@@ -13,7 +13,7 @@ namespace Windows.UI.Xaml.Media.TextFormatting {
 		/// <param name="text">The text to find the word start.</param>
 		/// <param name="charIndex">The current character index.</param>
 		/// <returns>Index of the start of the current word.</returns>
-		public Int32 FindCurrentWordStart(System.String text, Int32 charIndex) {
+		public Int32 FindCurrentWordStart(String text, Int32 charIndex) {
 			Boolean foundWhiteSpace = false;
 			Boolean foundValidChar = false;
 

@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using QuaneniaSoftware.Text;
+using QuaneniaSoftware.Text.Tagging;
+using QuaneniaSoftware.Text.Tagging.Implementation;
+
+namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Indicators {
+
+	/// <summary>
+	/// Manages the bookmark indicators of a document.
+	/// </summary>
+	public interface IBookmarkIndicatorManager : ILineIndicatorManager<BookmarkIndicatorTagger, BookmarkIndicatorTag> {
+
+		/// <summary>
+		/// Toggles whether an indicator is enabled.
+		/// </summary>
+		bool ToggleEnabledState(BookmarkIndicatorTag tag);
+
+	}
+
+}

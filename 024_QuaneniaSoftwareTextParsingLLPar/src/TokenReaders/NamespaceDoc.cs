@@ -1,0 +1,12 @@
+namespace QuaneniaSoftware.Text.Parsing.LLParser.TokenReaders {
+	using System.Runtime.CompilerServices;
+
+	/// <summary>
+	/// Documents the <c>QuaneniaSoftware.Text.Parsing.LLParser.TokenReaders</c> namespace, which
+	/// the C# grammar imports; this assembly puts no public type in it, and this class lets the
+	/// namespace exist for that using directive.
+	/// </summary>
+	[CompilerGenerated]
+	internal static class NamespaceDoc {
+	}
+}
