@@ -1,5 +1,4 @@
 using System.Xml;
-using QuaneniaSoftware.Utility;
 
 namespace QuaneniaSoftware.Text.Languages.Xml
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using QuaneniaSoftware.Utility;
 
 namespace QuaneniaSoftware.Text.Languages.Xml
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using QuaneniaSoftware.Text.Parsing;
-using QuaneniaSoftware.Utility;
 
 namespace QuaneniaSoftware.Text.Languages.Xml
 {

@@ -22,15 +22,18 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
       if ((node == null) || (stack.Count > 100))
         return;
       switch (node.Id) {
-        case (int)XmlNodeId.Element:
-        case (int)XmlNodeId.ElementStart:
-        case (int)XmlNodeId.ElementEnd:
-          var isElementStart = node.Id == (int)XmlNodeId.ElementStart;
-          // Only an ElementStart node with children that begins before the offset adds an entry.
-          // Element and ElementEnd nodes are only walked through.
-          if ((isElementStart) && (node.HasChildren) && (node.StartOffset < snapshotOffset.Offset)) {
-            var nodeAsElement = node as QuaneniaSoftware.Text.Languages.Xml.Ast.Implementation.Element;
-            if ((nodeAsElement != null) && (nodeAsElement.Name != null) && (nodeAsElement.StartOffset != null)) {
+        case QuaneniaSoftware.Text.Languages.Xml.Ast.Implementation.XmlAstNodeId.CompilationUnit:
+        case QuaneniaSoftware.Text.Languages.Xml.Ast.Implementation.XmlAstNodeId.Element:
+        case QuaneniaSoftware.Text.Languages.Xml.Ast.Implementation.XmlAstNodeId.ElementContent:
+          var childNode = node.FindChildNode(snapshotOffset.Offset);
+          var nodeAsElement = node as QuaneniaSoftware.Text.Languages.Xml.Ast.Implementation.Element;
+          if (nodeAsElement != null) {
+            // An element is an ancestor only when the offset lies in its content. From an element
+            // the walk continues only into that content; a start tag or end tag child ends it.
+            if ((childNode == null) || (childNode.Id != QuaneniaSoftware.Text.Languages.Xml.Ast.Implementation.XmlAstNodeId.ElementContent))
+              return;
+
+            if ((nodeAsElement.Name != null) && (nodeAsElement.StartOffset != null)) {
               // The name range skips the leading '<'. For an element at offset 10 named "root",
               // the range is 11 to 15. It uses the untrimmed name length, while PrefixedName is
               // trimmed.
@@ -70,15 +73,9 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
               stack.Add(elementContext);
             }
           }
-          // From an ElementStart node, the walk continues only into an ElementEnd child. Any other
-          // child containing the offset ends it.
-          var childNode = node.FindChildNode(snapshotOffset.Offset);
-          if (childNode != null) {
-            if ((isElementStart) && (childNode.Id != (int)XmlNodeId.ElementEnd))
-              return;
 
+          if (childNode != null)
             GetContainingAstNodeStack(stack, childNode, snapshotOffset);
-          }
           break;
       }
     }
@@ -111,7 +108,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 
       // Walking backward, each end tag name pushes onto the stack and each start tag end pops a
       // matching name. An unmatched start tag is an ancestor of the cursor.
-      while ((maximumTokenSearchCount-- > 0) && (reader.GoToPreviousTokenWithId((int)XmlTokenId.EndTagName, (int)XmlTokenId.StartTagEnd))) {
+      while ((maximumTokenSearchCount-- > 0) && (reader.GoToPreviousTokenWithId((int)XmlTokenId.EndTagText, (int)XmlTokenId.StartTagEnd))) {
         var token = reader.Token;
         if (token != null) {
           switch (reader.Token.Id) {
@@ -120,7 +117,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
               if (token.Length == 2) {
                 // Moves to that tag's '<' so its attributes and name are not scanned as an
                 // ancestor.
-                reader.GoToPreviousTokenWithId((int)XmlTokenId.TagOpen);
+                reader.GoToPreviousTokenWithId((int)XmlTokenId.StartTagStart);
                 continue;
               }
 
@@ -140,7 +137,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
                 tokensToProcess.Insert(0, elementContext);
               break;
 
-            case (int)XmlTokenId.EndTagName:
+            case (int)XmlTokenId.EndTagText:
               // Add each end tag name to a stack (walking backward gives the end tag first)
               // so that end tags can be matched with their start tags
               stack.Push(reader.TokenText.Trim());
@@ -248,10 +245,10 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
     /// document order.
     /// </summary>
     private static XmlElementIntermediateContext ScanElement(ITextSnapshotReader reader) {
-      var tokenIdList = new[] { (int)XmlTokenId.Name, (int)XmlTokenId.ElementName, (int)XmlTokenId.TagOpen };
+      var tokenIdList = new[] { (int)XmlTokenId.StartTagAttributeName, (int)XmlTokenId.StartTagName, (int)XmlTokenId.StartTagStart };
       var result = new XmlElementIntermediateContext();
       while (reader.GoToPreviousTokenWithId(tokenIdList)) {
-        if (reader.Token.Id != (int)XmlTokenId.Name)
+        if (reader.Token.Id != (int)XmlTokenId.StartTagAttributeName)
           break;
 
         var attributeName = reader.TokenText.Trim();
@@ -268,8 +265,8 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
           try {
             // If another Name or the tag end comes before a value token, no declaration is
             // recorded.
-            reader.GoToNextTokenWithId((int)XmlTokenId.Name, (int)XmlTokenId.ValueContentDoubleQuote, (int)XmlTokenId.StartTagEnd);
-            attributeValue = (reader.Token.Id == (int)XmlTokenId.ValueContentDoubleQuote ? reader.TokenText.Trim() : null);
+            reader.GoToNextTokenWithId((int)XmlTokenId.StartTagAttributeName, (int)XmlTokenId.StartTagAttributeValueText, (int)XmlTokenId.StartTagEnd);
+            attributeValue = (reader.Token.Id == (int)XmlTokenId.StartTagAttributeValueText ? reader.TokenText.Trim() : null);
           }
           finally {
             // Position the reader back at the attribute location
@@ -283,10 +280,10 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
       }
 
       switch (reader.Token.Id) {
-        case (int)XmlTokenId.ElementName:
+        case (int)XmlTokenId.StartTagName:
           result.StartTagNameSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
           // Leaves the reader on '<' so a following backward search starts before this tag.
-          reader.GoToPreviousTokenWithId((int)XmlTokenId.TagOpen);
+          reader.GoToPreviousTokenWithId((int)XmlTokenId.StartTagStart);
           break;
         default:
           // Without an element name the range is empty at the end of the last token reached.
@@ -316,33 +313,30 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
       if (reader.Token != null) {
         switch (reader.Token.Id) {
           case -1:
-          case (int)XmlTokenId.None:
-          case (int)XmlTokenId.Comment:
-          case (int)XmlTokenId.Content:
-          case (int)XmlTokenId.ContentEntitySource:
-          case (int)XmlTokenId.EndTagBegin:
-          case (int)XmlTokenId.StartTagBegin:
-          case (int)XmlTokenId.TagOpen:
-          case (int)XmlTokenId.EmbeddedStatement:
-          case (int)XmlTokenId.Error:
-          case (int)XmlTokenId.InvalidCharacters:
-          case (int)XmlTokenId.Unknown:
-          case (int)XmlTokenId.ValueWhitespace:
+          case (int)XmlTokenId.CommentText:
+          case (int)XmlTokenId.Default:
+          case (int)XmlTokenId.Identifier:
+          case (int)XmlTokenId.Whitespace:
+          case (int)XmlTokenId.Entity:
+          case (int)XmlTokenId.EndTagStartDelimiter:
+          case (int)XmlTokenId.EndTagStart:
+          case (int)XmlTokenId.StartTagStartDelimiter:
+          case (int)XmlTokenId.StartTagStart:
             context.Type = XmlContextType.Default;
             // Inside a content token the whole token becomes the range.
-            if ((reader.Token.Id == (int)XmlTokenId.Content) && (!reader.IsAtTokenStart))
+            if (((reader.Token.Id == (int)XmlTokenId.Default) || (reader.Token.Id == (int)XmlTokenId.Identifier)) && (!reader.IsAtTokenStart))
               context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
             else if (reader.IsAtTokenStart) {
               var previousToken = reader.PeekTokenReverse();
               // Right after "<", a start tag name is being typed. The range runs from after "<" to
               // the cursor, and the reader is left on StartTagBegin so CreateContext skips
               // scanning an element.
-              if ((previousToken != null) && (previousToken.Id == (int)XmlTokenId.StartTagBegin)) {
+              if ((previousToken != null) && (previousToken.Id == (int)XmlTokenId.StartTagStartDelimiter)) {
                 context.Type = XmlContextType.StartTagName;
                 context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, new TextRange(previousToken.EndOffset, (int)context.SnapshotOffset));
                 reader.ReadTokenReverse();
               }
-              else if ((previousToken != null) && (previousToken.Id == (int)XmlTokenId.EndTagBegin)) {
+              else if ((previousToken != null) && (previousToken.Id == (int)XmlTokenId.EndTagStartDelimiter)) {
                 context.Type = XmlContextType.EndTagName;
                 context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, new TextRange(previousToken.EndOffset, (int)context.SnapshotOffset));
                 reader.ReadTokenReverse();
@@ -353,7 +347,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
             else
               context.InitializationSnapshotRange = new TextSnapshotRange(context.SnapshotOffset);
             break;
-          case (int)XmlTokenId.EndTagName:
+          case (int)XmlTokenId.EndTagText:
             context.Type = XmlContextType.EndTagName;
             context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
             break;
@@ -361,41 +355,43 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
             // When at the start of the end tag's closing delimiter (e.g. </Element^>), use the preceding end tag name
             if (reader.IsAtTokenStart) {
               reader.ReadTokenReverse();
-              if ((reader.Token != null) && (reader.Token.Id == (int)XmlTokenId.EndTagName)) {
+              if ((reader.Token != null) && (reader.Token.Id == (int)XmlTokenId.EndTagText)) {
                 context.Type = XmlContextType.EndTagName;
                 context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
               }
             }
             break;
-          case (int)XmlTokenId.ElementName:
+          case (int)XmlTokenId.StartTagName:
             context.Type = XmlContextType.StartTagName;
             context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
             break;
-          case (int)XmlTokenId.Name:
+          case (int)XmlTokenId.StartTagAttributeName:
             context.Type = XmlContextType.StartTagAttributeName;
             context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
             targetAttribute = new XmlAttributeIntermediateContext() { NameSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange) };
             break;
-          case (int)XmlTokenId.Equal:
+          case (int)XmlTokenId.StartTagAttributeValueStart:
             if (reader.IsAtTokenStart) {
               // When ^= move to previous and check
               reader.ReadTokenReverse();
-              if ((reader.Token != null) && (reader.Token.Id == (int)XmlTokenId.Name)) {
+              if ((reader.Token != null) && (reader.Token.Id == (int)XmlTokenId.StartTagAttributeName)) {
                 context.Type = XmlContextType.StartTagAttributeName;
                 context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
                 targetAttribute = new XmlAttributeIntermediateContext() { NameSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange) };
               }
             }
             break;
-          case (int)XmlTokenId.ValueContentDoubleQuote:
-          case (int)XmlTokenId.ValueContentSingleQuote:
-            if (reader.Token.Id == (int)XmlTokenId.ValueContentSingleQuote) {
+          case (int)XmlTokenId.StartTagAttributeValueText:
+          case (int)XmlTokenId.StartTagAttributeValueEnd:
+            // At the closing quote (="ab^"), the value text is the token before it; a value with no
+            // text (="^") gets an empty range at the closing quote.
+            if (reader.Token.Id == (int)XmlTokenId.StartTagAttributeValueEnd) {
               context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.StartOffset);
-              if (reader.PeekTokenReverse().Id == (int)XmlTokenId.ValueContentDoubleQuote)
+              if (reader.PeekTokenReverse().Id == (int)XmlTokenId.StartTagAttributeValueText)
                 reader.GoToPreviousToken();
             }
 
-            if (reader.Token.Id == (int)XmlTokenId.ValueContentDoubleQuote) {
+            if (reader.Token.Id == (int)XmlTokenId.StartTagAttributeValueText) {
               reader.GoToCurrentTokenStart();
               // Clipped to the end of the current line so an unterminated value does not stretch
               // across later lines.
@@ -405,46 +401,46 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
             // Steps back two tokens, plus one whitespace token, expecting the attribute name. If
             // no Name is found, the type becomes StartTagOther.
             if (reader.GoToPreviousToken() && reader.GoToPreviousToken()) {
-              if (reader.Token.Id == (int)XmlTokenId.Whitespace)
+              if (reader.Token.Id == (int)XmlTokenId.StartTagText)
                 reader.GoToPreviousToken();
 
-              if (reader.Token.Id == (int)XmlTokenId.Name)
+              if (reader.Token.Id == (int)XmlTokenId.StartTagAttributeName)
                 targetAttribute = new XmlAttributeIntermediateContext() { NameSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange) };
             }
 
             context.Type = (targetAttribute == null ? XmlContextType.StartTagOther : XmlContextType.StartTagAttributeValue);
             break;
-          case (int)XmlTokenId.Whitespace:
+          case (int)XmlTokenId.StartTagText:
           case (int)XmlTokenId.StartTagEnd:
             // Determine whether an attribute name may be entered at this position
             var validState = true;
             // At the start of whitespace that does not follow an attribute name, such as "<a ^",
             // no attribute name is offered.
-            if ((reader.Token.Id == (int)XmlTokenId.Whitespace) && (reader.IsAtTokenStart) && (reader.PeekTokenReverse().Id != (int)XmlTokenId.Name))
+            if ((reader.Token.Id == (int)XmlTokenId.StartTagText) && (reader.IsAtTokenStart) && (reader.PeekTokenReverse().Id != (int)XmlTokenId.StartTagAttributeName))
               validState = false;
             else if (reader.Token.Id == (int)XmlTokenId.StartTagEnd) {
               // Before the tag end, an attribute name fits only after whitespace or another
               // attribute name.
               var tagTokenId = reader.PeekTokenReverse().Id;
-              if ((tagTokenId != (int)XmlTokenId.Whitespace) && (tagTokenId != (int)XmlTokenId.Name))
+              if ((tagTokenId != (int)XmlTokenId.StartTagText) && (tagTokenId != (int)XmlTokenId.StartTagAttributeName))
                 validState = false;
             }
 
             // Move to the previous token
             reader.GoToPreviousToken();
 
-            if (reader.Token.Id == (int)XmlTokenId.TagOpen) {
+            if (reader.Token.Id == (int)XmlTokenId.StartTagStart) {
               context.Type = XmlContextType.StartTagName;
               context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.EndOffset, context.SnapshotOffset.Offset);
             }
-            else if ((reader.Token.Id == (int)XmlTokenId.ElementName) && (context.SnapshotOffset.Offset == reader.Token.EndOffset)) {
+            else if ((reader.Token.Id == (int)XmlTokenId.StartTagName) && (context.SnapshotOffset.Offset == reader.Token.EndOffset)) {
               // The offset is immediately after the element name
               context.Type = XmlContextType.StartTagName;
               context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
             }
             else if (validState) {
               context.Type = XmlContextType.StartTagAttributeName;
-              if (reader.Token.Id == (int)XmlTokenId.Name) {
+              if (reader.Token.Id == (int)XmlTokenId.StartTagAttributeName) {
                 context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
                 targetAttribute = new XmlAttributeIntermediateContext() { NameSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange) };
               }
@@ -454,29 +450,6 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
             else {
               context.Type = XmlContextType.StartTagOther;
               context.InitializationSnapshotRange = new TextSnapshotRange(context.SnapshotOffset);
-            }
-            break;
-          default:
-            switch (reader.Token.LexicalStateId) {
-              case (int)XmlLexicalState.InsideEmbeddedStatement:
-                // Only at the snapshot end does an embedded statement fall back to Default.
-                // Otherwise the type is left as it was.
-                if (reader.IsAtSnapshotEnd) {
-                  context.Type = XmlContextType.Default;
-                  context.InitializationSnapshotRange = new TextSnapshotRange(context.SnapshotOffset);
-                }
-                break;
-              case (int)XmlLexicalState.InsideAttributeValue:
-              case (int)XmlLexicalState.InsideAttributeValueDoubleQuote:
-              case (int)XmlLexicalState.InsideAttributeValueSingleQuote:
-                // Move previous and determine if it is the tag start (start tag name) or otherwise (start tag attribute name)
-                reader.GoToPreviousToken();
-                if (reader.Token.Id == (int)XmlTokenId.TagOpen)
-                  context.Type = XmlContextType.StartTagName;
-                else
-                  context.Type = XmlContextType.StartTagAttributeName;
-                context.InitializationSnapshotRange = new TextSnapshotRange(context.SnapshotOffset);
-                break;
             }
             break;
         }
@@ -523,11 +496,11 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
           if (reader.Token != null) {
             // When the reader rests on "<", the tag has no name yet, so there is no target
             // element. Otherwise it moves to the tag end so ScanElement sees every attribute.
-            if (reader.Token.Id == (int)XmlTokenId.StartTagBegin) {
+            if (reader.Token.Id == (int)XmlTokenId.StartTagStartDelimiter) {
               break;
             }
             else if (reader.Token.Id != (int)XmlTokenId.StartTagEnd)
-              reader.GoToNextTokenWithId((int)XmlTokenId.StartTagEnd, (int)XmlTokenId.StartTagClose);
+              reader.GoToNextTokenWithId((int)XmlTokenId.StartTagEnd, (int)XmlTokenId.StartTagNextTagStartDelimiter);
           }
           targetElement = ScanElement(reader);
           break;

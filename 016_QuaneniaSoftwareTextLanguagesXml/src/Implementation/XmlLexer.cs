@@ -26,6 +26,8 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 			LexicalMacros.Add(new DynamicLexicalMacro("Word", "[A-Z_a-zÀ-ÖØ-öø-˿Ͱ-ͽͿ-῿‌-‍⁰-↏Ⰰ-⿯、-퟿豈-﷏ﷰ-￙￰-￾\\-\\.0-9·̀-ͯ‿-⁀]"));
 			LexicalMacros.Add(new DynamicLexicalMacro("NonWord", "[^A-Z_a-zÀ-ÖØ-öø-˿Ͱ-ͽͿ-῿‌-‍⁰-↏Ⰰ-⿯、-퟿豈-﷏ﷰ-￙￰-￾\\-\\.0-9·̀-ͯ‿-⁀]"));
 
+			this.TokenIdProviderCore = new XmlTokenId();
+
 			IKeyedObservableCollection<DynamicLexicalState> lexicalStates = LexicalStates;
 			DefaultLexicalState.Id = 1;
 			lexicalStates.Add(new DynamicLexicalState(2, "StartTag"));

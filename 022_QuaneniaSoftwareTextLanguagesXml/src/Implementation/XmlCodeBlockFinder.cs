@@ -14,7 +14,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation
     /// </summary>
     public class XmlCodeBlockFinder : LLParseDataCodeBlockFinder
     {
-        private const int ElementAstNodeId = 15004;
+        private const int ElementAstNodeId = QuaneniaSoftware.Text.Languages.Xml.Ast.Implementation.XmlAstNodeId.Element;
 
         /// <summary>
         /// Gets the <see cref="TextSnapshotRange"/> that best represents the specified <see cref="TextSnapshot"/> search range and AST node.

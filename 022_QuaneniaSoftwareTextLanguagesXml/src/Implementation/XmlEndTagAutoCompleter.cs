@@ -16,11 +16,11 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation
     public class XmlEndTagAutoCompleter : IXmlEndTagAutoCompleter
     {
         private const int DefaultLexicalStateId = 1;
-        private const int EndTagEndTokenId = 12007;
-        private const int StartTagEndTokenId = 12008;
-        private const int StartTagNameTokenId = 12009;
-        private const int StartTagStartTokenId = 12011;
-        private const int EndTagNameTokenId = 12015;
+        private const int EndTagEndTokenId = XmlTokenId.EndTagEnd;
+        private const int StartTagEndTokenId = XmlTokenId.StartTagEnd;
+        private const int StartTagNameTokenId = XmlTokenId.StartTagName;
+        private const int StartTagStartTokenId = XmlTokenId.StartTagStart;
+        private const int EndTagNameTokenId = XmlTokenId.EndTagText;
 
         /// <summary>
         /// Returns a value indicating whether the next end tag is a different tag.

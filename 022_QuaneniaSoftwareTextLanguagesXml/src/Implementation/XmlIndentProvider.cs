@@ -11,10 +11,10 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation
     /// </summary>
     public class XmlIndentProvider : IIndentProvider, IEditorDocumentTextChangeEventSink
     {
-        private const int WhitespaceTokenId = 12003;
-        private const int EndTagEndTokenId = 12007;
-        private const int StartTagEndTokenId = 12008;
-        private const int EndTagStartTokenId = 12016;
+        private const int WhitespaceTokenId = XmlTokenId.Whitespace;
+        private const int EndTagEndTokenId = XmlTokenId.EndTagEnd;
+        private const int StartTagEndTokenId = XmlTokenId.StartTagEnd;
+        private const int EndTagStartTokenId = XmlTokenId.EndTagStart;
 
         #region IEditorDocumentTextChangeEventSink Members
 

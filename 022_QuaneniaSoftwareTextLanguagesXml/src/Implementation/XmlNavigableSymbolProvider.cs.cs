@@ -31,7 +31,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 				astNode = astNode.FindDescendantNode(elementSymbol.NavigationSnapshotOffset?.Offset ?? elementSymbol.SnapshotRange.StartOffset);
 				// The offset lookup can land on a non-element node, such as text or a comment, in
 				// which case no attribute symbols are produced.
-				if ((astNode != null) && (astNode.Id == XmlNodeIds.Element)) {
+				if ((astNode != null) && (astNode.Id == XmlAstNodeId.Element)) {
 					var element = astNode as Element;
 
 					if (element != null) {
@@ -72,7 +72,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 				switch (astNode.Id) {
 					// CompilationUnit
 					//
-					case XmlNodeIds.CompilationUnit:
+					case XmlAstNodeId.CompilationUnit:
 						var astCompilationUnit = astNode as CompilationUnit;
 						if ((astCompilationUnit != null) && (astCompilationUnit.HasNodes))
 							nodesToProcess = astCompilationUnit.Nodes;
@@ -80,7 +80,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 
 					// Element
 					//
-					case XmlNodeIds.Element:
+					case XmlAstNodeId.Element:
 						var element = astNode as Element;
 						if ((element != null) && (element.Content != null) && (element.Content.HasNodes))
 							nodesToProcess = element.Content.Nodes;
@@ -93,7 +93,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 					// Process all the matched nodes
 					foreach (var childNode in nodesToProcess) {
 						if (childNode != null) {
-							if (childNode.Id == XmlNodeIds.Element) {
+							if (childNode.Id == XmlAstNodeId.Element) {
 								var element = childNode as Element;
 								if (element != null) {
 									var symbol = this.CreateElementSymbol(element, snapshot, level);
@@ -146,7 +146,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 					switch (astNode.Id) {
 						// Process a compilation unit
 						//
-						case XmlNodeIds.CompilationUnit:
+						case XmlAstNodeId.CompilationUnit:
 							// Reaching the compilation unit without having passed any element
 							// means the caret is outside every element, so only the top two levels
 							// are listed.
@@ -158,7 +158,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 
 						// Process an element
 						//
-						case XmlNodeIds.Element:
+						case XmlAstNodeId.Element:
 							var element = astNode as Element;
 							if (element != null) {
 								if (elementStack == null)

@@ -1,6 +1,5 @@
 using System;
 using QuaneniaSoftware.Text.Languages.Xml.Ast.Implementation;
-using QuaneniaSoftware.Text.Languages.Xml.Implementation.FamilyInfos;
 using QuaneniaSoftware.Text.Parsing;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Outlining;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Outlining.Implementation;
@@ -26,7 +25,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 		/// <param name="astNode">The <see cref="IAstNode"/> to process.</param>
 		/// <param name="elementLevel">The current element level.</param>
 		private void AddNodesRecursive(IAstNode astNode, int elementLevel) {
-			if ((astNode != null) && (astNode.Id == XmlNodeIds.Element)) {
+			if ((astNode != null) && (astNode.Id == XmlAstNodeId.Element)) {
 				var element = astNode as Element;
 				// Elements with no content nodes, including empty ones, get no region and their
 				// descendants are not visited.

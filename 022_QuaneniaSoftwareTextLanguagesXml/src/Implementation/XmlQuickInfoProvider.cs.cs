@@ -57,11 +57,11 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 					// Only attribute and start tag contexts produce content; other types leave it
 					// null and return false.
 					switch (xmlContext.Type) {
-						case XmlContextType.Attribute:
+						case XmlContextType.StartTagAttributeName:
 							session.Content = new XmlAttributeNameContentProvider(xmlContext).GetContent();
 							break;
 	
-						case XmlContextType.StartTag:
+						case XmlContextType.StartTagName:
 							session.Content = new XmlStartTagNameContentProvider(xmlContext).GetContent();
 							break;
 					}

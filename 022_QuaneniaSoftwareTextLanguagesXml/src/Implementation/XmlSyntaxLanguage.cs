@@ -28,6 +28,10 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 		/// </summary>
 		internal static QuaneniaSoftware.Products.AssemblyLicenseType? licenseType = null;
 
+		// The ids of the XmlLexer's default state and of its state inside a start tag
+		private const int DefaultLexicalStateId = 1;
+		private const int StartTagLexicalStateId = 2;
+
 		/// <summary>
 		/// Initializes a new instance of the <c>XmlSyntaxLanguage</c> class.
 		/// </summary>
@@ -172,14 +176,14 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 					// A space opens completion only inside a tag, for example after "<root " to
 					// offer attributes.
 					token = editor.ActiveView.GetReader().Token;
-					if ((token != null) && (token.LexicalStateId == XmlLexer.TagLexicalState))
+					if ((token != null) && (token.LexicalStateId == StartTagLexicalStateId))
 						OpenElementCompletionListForTyping(editor.ActiveView);
 					break;
 				case "<":
 					token = editor.ActiveView.GetReader().Token;
 					// A '<' opens completion both in content and inside a tag, the latter covering
 					// an unfinished tag the lexer still reads as open.
-					if ((token != null) && ((token.LexicalStateId == XmlLexer.DefaultLexicalState) || (token.LexicalStateId == XmlLexer.TagLexicalState)))
+					if ((token != null) && ((token.LexicalStateId == DefaultLexicalStateId) || (token.LexicalStateId == StartTagLexicalStateId)))
 						OpenElementCompletionListForTyping(editor.ActiveView);
 					break;
 				case ">":
@@ -201,7 +205,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 							token = reader.Token;
 							// This branch applies when the caret is just before an attribute value
 							// quote.
-							if ((token != null) && (token.Id == XmlTokenType.AttributeValueDelimiter)) {	// Pointing at quote after equal sign?
+							if ((token != null) && (token.Id == XmlTokenId.StartTagAttributeValueEnd)) {	// Pointing at quote after equal sign?
 								// Steps back over that quote; the completion list opens only if
 								// the character before it is the same kind of quote, so a pair
 								// such as "" or '' is in place.
@@ -217,14 +221,14 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 								// that is, at the end of a word.
 								if ((charTyped == '>') || (char.IsWhiteSpace(charTyped))) {
 									token = reader.Token;
-									if ((token != null) && ((token.Id == XmlTokenType.ElementName) || (token.Id == XmlTokenType.AttributeName))) {
+									if ((token != null) && ((token.Id == XmlTokenId.StartTagName) || (token.Id == XmlTokenId.StartTagAttributeName))) {
 										token = reader.ReadTokenReverse();
 										// The token before must be a one-character '=' whose
 										// previous token is an element name, as after typing
 										// "<a=b".
-										if ((token != null) && (token.Id == XmlTokenType.Equal) && (token.Length == 1)) {	// Before equal sign?
+										if ((token != null) && (token.Id == XmlTokenId.StartTagText) && (token.Length == 1)) {	// Before equal sign?
 											token = reader.PeekTokenReverse();
-											if ((token != null) && (token.Id == XmlTokenType.ElementName)) {													// Pointing at an element name?
+											if ((token != null) && (token.Id == XmlTokenId.StartTagName)) {													// Pointing at an element name?
 												reader.ReadToken();
 												// The reader is first moved past the tokens just
 												// checked; with whitespace after the caret one more
@@ -239,8 +243,8 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 													// unfinished attribute; every other token leaves
 													// completion closed.
 													switch (token.Id) {
-														case XmlTokenType.AttributeName:
-														case XmlTokenType.Equal:
+														case XmlTokenId.StartTagAttributeName:
+														case XmlTokenId.StartTagText:
 															// Typed a character inside of an incomplete attribute, open element completion
 															OpenElementCompletionListForTyping(editor.ActiveView);
 															break;

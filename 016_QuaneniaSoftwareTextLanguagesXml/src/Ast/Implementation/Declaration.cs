@@ -7,12 +7,10 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Ast.Implementation
 	using global::System.Text;
 	using global::System.Text.RegularExpressions;
 	using global::QuaneniaSoftware.Text;
-	using global::QuaneniaSoftware.Text.Ast;
 	using global::QuaneniaSoftware.Text.Implementation;
 	using global::QuaneniaSoftware.Text.Lexing;
 	using global::QuaneniaSoftware.Text.Parsing;
 	using global::QuaneniaSoftware.Text.Parsing.Implementation;
-	using global::QuaneniaSoftware.Text.RegularExpressions.Implementation;
 	
 	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("LanguageDesigner", "14.2.611.0")]
 	public class Declaration : AstNodeBase

@@ -8,7 +8,6 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Ast.Implementation
 	using global::System.Text;
 	using global::System.Text.RegularExpressions;
 	using global::QuaneniaSoftware.Text;
-	using global::QuaneniaSoftware.Text.Ast;
 	using global::QuaneniaSoftware.Text.Implementation;
 	using global::QuaneniaSoftware.Text.Languages.Xml.Ast;
 	using global::QuaneniaSoftware.Text.Parsing;
