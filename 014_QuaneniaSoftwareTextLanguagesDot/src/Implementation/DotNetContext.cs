@@ -69,7 +69,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 		/// A hash code for the current <see cref="T:System.Object"/>.
 		/// </returns>
 		public override int GetHashCode() {
-			return this.SnapshotOffset.GetHashCode();
+			return this.InitializationSnapshotRange.GetHashCode();
 		}
 
 		public TextSnapshotRange? InitializationSnapshotRange { get; internal set; }

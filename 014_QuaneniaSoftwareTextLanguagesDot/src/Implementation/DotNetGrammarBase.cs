@@ -5,7 +5,6 @@ using System.Linq.Expressions;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Reflection;
-using QuaneniaSoftware.Text.Languages.DotNet.Utility.Implementation;
 using QuaneniaSoftware.Text.Lexing;
 using System.Diagnostics.CodeAnalysis;
 using QuaneniaSoftware.Text.Parsing;

@@ -17,8 +17,10 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 		/// <param name="key">The key (language key) associated with the object.</param>
 		/// <remarks>The language key must be unique across the repository it will be registered within.</remarks>
 		protected DotNetSyntaxLanguageBase(string key) : base(key) {
-			// Registers this instance as the property-change sink service. File name and parse
-			// data changes are forwarded through that interface to the virtual handlers below.
+			// Registers this instance as the lifecycle and property-change sink services. Document
+			// attach and detach, file name and parse data changes are forwarded through those
+			// interfaces to the virtual handlers below.
+			this.RegisterService<ICodeDocumentLifecycleEventSink>(this);
 			this.RegisterService<ICodeDocumentPropertyChangeEventSink>(this);
 		}
 

@@ -1,14 +1,9 @@
 namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 {
   using AstNodeBase = QuaneniaSoftware.Text.Parsing.Implementation.AstNodeBase;
-  using BlockStatement = QuaneniaSoftware.Text.Languages.DotNet.Ast.BlockStatement;
-  using Expression = QuaneniaSoftware.Text.Languages.DotNet.Ast.Expression;
   using IAstNode = QuaneniaSoftware.Text.Parsing.IAstNode;
   using System.Collections.Generic;
-  using QualifiedName = QuaneniaSoftware.Text.Languages.DotNet.Ast.QualifiedName;
-  using Statement = QuaneniaSoftware.Text.Languages.DotNet.Ast.Statement;
   using System.CodeDom.Compiler;
-  using VariableDeclarator = QuaneniaSoftware.Text.Languages.DotNet.Ast.VariableDeclarator;
   
   /// <summary>
   /// Represents a AST node type.

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast;
-using QuaneniaSoftware.Text.Languages.Shared.Ast;
 using QuaneniaSoftware.Text.Parsing;
 using QuaneniaSoftware.Text.Parsing.Implementation;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Utility;
 using QuaneniaSoftware.Text.Implementation;
-using QuaneniaSoftware.Text.Ast;
 using QuaneniaSoftware.Text.Parsing;
 using QuaneniaSoftware.Text.Parsing.Implementation;
 using QuaneniaSoftware.Text.Tagging;

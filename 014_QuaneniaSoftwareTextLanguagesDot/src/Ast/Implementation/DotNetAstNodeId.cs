@@ -9,7 +9,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 	/// </summary>
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("LanguageDesigner", "13.2.590.0")]
 	public class DotNetAstNodeId : QuaneniaSoftware.Text.Parsing.Implementation.AstNodeIdProviderBase {
-		private class DescriptionAttribute : Attribute {
+		private class DescriptionAttribute : System.Attribute {
 			
 			string descriptionValue;
 			

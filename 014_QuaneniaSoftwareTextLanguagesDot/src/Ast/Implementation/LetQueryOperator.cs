@@ -2,11 +2,9 @@ using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using QuaneniaSoftware.Text;
-using QuaneniaSoftware.Text.Ast;
 using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast;
 using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
-using QuaneniaSoftware.Text.Languages.DotNet.Resources;
 using QuaneniaSoftware.Text.Parsing;
 
 namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {

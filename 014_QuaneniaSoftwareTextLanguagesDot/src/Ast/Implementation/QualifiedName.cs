@@ -7,7 +7,6 @@ using QuaneniaSoftware.Text.Parsing;
 using QuaneniaSoftware.Text.Parsing.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Reflection;
-using QuaneniaSoftware.Text.Languages.DotNet.Resources;
 using System.Globalization;
 using System.Diagnostics.CodeAnalysis;
 using System.CodeDom.Compiler;

@@ -8,7 +8,6 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 	using System.ComponentModel;
 	using System.Reflection;
 	using System.Security;
-	using QuaneniaSoftware.Compatibility;
 
 	[SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
 	internal class BinaryAssemblyLoader {
@@ -442,6 +441,11 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 					elementType = elementType.GetElementType();
 				}
 
+				// A function pointer type (delegate*) has no name; it is reflected as IntPtr, the
+				// type runtimes without function pointer types report for it.
+				if (elementType.IsFunctionPointer)
+					elementType = typeof(IntPtr);
+
 				TypeInfo reflectedTypeInfo = elementType.GetTypeInfo();
 
 				if (reflectedTypeInfo.IsGenericType) {
@@ -663,7 +667,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 
 			// Only array-typed parameters are checked for ParamArrayAttribute.
 			if ((reflectedParameterInfo.ParameterType != null) && (reflectedParameterInfo.ParameterType.IsArray)) {
-				IEnumerable<Attribute> customAttributes = reflectedParameterInfo.GetCustomAttributes(true);
+				IEnumerable<Attribute> customAttributes = reflectedParameterInfo.GetCustomAttributes(true).Cast<Attribute>();
 				if (customAttributes != null) {
 					foreach (Attribute customAttribute in customAttributes) {
 						if (customAttribute is ParamArrayAttribute) {
@@ -815,7 +819,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 			try {
 				// If attributes fail to load, the kind, access and modifier flags above are
 				// already set; attribute-derived flags may be missing.
-				IEnumerable<Attribute> customAttributes = reflectedTypeInfo.GetCustomAttributes(true);
+				IEnumerable<Attribute> customAttributes = reflectedTypeInfo.GetCustomAttributes(true).Cast<Attribute>();
 				if (customAttributes != null) {
 					foreach (Attribute customAttribute in customAttributes) {
 						if (customAttribute != null) {
@@ -1048,7 +1052,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 
 			try {
 				IEnumerable<Attribute> customAttributes = null;
-				customAttributes = reflectedMemberInfo.GetCustomAttributes(true);
+				customAttributes = reflectedMemberInfo.GetCustomAttributes(true).Cast<Attribute>();
 
 				if (customAttributes != null) {
 					foreach (Attribute customAttribute in customAttributes) {

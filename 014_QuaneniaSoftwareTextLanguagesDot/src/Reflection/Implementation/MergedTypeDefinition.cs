@@ -114,8 +114,8 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 				// The access flags are compared by their numeric value and the highest one wins
 				// across all parts. This relies on the Flags values of the access members rising
 				// in the order of this switch.
-				if ((int)typeAccess > (int)(newFlags & Flags.TypeAccessMask)) {
-					newFlags &= ~Flags.TypeAccessMask;
+				if ((int)typeAccess > (int)(newFlags & Flags.AccessMask)) {
+					newFlags &= ~Flags.AccessMask;
 					newFlags |= typeAccess;
 				}
 				

@@ -94,6 +94,24 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation
 				case QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.ValueInequality:
 					return "op_Inequality";
 
+				case QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.Exponentiation:
+					return "op_Exponent";
+
+				case QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.StringConcatenation:
+					return "op_Concatenate";
+
+				case QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.Negation:
+					return "op_UnaryNegation";
+
+				case QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.IsTrue:
+					return "op_True";
+
+				case QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.IsFalse:
+					return "op_False";
+
+				case QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.WildcardPatternMatch:
+					return "op_Like";
+
 				default:
 					return "op_" + kind.ToString();
 			}

@@ -1,9 +1,7 @@
 using System;
 using System.Threading.Tasks;
-using QuaneniaSoftware.Text.Collections.ObjectModel;
 using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast;
-using QuaneniaSoftware.Text.Languages.DotNet.Resources;
 using QuaneniaSoftware.Text.Parsing;
 using QuaneniaSoftware.Text.Parsing.Implementation;
 using QuaneniaSoftware.Text.Parsing.LLParser;
@@ -140,6 +138,23 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation
 
 			// Call base
 			base.OnItemAdding(index, value);
+		}
+
+		/// <summary>
+		/// Removes the source file with a key.
+		/// </summary>
+		/// <param name="sourceFileKey">The key of the source file.</param>
+		/// <returns><c>true</c> if a source file was removed; otherwise, <c>false</c>.</returns>
+		public bool Remove(string sourceFileKey)
+		{
+			lock (this.SyncRoot)
+			{
+				int index = this.IndexOf(sourceFileKey);
+				if (index == -1)
+					return false;
+				this.RemoveAt(index);
+				return true;
+			}
 		}
 
 		/// <summary>

@@ -1034,7 +1034,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 						// describe this: the flag is set even when the class declares instance
 						// members.
 						if ((typeDecl.Modifiers & Ast.Modifiers.Static) != Ast.Modifiers.Static) {
-							if ((memberDecls == null) || !memberDecls.Any(n => (n.Id == (int)Ast.AstId.ConstructorDeclaration) && !((((Ast.Implementation.ConstructorDeclaration)n).Modifiers & Ast.Modifiers.Static) == Ast.Modifiers.Static)))
+							if ((memberDecls == null) || !memberDecls.Any(n => (n.Id == Ast.Implementation.DotNetAstNodeId.ConstructorDeclaration) && !((((Ast.Implementation.ConstructorDeclaration)n).Modifiers & Ast.Modifiers.Static) == Ast.Modifiers.Static)))
 								hasOnlyStaticMemberDecls = true;
 						}
 					}
@@ -1124,7 +1124,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 							// unless the struct itself declares a non-static parameterless
 							// constructor.
 							if ((memberDecls == null) || !memberDecls.Any(m => {
-								if (m.Id == (int)Ast.AstId.ConstructorDeclaration) {
+								if (m.Id == Ast.Implementation.DotNetAstNodeId.ConstructorDeclaration) {
 									var constructorDecl = m as Ast.Implementation.ConstructorDeclaration;
 									return (constructorDecl != null) && ((constructorDecl.Modifiers & Ast.Modifiers.Static) != Ast.Modifiers.Static) && ((constructorDecl.Parameters == null) || !constructorDecl.Parameters.Any());
 								}

@@ -1,5 +1,4 @@
 using System;
-using QuaneniaSoftware.Text.Reflection;
 using QuaneniaSoftware.Text.Utility;
 
 namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {

@@ -1,4 +1,3 @@
-using QuaneniaSoftware.Text.Resources;
 using System;
 
 namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {

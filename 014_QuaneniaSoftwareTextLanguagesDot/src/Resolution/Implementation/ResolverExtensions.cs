@@ -30,7 +30,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation {
 				// Determine any parent types or namespaces
 				for (IAstNode parent = typeDecl.Parent; parent != null; parent = parent.Parent) {
 					switch (parent.Id) {
-						case AstNodeId.NamespaceDeclaration:
+						case DotNetAstNodeId.NamespaceDeclaration:
 							var ns = parent as NamespaceDeclaration;
 							if ((ns != null) && (ns.Name != null) && (ns.Name.HasIdentifiers)) {
 								var identifiers = ns.Name.Identifiers;
@@ -44,11 +44,11 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation {
 								}
 							}
 							break;
-						case AstNodeId.ClassDeclaration:
-						case AstNodeId.InterfaceDeclaration:
+						case DotNetAstNodeId.ClassDeclaration:
+						case DotNetAstNodeId.InterfaceDeclaration:
 						// Only class, interface and structure parents add a segment. Other node
 						// kinds on the path are passed over and add nothing.
-						case AstNodeId.StructureDeclaration:
+						case DotNetAstNodeId.StructureDeclaration:
 							// Try to get the name including type parameter count
 							simpleName = (parent as TypeDeclaration).GetAstSimpleNameWithGenericTypeParameterCount();
 							if (simpleName != null) result.Identifiers.Insert(0, simpleName);
@@ -146,7 +146,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation {
 		/// the type, so it is ambiguous.
 		/// </summary>
 		public static bool IsIdenticalSimpleNameAndTypeName(this IResolverResult result, ResolverData resolverData) {
-			if ((result != null) && (result.TypeIsInstance) && (resolverData != null) && (resolverData.OriginalRequest != null) && (resolverData.OriginalRequest.Expression != null) && (resolverData.OriginalRequest.Expression.Id == AstNodeId.SimpleName) && (resolverData.Resolver != null)) {
+			if ((result != null) && (result.TypeIsInstance) && (resolverData != null) && (resolverData.OriginalRequest != null) && (resolverData.OriginalRequest.Expression != null) && (resolverData.OriginalRequest.Expression.Id == DotNetAstNodeId.SimpleName) && (resolverData.Resolver != null)) {
 				switch (result.Kind) {
 					case ResolverResultKind.TypeMember:
 						var memberResult = result as ITypeMemberResolverResult;
@@ -194,7 +194,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation {
 		public static bool IsIdenticalSimpleNameAndTypeName(this ResolverScopeManager.IScopeItem scopeItem, ISimpleName simpleName, ResolverData resolverData) {
 			if ((scopeItem != null) && (scopeItem.IsInstance == true) && (simpleName != null)) {
 				var ast = simpleName as SimpleName;
-				if ((ast != null) && (ast.Parent != null) && (ast.Parent.Id == AstNodeId.MemberAccess)) {
+				if ((ast != null) && (ast.Parent != null) && (ast.Parent.Id == DotNetAstNodeId.MemberAccess)) {
 					var memberAccess = ast.Parent as MemberAccess;
 					// This is a reference comparison. The name must be the target node itself, not
 					// the member that follows the dot.

@@ -171,7 +171,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation
 									// Stops at the first base type that matches the parameter's
 									// definition; a mismatch in type argument count ends the
 									// search rather than trying further bases.
-									if ((baseArgType != null) && (scopeManager.IsSame(baseArgType, parameterType) != default(TriState)))
+									if ((baseArgType != null) && (scopeManager.IsSame(baseArgType, parameterType) != ResolverTypeDefinitionEquality.Different))
 									{
 										ITypeReferenceCollection argumentTypeArgs = baseArgType.TypeArguments;
 										if ((argumentTypeArgs == null) || (argumentTypeArgs.Count != parameterTypeArguments.Count))

@@ -203,11 +203,11 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation {
 							IAstNode node = typeDecl.Parent;
 							while (node != null) {
 								switch (node.Id) {
-									case AstNodeId.ClassDeclaration:
-									case AstNodeId.StructureDeclaration:
-									case AstNodeId.InterfaceDeclaration:
-									case AstNodeId.EnumerationDeclaration:
-									case AstNodeId.DelegateDeclaration:
+									case DotNetAstNodeId.ClassDeclaration:
+									case DotNetAstNodeId.StructureDeclaration:
+									case DotNetAstNodeId.InterfaceDeclaration:
+									case DotNetAstNodeId.EnumerationDeclaration:
+									case DotNetAstNodeId.DelegateDeclaration:
 										TypeDeclaration nestingTypeDeclaration = node as TypeDeclaration;
 										if (nestingTypeDeclaration != null) {
 											if (nestingParents == null) nestingParents = new List<TypeDeclaration>();
@@ -218,7 +218,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation {
 											nestingParents.Insert(0, nestingTypeDeclaration);
 										}
 										break;
-									case AstNodeId.NamespaceDeclaration:
+									case DotNetAstNodeId.NamespaceDeclaration:
 										Ast.Implementation.NamespaceDeclaration namespaceDecl = node as Ast.Implementation.NamespaceDeclaration;
 										if ((namespaceDecl != null) && (namespaceDecl.Name != null) && (namespaceDecl.Name.HasIdentifiers)) {
 
@@ -232,7 +232,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation {
 											}
 										}
 										break;
-									case AstNodeId.CompilationUnit:
+									case DotNetAstNodeId.CompilationUnit:
 										// The compilation unit ends the walk; continue skips the
 										// Parent step below so that node stays null.
 										node = null;
@@ -2279,7 +2279,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation {
 						// instance targets still resolve. In every other case a static context
 						// restricts the search to static members.
 						Ast.Implementation.SimpleName contextSimpleName = simpleName as Ast.Implementation.SimpleName;
-						if ((contextSimpleName != null) && (contextSimpleName.Parent != null) && (contextSimpleName.Parent.Id == AstNodeId.MemberReferenceExpression)) {
+						if ((contextSimpleName != null) && (contextSimpleName.Parent != null) && (contextSimpleName.Parent.Id == DotNetAstNodeId.MemberAccess)) {
 							MemberAccess memberAccess = contextSimpleName.Parent as MemberAccess;
 							if ((memberAccess != null) && (memberAccess.TargetExpression == contextSimpleName)) {
 								isInstance = false;
@@ -2721,9 +2721,10 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation {
 
 			for (int i = 0; i < this.currentScopes.Length; i++) {
 				IAssemblyName assemblyName = assemblies[i].Assembly.GetAssemblyName();
-				// The System namespace is looked up in the core library only, matched by name
+				// The System namespace is looked up in the core library only (mscorlib, or the
+				// runtime's own core library such as System.Private.CoreLib), matched by name
 				// ignoring case. Every other slot is cleared.
-				if ((!result) && (assemblyName != null) && (String.Compare(assemblyName.Name, "MsCorLib", StringComparison.OrdinalIgnoreCase) == 0)) {
+				if ((!result) && (assemblyName != null) && ((String.Compare(assemblyName.Name, "MsCorLib", StringComparison.OrdinalIgnoreCase) == 0) || (String.Compare(assemblyName.Name, typeof(object).Assembly.GetName().Name, StringComparison.OrdinalIgnoreCase) == 0))) {
 					INamespaceDefinition rootNamespaceDef = assemblies[i].Assembly.GlobalNamespace.Children["System", isCaseSensitive];
 					if (rootNamespaceDef != null) {
 						currentScopes[i] = new NamespaceScopeItem(rootNamespaceDef);

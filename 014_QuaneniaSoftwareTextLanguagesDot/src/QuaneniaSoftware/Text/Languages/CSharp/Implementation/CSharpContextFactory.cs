@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using QuaneniaSoftware.Text.Lexing;
 using QuaneniaSoftware.Text.Parsing.LLParser;
-using QuaneniaSoftware.Text.Languages.CSharp.Ast.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet;
 using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast;
@@ -784,7 +783,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					// The attribute location is a fallback and never overrides one set earlier.
 					if ((context.Location == null) &&
 						(context.ContainingAstNode != null) &&
-						(context.ContainingAstNode.Id == CSharpAstId.NamedStatementAttribute))
+						(context.ContainingAstNode.Id == DotNetAstNodeId.Attribute))
 						context.Location = CSharpContextLocations.Attribute;
 					break;
 			}

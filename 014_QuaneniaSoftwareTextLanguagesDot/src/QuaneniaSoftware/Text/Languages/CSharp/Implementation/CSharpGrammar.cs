@@ -1,13 +1,10 @@
 namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 	using QuaneniaSoftware.Text;
 	using QuaneniaSoftware.Text.Implementation;
-	using QuaneniaSoftware.Text.Implementation.SyntaxEditorInternal;
 	using QuaneniaSoftware.Text.Languages.CSharp;
 	using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
 	using QuaneniaSoftware.Text.Parsing.LLParser;
 	using QuaneniaSoftware.Text.Parsing.LLParser.Implementation;
-	using QuaneniaSoftware.Text.Parsing.LLParser.Resolvers;
-	using QuaneniaSoftware.Text.Parsing.LLParser.TokenReaders;
 	using System;
 	using System.Diagnostics.CodeAnalysis;
 
@@ -19,7 +16,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 		/// "var" stays an ordinary identifier.
 		/// </summary>
 		private bool CanMatchVarType(IParserState state) {
-			if (state.TokenReader.LookAheadToken.Id != CSharpSyntaxTag.Var)
+			if (state.TokenReader.LookAheadToken.Id != CSharpTokenId.Var)
 				return false;
 
 			// Advance
@@ -41,13 +38,13 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 		/// </summary>
 		private static bool IsGenericDimensionSpecifier(IParserState state) {
 			ITokenReader tokenReader = state.TokenReader;
-			if (tokenReader.LookAheadToken.Id == CSharpSyntaxTag.LessThan) {
+			if (tokenReader.LookAheadToken.Id == CSharpTokenId.LessThan) {
 				tokenReader.Advance();
 
-				while (tokenReader.LookAheadToken.Id == CSharpSyntaxTag.Comma)
+				while (tokenReader.LookAheadToken.Id == CSharpTokenId.Comma)
 					tokenReader.Advance();
 
-				if (tokenReader.LookAheadToken.Id != CSharpSyntaxTag.GreaterThan)
+				if (tokenReader.LookAheadToken.Id != CSharpTokenId.GreaterThan)
 					return false;
 				else {
 					tokenReader.Advance();
@@ -64,7 +61,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 				tokenReader.Advance();
 
 				// Check for open generic specifier
-				if (tokenReader.LookAheadToken.Id == CSharpSyntaxTag.LessThan) {
+				if (tokenReader.LookAheadToken.Id == CSharpTokenId.LessThan) {
 					tokenReader.Advance();
 
 					// Each type argument is parsed recursively, so nested generics like "A<B<C>>"
@@ -72,14 +69,14 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					if (!this.IsType(state))
 						return false;
 					else
-						while (tokenReader.LookAheadToken.Id == CSharpSyntaxTag.Comma) {
+						while (tokenReader.LookAheadToken.Id == CSharpTokenId.Comma) {
 							tokenReader.Advance();
 
 							if (!this.IsType(state))
 								return false;
 						}
 
-					if (tokenReader.LookAheadToken.Id != CSharpSyntaxTag.GreaterThan)
+					if (tokenReader.LookAheadToken.Id != CSharpTokenId.GreaterThan)
 						return false;
 					else
 						tokenReader.Advance();
@@ -97,31 +94,31 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			// Recognizes one type and advances the reader past it; the caller is expected to
 			// restore the position, since nothing here pushes or pops.
 			switch (tokenReader.LookAheadToken.Id) {
-				case CSharpSyntaxTag.Object:
-				case CSharpSyntaxTag.String:
-				case CSharpSyntaxTag.Bool:
-				case CSharpSyntaxTag.Decimal:
-				case CSharpSyntaxTag.SByte:
-				case CSharpSyntaxTag.Byte:
-				case CSharpSyntaxTag.Short:
-				case CSharpSyntaxTag.UShort:
-				case CSharpSyntaxTag.Int:
-				case CSharpSyntaxTag.UInt:
-				case CSharpSyntaxTag.Long:
-				case CSharpSyntaxTag.ULong:
-				case CSharpSyntaxTag.Char:
-				case CSharpSyntaxTag.Float:
-				case CSharpSyntaxTag.Double:
-				case CSharpSyntaxTag.Dynamic:
+				case CSharpTokenId.Object:
+				case CSharpTokenId.String:
+				case CSharpTokenId.Bool:
+				case CSharpTokenId.Decimal:
+				case CSharpTokenId.SByte:
+				case CSharpTokenId.Byte:
+				case CSharpTokenId.Short:
+				case CSharpTokenId.UShort:
+				case CSharpTokenId.Int:
+				case CSharpTokenId.UInt:
+				case CSharpTokenId.Long:
+				case CSharpTokenId.ULong:
+				case CSharpTokenId.Char:
+				case CSharpTokenId.Float:
+				case CSharpTokenId.Double:
+				case CSharpTokenId.Dynamic:
 					tokenReader.Advance();
 					break;
 					
-				case CSharpSyntaxTag.Void:
+				case CSharpTokenId.Void:
 					tokenReader.Advance();
 					
 					// Void must be followed by ptr, because it's not a data type
-					if (tokenReader.LookAheadToken.Id == CSharpSyntaxTag.Asterisk) {
-						while (tokenReader.LookAheadToken.Id == CSharpSyntaxTag.Asterisk)
+					if (tokenReader.LookAheadToken.Id == CSharpTokenId.Asterisk) {
+						while (tokenReader.LookAheadToken.Id == CSharpTokenId.Asterisk)
 							tokenReader.Advance();
 						
 						return true;
@@ -140,14 +137,14 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 							
 						// Only one alias qualifier is accepted, and it must come before any dotted
 						// parts.
-						if (tokenReader.LookAheadToken.Id == CSharpSyntaxTag.DoubleColon) {
+						if (tokenReader.LookAheadToken.Id == CSharpTokenId.DoubleColon) {
 							tokenReader.Advance();
 
 							if (!IsSimpleName(state))
 								return false;
 						}
 
-						while (tokenReader.LookAheadToken.Id == CSharpSyntaxTag.Dot) {
+						while (tokenReader.LookAheadToken.Id == CSharpTokenId.Dot) {
 							tokenReader.Advance();
 
 							if (!IsSimpleName(state))
@@ -161,20 +158,20 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 
 			// Suffixes are consumed in a fixed order (nullable marks, then pointers, then array
 			// ranks), so "int?*" matches but "int*?" stops before the question mark.
-			while (tokenReader.LookAheadToken.Id == CSharpSyntaxTag.Question)
+			while (tokenReader.LookAheadToken.Id == CSharpTokenId.Question)
 				tokenReader.Advance();
 
-			while (tokenReader.LookAheadToken.Id == CSharpSyntaxTag.Asterisk)
+			while (tokenReader.LookAheadToken.Id == CSharpTokenId.Asterisk)
 				tokenReader.Advance();
 
-			while (tokenReader.LookAheadToken.Id == CSharpSyntaxTag.OpenSquareBracket) {
+			while (tokenReader.LookAheadToken.Id == CSharpTokenId.OpenSquareBracket) {
 				tokenReader.Advance();
 
 				// Commas count dimensions, so "[,,]" is a rank-three array.
-				while (tokenReader.LookAheadToken.Id == CSharpSyntaxTag.Comma)
+				while (tokenReader.LookAheadToken.Id == CSharpTokenId.Comma)
 					tokenReader.Advance();
 
-				if (tokenReader.LookAheadToken.Id != CSharpSyntaxTag.CloseSquareBracket)
+				if (tokenReader.LookAheadToken.Id != CSharpTokenId.CloseSquareBracket)
 					return false;
 				else
 					tokenReader.Advance();

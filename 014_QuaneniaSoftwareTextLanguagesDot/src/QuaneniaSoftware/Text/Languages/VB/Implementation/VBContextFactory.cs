@@ -646,7 +646,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 				case VBTokenId.Operator_LeftShiftAssignment:
 				case VBTokenId.Operator_RightShiftAssignment:
 					// Check for a '>' ending an attribute
-					if ((token.Id == VBTokenId.Operator_GreaterThan) && (context.Location == null) && (context.ContainingAstNode != null) && (context.ContainingAstNode.Id == DotNetAstNodeId.AttributeInvocation))
+					if ((token.Id == VBTokenId.Operator_GreaterThan) && (context.Location == null) && (context.ContainingAstNode != null) && (context.ContainingAstNode.Id == DotNetAstNodeId.Attribute))
 						context.Location = VBContextLocations.Attribute;
 					else
 						context.Location = VBContextLocations.ExpressionStart;
@@ -845,7 +845,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 					break;
 				default:
 					// Check for a containing attribute
-					if ((context.Location == null) && (context.ContainingAstNode != null) && (context.ContainingAstNode.Id == DotNetAstNodeId.AttributeInvocation))
+					if ((context.Location == null) && (context.ContainingAstNode != null) && (context.ContainingAstNode.Id == DotNetAstNodeId.Attribute))
 						context.Location = VBContextLocations.Attribute;
 					break;
 			}
@@ -865,7 +865,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 			
 			switch (token.LexicalStateId)
 			{
-				case VBLexicalStates.Normal:
+				case VBLexicalStateId.Default:
 					switch (token.Id)
 					{
 						case VBTokenId.SingleLineComment:
@@ -909,10 +909,10 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 							break;
 					}
 					break;
-				case VBLexicalStates.DocumentationComment:
+				case VBLexicalStateId.DocumentationComment:
 					context.Location = VBContextLocations.DocumentationComment;
 					return;
-				case VBLexicalStates.PreprocessorDirective:
+				case VBLexicalStateId.PreprocessorDirective:
 					context.Location = VBContextLocations.PreprocessorDirective;
 					return;
 			}

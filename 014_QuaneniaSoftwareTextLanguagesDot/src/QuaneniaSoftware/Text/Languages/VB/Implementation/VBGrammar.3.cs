@@ -38,7 +38,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 					if (qualifiedName.HasIdentifiers)
 					{
 						if ((qualifiedName.Identifiers.Count() < 1) || qualifiedName.Identifiers.Last().HasTypeArguments)
-							ReportError(state, ParseErrorLevel.Error, LLParserSR.GetString(LLParserSRName.ParseErrorExpected, SR.GetString(SRName.VBInterfaceMemberSpecifierErrorAlias)), qualifiedName);
+							ReportError(state, ParseErrorLevel.Error, LLParserSR.GetString(LLParserSRName.ParseErrorNonTerminalExpected, SR.GetString(SRName.VBInterfaceMemberSpecifierErrorAlias)), qualifiedName);
 					}
 				}
 			}

@@ -88,14 +88,14 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 		/// </summary>
 		public static bool IsLiteral(int tokenId) {
 			switch (tokenId) {
-				case VBLanguageParser.tokenIdBooleanLiteral:
-				case VBLanguageParser.tokenIdCharacterLiteral:
-				case VBLanguageParser.tokenIdDecimalLiteral:
-				case VBLanguageParser.tokenIdDoubleLiteral:
-				case VBLanguageParser.tokenIdIntegerLiteral:
-				case VBLanguageParser.tokenIdLongLiteral:
-				case VBLanguageParser.tokenIdSingleLiteral:
-				case VBLanguageParser.tokenIdStringLiteral:
+				case VBTokenId.BooleanLiteral:
+				case VBTokenId.CharacterLiteral:
+				case VBTokenId.DecimalLiteral:
+				case VBTokenId.DoubleLiteral:
+				case VBTokenId.IntegerLiteral:
+				case VBTokenId.LongLiteral:
+				case VBTokenId.SingleLiteral:
+				case VBTokenId.StringLiteral:
 					return true;
 			}
 			return false;
@@ -107,22 +107,22 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 		/// </summary>
 		public static bool IsNativeType(int tokenId) {
 			switch (tokenId) {
-				case VBLanguageParser.tokenIdByte:
-				case VBLanguageParser.tokenIdBoolean:
-				case VBLanguageParser.tokenIdChar:
-				case VBLanguageParser.tokenIdDate:
-				case VBLanguageParser.tokenIdDecimal:
-				case VBLanguageParser.tokenIdDouble:
-				case VBLanguageParser.tokenIdShort:
-				case VBLanguageParser.tokenIdInteger:
-				case VBLanguageParser.tokenIdLong:
-				case VBLanguageParser.tokenIdObject:
-				case VBLanguageParser.tokenIdSByte:
-				case VBLanguageParser.tokenIdSingle:
-				case VBLanguageParser.tokenIdString:
-				case VBLanguageParser.tokenIdUShort:
-				case VBLanguageParser.tokenIdUInteger:
-				case VBLanguageParser.tokenIdULong:
+				case VBTokenId.Byte:
+				case VBTokenId.Boolean:
+				case VBTokenId.Char:
+				case VBTokenId.Date:
+				case VBTokenId.Decimal:
+				case VBTokenId.Double:
+				case VBTokenId.Short:
+				case VBTokenId.Integer:
+				case VBTokenId.Long:
+				case VBTokenId.Object:
+				case VBTokenId.SByte:
+				case VBTokenId.Single:
+				case VBTokenId.String:
+				case VBTokenId.UShort:
+				case VBTokenId.UInteger:
+				case VBTokenId.ULong:
 					return true;
 			}
 			return false;

@@ -5,7 +5,6 @@ using QuaneniaSoftware.Text.Lexing;
 using QuaneniaSoftware.Text.Lexing.Implementation;
 using QuaneniaSoftware.Text.Languages;
 using QuaneniaSoftware.Text.Languages.VB;
-using QuaneniaSoftware.Text.Languages.DotNet.Lexing.Implementation;
 
 namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 	/// <summary>
@@ -99,7 +98,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 		
 			foreach (FieldInfo field in VBLexicalStateId.GetFields()) {
 				if (id.Equals(field.GetValue(null))) {
-					Attribute attribute = field.GetCustomAttributes(typeof(DescriptionAttribute), false).FirstOrDefault<System.Attribute>();
+					Attribute attribute = field.GetCustomAttributes(typeof(DescriptionAttribute), false).Cast<System.Attribute>().FirstOrDefault();
 					if (attribute != null)
 						return ((DescriptionAttribute)attribute).Description;
 					return field.Name;

@@ -9,7 +9,6 @@ using QuaneniaSoftware.Text.Languages;
 using QuaneniaSoftware.Text.Languages.DotNet;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
-using QuaneniaSoftware.Text.Languages.DotNet.Lexing.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Resolution;
 using QuaneniaSoftware.Text.Languages.VB;
 using QuaneniaSoftware.Text.Languages.VB.Implementation;

@@ -30,9 +30,8 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 		/// </summary>
 		protected override Boolean IsLanguageCaseSensitive {
 			get {
-				// This reports true, while the resolver this assembly creates reports false from
-				// IsCaseSensitive.
-				return true;
+				// VB names are case-insensitive, as the resolver's IsCaseSensitive also reports.
+				return false;
 			}
 		}
 

@@ -7,7 +7,6 @@ using QuaneniaSoftware.Text.Languages.DotNet.Reflection;
 using QuaneniaSoftware.Text.Languages.DotNet.Resolution;
 using QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation;
 using QuaneniaSoftware.Text.Languages.VB.Implementation;
-using QuaneniaSoftware.Text.Languages.DotNet.Resolution.Constraints;
 
 namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 	/// <summary>

@@ -1,0 +1,11 @@
+using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
+
+namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
+
+	/// <summary>
+	/// Represents the options a <see cref="CSharpGrammar"/> is built with.
+	/// </summary>
+	public class CSharpGrammarOptions : DotNetGrammarOptionsBase {
+	}
+
+}
