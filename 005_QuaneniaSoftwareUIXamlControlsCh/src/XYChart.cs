@@ -136,7 +136,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts {
 		/// <summary>
 		/// Identifies the <see cref="PaddingPercentage"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty PaddingPercentageProperty = DependencyProperty.Register("PaddingPercentage", typeof(double), typeof(XYChart), new PropertyMetadata(0.0, OnPropertyChanged));
+		public static readonly DependencyProperty PaddingPercentageProperty = DependencyProperty.Register("PaddingPercentage", typeof(Thickness), typeof(XYChart), new PropertyMetadata(default(Thickness), OnPropertyChanged));
 
 		/// <summary>
 		/// Identifies the <see cref="SeriesStyleSelector"/> dependency property.
@@ -361,10 +361,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts {
 		}
 
 		/// <summary>
-		/// Gets or sets the padding around the plot, as a percentage of the chart's width and height.
+		/// Gets or sets the padding around the plot, per side, as a percentage of the chart's width (left, right) and height (top, bottom).
 		/// </summary>
-		public double PaddingPercentage {
-			get { return (double)this.GetValue(PaddingPercentageProperty); }
+		public Thickness PaddingPercentage {
+			get { return (Thickness)this.GetValue(PaddingPercentageProperty); }
 			set { this.SetValue(PaddingPercentageProperty, value); }
 		}
 

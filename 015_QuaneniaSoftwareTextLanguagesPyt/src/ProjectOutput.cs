@@ -21,7 +21,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)AstNodeId.GlobalStatement; } }
+			public override Int32 Id { get { return (Int32)PythonAstNodeId.GlobalStatement; } }
 
 			/// <summary>
 			/// Gets the list of child names.
@@ -71,7 +71,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)AstNodeId.IfStatement; } }
+			public override Int32 Id { get { return (Int32)PythonAstNodeId.IfStatement; } }
 
 			/// <summary>
 			/// Gets the list of child conditions.
@@ -133,7 +133,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)AstNodeId.IfStatementCondition; } }
+			public override Int32 Id { get { return (Int32)PythonAstNodeId.IfStatementCondition; } }
 
 			/// <summary>
 			/// Gets or sets the <see cref="IfStatementCondition"/> <c>ConditionExpression</c>.
@@ -184,7 +184,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)AstNodeId.ImportStatement; } }
+			public override Int32 Id { get { return (Int32)PythonAstNodeId.ImportStatement; } }
 
 			/// <summary>
 			/// Gets the list of child module names.
@@ -234,7 +234,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)AstNodeId.InvocationExpression; } }
+			public override Int32 Id { get { return (Int32)PythonAstNodeId.InvocationExpression; } }
 
 			/// <summary>
 			/// Gets the list of child arguments.
@@ -296,7 +296,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)AstNodeId.KeyValueExpression; } }
+			public override Int32 Id { get { return (Int32)PythonAstNodeId.KeyValueExpression; } }
 
 			/// <summary>
 			/// Gets or sets the <see cref="KeyValueExpression"/> <c>KeyExpression</c>.
@@ -348,7 +348,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)AstNodeId.LambdaExpression; } }
+			public override Int32 Id { get { return (Int32)PythonAstNodeId.LambdaExpression; } }
 
 			/// <summary>
 			/// Gets or sets the <see cref="LambdaExpression"/> <c>ChildExpression</c>.
@@ -409,7 +409,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)AstNodeId.ListExpression; } }
+			public override Int32 Id { get { return (Int32)PythonAstNodeId.ListExpression; } }
 
 			/// <summary>
 			/// Gets the list of child item expressions.
@@ -459,7 +459,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)AstNodeId.LiteralExpression; } }
+			public override Int32 Id { get { return (Int32)PythonAstNodeId.LiteralExpression; } }
 
 			/// <summary>
 			/// Gets or sets the <see cref="LiteralExpression"/> <c>Kind</c>.

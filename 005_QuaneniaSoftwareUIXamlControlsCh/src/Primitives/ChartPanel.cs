@@ -32,7 +32,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 		/// <summary>
 		/// Identifies the <see cref="PaddingPercentage"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty PaddingPercentageProperty = DependencyProperty.Register("PaddingPercentage", typeof(double), typeof(ChartPanel), new PropertyMetadata(0.0, OnLayoutPropertyChanged));
+		public static readonly DependencyProperty PaddingPercentageProperty = DependencyProperty.Register("PaddingPercentage", typeof(Thickness), typeof(ChartPanel), new PropertyMetadata(default(Thickness), OnLayoutPropertyChanged));
 
 		/// <summary>
 		/// Called with the plot size each time the plot area is arranged.
@@ -99,8 +99,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 				bounds = Deflate(bounds, reserve);
 			}
 
-			var padding = this.PaddingPercentage / 100;
-			bounds = Deflate(bounds, new Thickness(bounds.Width * padding, bounds.Height * padding, bounds.Width * padding, bounds.Height * padding));
+			var padding = this.PaddingPercentage;
+			bounds = Deflate(bounds, new Thickness(bounds.Width * padding.Left / 100, bounds.Height * padding.Top / 100, bounds.Width * padding.Right / 100, bounds.Height * padding.Bottom / 100));
 
 			double left = yAxes.Where(a => GetAxisPosition(a) == AxisPosition.NearEdge).Sum(a => a.DesiredSize.Width);
 			double right = yAxes.Where(a => GetAxisPosition(a) == AxisPosition.FarEdge).Sum(a => a.DesiredSize.Width);
@@ -221,10 +221,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 		}
 
 		/// <summary>
-		/// Gets or sets the padding around the plot, as a percentage of the chart's width and height.
+		/// Gets or sets the padding around the plot, per side, as a percentage of the chart's width (left, right) and height (top, bottom).
 		/// </summary>
-		public double PaddingPercentage {
-			get { return (double)this.GetValue(PaddingPercentageProperty); }
+		public Thickness PaddingPercentage {
+			get { return (Thickness)this.GetValue(PaddingPercentageProperty); }
 			set { this.SetValue(PaddingPercentageProperty, value); }
 		}
 

@@ -2,8 +2,6 @@
 
 namespace QuaneniaSoftware.MicroCharts_WindowsPhone_XamlTypeInfo
 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks","4.0.0.0")]
-    [System.Diagnostics.DebuggerNonUserCodeAttribute()]
     internal partial class XamlTypeInfoProvider
     {
         // Property Getters for Type 'MicroHeatMapPresenter'

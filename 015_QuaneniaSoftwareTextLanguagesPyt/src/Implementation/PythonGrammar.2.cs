@@ -28,11 +28,11 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 			// the body are not visited.
 			var lastMatch = state.AstNodeBuilder.Matches.LastOrDefault(m => (m.Label == "body"));
 			if (lastMatch != null) {
-				if ((lastMatch.Node != null) && (lastMatch.Node.Id == (int)PythonStatementId.BlockStatement)) {
+				if ((lastMatch.Node != null) && (lastMatch.Node.Id == (int)PythonAstNodeId.BlockStatement)) {
 					var blockStatement = lastMatch.Node as BlockStatement;
 					if ((blockStatement != null) && blockStatement.HasChildStatements) {
 						foreach (Statement statement in blockStatement.ChildStatements) {
-							if ((statement != null) && (statement.Id == (int)PythonStatementId.FunctionDeclaration)) {
+							if ((statement != null) && (statement.Id == (int)PythonAstNodeId.FunctionDeclaration)) {
 								var funcDecl = statement as FunctionDeclaration;
 								// Only methods with no parameters at all are flagged. Static
 								// methods are exempt because they need neither self nor cls.
@@ -91,14 +91,14 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 		/// Called when a missing colon is detected in a function declaration.
 		/// </summary>
 		private IParserErrorResult ErrorFuncDefColon(IParserState state) {
-			return ErrorAdvanceTo(state, (int)PythonTokenId.Colon, (int)PythonTokenId.NewlineSequence);
+			return ErrorAdvanceTo(state, (int)PythonTokenId.Colon, (int)PythonTokenId.LineTerminator);
 		}
 
 		/// <summary>
 		/// Called when a missing open parenthesis is detected in a function declaration.
 		/// </summary>
 		private IParserErrorResult ErrorFuncDefOpenParenthesis(IParserState state) {
-			return ErrorAdvanceTo(state, (int)PythonTokenId.OpenParenthesis, (int)PythonTokenId.CloseParenthesis, (int)PythonTokenId.Colon, (int)PythonTokenId.NewlineSequence);
+			return ErrorAdvanceTo(state, (int)PythonTokenId.OpenParenthesis, (int)PythonTokenId.CloseParenthesis, (int)PythonTokenId.Colon, (int)PythonTokenId.LineTerminator);
 		}
 
 		/// <summary>
@@ -122,7 +122,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 			if ((token != null) && (state.Snapshot != null)) {
 				bool foundError = false;
 				switch (token.Id) {
-					case (int)PythonTokenId.StringLiteralDoubleLong:
+					case (int)PythonTokenId.LiteralDoubleQuoteLongString:
 						// A triple-quoted literal must be at least 6 characters long, the three
 						// opening quotes plus three closing quotes. Otherwise the closing quote is
 						// reported missing, because the three-character tail overlaps the opening
@@ -130,17 +130,17 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 						foundError = ((token.Length < 6) || (state.Snapshot.GetSubstring(token.EndOffset - 3, 3) != "\"\"\""));
 						break;
 
-					case (int)PythonTokenId.StringLiteralDoubleShort:
+					case (int)PythonTokenId.LiteralDoubleQuoteString:
 						// A short literal needs at least 2 characters, so that a lone opening
 						// quote does not count as its own closing quote.
 						foundError = ((token.Length < 2) || (state.Snapshot.GetSubstring(token.EndOffset - 1, 1) != "\""));
 						break;
 
-					case (int)PythonTokenId.StringLiteralSingleLong:
+					case (int)PythonTokenId.LiteralSingleQuoteLongString:
 						foundError = ((token.Length < 6) || (state.Snapshot.GetSubstring(token.EndOffset - 3, 3) != "'''"));
 						break;
 
-					case (int)PythonTokenId.StringLiteralSingleShort:
+					case (int)PythonTokenId.LiteralSingleQuoteString:
 						foundError = ((token.Length < 2) || (state.Snapshot.GetSubstring(token.EndOffset - 1, 1) != "'"));
 						break;
 				}
@@ -217,7 +217,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 		#region ComparisonOperator logic
 
 		private static bool IsIsNotOperatorNext(IParserState state) {
-			return state.TokenReader.AreNext((int)PythonTokenId.Is, (int)PythonTokenId.Not);
+			return state.TokenReader.AreNext((int)PythonTokenId.KeywordIs, (int)PythonTokenId.KeywordNot);
 		}
 
 		#endregion
@@ -238,7 +238,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 
 			// A keyword followed by "=" also counts as a named argument, so that the argument
 			// still parses as named when its name is a keyword.
-			return (state.TokenReader.AreNext((int)PythonTokenId.Identifier, (int)PythonTokenId.Assignment) || state.TokenReader.AreNext((int)PythonTokenId.Keyword, (int)PythonTokenId.Assignment));
+			return (state.TokenReader.AreNext((int)PythonTokenId.Identifier, (int)PythonTokenId.OperatorAssignment) || (PythonTokenId.IsKeywordClassificationType(state.TokenReader.LookAheadToken.Id) && (state.TokenReader.GetLookAheadToken(2).Id == PythonTokenId.OperatorAssignment)));
 		}
 
 		#endregion
@@ -248,7 +248,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 
 		private static bool IsMetaclassArgumentNext(IParserState state) {
 			return (
-				state.TokenReader.AreNext((int)PythonTokenId.Identifier, (int)PythonTokenId.Assignment)
+				state.TokenReader.AreNext((int)PythonTokenId.Identifier, (int)PythonTokenId.OperatorAssignment)
 				&& (state.TokenReader.GetTokenText(state.TokenReader.LookAheadToken) == "metaclass")
 			);
 		}
@@ -260,7 +260,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 
 		private static bool IsParenthesizedYieldNext(IParserState state) {
 
-			return state.TokenReader.AreNext((int)PythonTokenId.OpenParenthesis, (int)PythonTokenId.Yield);
+			return state.TokenReader.AreNext((int)PythonTokenId.OpenParenthesis, (int)PythonTokenId.KeywordYield);
 		}
 
 		#endregion
@@ -397,7 +397,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 					// A call with exactly one argument followed by a "comp" match, as in f(x for x
 					// in y), has that argument wrapped in a generator expression spanning the
 					// whole match.
-					if ((matches != null) && invocationExpr.HasArguments && (invocationExpr.Arguments.Count == 1)) {
+					if ((matches != null) && (invocationExpr != null) && invocationExpr.HasArguments && (invocationExpr.Arguments.Count == 1)) {
 						var forMatch = matches.FirstOrDefault(m => m.Label == "comp");
 						if ((forMatch != null) && (forMatch.Node != null)) {
 							var arg = invocationExpr.Arguments[0];
@@ -540,7 +540,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 												retVal.LeftExpression = new TupleExpression() {
 													StartOffset = lhsExpression.StartOffset,
 													EndOffset = lhsExpression.EndOffset,
-													Children = {
+													Items = {
 														lhsExpression
 													}
 												};
@@ -551,7 +551,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 											// because createdTupleExpr is set the first time a
 											// second segment arrives.
 											var lhsTupleExpression = (TupleExpression)retVal.LeftExpression;
-											lhsTupleExpression.Children.Add(rhsExpression);
+											lhsTupleExpression.Items.Add(rhsExpression);
 
 											// The tuple's end is widened so its range covers the
 											// target that was just moved in from the right-hand

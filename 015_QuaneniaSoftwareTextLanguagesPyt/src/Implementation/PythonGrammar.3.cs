@@ -190,7 +190,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 												isSingleIndex = false;
 												break;
 											}
-											else if (sliceItem.LowerBoundExpression != null)
+											else if ((sliceItem != null) && (sliceItem.LowerBoundExpression != null))
 												lowerBoundExpressionCount++;
 										}
 

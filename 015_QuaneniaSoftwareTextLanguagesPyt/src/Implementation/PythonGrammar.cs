@@ -45,7 +45,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation
 						if ((argsMatch.Node.HasChildren) && (argsMatch.Node.Children.Count == 1))
 						{
 							Argument argument = argsMatch.Node.Children[0] as Argument;
-							if ((argument != null) && (argument.Kind == ArgumentKind.Simple) && (argument.Name == null))
+							if ((argument != null) && (argument.Kind == ArgumentKind.Normal) && (argument.Name == null))
 								return true;
 						}
 					}
@@ -65,7 +65,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation
 		{
 			// Peek ahead for a closing curly brace
 			ITokenReader tokenReader = state.TokenReader;
-			if (tokenReader.LookAheadToken.Id == PythonTokenId.CurlyLeft)
+			if (tokenReader.LookAheadToken.Id == PythonTokenId.OpenCurlyBrace)
 			{
 				tokenReader.Push();
 				try
@@ -78,12 +78,12 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation
 						// it means the braces are not treated as a dictionary display.
 						switch (tokenReader.LookAheadToken.Id)
 						{
-							case PythonTokenId.BraceLeft:
-							case PythonTokenId.NewLine:
-							case PythonTokenId.BraceRight:
+							case PythonTokenId.OpenSquareBrace:
+							case PythonTokenId.LineTerminator:
+							case PythonTokenId.CloseSquareBrace:
 							case PythonTokenId.SemiColon:
 								return false;
-							case PythonTokenId.CurlyRight:
+							case PythonTokenId.CloseCurlyBrace:
 								return true;
 							// A colon does not decide the result; scanning simply continues past
 							// it.

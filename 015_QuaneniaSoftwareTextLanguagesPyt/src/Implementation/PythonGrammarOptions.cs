@@ -1,7 +1,5 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using QuaneniaSoftware.Properties;
-using QuaneniaSoftware.Text.Implementation.LanguageDesigner.SharedPersistence;
 
 namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 	/// <summary>

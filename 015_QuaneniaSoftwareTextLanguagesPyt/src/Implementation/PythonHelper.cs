@@ -22,17 +22,17 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 			// Covers every string, bytes and numeric token kind. Keyword constants such as True or
 			// None are not counted as literals.
 			switch (tokenId) {
-				case PythonTokenId.StringLiteral:
-				case PythonTokenId.StringLiteralLong:
-				case PythonTokenId.StringLiteralLongSingle:
-				case PythonTokenId.StringLiteralSingle:
-				case PythonTokenId.Bytes:
-				case PythonTokenId.NumberLiteralBinary:
-				case PythonTokenId.NumberLiteralDecimal:
-				case PythonTokenId.NumberLiteralExponent:
-				case PythonTokenId.NumberLiteralHexadecimal:
-				case PythonTokenId.NumberLiteralImaginary:
-				case PythonTokenId.NumberLiteralOctal:
+				case PythonTokenId.LiteralDoubleQuoteString:
+				case PythonTokenId.LiteralDoubleQuoteLongString:
+				case PythonTokenId.LiteralSingleQuoteLongString:
+				case PythonTokenId.LiteralSingleQuoteString:
+				case PythonTokenId.LiteralBytes:
+				case PythonTokenId.LiteralBinaryInteger:
+				case PythonTokenId.LiteralDecimalInteger:
+				case PythonTokenId.LiteralReal:
+				case PythonTokenId.LiteralHexadecimalInteger:
+				case PythonTokenId.LiteralImaginary:
+				case PythonTokenId.LiteralOctalInteger:
 					return true;
 				default:
 					return false;

@@ -33,11 +33,13 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 
 			this.Version = version;
 
-			// Initialize the keyword cache
-			if (keywords.Count == 0) {
-				for (int tokenId = this.TokenIdProviderCore.MinId; tokenId <= this.TokenIdProviderCore.MaxId; tokenId++) {
-					if (PythonTokenId.IsKeywordClassificationType(tokenId))
-						keywords.Add(this.TokenIdProviderCore.GetDescription(tokenId), tokenId); // Description equals the keyword name
+			// Initialize the keyword cache (lexers are created on the parse thread and the UI thread alike)
+			lock (keywords) {
+				if (keywords.Count == 0) {
+					for (int tokenId = this.TokenIdProviderCore.MinId; tokenId <= this.TokenIdProviderCore.MaxId; tokenId++) {
+						if (PythonTokenId.IsKeywordClassificationType(tokenId))
+							keywords.Add(this.TokenIdProviderCore.GetDescription(tokenId), tokenId); // Description equals the keyword name
+					}
 				}
 			}
 
@@ -171,7 +173,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 				// for example b"""...""". Bytes literals keep the Bytes token whether they are
 				// short or long.
 				int tokenId = ParseStringLiteral(reader, delimiter, IsNext(reader, delimiter.ToString() + delimiter));
-				return (isBytesLiteral ? PythonTokenId.Bytes : tokenId);
+				return (isBytesLiteral ? PythonTokenId.LiteralBytes : tokenId);
 			}
 
 			// This is checked before the identifier is read, while Peek still shows the second
@@ -196,7 +198,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 				bool isQuadUnderscores = (reader.PeekReverse() == '_');
 				reader.Read();
 				if (isQuadUnderscores)
-					return PythonTokenId.Spacer; // Names wrapped in double underscores get their own token
+					return PythonTokenId.SystemIdentifier; // Names wrapped in double underscores get their own token
 			}
 
 			// Return the identifier's token ID if it's lowercase and matches a keyword name
@@ -206,27 +208,27 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 			// character (index is one before the reader offset) to the current offset.
 			if ((ch >= 'a') && (ch <= 'z') && keywords.TryGetValue(reader.GetSubstring(index, reader.Offset - index), out keywordTokenId)) {
 				switch (keywordTokenId) {
-					case PythonTokenId.Keyword_Exec:
+					case PythonTokenId.KeywordExec:
 						// From Version3 on, "exec" is an ordinary name rather than a keyword.
 						if (this.Version > PythonVersion.Version2)
 							return PythonTokenId.Identifier;
 						break;
-					case PythonTokenId.Keyword_Print:
+					case PythonTokenId.KeywordPrint:
 						// In Python 2, "print" followed by "(" or "," is treated as a name rather
 						// than the print statement, so print(...) calls and tuple uses are
 						// coloured as names.
 						if ((this.Version > PythonVersion.Version2) || (IsNextSignificantChar(reader, '(', ','))) // Print() function is allowed in Python 2
 							return PythonTokenId.Identifier;
 						break;
-					case PythonTokenId.Keyword_NonLocal:
+					case PythonTokenId.KeywordNonLocal:
 						// "nonlocal" is a keyword only from Version3 on. Earlier versions treat it
 						// as an ordinary name.
 						if (this.Version < PythonVersion.Version3)
 							return PythonTokenId.Identifier;
 						break;
-					case PythonTokenId.Keyword_None:
-					case PythonTokenId.Keyword_True:
-					case PythonTokenId.Keyword_False:
+					case PythonTokenId.KeywordNone:
+					case PythonTokenId.KeywordTrue:
+					case PythonTokenId.KeywordFalse:
 						// Only Version2 turns None/True/False into identifiers. Any later version
 						// keeps them as keywords.
 						if (this.Version == PythonVersion.Version2)
@@ -246,7 +248,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 		[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
 		private int ParseNumber(ITextBufferReader reader, char ch) {
 			// Decimal number
-			int tokenId = PythonTokenId.NumberLiteralDecimal;
+			int tokenId = PythonTokenId.LiteralDecimalInteger;
 
 			// Handle initial zero in special cases
 			if (ch == '0') {
@@ -258,7 +260,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 						while ("01".IndexOf(reader.Peek()) != -1) {
 							reader.Read();
 						}
-						tokenId = PythonTokenId.NumberLiteralBinary;
+						tokenId = PythonTokenId.LiteralBinaryInteger;
 						break;
 					case '0': case '1': case '2': case '3': case '4': case '5': case '6': case '7': case 'O':
 						// Octal number - Allow without O in Python 2
@@ -270,7 +272,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 							while ("01234567".IndexOf(reader.Peek()) != -1) {
 								reader.Read();
 							}
-							tokenId = PythonTokenId.NumberLiteralOctal;
+							tokenId = PythonTokenId.LiteralOctalInteger;
 						} else {
 							// Normal zero initiated number, so consume unused zeros
 							if (nextChar== '0') {
@@ -285,12 +287,12 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 						while ("0123456789AaBbCcDdEeFf".IndexOf(reader.Peek()) != -1) {
 							reader.Read();
 						}
-						tokenId = PythonTokenId.NumberLiteralHexadecimal;
+						tokenId = PythonTokenId.LiteralHexadecimalInteger;
 						break;
 				}
 			}
 
-			if (tokenId == PythonTokenId.NumberLiteralDecimal) {
+			if (tokenId == PythonTokenId.LiteralDecimalInteger) {
 				// Consume remaining digits
 				if (ch != '.') {
 					while (Char.IsNumber(reader.Peek()))
@@ -301,7 +303,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 				if ((ch == '.') || (reader.Peek() == '.')) {
 					// Any number with a fractional part, such as 1.5, gets the exponent token ID
 					// even without an 'e'.
-					tokenId = PythonTokenId.NumberLiteralExponent;
+					tokenId = PythonTokenId.LiteralReal;
 					if (ch != '.') reader.Read();
 					if (Char.IsNumber(reader.Peek())) {
 						while (Char.IsNumber(reader.Peek())) {
@@ -312,7 +314,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 
 				// Consume exponent
 				if (Char.ToUpperInvariant(reader.Peek()) == 'E') {
-					tokenId = PythonTokenId.NumberLiteralExponent;
+					tokenId = PythonTokenId.LiteralReal;
 					reader.Read(); // Consume the 'E'
 					if ("+-".IndexOf(reader.Peek()) != -1) reader.Read(); // Consume sign
 					while (Char.IsNumber(reader.Peek()))
@@ -326,10 +328,10 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 			// it is used, no J suffix follows.
 			if (this.Version == PythonVersion.Version2)
 				switch (tokenId) {
-					case PythonTokenId.NumberLiteralBinary:
-					case PythonTokenId.NumberLiteralOctal:
-					case PythonTokenId.NumberLiteralHexadecimal:
-					case PythonTokenId.NumberLiteralDecimal:
+					case PythonTokenId.LiteralBinaryInteger:
+					case PythonTokenId.LiteralOctalInteger:
+					case PythonTokenId.LiteralHexadecimalInteger:
+					case PythonTokenId.LiteralDecimalInteger:
 						if (Char.ToUpperInvariant(reader.Peek()) == 'L') {
 							reader.Read();
 							processedLong = true;
@@ -340,11 +342,11 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 			// Consume a single 'J' (imaginary number)
 			if (!processedLong)
 				switch (tokenId) {
-					case PythonTokenId.NumberLiteralDecimal:
-					case PythonTokenId.NumberLiteralExponent:
+					case PythonTokenId.LiteralDecimalInteger:
+					case PythonTokenId.LiteralReal:
 						if (Char.ToUpperInvariant(reader.Peek()) == 'J') {
 							reader.Read();
-							tokenId = PythonTokenId.NumberLiteralImaginary;
+							tokenId = PythonTokenId.LiteralImaginary;
 						}
 						break;
 				}
@@ -356,7 +358,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 			while (!reader.IsAtEnd && (Array.IndexOf(lineTerminatorChars, reader.Peek()) == -1)) {
 				reader.Read();
 			}
-			return PythonTokenId.Comment;
+			return PythonTokenId.CommentSingleLine;
 		}
 
 		/// <summary>
@@ -409,14 +411,14 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 
 			if (isLongString) {
 				if (delimiter == '"')
-					return PythonTokenId.StringLiteralLong;
+					return PythonTokenId.LiteralDoubleQuoteLongString;
 				else
-					return PythonTokenId.StringLiteralLongSingle;
+					return PythonTokenId.LiteralSingleQuoteLongString;
 			} else {
 				if (delimiter == '"')
-					return PythonTokenId.StringLiteral;
+					return PythonTokenId.LiteralDoubleQuoteString;
 				else
-					return PythonTokenId.StringLiteralSingle;
+					return PythonTokenId.LiteralSingleQuoteString;
 			}
 		}
 
@@ -480,30 +482,30 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 							case '\x0085':
 							case '\x2028':
 							case '\x2029':
-								tokenId = PythonTokenId.NewLine;
+								tokenId = PythonTokenId.LineTerminator;
 								break;
 
 							// One-character tokens
 							case '(':
-								tokenId = PythonTokenId.LeftParenthesis;
+								tokenId = PythonTokenId.OpenParenthesis;
 								break;
 							case ')':
-								tokenId = PythonTokenId.RightParenthesis;
+								tokenId = PythonTokenId.CloseParenthesis;
 								break;
 							case ';':
-								tokenId = PythonTokenId.Semicolon;
+								tokenId = PythonTokenId.SemiColon;
 								break;
 							case '[':
-								tokenId = PythonTokenId.LeftSquareBracket;
+								tokenId = PythonTokenId.OpenSquareBrace;
 								break;
 							case ']':
-								tokenId = PythonTokenId.RightSquareBracket;
+								tokenId = PythonTokenId.CloseSquareBrace;
 								break;
 							case '{':
-								tokenId = PythonTokenId.LeftCurlyBrace;
+								tokenId = PythonTokenId.OpenCurlyBrace;
 								break;
 							case '}':
-								tokenId = PythonTokenId.RightCurlyBrace;
+								tokenId = PythonTokenId.CloseCurlyBrace;
 								break;
 
 							// Comment
@@ -513,10 +515,10 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 
 							// One-character tokens
 							case ',':
-								tokenId = PythonTokenId.Delimiter;
+								tokenId = PythonTokenId.Comma;
 								break;
 							case '@':
-								tokenId = PythonTokenId.At;
+								tokenId = PythonTokenId.DecoratorDelimiter;
 								break;
 
 							// Strings
@@ -528,71 +530,71 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 							case '`':
 								// Repr feature for Python 2.x only
 								if (this.Version == PythonVersion.Version2)
-									tokenId = PythonTokenId.StringLiteralRepr;
+									tokenId = PythonTokenId.ReverseQuote;
 								break;
 
 							// One-, two-, and three-character tokens
 							case '*':
-								tokenId = PythonTokenId.Multiply;
+								tokenId = PythonTokenId.OperatorMultiplication;
 								switch (reader.Peek()) {
 									case '*':
 										reader.Read();
 										if (reader.Peek() == '=') {
 											reader.Read();
-											tokenId = PythonTokenId.AssignPower;
+											tokenId = PythonTokenId.OperatorPowerAssignment;
 										} else
-											tokenId = PythonTokenId.Power;
+											tokenId = PythonTokenId.OperatorPower;
 										break;
 									case '=':
 										reader.Read();
-										tokenId = PythonTokenId.AssignMultiply;
+										tokenId = PythonTokenId.OperatorMultiplicationAssignment;
 										break;
 								}
 								break;
 							case '/':
-								tokenId = PythonTokenId.Divide;
+								tokenId = PythonTokenId.OperatorDivision;
 								switch (reader.Peek()) {
 									case '/':
 										reader.Read();
 										if (reader.Peek() == '=') {
 											reader.Read();
-											tokenId = PythonTokenId.AssignFloorDivide;
+											tokenId = PythonTokenId.OperatorFloorDivisionAssignment;
 										} else
-											tokenId = PythonTokenId.FloorDivide;
+											tokenId = PythonTokenId.OperatorFloorDivision;
 										break;
 									case '=':
 										reader.Read();
-										tokenId = PythonTokenId.AssignDivide;
+										tokenId = PythonTokenId.OperatorDivisionAssignment;
 										break;
 								}
 								break;
 							case '%':
 								if (reader.Peek() == '=') {
 									reader.Read();
-									tokenId = PythonTokenId.AssignModulus;
+									tokenId = PythonTokenId.OperatorModulusAssignment;
 								} else
-									tokenId = PythonTokenId.Modulus;
+									tokenId = PythonTokenId.OperatorModulus;
 								break;
 							case '&':
 								if (reader.Peek() == '=') {
 									reader.Read();
-									tokenId = PythonTokenId.AssignBitwiseAnd;
+									tokenId = PythonTokenId.OperatorBitwiseAndAssignment;
 								} else
-									tokenId = PythonTokenId.BitwiseAnd;
+									tokenId = PythonTokenId.OperatorBitwiseAnd;
 								break;
 							case '^':
 								if (reader.Peek() == '=') {
 									reader.Read();
-									tokenId = PythonTokenId.AssignBitwiseXor;
+									tokenId = PythonTokenId.OperatorExclusiveOrAssignment;
 								} else
-									tokenId = PythonTokenId.BitwiseXor;
+									tokenId = PythonTokenId.OperatorExclusiveOr;
 								break;
 							case '|':
 								if (reader.Peek() == '=') {
 									reader.Read();
-									tokenId = PythonTokenId.AssignBitwiseOr;
+									tokenId = PythonTokenId.OperatorBitwiseOrAssignment;
 								} else
-									tokenId = PythonTokenId.BitwiseOr;
+									tokenId = PythonTokenId.OperatorBitwiseOr;
 								break;
 							case '.':
 								// ".5" is a number, but "." followed by anything else, including
@@ -623,31 +625,31 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 
 							// Plus, Plus-Equals
 							case '+':
-								tokenId = PythonTokenId.Plus;
+								tokenId = PythonTokenId.OperatorAddition;
 								char nextChar = reader.Peek();
 								switch (nextChar) {
 									case '=':
 										reader.Read();
-										tokenId = PythonTokenId.AssignPlus;
+										tokenId = PythonTokenId.OperatorAdditionAssignment;
 										break;
 								}
 								break;
 
 							// Minus, Arrow, Minus-Equals
 							case '-':
-								tokenId = PythonTokenId.Minus;
+								tokenId = PythonTokenId.OperatorSubtraction;
 								char nextChar2 = reader.Peek();
 								switch (nextChar2) {
 									case '=':
 										reader.Read();
-										tokenId = PythonTokenId.AssignMinus;
+										tokenId = PythonTokenId.OperatorSubtractionAssignment;
 										break;
 									case '>':
 										// Arrow not available for Python 2.x
 										if (this.Version == PythonVersion.Version2)
 											break;
 										reader.Read();
-										tokenId = PythonTokenId.Arrow;
+										tokenId = PythonTokenId.RightArrow;
 										break;
 								}
 								break;
@@ -655,27 +657,27 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 
 							// Less, Less-Greater, Less-Less, Less-Equals, Less-Less-Equals
 							case '<':
-								tokenId = PythonTokenId.LessThan;
+								tokenId = PythonTokenId.OperatorLessThan;
 								char nextChar3 = reader.Peek();
 								switch (nextChar3) {
 									case '=':
 										reader.Read();
-										tokenId = PythonTokenId.LessThanOrEqualTo;
+										tokenId = PythonTokenId.OperatorLessThanOrEqual;
 										break;
 									case '<':
 										reader.Read();
 										if (reader.Peek() == '=') {
 											reader.Read();
-											tokenId = PythonTokenId.AssignBitwiseShiftLeft;
+											tokenId = PythonTokenId.OperatorLeftShiftAssignment;
 										} else
-											tokenId = PythonTokenId.BitwiseShiftLeft;
+											tokenId = PythonTokenId.OperatorLeftShift;
 										break;
 									case '>':
 										// Not equals operator no longer supported in Python 3.x
 										if (this.Version != PythonVersion.Version2)
 											break;
 										reader.Read();
-										tokenId = PythonTokenId.NotEqualTo;
+										tokenId = PythonTokenId.OperatorInequality;
 										break;
 								}
 								break;
@@ -685,20 +687,20 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 							//   Greater-Equals
 							//   Greater-Greater-Equals
 							case '>':
-								tokenId = PythonTokenId.GreaterThan;
+								tokenId = PythonTokenId.OperatorGreaterThan;
 								char nextChar4 = reader.Peek();
 								switch (nextChar4) {
 									case '=':
 										reader.Read();
-										tokenId = PythonTokenId.GreaterThanOrEqualTo;
+										tokenId = PythonTokenId.OperatorGreaterThanOrEqual;
 										break;
 									case '>':
 										reader.Read();
 										if (reader.Peek() == '=') {
 											reader.Read();
-											tokenId = PythonTokenId.AssignBitwiseShiftRight;
+											tokenId = PythonTokenId.OperatorRightShiftAssignment;
 										} else
-											tokenId = PythonTokenId.BitwiseShiftRight;
+											tokenId = PythonTokenId.OperatorRightShift;
 										break;
 								}
 								break;
@@ -727,24 +729,24 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 
 							// Equal
 							case '=':
-								tokenId = PythonTokenId.Assign;
+								tokenId = PythonTokenId.OperatorAssignment;
 								if (reader.Peek() == '=') {
 									reader.Read();
-									tokenId = PythonTokenId.EqualTo;
+									tokenId = PythonTokenId.OperatorEquality;
 								}
 								break;
 							// Exclamation
 							case '!':
 								if (reader.Peek() == '=') {
 									reader.Read();
-									tokenId = PythonTokenId.NotEqualTo;
+									tokenId = PythonTokenId.OperatorInequality;
 								}
 								break;
 
 							// Tilde
 							case '~':
 								// Bitwise negation
-								tokenId = PythonTokenId.BitwiseNot;
+								tokenId = PythonTokenId.OperatorOnesComplement;
 								break;
 
 							default:

@@ -61,7 +61,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 			foreach (FieldInfo field in fields) {
 				if (id.Equals(field.GetValue(null))) {
 					// Get the field's description
-					Attribute descriptionAttribute = field.GetCustomAttributes(typeof(PythonLexicalStateId.DescriptionAttribute), false).FirstOrDefault();
+					Attribute descriptionAttribute = (Attribute)field.GetCustomAttributes(typeof(PythonLexicalStateId.DescriptionAttribute), false).FirstOrDefault();
 					if (descriptionAttribute != null)
 						return ((DescriptionAttribute)descriptionAttribute).Description;
 					else

@@ -1,7 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
 
-using QuaneniaSoftware.Compatibility;
 using QuaneniaSoftware.Text.Tagging;
 using QuaneniaSoftware.Text.Tagging.Implementation;
 using QuaneniaSoftware.Text.Lexing;

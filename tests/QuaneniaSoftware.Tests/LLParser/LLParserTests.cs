@@ -20,13 +20,10 @@ namespace QuaneniaSoftware.Tests.LLParser {
 	public class LLParserTests {
 
 		static LLParserTests() {
-			// The string table cannot be loaded on Linux, so the messages the parses reach are custom strings.
-			SR.SetCustomString(SRName.ParseErrorTerminalExpected.ToString(), "{0} expected");
-			SR.SetCustomString(SRName.ParseErrorNonTerminalExpected.ToString(), "{0} expected");
-			SR.SetCustomString(SRName.ParseErrorCompletedParsingBeforeEof.ToString(), "end expected");
-			SR.SetCustomString(SRName.ExNonTerminalAllowsLeftRecursion.ToString(), "left recursion in {0}");
-			SR.SetCustomString(SRName.ExEbnfAlternationMultipleTerminalReferences.ToString(), "{1} starts two alternatives in {0}");
-			SR.SetCustomString(SRName.ExEbnfQuantifierInvalidMaximum.ToString(), "bad maximum in {0}");
+			// The string table cannot be loaded on Linux: each message is its key, with its first argument after a colon,
+			// as the language tests set them too
+			foreach (SRName name in Enum.GetValues(typeof(SRName)))
+				SR.SetCustomString(name.ToString(), name + ":{0}");
 		}
 
 		private static CodeDocument CreateDocument(string text) {
@@ -89,7 +86,7 @@ namespace QuaneniaSoftware.Tests.LLParser {
 
 			Assert.Equal("b=1 c=2", Describe(data));
 			Assert.Equal(
-				new[] { "expression expected @0:4", "';' expected @1:5" },
+				new[] { "ParseErrorNonTerminalExpected:expression @0:4", "ParseErrorTerminalExpected:';' @1:5" },
 				data.Errors.Select(e => e.Description + " @" + e.PositionRange.StartPosition.Line + ":" + e.PositionRange.StartPosition.Character).ToArray());
 		}
 
@@ -117,9 +114,9 @@ namespace QuaneniaSoftware.Tests.LLParser {
 		/// same terminal, and a quantifier whose maximum is below its minimum.
 		/// </summary>
 		[Theory]
-		[InlineData("LeftRecursion", "left recursion in Sum")]
-		[InlineData("AmbiguousAlternatives", "Identifier starts two alternatives in Statement")]
-		[InlineData("MaximumBelowMinimum", "bad maximum in List")]
+		[InlineData("LeftRecursion", "ExNonTerminalAllowsLeftRecursion:Sum")]
+		[InlineData("AmbiguousAlternatives", "ExEbnfAlternationMultipleTerminalReferences:Statement")]
+		[InlineData("MaximumBelowMinimum", "ExEbnfQuantifierInvalidMaximum:List")]
 		public void InvalidGrammarThrowsOnCompile(string fault, string message) {
 			Grammar grammar = new Grammar("Invalid");
 			Terminal identifier = new Terminal(CalcTokenId.Identifier, "Identifier");

@@ -10,9 +10,8 @@ using global::Windows.UI.Xaml.Markup;
 using global::Windows.UI.Xaml.Media;
 using global::Windows.UI.Xaml.Navigation;
 using global::QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives;
-using QuaneniaSoftware.UI.Xaml.Markup;
 
-namespace QuaneniaSoftware.Charts_WindowsPhone_XamlTypeInfo
+namespace QuaneniaSoftware.Charts_Windows_XamlTypeInfo
 {
     [GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks","4.0.0.0")]
     public sealed class XamlMetaDataProvider: IXamlMetadataProvider

@@ -4,9 +4,7 @@ namespace QuaneniaSoftware.Editors_Windows_XamlTypeInfo
     using System.Windows;
     using System.Windows.Input;
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", "4.0.0.0")]
-    [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class XamlTypeInfoProvider
+    internal partial class XamlTypeInfoProvider
     {
         private object get_88_DatePicker_Maximum(object instance)
         {

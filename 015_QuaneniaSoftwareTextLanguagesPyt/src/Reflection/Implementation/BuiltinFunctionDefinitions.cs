@@ -22,7 +22,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1505:AvoidUnmaintainableCode")]
 		private void Initialize() {
 			// Create the definition
-			this.All = FunctionDefinitionCollection.Create(
+			this.All = FunctionDefinitionCollection.Create(new IFunctionDefinition[] {
 				new BuiltinFunctionDefinition(PythonVersionRange.All, "abs", "Return the absolute value of a number.", Builtins.Types.Object, new ParameterDefinition("x", ParameterDefinitionKind.Normal)),
 				new BuiltinFunctionDefinition(PythonVersionRange.All, "all", "Return True if all elements of the iterable are true (or if the iterable is empty).", Builtins.Types.Bool, new ParameterDefinition("iterable", ParameterDefinitionKind.Normal)),
 				new BuiltinFunctionDefinition(PythonVersionRange.All, "any", "Return True if any element of the iterable is true. If the iterable is empty, return False.", Builtins.Types.Bool, new ParameterDefinition("iterable", ParameterDefinitionKind.Normal)),
@@ -86,7 +86,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 				new BuiltinFunctionDefinition(PythonVersionRange.Version2Only, "unichr", "Return the Unicode string representing a character whose Unicode codepoint is the integer 'i'.", Builtins.Types.Unicode, new ParameterDefinition("i", ParameterDefinitionKind.Normal)),
 				new BuiltinFunctionDefinition(PythonVersionRange.All, "vars", "Return the __dict__ attribute for a module, class, instance, or any other object with a __dict__ attribute.", Builtins.Types.Object, new ParameterDefinition("object", ParameterDefinitionKind.Optional)),
 				new BuiltinFunctionDefinition(PythonVersionRange.All, "zip", "Make an iterator that aggregates elements from each of the iterables.", Builtins.Types.Object, new ParameterDefinition("iterables", ParameterDefinitionKind.Tuple))
-			);
+			});
 		}
 
 		/// <summary>

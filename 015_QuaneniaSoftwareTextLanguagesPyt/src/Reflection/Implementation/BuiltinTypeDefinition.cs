@@ -29,7 +29,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
 			// Every built-in type belongs to the built-in module, whatever the caller passes.
 			this.declaringModule = Builtins.Module;
 			if (baseType != null)
-				this.baseTypes = TypeReferenceCollection.Create(baseType);
+				this.baseTypes = TypeReferenceCollection.Create(new ITypeReference[] { baseType });
 		}
 
 		/// <summary>

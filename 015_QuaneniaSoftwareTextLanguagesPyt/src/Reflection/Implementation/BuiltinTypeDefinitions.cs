@@ -611,7 +611,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 			BuiltinTypeDefinition resourceWarning = new BuiltinTypeDefinition(PythonVersionRange.Version3OrLater, "ResourceWarning", warning, "Base class for warnings related to resource usage.");
 
 			// Create a collection of exception type definitions
-			this.Exceptions = TypeDefinitionCollection.Create(
+			this.Exceptions = TypeDefinitionCollection.Create(new ITypeDefinition[] {
 				baseException, systemExit, keyboardInterrupt, generatorExit, exception, stopIteration, arithmeticError,
 				floatingPointError, overflowError, zeroDivisionError, assertionError, attributeError, bufferError,
 				eofError, importError, lookupError, indexError, keyError, memoryError, nameError, unboundLocalError,
@@ -623,7 +623,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 				unicodeDecodeError, unicodeEncodeError, unicodeTranslateError, warning, deprecationWarning,
 				pendingDeprecationWarning, runtimeWarning, syntaxWarning, userWarning, futureWarning, importWarning,
 				unicodeWarning, bytesWarning, resourceWarning
-			);
+			});
 
 			// BaseException
 			baseException.SetMethods(
@@ -710,7 +710,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 			this.Bool = new BuiltinTypeDefinition(PythonVersionRange.All, "bool", Int, "A boolean value.");
 
 			// Create a collection of primitive type definitions
-			this.Primitives = TypeDefinitionCollection.Create(
+			this.Primitives = TypeDefinitionCollection.Create(new ITypeDefinition[] {
 				this.Object,
 				this.Int,
 				this.Float,
@@ -731,7 +731,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 				this.Dict,
 				this.Type,
 				this.Bool
-			);
+			});
 
 			// Object
 			((BuiltinTypeDefinition)Object).SetMethods(

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using QuaneniaSoftware.Text.Languages.Python.Ast;
-using QuaneniaSoftware.Text.Languages.Python.Ast.Expressions;
-using QuaneniaSoftware.Text.Languages.Python.Ast.Statements;
 using QuaneniaSoftware.Text.Languages.Python.Implementation;
 
 namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {

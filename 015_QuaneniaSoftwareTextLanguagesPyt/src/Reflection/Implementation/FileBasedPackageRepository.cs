@@ -9,7 +9,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.Text.Languages.Python.Ast.Implementation;
-using QuaneniaSoftware.Text.Languages.Python.Ast.LLParser;
 using QuaneniaSoftware.Text.Languages.Python.Implementation;
 using QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation;
 using QuaneniaSoftware.Text.Parsing;
@@ -133,7 +132,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 			// the metadata path check on load guards against two paths sharing one hash. For a
 			// path ending in "lib" with version 2 the name looks like
 			// "lib-v2-<hex>.Reflection.dat".
-			int hashCode = (path != null ? path.GetHashCode() : 0);
+			int hashCode = (path != null ? FileSystemHelper.GetStableHashCode(path) : 0);
 			string filename = (path != null ? Path.GetFileName(path) : null);
 			// Every version other than Version2 maps to "3".
 			string versionString = "3";

@@ -57,12 +57,12 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
             {
                 switch (exprAstNode.Id)
                 {
-                    case AstNodeId.AttributeReferenceExpression:
+                    case PythonAstNodeId.AttributeReferenceExpression:
                         var attrRefExpr = exprAstNode as AttributeReferenceExpression;
                         // Handles `mod.__all__`, for example `__all__ = os.__all__`. The module's
                         // public names then include those of an imported module, which are
                         // recorded by module text in ExternalReferences.
-                        if ((attrRefExpr != null) && (attrRefExpr.TargetExpression != null) && (attrRefExpr.TargetExpression.Id == AstNodeId.SimpleName) && (attrRefExpr.Name != null) && (attrRefExpr.Name.Id == AstNodeId.SimpleName))
+                        if ((attrRefExpr != null) && (attrRefExpr.TargetExpression != null) && (attrRefExpr.TargetExpression.Id == PythonAstNodeId.SimpleName) && (attrRefExpr.Name != null) && (attrRefExpr.Name.Id == PythonAstNodeId.SimpleName))
                         {
                             var nameBoundName = attrRefExpr.Name;
                             if ((nameBoundName != null) && (nameBoundName.Text == "__all__"))
@@ -95,7 +95,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                             }
                         }
                         break;
-                    case AstNodeId.BinaryOperatorExpression:
+                    case PythonAstNodeId.BinaryOperatorExpression:
                         var binaryOperatorExpr = exprAstNode as BinaryOperatorExpression;
                         // Only `+` is followed, so `['a'] + ['b']` yields both names. Any other
                         // operator contributes nothing. The return skips the break below, which is
@@ -107,9 +107,9 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                             return;
                         }
                         break;
-                    case AstNodeId.InvocationExpression:
+                    case PythonAstNodeId.InvocationExpression:
                         var invokeExpr = exprAstNode as InvocationExpression;
-                        if ((invokeExpr != null) && invokeExpr.HasArguments && (invokeExpr.TargetExpression != null) && (invokeExpr.TargetExpression.Id == AstNodeId.SimpleName))
+                        if ((invokeExpr != null) && invokeExpr.HasArguments && (invokeExpr.TargetExpression != null) && (invokeExpr.TargetExpression.Id == PythonAstNodeId.SimpleName))
                         {
                             var simpleNameExpr = invokeExpr.TargetExpression as SimpleName;
                             var targetName = simpleNameExpr?.Text;
@@ -129,7 +129,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                             }
                         }
                         break;
-                    case AstNodeId.ListExpression:
+                    case PythonAstNodeId.ListExpression:
                         var listExpr = exprAstNode as ListExpression;
                         if (listExpr != null)
                         {
@@ -139,7 +139,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                             }
                         }
                         break;
-                    case AstNodeId.LiteralExpression:
+                    case PythonAstNodeId.LiteralExpression:
                         var literalExpr = exprAstNode as LiteralExpression;
                         if (literalExpr != null)
                         {
@@ -193,7 +193,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                         }
                         break;
 
-                    case AstNodeId.ParenthesizedExpression:
+                    case PythonAstNodeId.ParenthesizedExpression:
                         var parenExpr = exprAstNode as ParenthesizedExpression;
                         if (parenExpr != null)
                         {
@@ -201,7 +201,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                         }
                         break;
 
-                    case AstNodeId.TupleExpression:
+                    case PythonAstNodeId.TupleExpression:
                         var tupleExpr = exprAstNode as TupleExpression;
                         if (tupleExpr != null)
                         {
@@ -238,12 +238,12 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
             {
                 switch (astNode.Id)
                 {
-                    case AstNodeId.AssignmentStatement:
+                    case PythonAstNodeId.AssignmentStatement:
                         AssignmentStatement assignStmt = astNode as AssignmentStatement;
                         if ((assignStmt != null) && (assignStmt.LeftExpression != null))
                         {
                             List<Expression> expressions = new List<Expression>();
-                            if(assignStmt.LeftExpression.Id == AstNodeId.TupleExpression)
+                            if(assignStmt.LeftExpression.Id == PythonAstNodeId.TupleExpression)
                             {
                                 var tupleExpr = assignStmt.LeftExpression as TupleExpression;
                                 if((tupleExpr != null)&&tupleExpr.HasItems)
@@ -270,15 +270,15 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                                 // ...` in a method body is never recorded.
                                 if (typeParameterName != null)
                                 {
-                                    if (expression.Id == AstNodeId.AttributeReferenceExpression)
+                                    if (expression.Id == PythonAstNodeId.AttributeReferenceExpression)
                                     {
                                         var attrRefExpr = expression as AttributeReferenceExpression;
-                                        if ((attrRefExpr != null) && (attrRefExpr.TargetExpression != null) && (attrRefExpr.TargetExpression.Id == AstNodeId.SimpleName))
+                                        if ((attrRefExpr != null) && (attrRefExpr.TargetExpression != null) && (attrRefExpr.TargetExpression.Id == PythonAstNodeId.SimpleName))
                                         {
                                             var targetSimpleName = attrRefExpr.TargetExpression as SimpleName;
                                             if ((targetSimpleName != null) && (targetSimpleName.Text == typeParameterName))
                                             {
-                                                if ((attrRefExpr.Name != null) && (attrRefExpr.Name.Id == AstNodeId.SimpleName))
+                                                if ((attrRefExpr.Name != null) && (attrRefExpr.Name.Id == PythonAstNodeId.SimpleName))
                                                 {
                                                     var nameBoundName = attrRefExpr.Name;
                                                     if (nameBoundName != null)
@@ -317,7 +317,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                                         }
                                     }
                                 }
-                                else if (expression.Id == AstNodeId.SimpleName)
+                                else if (expression.Id == PythonAstNodeId.SimpleName)
                                 {
                                     var simpleNameExpr = expression as SimpleName;
                                     if (simpleNameExpr != null)
@@ -366,7 +366,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                             }
                         }
                         break;
-                    case AstNodeId.BlockStatement:
+                    case PythonAstNodeId.BlockStatement:
                         var statementBlockStmt = astNode as BlockStatement;
                         if ((statementBlockStmt != null) && statementBlockStmt.HasChildStatements)
                         {
@@ -376,20 +376,20 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                             }
                         }
                         break;
-                    case AstNodeId.ExpressionStatement:
+                    case PythonAstNodeId.ExpressionStatement:
                         // The only expression statements of interest are `__all__.append(...)` and
                         // `__all__.extend(...)`. Inside function and method bodies publicNameData
                         // is null, so these calls are ignored there.
                         if (publicNameData == null)
                             break;
                         var exprStmt = astNode as ExpressionStatement;
-                        if ((exprStmt != null) && (exprStmt.Expression != null) && (exprStmt.Expression.Id == AstNodeId.InvocationExpression))
+                        if ((exprStmt != null) && (exprStmt.Expression != null) && (exprStmt.Expression.Id == PythonAstNodeId.InvocationExpression))
                         {
                             var invokeExpr = exprStmt.Expression as InvocationExpression;
-                            if ((invokeExpr != null) && invokeExpr.HasArguments && (invokeExpr.TargetExpression != null) && (invokeExpr.TargetExpression.Id == AstNodeId.AttributeReferenceExpression))
+                            if ((invokeExpr != null) && invokeExpr.HasArguments && (invokeExpr.TargetExpression != null) && (invokeExpr.TargetExpression.Id == PythonAstNodeId.AttributeReferenceExpression))
                             {
                                 var attrRefExpr = invokeExpr.TargetExpression as AttributeReferenceExpression;
-                                if ((attrRefExpr != null) && (attrRefExpr.TargetExpression != null) && (attrRefExpr.TargetExpression.Id == AstNodeId.SimpleName) && (attrRefExpr.Name != null) && (attrRefExpr.Name.Id == AstNodeId.SimpleName))
+                                if ((attrRefExpr != null) && (attrRefExpr.TargetExpression != null) && (attrRefExpr.TargetExpression.Id == PythonAstNodeId.SimpleName) && (attrRefExpr.Name != null) && (attrRefExpr.Name.Id == PythonAstNodeId.SimpleName))
                                 {
                                     var targetSimpleName = attrRefExpr.TargetExpression as SimpleName;
                                     if ((targetSimpleName != null) && (targetSimpleName.Text == "__all__"))
@@ -413,7 +413,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                             }
                         }
                         break;
-                    case AstNodeId.ForStatement:
+                    case PythonAstNodeId.ForStatement:
                         var forStmt = astNode as ForStatement;
                         if (forStmt != null)
                         {
@@ -421,7 +421,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                             FindImportsAndVariablesRecursive(moduleRef, importDefs, variables, publicNameData, functionDef, typeDef, typeParameterName, forStmt.ElseStatement);
                         }
                         break;
-                    case AstNodeId.FromImportStatement:
+                    case PythonAstNodeId.FromImportStatement:
                         // importDefs is null for function and method bodies, so a `from ...
                         // import` inside a function is never recorded.
                         if (importDefs == null)
@@ -457,7 +457,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                             importDefs.Add(importDef);
                         }
                         break;
-                    case AstNodeId.IfStatement:
+                    case PythonAstNodeId.IfStatement:
                         var ifStmt = astNode as IfStatement;
                         if ((ifStmt != null) && ifStmt.HasConditions)
                         {
@@ -469,7 +469,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                             FindImportsAndVariablesRecursive(moduleRef, importDefs, variables, publicNameData, functionDef, typeDef, typeParameterName, ifStmt.ElseStatement);
                         }
                         break;
-                    case AstNodeId.ImportStatement:
+                    case PythonAstNodeId.ImportStatement:
                         // Same rule as the from-import case: imports in function bodies are not
                         // recorded.
                         if (importDefs == null)
@@ -493,7 +493,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                             }
                         }
                         break;
-                    case AstNodeId.ReturnStatement:
+                    case PythonAstNodeId.ReturnStatement:
                         // Returns are only recorded when walking a function body.
                         if (functionDef == null)
                             break;
@@ -506,7 +506,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                             returnTypes[functionDef] = returnStmt.Expression;
                         }
                         break;
-                    case AstNodeId.TryStatement:
+                    case PythonAstNodeId.TryStatement:
                         var tryStmt = astNode as TryStatement;
                         if (tryStmt != null)
                         {
@@ -523,7 +523,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                             FindImportsAndVariablesRecursive(moduleRef, importDefs, variables, publicNameData, functionDef, typeDef, typeParameterName, tryStmt.FinallyStatement);
                         }
                         break;
-                    case AstNodeId.WhileStatement:
+                    case PythonAstNodeId.WhileStatement:
                         var whileStmt = astNode as WhileStatement;
                         if (whileStmt != null)
                         {
@@ -531,7 +531,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                             FindImportsAndVariablesRecursive(moduleRef, importDefs, variables, publicNameData, functionDef, typeDef, typeParameterName, whileStmt.ElseStatement);
                         }
                         break;
-                    case AstNodeId.WithStatement:
+                    case PythonAstNodeId.WithStatement:
                         var withStmt = astNode as WithStatement;
                         if (withStmt != null)
                         {
@@ -555,10 +555,10 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                 // Only the first statement can be a docstring. A string literal anywhere later is
                 // ignored.
                 var firstStmt = statementAstNode.ChildStatements.FirstOrDefault();
-                if ((firstStmt != null) && (firstStmt.Id == AstNodeId.ExpressionStatement))
+                if ((firstStmt != null) && (firstStmt.Id == PythonAstNodeId.ExpressionStatement))
                 {
                     var exprStmt = firstStmt as ExpressionStatement;
-                    if ((exprStmt != null) && (exprStmt.Expression != null) && (exprStmt.Expression.Id == AstNodeId.LiteralExpression))
+                    if ((exprStmt != null) && (exprStmt.Expression != null) && (exprStmt.Expression.Id == PythonAstNodeId.LiteralExpression))
                     {
                         var literalExpr = exprStmt.Expression as LiteralExpression;
                         if ((literalExpr != null) && (literalExpr.StringValue != null))
@@ -654,12 +654,12 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                         // Load top-level class and function definitions
                         switch (statement.Id)
                         {
-                            case AstNodeId.ClassDeclaration:
+                            case PythonAstNodeId.ClassDeclaration:
                                 ITypeDefinition typeDef = LoadTypeDefinition(moduleRef, statement as ClassDeclaration);
                                 if (typeDef != null)
                                     typeDefs.Add(typeDef);
                                 break;
-                            case AstNodeId.FunctionDeclaration:
+                            case PythonAstNodeId.FunctionDeclaration:
                                 IFunctionDefinition funcDef = LoadFunctionDefinition(moduleRef, statement as FunctionDeclaration);
                                 if (funcDef != null)
                                     functionDefs.Add(funcDef);
@@ -901,13 +901,13 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
 
                                 switch (stmt.Id)
                                 {
-                                    case AstNodeId.AssignmentStatement:
+                                    case PythonAstNodeId.AssignmentStatement:
                                         AssignmentStatement assignStmt = stmt as AssignmentStatement;
                                         if ((assignStmt == null) || (assignStmt.LeftExpression == null))
                                             continue;
 
                                         List<Expression> expressions = new List<Expression>();
-                                        if (assignStmt.LeftExpression.Id == AstNodeId.TupleExpression)
+                                        if (assignStmt.LeftExpression.Id == PythonAstNodeId.TupleExpression)
                                         {
                                             var tupleExpr = assignStmt.LeftExpression as TupleExpression;
                                             if ((tupleExpr != null) && tupleExpr.HasItems)
@@ -926,7 +926,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
 
                                         foreach (var expression in expressions)
                                         {
-                                            if (expression.Id == AstNodeId.SimpleName)
+                                            if (expression.Id == PythonAstNodeId.SimpleName)
                                             {
                                                 var simpleNameExpr = expression as SimpleName;
                                                 if (simpleNameExpr != null)
@@ -960,13 +960,13 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                                         }
                                         break;
 
-                                    case AstNodeId.ClassDeclaration:
+                                    case PythonAstNodeId.ClassDeclaration:
                                         ITypeDefinition nestedTypeDef = LoadTypeDefinition(moduleRef, stmt as ClassDeclaration);
                                         if (nestedTypeDef != null)
                                             typeDefs.Add(nestedTypeDef);
                                         break;
 
-                                    case AstNodeId.FunctionDeclaration:
+                                    case PythonAstNodeId.FunctionDeclaration:
                                         IFunctionDefinition returnFuncDef = LoadMethodDefinition(moduleRef, typeDef, stmt as FunctionDeclaration, fieldDefs);
                                         if (returnFuncDef != null)
                                             funcDefs.Add(returnFuncDef);

@@ -60,11 +60,11 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation {
 					// recognised; any other "is" comparison yields no type.
 					case OperatorKind.ReferenceEquality:
 						// This only applies to the special case where `type(x) is Y` appears in an assert
-						if ((expression.LeftExpression != null) && (expression.LeftExpression.Id == DomAst.InvocationExpression) && (expression.RightExpression != null) && (expression.RightExpression.Id == DomAst.SimpleName)) {
+						if ((expression.LeftExpression != null) && (expression.LeftExpression.Id == PythonAstNodeId.InvocationExpression) && (expression.RightExpression != null) && (expression.RightExpression.Id == PythonAstNodeId.SimpleName)) {
 							InvocationExpression invocationExpression = expression.LeftExpression as InvocationExpression;
-							if ((invocationExpression != null) && (invocationExpression.TargetExpression != null) && (invocationExpression.TargetExpression.Id == DomAst.SimpleName) && (invocationExpression.HasArguments) && (invocationExpression.Arguments.Count == 1)) {
+							if ((invocationExpression != null) && (invocationExpression.TargetExpression != null) && (invocationExpression.TargetExpression.Id == PythonAstNodeId.SimpleName) && (invocationExpression.HasArguments) && (invocationExpression.Arguments.Count == 1)) {
 								Argument invocationArgument = invocationExpression.Arguments[0];
-								if ((invocationArgument != null) && (invocationArgument.Expression != null) && (invocationArgument.Expression.Id == DomAst.SimpleName)) {
+								if ((invocationArgument != null) && (invocationArgument.Expression != null) && (invocationArgument.Expression.Id == PythonAstNodeId.SimpleName)) {
 									// Is this `type(x)`?
 									SimpleName invocationArgumentSimpleName = invocationArgument.Expression as SimpleName;
 									// IsParameter keeps a same-named local that is not a parameter
@@ -97,11 +97,11 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation {
 				// Only these three node kinds can carry a type assertion; every other expression
 				// gives null.
 				switch (expression.Id) {
-					case DomAst.BinaryOperator:
+					case PythonAstNodeId.BinaryOperatorExpression:
 						return this.ResolveAstBinaryOperatorExpression(resolverData, expression as BinaryOperatorExpression);
-					case DomAst.InvocationExpression:
+					case PythonAstNodeId.InvocationExpression:
 						return this.ResolveAstInvocationExpression(resolverData, expression as InvocationExpression);
-					case DomAst.Parenthesized:
+					case PythonAstNodeId.ParenthesizedExpression:
 						return this.ResolveAstParenthesizedExpression(resolverData, expression as ParenthesizedExpression);
 				}
 			}
@@ -111,19 +111,19 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation {
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
 		private ITypeResolverResult ResolveAstInvocationExpression(ResolverData resolverData, InvocationExpression expression) {
 			// Exactly two arguments are required; any other count gives no result.
-			if ((expression != null) && (expression.TargetExpression != null) && (expression.TargetExpression.Id == DomAst.SimpleName) && (expression.HasArguments) && (expression.Arguments.Count == 2)) {
+			if ((expression != null) && (expression.TargetExpression != null) && (expression.TargetExpression.Id == PythonAstNodeId.SimpleName) && (expression.HasArguments) && (expression.Arguments.Count == 2)) {
 				SimpleName targetExpression = expression.TargetExpression as SimpleName;
 				if (targetExpression != null) {
 					if ((targetExpression.Text == "isinstance") || (targetExpression.Text == "issubclass")) {
 						Argument targetArgument = expression.Arguments[0];
 						Argument acceptableTypesArgument = expression.Arguments[1];
-						if ((targetArgument != null) && (targetArgument.Expression != null) && (targetArgument.Expression.Id == DomAst.SimpleName) && (acceptableTypesArgument != null) && (acceptableTypesArgument.Expression != null)) {
+						if ((targetArgument != null) && (targetArgument.Expression != null) && (targetArgument.Expression.Id == PythonAstNodeId.SimpleName) && (acceptableTypesArgument != null) && (acceptableTypesArgument.Expression != null)) {
 							// Is targetArgument a local parameter that we are looking for?
 							SimpleName targetArgumentSimpleName = targetArgument.Expression as SimpleName;
 							if ((targetArgumentSimpleName != null) && (targetArgumentSimpleName.Text == this.targetName) && (Resolver.IsParameter(targetArgumentSimpleName))) {
 								// Is acceptableTypesArgument a single type?
 								switch (acceptableTypesArgument.Expression.Id) {
-									case DomAst.SimpleName: {
+									case PythonAstNodeId.SimpleName: {
 										SimpleName acceptableTypesArgumentSimpleName = acceptableTypesArgument.Expression as SimpleName;
 										if (acceptableTypesArgumentSimpleName != null) {
 											ITypeDefinition typeDefinition = this.resolver.ResolveToTypeDefinition(resolverData, acceptableTypesArgumentSimpleName, false);
@@ -132,7 +132,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation {
 										}
 										break;
 									}
-									case DomAst.Tuple: {
+									case PythonAstNodeId.TupleExpression: {
 										TupleExpression acceptableTypesArgumentTupleExpression = acceptableTypesArgument.Expression as TupleExpression;
 										if ((acceptableTypesArgumentTupleExpression != null) && (acceptableTypesArgumentTupleExpression.HasItems)) {
 											List<ITypeDefinition> typeDefinitions = new List<ITypeDefinition>();
@@ -140,7 +140,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation {
 											// to resolve, are skipped; duplicates are dropped so
 											// (int, int) counts as one type.
 											foreach (Expression acceptableType in acceptableTypesArgumentTupleExpression.Items) {
-												if ((acceptableType != null) && (acceptableType.Id == DomAst.SimpleName)) {
+												if ((acceptableType != null) && (acceptableType.Id == PythonAstNodeId.SimpleName)) {
 													SimpleName acceptableTypeSimpleName = acceptableType as SimpleName;
 													if (acceptableTypeSimpleName != null) {
 														ITypeDefinition typeDefinition = this.resolver.ResolveToTypeDefinition(resolverData, acceptableTypeSimpleName, false);

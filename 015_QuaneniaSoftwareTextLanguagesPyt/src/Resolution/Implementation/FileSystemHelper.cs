@@ -333,7 +333,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation {
 			bool returnValue = false;
 
 			// Is Python2, so allow same folder files
-			if ((project.Version == PythonLanguageVersion.Python2) && !string.IsNullOrEmpty(resolverData.Path)) {
+			if ((project.Version == PythonVersion.Version2) && !string.IsNullOrEmpty(resolverData.Path)) {
 
 				// Evaluate the parent path of this file
 				string parentPath = System.IO.Path.GetDirectoryName(resolverData.Path);
@@ -424,7 +424,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation {
 					else {
 
 						// Attempt searching sub-folders of the own file first (to make it faster to find the file again)
-						if ((project.Version == PythonLanguageVersion.Python2) && !string.IsNullOrEmpty(resolverData.Path)) {
+						if ((project.Version == PythonVersion.Version2) && !string.IsNullOrEmpty(resolverData.Path)) {
 							try {
 							
 								// Find a appropriate directory
@@ -593,7 +593,22 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation {
 				// hashes the empty string, while an empty list hashes "~".
 				signature.Append("~");
 			}
-			return signature.ToString().GetHashCode();
+			return GetStableHashCode(signature.ToString());
+		}
+
+		/// <summary>
+		/// Gets a hash code of the specified text that is the same in every process (FNV-1a), so
+		/// that it can be stored in the reflection cache and compared on a later run.
+		/// </summary>
+		/// <param name="text">The text.</param>
+		/// <returns>The hash code.</returns>
+		public static int GetStableHashCode(string text) {
+			unchecked {
+				uint hash = 2166136261;
+				foreach (char ch in text)
+					hash = (hash ^ ch) * 16777619;
+				return (int)hash;
+			}
 		}
 		
 		/// <summary>

@@ -72,7 +72,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 			bool result = false;
 			if (classDeclAstNode != null)
 			{
-				BoundName nameAstNode = classDeclAstNode.Name;
+				SimpleName nameAstNode = classDeclAstNode.Name;
 				if (
 					(nameAstNode != null) &&
 					(nameAstNode != sourceAstNode) &&
@@ -127,7 +127,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 					{
 						switch (node.Id)
 						{
-							case AstNodeId.BlockStatement:
+							case PythonAstNodeId.BlockStatement:
 								BlockStatement blockStatement = node as BlockStatement;
 								if ((blockStatement != null) && blockStatement.HasChildStatements)
 								{
@@ -140,7 +140,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 								}
 								break;
 
-							case AstNodeId.ClassDeclaration:
+							case PythonAstNodeId.ClassDeclaration:
 								result |= this.CollectBoundNamesInAstClassDefinition(resolverData, node as ClassDeclaration, sourceNode, targetName);
 								if (result && (targetName != null))
 									return result;
@@ -151,13 +151,13 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 								allowForwardFunctionSearch = true;
 								break;
 
-							case AstNodeId.ForStatement:
+							case PythonAstNodeId.ForStatement:
 								ForStatement forStmt = node as ForStatement;
 								if (
 									(forStmt != null) &&
 									(forStmt.ElementExpression != null) &&
 									(forStmt.ElementExpression != sourceNode) &&
-									(forStmt.ElementExpression.Id == AstNodeId.SimpleName)
+									(forStmt.ElementExpression.Id == PythonAstNodeId.SimpleName)
 								)
 								{
 									result |= this.CollectBoundNamesInAstSimpleName(resolverData, forStmt.ElementExpression as SimpleName, targetName, null, forStmt.EnumerableExpression);
@@ -166,12 +166,12 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 								}
 								break;
 
-							case AstNodeId.TryStatementExceptClause:
+							case PythonAstNodeId.TryStatementExceptClause:
 								TryStatementExceptClause exceptClause = node as TryStatementExceptClause;
 								if (
 									(exceptClause != null) &&
 									(exceptClause.TargetExpression != null) &&
-									(exceptClause.TargetExpression.Id == AstNodeId.SimpleName)
+									(exceptClause.TargetExpression.Id == PythonAstNodeId.SimpleName)
 								)
 								{
 									// The target is bound to the caught exception type
@@ -182,13 +182,13 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 								}
 								break;
 
-							case AstNodeId.WithStatement:
+							case PythonAstNodeId.WithStatement:
 								WithStatement withStmt = node as WithStatement;
 								if (
 									(withStmt != null) &&
 									(withStmt.TargetExpression != null) &&
 									(withStmt.TargetExpression != sourceNode) &&
-									(withStmt.TargetExpression.Id == AstNodeId.SimpleName)
+									(withStmt.TargetExpression.Id == PythonAstNodeId.SimpleName)
 								)
 								{
 									result |= this.CollectBoundNamesInAstSimpleName(resolverData, withStmt.TargetExpression as SimpleName, targetName, null, null);
@@ -197,7 +197,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 								}
 								break;
 
-							case AstNodeId.FunctionDeclaration:
+							case PythonAstNodeId.FunctionDeclaration:
 								result |= this.CollectBoundNamesInAstFunctionDefinition(resolverData, node as FunctionDeclaration, sourceNode, targetName, true);
 								if (result && (targetName != null))
 									return result;
@@ -205,7 +205,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 								allowForwardFunctionSearch = true;
 								break;
 
-							case AstNodeId.CompilationUnit:
+							case PythonAstNodeId.CompilationUnit:
 								CompilationUnit compUnitStmt = node as CompilationUnit;
 								if ((compUnitStmt != null) && compUnitStmt.HasStatements)
 								{
@@ -238,7 +238,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 			bool result = false;
 			if (functionDeclAstNode != null)
 			{
-				BoundName nameAstNode = functionDeclAstNode.Name;
+				SimpleName nameAstNode = functionDeclAstNode.Name;
 				if (
 					(nameAstNode != null) &&
 					(nameAstNode != sourceAstNode) &&
@@ -392,7 +392,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 					for (int i = sourceNodeIndex + ((sourceAstNode != null) ? 1 : 0); i < statementAstNodes.Count; i++)
 					{
 						Statement statement = statementAstNodes[i];
-						if ((statement != null) && (statement.Id == AstNodeId.FunctionDeclaration))
+						if ((statement != null) && (statement.Id == PythonAstNodeId.FunctionDeclaration))
 						{
 							result |= this.CollectBoundNamesInAstFunctionDefinition(resolverData, statement as FunctionDeclaration, null, targetName, false);
 							if (result && (targetName != null))
@@ -415,7 +415,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 			{
 				switch (astNode.Id)
 				{
-					case AstNodeId.AssertStatement:
+					case PythonAstNodeId.AssertStatement:
 						AssertStatement assertStmt = astNode as AssertStatement;
 						if ((assertStmt != null) && (assertStmt.ConditionExpression != null))
 						{
@@ -425,7 +425,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 						}
 						break;
 
-					case AstNodeId.AssignmentStatement:
+					case PythonAstNodeId.AssignmentStatement:
 						AssignmentStatement assignStmt = astNode as AssignmentStatement;
 						if ((assignStmt != null) && (assignStmt.LeftExpression != null) && (assignStmt.RightExpression != null))
 						{
@@ -440,7 +440,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 						}
 						break;
 
-					case AstNodeId.BlockStatement:
+					case PythonAstNodeId.BlockStatement:
 						BlockStatement blockStmt = astNode as BlockStatement;
 						if ((blockStmt != null) && blockStmt.HasChildStatements)
 						{
@@ -453,19 +453,19 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 						}
 						break;
 
-					case AstNodeId.ClassDeclaration:
+					case PythonAstNodeId.ClassDeclaration:
 						result |= this.CollectBoundNamesInAstClassDefinition(resolverData, astNode as ClassDeclaration, null, targetName);
 						if (result && (targetName != null))
 							return result;
 						break;
 
-					case AstNodeId.FunctionDeclaration:
+					case PythonAstNodeId.FunctionDeclaration:
 						result |= this.CollectBoundNamesInAstFunctionDefinition(resolverData, astNode as FunctionDeclaration, null, targetName, false);
 						if (result && (targetName != null))
 							return result;
 						break;
 
-					case AstNodeId.IfStatement:
+					case PythonAstNodeId.IfStatement:
 						IfStatement ifStmt = astNode as IfStatement;
 						if ((ifStmt != null) && ifStmt.HasConditions)
 						{
@@ -485,7 +485,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 						}
 						break;
 
-					case AstNodeId.ImportStatement:
+					case PythonAstNodeId.ImportStatement:
 						ImportStatement importStmt = astNode as ImportStatement;
 						if ((importStmt != null) && importStmt.HasModuleNames)
 						{
@@ -505,13 +505,13 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 						}
 						break;
 
-					case AstNodeId.ForStatement:
+					case PythonAstNodeId.ForStatement:
 						ForStatement forStmt = astNode as ForStatement;
 						if (forStmt != null)
 						{
 							if (forStmt.ElementExpression != null)
 							{
-								if (forStmt.ElementExpression.Id == AstNodeId.SimpleName)
+								if (forStmt.ElementExpression.Id == PythonAstNodeId.SimpleName)
 								{
 									result |= this.CollectBoundNamesInAstSimpleName(resolverData, forStmt.ElementExpression as SimpleName, targetName, null, forStmt.EnumerableExpression);
 									if (result && (targetName != null))
@@ -529,7 +529,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 						}
 						break;
 
-					case AstNodeId.FromImportStatement:
+					case PythonAstNodeId.FromImportStatement:
 						{
 							// Without external lookup, a from-import statement contributes nothing
 							// and stops the search of this statement.
@@ -612,7 +612,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 						}
 						break;
 
-					case AstNodeId.TryStatement:
+					case PythonAstNodeId.TryStatement:
 						TryStatement tryStmt = astNode as TryStatement;
 						if (tryStmt != null)
 						{
@@ -641,7 +641,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 						}
 						break;
 
-					case AstNodeId.WhileStatement:
+					case PythonAstNodeId.WhileStatement:
 						WhileStatement whileStmt = astNode as WhileStatement;
 						if (whileStmt != null)
 						{
@@ -655,7 +655,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 						}
 						break;
 
-					case AstNodeId.WithStatement:
+					case PythonAstNodeId.WithStatement:
 						WithStatement withStmt = astNode as WithStatement;
 						if (withStmt != null)
 						{
@@ -677,19 +677,19 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 			{
 				switch (exprAstNode.Id)
 				{
-					case AstNodeId.SimpleName:
+					case PythonAstNodeId.SimpleName:
 						result |= this.CollectBoundNamesInAstSimpleName(resolverData, exprAstNode as SimpleName, targetName, null, null);
 						if (result && (targetName != null))
 							return result;
 						break;
 
-					case AstNodeId.TupleExpression:
+					case PythonAstNodeId.TupleExpression:
 						TupleExpression tupleExpr = exprAstNode as TupleExpression;
 						if ((tupleExpr != null) && tupleExpr.HasItems)
 						{
 							foreach (Expression itemExpr in tupleExpr.Items)
 							{
-								if ((itemExpr != null) && (itemExpr.Id == AstNodeId.SimpleName))
+								if ((itemExpr != null) && (itemExpr.Id == PythonAstNodeId.SimpleName))
 								{
 									result |= this.CollectBoundNamesInAstSimpleName(resolverData, itemExpr as SimpleName, targetName, null, null);
 									if (result && (targetName != null))
@@ -962,7 +962,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 
 								// Remove duplicates
 								memberFilter = new Dictionary<string, string>(fromImportMembers
-									.GroupBy((x) => new db<string>(x.Text))
+									.GroupBy((x) => x.Text)
 									.Select((g) => g.First())
 									.ToDictionary((n) => n.Text, (n) => n.Alias));
 							}
@@ -1359,26 +1359,26 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 					{
 						switch (astNode.Id)
 						{
-							case AstNodeId.CompilationUnit:
+							case PythonAstNodeId.CompilationUnit:
 								break;
 
-							case AstNodeId.BlockStatement:
+							case PythonAstNodeId.BlockStatement:
 								// Only blocks that are the bodies of classes or functions are allowed
 								ParserIntellisense.IAstNode parentNode = astNode.Parent;
 								// A block that is not the body of a class or function, such as the
 								// body of an if, makes the declaration unreachable by this path.
-								if ((parentNode == null) || ((parentNode.Id != AstNodeId.ClassDeclaration) && (parentNode.Id != AstNodeId.FunctionDeclaration)))
+								if ((parentNode == null) || ((parentNode.Id != PythonAstNodeId.ClassDeclaration) && (parentNode.Id != PythonAstNodeId.FunctionDeclaration)))
 									return null;
 								break;
 
-							case AstNodeId.ClassDeclaration:
+							case PythonAstNodeId.ClassDeclaration:
 								ClassDeclaration classDecl = astNode as ClassDeclaration;
 								if ((classDecl == null) || (classDecl.Name == null) || String.IsNullOrEmpty(classDecl.Name.Text))
 									return null;
 								names.Add(classDecl.Name.Text);
 								break;
 
-							case AstNodeId.FunctionDeclaration:
+							case PythonAstNodeId.FunctionDeclaration:
 								FunctionDeclaration functionDecl = astNode as FunctionDeclaration;
 								if ((functionDecl == null) || (functionDecl.Name == null) || String.IsNullOrEmpty(functionDecl.Name.Text))
 									return null;
@@ -1555,11 +1555,11 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 				{
 					switch (node.Id)
 					{
-						case AstNodeId.CompilationUnit:
-						case AstNodeId.ClassDeclaration:
+						case PythonAstNodeId.CompilationUnit:
+						case PythonAstNodeId.ClassDeclaration:
 							return false;
 
-						case AstNodeId.FunctionDeclaration:
+						case PythonAstNodeId.FunctionDeclaration:
 							FunctionDeclaration functionDecl = node as FunctionDeclaration;
 							if ((functionDecl != null) && functionDecl.HasParameters)
 								return functionDecl.Parameters.Any((p) => (p != null) && (p.Name != null) && (p.Name.Text == simpleName.Text));
@@ -1740,39 +1740,39 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 			{
 				switch (expression.Id)
 				{
-					case AstNodeId.AttributeReferenceExpression:
+					case PythonAstNodeId.AttributeReferenceExpression:
 						return this.ResolveAstAttributeReferenceExpression(resolverData, expression as AttributeReferenceExpression);
-					case AstNodeId.BinaryOperatorExpression:
+					case PythonAstNodeId.BinaryOperatorExpression:
 						return this.ResolveAstBinaryOperatorExpression(resolverData, expression as BinaryOperatorExpression);
-					case AstNodeId.BoundName:
+					case PythonAstNodeId.BoundName:
 						return this.ResolveAstBoundName(resolverData, expression as BoundName);
-					case AstNodeId.ConditionalExpression:
+					case PythonAstNodeId.ConditionalExpression:
 						return this.ResolveAstConditionalExpression(resolverData, expression as ConditionalExpression);
-					case AstNodeId.DictionaryExpression:
+					case PythonAstNodeId.DictionaryExpression:
 						return this.ResolveAstDictionaryExpression(resolverData, expression as DictionaryExpression);
-					case AstNodeId.InvocationExpression:
+					case PythonAstNodeId.InvocationExpression:
 						return this.ResolveAstInvocationExpression(resolverData, expression as InvocationExpression);
-					case AstNodeId.LambdaExpression:
+					case PythonAstNodeId.LambdaExpression:
 						return this.ResolveAstLambdaExpression(resolverData, expression as LambdaExpression);
-					case AstNodeId.ListExpression:
+					case PythonAstNodeId.ListExpression:
 						return this.ResolveAstListExpression(resolverData, expression as ListExpression);
-					case AstNodeId.LiteralExpression:
+					case PythonAstNodeId.LiteralExpression:
 						return this.ResolveAstLiteralExpression(resolverData, expression as LiteralExpression);
-					case AstNodeId.ParenthesizedExpression:
+					case PythonAstNodeId.ParenthesizedExpression:
 						return this.ResolveAstParenthesizedExpression(resolverData, expression as ParenthesizedExpression);
-					case AstNodeId.SetExpression:
+					case PythonAstNodeId.SetExpression:
 						return this.ResolveAstSetExpression(resolverData, expression as SetExpression);
-					case AstNodeId.SimpleName:
+					case PythonAstNodeId.SimpleName:
 						return this.ResolveAstSimpleName(resolverData, expression as SimpleName);
-					case AstNodeId.StarExpression:
+					case PythonAstNodeId.StarExpression:
 						return this.ResolveAstStarExpression(resolverData, expression as StarExpression);
-					case AstNodeId.StringConversionExpression:
+					case PythonAstNodeId.StringConversionExpression:
 						return this.ResolveAstStringConversionExpression(resolverData, expression as StringConversionExpression);
-					case AstNodeId.TupleExpression:
+					case PythonAstNodeId.TupleExpression:
 						return this.ResolveAstTupleExpression(resolverData, expression as TupleExpression);
-					case AstNodeId.UnaryOperatorExpression:
+					case PythonAstNodeId.UnaryOperatorExpression:
 						return this.ResolveAstUnaryOperatorExpression(resolverData, expression as UnaryOperatorExpression);
-					case AstNodeId.YieldExpression:
+					case PythonAstNodeId.YieldExpression:
 						return this.ResolveAstYieldExpression(resolverData, expression as YieldExpression);
 				}
 			}
@@ -2172,7 +2172,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 				Func<ITypeDefinition> getTypeDef = () =>
 				{
 					// For a tuple target the element type is not tracked, so object is used.
-					return ((targetExpression != null) && (targetExpression.Id == AstNodeId.TupleExpression)) ? Builtins.Types.Object : this.ResolveToTypeDefinition(resolverData, expression);
+					return ((targetExpression != null) && (targetExpression.Id == PythonAstNodeId.TupleExpression)) ? Builtins.Types.Object : this.ResolveToTypeDefinition(resolverData, expression);
 				};
 
 				switch (resolverData.PrimaryResult.Kind)

@@ -1,0 +1,100 @@
+using System.IO;
+using System.Linq;
+using QuaneniaSoftware.Text.Languages.Python;
+using QuaneniaSoftware.Text.Languages.Python.Ast.Implementation;
+using QuaneniaSoftware.Text.Languages.Python.Reflection;
+using QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation;
+using QuaneniaSoftware.Text.Languages.Python.Resolution;
+using QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation;
+using Xunit;
+
+namespace QuaneniaSoftware.Tests.Python {
+
+	/// <summary>
+	/// Resolution of names and members, the built-in modules and the reflection cache.
+	/// </summary>
+	public class PythonResolutionTests {
+
+		private const string Module =
+			"import math\n" +
+			"class Greeter(object):\n" +
+			"    def greet(self, name, punctuation='!'):\n" +
+			"        return name\n" +
+			"\n" +
+			"g = Greeter()\n" +
+			"g.greet\n" +
+			"math.sqrt\n";
+
+		private static IResolverResultSet ResolveLastStatements(out IProject project, out CompilationUnit unit, int fromEnd) {
+			unit = (CompilationUnit)PythonParserTests.Parse(PythonVersion.Version3, Module).Ast;
+			project = new Project(PythonVersion.Version3);
+			var expression = ((ExpressionStatement)unit.Statements[unit.Statements.Count - fromEnd]).Expression;
+			return project.Resolver.Resolve(new ResolverRequest(expression));
+		}
+
+		[Fact]
+		public void ResolvesMemberOfClassDefinedInModule() {
+			IProject project;
+			CompilationUnit unit;
+			var results = ResolveLastStatements(out project, out unit, 2);
+
+			var result = Assert.Single(results.Results);
+			Assert.Equal(ResolverResultKind.Function, result.Kind);
+			Assert.Equal("greet", result.Name);
+		}
+
+		[Fact]
+		public void ResolvesMemberOfBuiltinModule() {
+			IProject project;
+			CompilationUnit unit;
+			var results = ResolveLastStatements(out project, out unit, 1);
+
+			var result = Assert.Single(results.Results);
+			Assert.Equal(ResolverResultKind.Function, result.Kind);
+			Assert.Equal("sqrt", result.Name);
+		}
+
+		[Theory]
+		[InlineData(PythonVersion.Version2)]
+		[InlineData(PythonVersion.Version3)]
+		public void LoadsEveryBuiltinModuleFromItsDeclarations(PythonVersion version) {
+			PythonParserTests.SetStrings();
+			var project = new Project(version);
+
+			foreach (var name in Builtins.GetAdditionalModuleNames(version)) {
+				var module = Builtins.GetAdditionalModule(version, project.Resolver, new BuiltinModuleReference(name));
+				Assert.True((module != null) && (module.Types.Any() || module.Functions.Any() || module.Variables.Any()), name);
+			}
+		}
+
+		[Fact]
+		public void PackageSerializerRoundTripsPackageDefinition() {
+			IProject project;
+			CompilationUnit unit;
+			ResolveLastStatements(out project, out unit, 1);
+			var module = project.Resolver.LoadAndResolveModule(Path.Combine("lib", "greeting.py"), unit, false);
+			var package = new PackageDefinition(PythonVersion.Version3, "lib");
+			package.modules = ModuleDefinitionCollection.Create(new[] { module });
+
+			var serializer = new PackageSerializer();
+			var stream = new MemoryStream();
+			serializer.SaveToStream(package, stream, 1234);
+			var metadata = serializer.LoadMetadataFromStream(new MemoryStream(stream.ToArray()));
+			var loaded = serializer.LoadFromStream(new MemoryStream(stream.ToArray()));
+
+			Assert.Equal(1234, metadata.HashCode);
+			Assert.Equal("lib", ((IPackageReference)loaded).Path);
+			var loadedModule = Assert.Single(loaded.Modules);
+			Assert.Equal(module.Name, loadedModule.Name);
+			var type = Assert.Single(loadedModule.Types);
+			Assert.Equal("Greeter", type.Name);
+			var method = Assert.Single(type.Methods);
+			Assert.Equal("greet", method.Name);
+			Assert.Equal(new[] { "self", "name", "punctuation" }, method.Parameters.Select(p => p.Name));
+			Assert.Equal(module.Variables.Select(v => v.Name), loadedModule.Variables.Select(v => v.Name));
+			Assert.Equal(module.Imports.Count, loadedModule.Imports.Count);
+		}
+
+	}
+
+}
