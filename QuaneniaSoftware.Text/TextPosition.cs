@@ -86,6 +86,20 @@ namespace QuaneniaSoftware.Text {
 		}
 
 		/// <summary>
+		/// Gets the one-based character index, as it is shown to a user.
+		/// </summary>
+		public int DisplayCharacter {
+			get { return this.character + 1; }
+		}
+
+		/// <summary>
+		/// Gets the one-based line index, as it is shown to a user.
+		/// </summary>
+		public int DisplayLine {
+			get { return this.line + 1; }
+		}
+
+		/// <summary>
 		/// Compares this position with another, by line and then by character.
 		/// </summary>
 		public int CompareTo(TextPosition other) {
