@@ -146,7 +146,7 @@ namespace QuaneniaSoftware.Text.Tagging.Implementation {
 								else
 									this.UpdateTags(null);
 							}
-						});
+						}, null);
 					});
 					return;
 				}

@@ -1,6 +1,7 @@
 using System;
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Searching;
+using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Margins;
 using Windows.UI.Xaml.Input;
 
@@ -37,6 +38,12 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 		IEditorViewLine CurrentViewLine { get; }
 
 		/// <summary>
+		/// Performs an edit action on the view, if the action can be performed, and records it in the macro being recorded.
+		/// </summary>
+		/// <param name="action">The <see cref="IEditAction"/> to perform.</param>
+		void ExecuteEditAction(IEditAction action);
+
+		/// <summary>
 		/// Returns the offset of the start of the next word after the caret.
 		/// </summary>
 		/// <returns>The offset of the next word start.</returns>
@@ -71,6 +78,13 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 		/// <param name="offset">The offset.</param>
 		/// <returns>The column of the offset.</returns>
 		int GetCharacterColumn(int offset);
+
+		/// <summary>
+		/// Returns the bounds of the character at a position, in text area coordinates.
+		/// </summary>
+		/// <param name="position">The position.</param>
+		/// <returns>The <see cref="TextBounds"/> of the character; or <see cref="TextBounds.Empty"/> when its line is not laid out.</returns>
+		TextBounds GetCharacterBounds(TextPosition position);
 
 		/// <summary>
 		/// Returns the text range of the word at the caret.
@@ -128,6 +142,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 		/// Gets the IntelliPrompt features of the view.
 		/// </summary>
 		IEditorViewIntelliPrompt IntelliPrompt { get; }
+
+		/// <summary>
+		/// Gets whether the view is the active view of its editor.
+		/// </summary>
+		bool IsActive { get; }
 
 		/// <summary>
 		/// Gets or sets whether incremental search is active in the view.
@@ -206,6 +225,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 		/// Suspends the selection events until <see cref="ResumeSelectionEvents"/> is called.
 		/// </summary>
 		void SuspendSelectionEvents();
+
+		/// <summary>
+		/// Gets the bounds of the text area's viewport, in view coordinates.
+		/// </summary>
+		Windows.Foundation.Rect TextAreaViewportBounds { get; }
 
 		/// <summary>
 		/// Gets the text change actions of the view.

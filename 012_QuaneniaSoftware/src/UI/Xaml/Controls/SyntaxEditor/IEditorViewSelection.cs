@@ -67,6 +67,14 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 		TextPosition FirstPosition { get; }
 
 		/// <summary>
+		/// Returns the character index range that a block selection covers on each of its lines.
+		/// </summary>
+		/// <param name="allowVirtualSpace">Whether ranges may reach past the line ends.</param>
+		/// <param name="minimumLineCount">The number of lines the selection must span for ranges to be returned.</param>
+		/// <returns>The ranges, first line first; or <c>null</c> when the selection is not such a block.</returns>
+		QuaneniaSoftware.Text.Utility.Range[] GetCharacterIndexRanges(bool allowVirtualSpace, int minimumLineCount);
+
+		/// <summary>
 		/// Returns the selected text ranges: one range, or one per line in block mode.
 		/// </summary>
 		/// <returns>The selected text ranges.</returns>

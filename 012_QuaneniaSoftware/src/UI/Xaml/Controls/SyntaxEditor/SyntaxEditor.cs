@@ -3393,7 +3393,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 					// same keys are not tried.
 					if (!binding.EditAction.CanExecute(this.ActiveView))
 						break;
-					binding.EditAction.Execute(this.ActiveView);
+					// Executed through the view so that a macro being recorded records it.
+					this.ActiveView.ExecuteEditAction(binding.EditAction);
 					return true;
 				}
 			}
@@ -3663,6 +3664,21 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 			
 			// Ctrl+Shift+W
 			inputBindings.Add(new KeyBinding(EditorCommands.SelectWord, VirtualKey.W, VirtualKeyModifiers.Control | VirtualKeyModifiers.Shift));
+		}
+
+		#endregion
+		#region InitializeEditingServices Method
+
+		/// <summary>
+		/// Creates the IntelliPrompt manager, the macro recording and the incremental search of the editor, and sets up the default key bindings.
+		/// Called during construction of a new instance.
+		/// </summary>
+		private void InitializeEditingServices() {
+			intelliPromptManager = new IntelliPromptManager();
+			macroRecording = new MacroRecording();
+			macroRecording.StateChanged += (sender, e) => this.RaiseMacroRecordingStateChangedEvent();
+			incrementalSearch = new IncrementalSearch(this);
+			this.ResetInputBindingsCore();
 		}
 
 		#endregion

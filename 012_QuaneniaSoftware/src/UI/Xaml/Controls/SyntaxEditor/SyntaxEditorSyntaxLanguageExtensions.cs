@@ -11,6 +11,16 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 	public static class SyntaxEditorSyntaxLanguageExtensions {
 
 		/// <summary>
+		/// Returns the <see cref="IOutliner"/> registered as a service of the language.
+		/// </summary>
+		/// <param name="language">The language.</param>
+		/// <returns>The <see cref="IOutliner"/>, if one is registered; otherwise, <see langword="null"/>.</returns>
+		public static IOutliner GetOutliner(this ISyntaxLanguage language) {
+			if (language == null) throw new ArgumentNullException("language");
+			return language.GetService<IOutliner>();
+		}
+
+		/// <summary>
 		/// Registers the <see cref="INavigableSymbolProvider"/> service of the language.
 		/// </summary>
 		/// <param name="language">The <see cref="ISyntaxLanguage"/> to act upon.</param>

@@ -39,7 +39,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions {
 		/// <returns>
 		/// <see langword="true"/> if the whitespace was deleted successfully; otherwise, <see langword="false"/>.
 		/// </returns>
-		private static bool DeleteHorizontalWhitespace(ITextSnapshot snapshot, TextRange[] textRanges, ITextChangeOptions options) {
+		private static bool DeleteHorizontalWhitespace(ITextSnapshot snapshot, System.Collections.Generic.IEnumerable<TextRange> textRanges, ITextChangeOptions options) {
 			// All deletions use original-snapshot offsets and are shifted sequentially when
 			// applied.
 			options.OffsetDelta = TextChangeOffsetDelta.SequentialOnly;

@@ -78,7 +78,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions
 					// Remove the spaces
 					if (newOffset < offset)
 					{
-						var textChange = reader.Snapshot.CreateTextChange(TextChangeTypes.Outdent, new EditorViewTextChangeOptions(this) { CheckReadOnly = true });
+						var textChange = reader.Snapshot.CreateTextChange(TextChangeTypes.Outdent, new EditorViewTextChangeOptions(view) { CheckReadOnly = true });
 						textChange.DeleteText(new TextRange(newOffset, offset));
 						textChange.Apply();
 					}

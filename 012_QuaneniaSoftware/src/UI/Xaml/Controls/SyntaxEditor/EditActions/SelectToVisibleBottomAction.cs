@@ -34,7 +34,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions {
 			double preferredHorizLocation = view.Selection.PreferredHorizontalLocation;
 			// Takes the last fully visible line, not a partly cut-off one.
 			IEditorViewLine viewLine = view.VisibleViewLines[view.VisibleViewLines.FullyVisibleCount - 1];
-			TextPosition position = viewLine.LocationToPosition(preferredHorizLocation);
+			TextPosition position = viewLine.LocationToPosition(preferredHorizLocation, LocationToPositionAlgorithm.BestFit);
 
 			view.Selection.SelectRange(new TextPositionRange(view.Selection.StartPosition, position), view.Selection.Mode);
 		}

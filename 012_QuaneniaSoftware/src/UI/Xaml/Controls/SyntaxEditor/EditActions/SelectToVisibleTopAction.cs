@@ -31,7 +31,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions {
 			double preferredHorizLocation = view.Selection.PreferredHorizontalLocation;
 			// Takes the first line in the visible list even if it is only partly visible.
 			IEditorViewLine viewLine = view.VisibleViewLines[0];
-			TextPosition position = viewLine.LocationToPosition(preferredHorizLocation);
+			TextPosition position = viewLine.LocationToPosition(preferredHorizLocation, LocationToPositionAlgorithm.BestFit);
 
 			view.Selection.SelectRange(new TextPositionRange(view.Selection.StartPosition, position), view.Selection.Mode);
 		}

@@ -1,5 +1,4 @@
 using QuaneniaSoftware.Text;
-using QuaneniaSoftware.Text.Controllers;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation;
 using System;
 

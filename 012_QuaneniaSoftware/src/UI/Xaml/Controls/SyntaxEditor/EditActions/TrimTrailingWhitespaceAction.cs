@@ -85,7 +85,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions
 		/// <returns>
 		/// <see langword="true"/> if the text was changed; otherwise, <see langword="false"/>.
 		/// </returns>
-		internal static bool TrimTrailingWhitespace(Text.ITextSnapshot snapshot, Text.TextRange[] textRanges, Text.ITextChangeOptions options)
+		internal static bool TrimTrailingWhitespace(Text.ITextSnapshot snapshot, System.Collections.Generic.IEnumerable<Text.TextRange> textRanges, Text.ITextChangeOptions options)
 		{
 			// We want the text ranges to follow delta changes
 			options.OffsetDelta = Text.TextChangeOffsetDelta.Forward;

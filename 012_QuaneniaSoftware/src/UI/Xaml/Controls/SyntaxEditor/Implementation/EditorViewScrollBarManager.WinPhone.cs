@@ -23,6 +23,19 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation {
 		private bool ignoreScroll;
 		private ScrollBar verticalScrollBar;
 		private Primitives.EditorView view;
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="EditorViewScrollBarManager"/> class, which follows the
+		/// touch manipulations of the view.
+		/// </summary>
+		/// <param name="view">The view whose scroll bars are managed.</param>
+		internal EditorViewScrollBarManager(Primitives.EditorView view) {
+			this.view = view;
+			this.view.ManipulationMode = ManipulationModes.TranslateX | ManipulationModes.TranslateY | ManipulationModes.System;
+			this.view.ManipulationStarting += this.OnViewManipulationStarting;
+			this.view.ManipulationDelta += this.OnViewManipulationDelta;
+			this.view.ManipulationCompleted += this.OnViewManipulationCompleted;
+		}
 		
 		/// <summary>
 		/// Called to create a new horizontal scroll bar.

@@ -17,9 +17,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 	using QuaneniaSoftware.Compatibility;
 	using QuaneniaSoftware.Text;
 	using QuaneniaSoftware.Text.Implementation;
-	using QuaneniaSoftware.Text.Operations;
 	using QuaneniaSoftware.Text.RegularExpressions;
-	using QuaneniaSoftware.Text.Rendering;
 	using QuaneniaSoftware.Text.Searching;
 	using QuaneniaSoftware.Text.Searching.Implementation;
 	using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation;

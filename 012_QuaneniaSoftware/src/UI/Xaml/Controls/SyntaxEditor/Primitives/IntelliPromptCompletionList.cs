@@ -14,6 +14,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 	using Windows.System;
 	using Windows.UI.Xaml;
 	using Windows.UI.Xaml.Controls;
+	using Windows.UI.Xaml.Controls.Primitives;
 	using Windows.UI.Xaml.Data;
 	using Windows.UI.Xaml.Input;
 
@@ -128,7 +129,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			// in the list.
 			if (CompatibilityHelper.IsKeyboardFocusWithin(this)) {
 				if (((IIntelliPromptSession)Session).View != null)
-					((IIntelliPromptSession)Session).View.Focus();
+					((IIntelliPromptSession)Session).View.Activate();
 			}
 
 			// Selection set while the template is being attached raises no SelectedItemChanged.
@@ -317,6 +318,67 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 					itemListBox.SelectedIndex = Math.Min(itemListBox.SelectedIndex - 1, itemListBox.Items.Count - 1);
 				}
 			}
+		}
+
+		/// <summary>
+		/// Creates the element that shows the session's filters: a tab panel for the tab filters and a toggle button for each toggle-button filter.
+		/// </summary>
+		/// <returns>The filter element, or <see langword="null"/> if no filter is displayed.</returns>
+		private UIElement CreateFilterElement() {
+			ICompletionSession session = this.Session;
+			if ((session.Filters == null) || (session.Filters.Count == 0))
+				return null;
+
+			StackPanel panel = new StackPanel() { Orientation = Orientation.Horizontal };
+			TabPanelListBox tabPanel = null;
+			foreach (ICompletionFilter filter in session.Filters) {
+				CompletionFilter completionFilter = filter as CompletionFilter;
+				if (completionFilter == null)
+					continue;
+
+				object content = completionFilter.Content ?? completionFilter.Key;
+				switch (completionFilter.DisplayMode) {
+					case CompletionFilterDisplayMode.Tab:
+					case CompletionFilterDisplayMode.AllTab: {
+						if (tabPanel == null) {
+							tabPanel = new TabPanelListBox();
+							if (this.FilterTabPanelStyle != null)
+								tabPanel.Style = this.FilterTabPanelStyle;
+							panel.Children.Add(tabPanel);
+						}
+						ListBoxItem tabItem = new ListBoxItem() { Content = content, Tag = completionFilter };
+						if (completionFilter.ToolTip != null)
+							ToolTipService.SetToolTip(tabItem, completionFilter.ToolTip);
+						tabPanel.Items.Add(tabItem);
+						if ((completionFilter.IsActive) || ((completionFilter.DisplayMode == CompletionFilterDisplayMode.AllTab) && (tabPanel.SelectedItem == null)))
+							tabPanel.SelectedItem = tabItem;
+						break;
+					}
+					case CompletionFilterDisplayMode.ToggleButton: {
+						if (panel.Children.Count > 0) {
+							Separator separator = new Separator();
+							if (this.FilterSeparatorStyle != null)
+								separator.Style = this.FilterSeparatorStyle;
+							panel.Children.Add(separator);
+						}
+						ToggleButton button = new ToggleButton() { Content = content, Tag = completionFilter, IsChecked = completionFilter.IsActive };
+						if (this.FilterToggleButtonStyle != null)
+							button.Style = this.FilterToggleButtonStyle;
+						if (completionFilter.ToolTip != null)
+							ToolTipService.SetToolTip(button, completionFilter.ToolTip);
+						string key = completionFilter.Key;
+						button.Click += (sender, e) => this.ToggleFiltersFromParameter(key);
+						panel.Children.Add(button);
+						break;
+					}
+				}
+			}
+
+			// Hooked once the initial tab is selected, so building the panel toggles no filter
+			if (tabPanel != null)
+				tabPanel.SelectionChanged += this.OnTabPanelSelectionChangedEvent;
+
+			return (panel.Children.Count > 0 ? panel : null);
 		}
 
 		private void ToggleFiltersFromParameter(object parameter) {

@@ -59,6 +59,21 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives
 		}
 
 		/// <summary>
+		/// Initializes a new instance of the <see cref="IntelliPromptParameterInfo"/> class.
+		/// </summary>
+		/// <param name="session">The <see cref="IParameterInfoSession"/> the control shows.</param>
+		public IntelliPromptParameterInfo(IParameterInfoSession session)
+		{
+			if (session == null)
+				throw new System.ArgumentNullException("session");
+
+			this.DefaultStyleKey = typeof(IntelliPromptParameterInfo);
+			this.IsTabStop = false;
+			this.Session = session;
+			this.SizeChanged += this.OnSizeChanged;
+		}
+
+		/// <summary>
 		/// Called when the size of the control changes.
 		/// </summary>
 		/// <param name="sender">The object where the event handler is attached.</param>

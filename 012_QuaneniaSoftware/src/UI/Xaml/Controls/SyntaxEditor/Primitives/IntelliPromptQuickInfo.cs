@@ -11,6 +11,21 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives
 	public class IntelliPromptQuickInfo : Control
 	{
 		/// <summary>
+		/// Initializes a new instance of the <see cref="IntelliPromptQuickInfo"/> class.
+		/// </summary>
+		/// <param name="session">The <see cref="IQuickInfoSession"/> the control shows.</param>
+		public IntelliPromptQuickInfo(IQuickInfoSession session)
+		{
+			if (session == null)
+				throw new System.ArgumentNullException("session");
+
+			this.DefaultStyleKey = typeof(IntelliPromptQuickInfo);
+			this.IsTabStop = false;
+			this.Session = session;
+			this.SizeChanged += this.OnSizeChanged;
+		}
+
+		/// <summary>
 		/// Called when the size of the control changes.
 		/// </summary>
 		/// <param name="sender">The object where the event handler is attached.</param>

@@ -67,6 +67,12 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.TextFormatting {
 		TextRange SourceTextRange { get; set; }
 
 		/// <summary>
+		/// Gets or sets the range of text in the view represented by this run; runs are widened when they are combined.
+		/// </summary>
+		/// <value>The range of text in the view represented by this run.</value>
+		new TextRange TextRange { get; set; }
+
+		/// <summary>
 		/// Splits this run into two distinct runs.
 		/// </summary>
 		/// <param name="offset">The zero-based offset at which to split.</param>

@@ -3,7 +3,6 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.TextFormatting
     using QuaneniaSoftware.Text;
     using TextRange = QuaneniaSoftware.Text.TextRange;
     using QuaneniaSoftware.Text.Implementation;
-    using QuaneniaSoftware.Text.RegularExpressions.Implementation;
     using QuaneniaSoftware.Text.Searching;
     using QuaneniaSoftware.Text.Tagging;
     using QuaneniaSoftware.Text.Tagging.Implementation;

@@ -8,6 +8,7 @@ using QuaneniaSoftware.Text.Languages.DotNet.Ast;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Reflection;
 using QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation;
+using SimpleName = QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.SimpleName;
 
 namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 
@@ -327,7 +328,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 		private static bool IsSignificantToken(IToken token) {
 			if (token != null) {
 				switch (token.Id) {
-					case CSharpTokenId.DocumentationComment:
+					case CSharpTokenId.DocumentationCommentDelimiter:
 					case CSharpTokenId.MultiLineComment:
 					case CSharpTokenId.EndOfLineComment:
 					case CSharpTokenId.WhiteSpace:
@@ -809,7 +810,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 								return;
 							}
 							break;
-						case CSharpTokenId.DocumentationComment:
+						case CSharpTokenId.DocumentationCommentDelimiter:
 							IToken tokenPrevious = reader.PeekTokenReverse();
 							if ((tokenPrevious != null) && (tokenPrevious.Id == CSharpTokenId.EndOfLineComment)) {
 								context.Location = CSharpContextLocations.Comment;
@@ -848,7 +849,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 				switch (token.Id) {
 					case QuaneniaSoftware.Text.Lexing.CommonTokenId.Error:
 					case CSharpTokenId.WhiteSpace:
-					case CSharpTokenId.DocumentationComment:
+					case CSharpTokenId.DocumentationCommentDelimiter:
 					case CSharpTokenId.OpenCurlyBracket:
 					case CSharpTokenId.CloseCurlyBracket:
 					case CSharpTokenId.OpenSquareBracket:

@@ -117,8 +117,8 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					tokenReader.Advance();
 					
 					// Void must be followed by ptr, because it's not a data type
-					if (tokenReader.LookAheadToken.Id == CSharpTokenId.Asterisk) {
-						while (tokenReader.LookAheadToken.Id == CSharpTokenId.Asterisk)
+					if (tokenReader.LookAheadToken.Id == CSharpTokenId.Multiplication) {
+						while (tokenReader.LookAheadToken.Id == CSharpTokenId.Multiplication)
 							tokenReader.Advance();
 						
 						return true;
@@ -161,7 +161,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			while (tokenReader.LookAheadToken.Id == CSharpTokenId.Question)
 				tokenReader.Advance();
 
-			while (tokenReader.LookAheadToken.Id == CSharpTokenId.Asterisk)
+			while (tokenReader.LookAheadToken.Id == CSharpTokenId.Multiplication)
 				tokenReader.Advance();
 
 			while (tokenReader.LookAheadToken.Id == CSharpTokenId.OpenSquareBracket) {

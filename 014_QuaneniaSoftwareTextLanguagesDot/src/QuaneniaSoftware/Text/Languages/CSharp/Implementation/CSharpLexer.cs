@@ -251,11 +251,10 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 		private int ReadNormalToken(ITextBufferReader reader, ref ILexicalState tokenState) {
 			char ch = reader.Read();
 
-			if (IsLineTerminator(ch))
-				return ReadLineTerminator(reader, ch);
-
-			if (IsWhitespace(ch)) {
-				while (!reader.IsAtEnd && IsWhitespace(reader.Peek()))
+			// In code, line breaks are whitespace; only the lines of documentation comments and directives end in a
+			// line terminator token
+			if (IsWhitespace(ch) || IsLineTerminator(ch)) {
+				while (!reader.IsAtEnd && (IsWhitespace(reader.Peek()) || IsLineTerminator(reader.Peek())))
 					reader.Read();
 				return CSharpTokenId.WhiteSpace;
 			}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text;
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
 using QuaneniaSoftware.Text.Lexing;
@@ -8,12 +9,16 @@ using QuaneniaSoftware.Text.Parsing.LLParser.Implementation;
 namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 
 	/// <summary>
-	/// Reads the tokens of C# code for the parser: whitespace, comments, documentation comments and preprocessor
-	/// directives are skipped, and <c>#region</c>/<c>#endregion</c> pairs are collected as preprocessor directives.
+	/// Reads the tokens of C# code for the parser: whitespace, comments, documentation comments and preprocessor directives
+	/// are skipped; <c>#region</c>/<c>#endregion</c> pairs are collected as preprocessor directives, and documentation
+	/// comments by the offset of the token that follows them.
 	/// </summary>
 	public class CSharpTokenReader : MergableTokenReader {
 
-		private int lastDirectiveOffset = -1;
+		private Dictionary<int, DocumentationComment> documentationComments = new Dictionary<int, DocumentationComment>();
+		private StringBuilder documentationCommentText;
+		private DocumentationComment pendingDocumentationComment;
+		private int lastTokenOffset = -1;
 		private List<PreprocessorDirective> preprocessorDirectives = new List<PreprocessorDirective>();
 		private ITextBufferReader reader;
 		private Stack<int> regionStartOffsets = new Stack<int>();
@@ -26,6 +31,14 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 		[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Naming", "CA1704:IdentifiersShouldBeSpelledCorrectly", MessageId = "Lexer")]
 		public CSharpTokenReader(ITextBufferReader reader, IMergableLexer rootLexer) : base(reader, rootLexer) {
 			this.reader = reader;
+		}
+
+		/// <summary>
+		/// Gets the documentation comments read so far, by the offset of the first token after each.
+		/// </summary>
+		/// <value>The <see cref="DocumentationComment"/> nodes, whose text is the XML of the comment's lines.</value>
+		public IDictionary<int, DocumentationComment> DocumentationComments {
+			get { return this.documentationComments; }
 		}
 
 		/// <summary>
@@ -46,9 +59,20 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 				if ((token == null) || (token.Id == -1))
 					return token;
 
+				// Look-ahead reads tokens again; each is recorded when read for the first time
+				bool isFirstRead = (token.StartOffset > this.lastTokenOffset);
+				if (isFirstRead)
+					this.lastTokenOffset = token.StartOffset;
+
 				if (token.LexicalStateId == CSharpLexicalStateId.Preprocessor) {
-					if (token.Id == CSharpTokenId.PreprocessorKeyword)
+					if ((token.Id == CSharpTokenId.PreprocessorKeyword) && isFirstRead)
 						this.OnDirective(token);
+					continue;
+				}
+
+				if (token.LexicalStateId == CSharpLexicalStateId.DocumentationComment) {
+					if (isFirstRead)
+						this.OnDocumentationCommentToken(token);
 					continue;
 				}
 
@@ -62,18 +86,39 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					case CSharpTokenId.DocumentationCommentText:
 						continue;
 				}
+
+				if (isFirstRead && (this.pendingDocumentationComment != null)) {
+					this.pendingDocumentationComment.Text = this.documentationCommentText.ToString();
+					this.documentationComments[token.StartOffset] = this.pendingDocumentationComment;
+					this.pendingDocumentationComment = null;
+				}
 				return token;
 			}
 		}
 
 		/// <summary>
-		/// Records a region when its directive is read for the first time (look-ahead reads tokens again).
+		/// Adds a token of a documentation comment line to the comment being read: consecutive lines form one comment.
+		/// </summary>
+		private void OnDocumentationCommentToken(IToken token) {
+			if (token.Id == CSharpTokenId.DocumentationCommentDelimiter) {
+				if (this.pendingDocumentationComment == null) {
+					this.pendingDocumentationComment = new DocumentationComment() { StartOffset = token.StartOffset };
+					this.documentationCommentText = new StringBuilder();
+				}
+				else
+					this.documentationCommentText.Append('\n');
+				this.pendingDocumentationComment.EndOffset = token.EndOffset;
+			}
+			else if ((token.Id != CSharpTokenId.LineTerminator) && (this.pendingDocumentationComment != null)) {
+				this.documentationCommentText.Append(this.reader.GetSubstring(token.StartOffset, token.Length));
+				this.pendingDocumentationComment.EndOffset = token.EndOffset;
+			}
+		}
+
+		/// <summary>
+		/// Records a region.
 		/// </summary>
 		private void OnDirective(IToken token) {
-			if (token.StartOffset <= this.lastDirectiveOffset)
-				return;
-			this.lastDirectiveOffset = token.StartOffset;
-
 			// The directive starts at its '#'
 			int hashOffset = token.StartOffset;
 			while ((hashOffset > 0) && (this.reader.GetSubstring(hashOffset - 1, 1) != "#"))

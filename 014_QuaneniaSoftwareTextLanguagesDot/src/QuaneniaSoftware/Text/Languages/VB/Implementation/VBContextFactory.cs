@@ -85,7 +85,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 						if (!reader.GoToPreviousMatchingTokenById(VBTokenId.CloseSquareBrace, VBTokenId.OpenSquareBrace))
 							return false;
 						break;
-					case VBTokenId.Operator_Comma:
+					case VBTokenId.Comma:
 						if (context.ArgumentIndex.HasValue)
 							context.ArgumentIndex++;
 						else
@@ -122,9 +122,9 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 						{
 							switch (token.Id)
 							{
-								case VBTokenId.LiteralString:
+								case VBTokenId.StringLiteral:
 								case VBTokenId.Identifier:
-								case VBTokenId.Keyword_Me:
+								case VBTokenId.Me:
 									return true;
 							}
 							return VBHelper.IsNativeType(token.Id);
@@ -162,7 +162,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 				token = reader.Token;
 			}
 			
-			if ((token != null) && (token.Id == VBTokenId.Operator_Period))
+			if ((token != null) && (token.Id == VBTokenId.Dot))
 			{
 				endOffset = token.StartOffset;
 				reader.GoToPreviousToken(delegate(IToken aToken) { return IsSignificantToken(aToken); });
@@ -197,32 +197,32 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 						case VBTokenId.OpenParenthesis:
 						case VBTokenId.OpenCurlyBrace:
 						case VBTokenId.OpenSquareBrace:
-						case VBTokenId.Operator_Comma:
+						case VBTokenId.Comma:
 						case VBTokenId.ColonEquals:
-						case VBTokenId.Operator_Addition:
-						case VBTokenId.Operator_Subtraction:
-						case VBTokenId.Operator_Multiplication:
-						case VBTokenId.Operator_FloatingPointDivision:
-						case VBTokenId.Operator_IntegerDivision:
-						case VBTokenId.Operator_Exponentiation:
-						case VBTokenId.Operator_LessThan:
-						case VBTokenId.Operator_GreaterThan:
-						case VBTokenId.Operator_Equality:
-						case VBTokenId.Operator_Inequality:
-						case VBTokenId.Operator_LessThanOrEqual:
-						case VBTokenId.Operator_GreaterThanOrEqual:
-						case VBTokenId.Operator_Concatenation:
-						case VBTokenId.Operator_LeftShift:
-						case VBTokenId.Operator_RightShift:
-						case VBTokenId.Operator_AdditionAssignment:
-						case VBTokenId.Operator_SubtractionAssignment:
-						case VBTokenId.Operator_MultiplicationAssignment:
-						case VBTokenId.Operator_FloatingPointDivisionAssignment:
-						case VBTokenId.Operator_IntegerDivisionAssignment:
-						case VBTokenId.Operator_ExponentiationAssignment:
-						case VBTokenId.Operator_ConcatenationAssignment:
-						case VBTokenId.Operator_LeftShiftAssignment:
-						case VBTokenId.Operator_RightShiftAssignment:
+						case VBTokenId.Addition:
+						case VBTokenId.Subtraction:
+						case VBTokenId.Multiplication:
+						case VBTokenId.FloatingPointDivision:
+						case VBTokenId.IntegerDivision:
+						case VBTokenId.Exponentiation:
+						case VBTokenId.LessThan:
+						case VBTokenId.GreaterThan:
+						case VBTokenId.Equality:
+						case VBTokenId.Inequality:
+						case VBTokenId.LessThanOrEqual:
+						case VBTokenId.GreaterThanOrEqual:
+						case VBTokenId.Concatenation:
+						case VBTokenId.LeftShift:
+						case VBTokenId.RightShift:
+						case VBTokenId.AdditionAssignment:
+						case VBTokenId.SubtractionAssignment:
+						case VBTokenId.MultiplicationAssignment:
+						case VBTokenId.FloatingPointDivisionAssignment:
+						case VBTokenId.IntegerDivisionAssignment:
+						case VBTokenId.ExponentiationAssignment:
+						case VBTokenId.ConcatenationAssignment:
+						case VBTokenId.LeftShiftAssignment:
+						case VBTokenId.RightShiftAssignment:
 							modifiedToken = true;
 							token = savedToken;
 							break;
@@ -252,84 +252,84 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 				case VBTokenId.PreprocessorDirective:
 				case VBTokenId.XmlEmbeddedExpressionStart:
 				case VBTokenId.XmlEmbeddedExpressionEnd:
-				case VBTokenId.Keyword_Infer:
-				case VBTokenId.Keyword_Into:
-				case VBTokenId.Keyword_AddHandler:
-				case VBTokenId.Keyword_As:
-				case VBTokenId.Keyword_Call:
-				case VBTokenId.Keyword_Case:
-				case VBTokenId.Keyword_Catch:
-				case VBTokenId.Keyword_Class:
-				case VBTokenId.Keyword_Const:
-				case VBTokenId.Keyword_Continue:
-				case VBTokenId.Keyword_Declare:
-				case VBTokenId.Keyword_Default:
-				case VBTokenId.Keyword_Dim:
-				case VBTokenId.Keyword_Do:
-				case VBTokenId.Keyword_Each:
-				case VBTokenId.Keyword_Else:
-				case VBTokenId.Keyword_ElseIf:
-				case VBTokenId.Keyword_EndIf:
-				case VBTokenId.Keyword_Enum:
-				case VBTokenId.Keyword_Erase:
-				case VBTokenId.Keyword_Error:
-				case VBTokenId.Keyword_Event:
-				case VBTokenId.Keyword_Exit:
-				case VBTokenId.Keyword_Finally:
-				case VBTokenId.Keyword_For:
-				case VBTokenId.Keyword_Friend:
-				case VBTokenId.Keyword_Get:
-				case VBTokenId.Keyword_GoSub:
-				case VBTokenId.Keyword_GoTo:
-				case VBTokenId.Keyword_Handles:
-				case VBTokenId.Keyword_If:
-				case VBTokenId.Keyword_Implements:
-				case VBTokenId.Keyword_Imports:
-				case VBTokenId.Keyword_Inherits:
-				case VBTokenId.Keyword_Interface:
-				case VBTokenId.Keyword_Lib:
-				case VBTokenId.Keyword_Loop:
-				case VBTokenId.Keyword_Module:
-				case VBTokenId.Keyword_MustInherit:
-				case VBTokenId.Keyword_MustOverride:
-				case VBTokenId.Keyword_Namespace:
-				case VBTokenId.Keyword_Narrowing:
-				case VBTokenId.Keyword_Next:
-				case VBTokenId.Keyword_NotInheritable:
-				case VBTokenId.Keyword_NotOverridable:
-				case VBTokenId.Keyword_Operator:
-				case VBTokenId.Keyword_Option:
-				case VBTokenId.Keyword_Overloads:
-				case VBTokenId.Keyword_Overridable:
-				case VBTokenId.Keyword_Overrides:
-				case VBTokenId.Keyword_Private:
-				case VBTokenId.Keyword_Protected:
-				case VBTokenId.Keyword_Public:
-				case VBTokenId.Keyword_RaiseEvent:
-				case VBTokenId.Keyword_ReadOnly:
-				case VBTokenId.Keyword_ReDim:
-				case VBTokenId.Keyword_RemoveHandler:
-				case VBTokenId.Keyword_Resume:
-				case VBTokenId.Keyword_Return:
-				case VBTokenId.Keyword_Select:
-				case VBTokenId.Keyword_Set:
-				case VBTokenId.Keyword_Shadows:
-				case VBTokenId.Keyword_Shared:
-				case VBTokenId.Keyword_Static:
-				case VBTokenId.Keyword_Step:
-				case VBTokenId.Keyword_Stop:
-				case VBTokenId.Keyword_Structure:
-				case VBTokenId.Keyword_SyncLock:
-				case VBTokenId.Keyword_Throw:
-				case VBTokenId.Keyword_Try:
-				case VBTokenId.Keyword_Using:
-				case VBTokenId.Keyword_Wend:
-				case VBTokenId.Keyword_When:
-				case VBTokenId.Keyword_While:
-				case VBTokenId.Keyword_Widening:
-				case VBTokenId.Keyword_With:
-				case VBTokenId.Keyword_WithEvents:
-				case VBTokenId.Keyword_WriteOnly:
+				case VBTokenId.Infer:
+				case VBTokenId.Into:
+				case VBTokenId.AddHandler:
+				case VBTokenId.As:
+				case VBTokenId.Call:
+				case VBTokenId.Case:
+				case VBTokenId.Catch:
+				case VBTokenId.Class:
+				case VBTokenId.Const:
+				case VBTokenId.Continue:
+				case VBTokenId.Declare:
+				case VBTokenId.Default:
+				case VBTokenId.Dim:
+				case VBTokenId.Do:
+				case VBTokenId.Each:
+				case VBTokenId.Else:
+				case VBTokenId.ElseIf:
+				case VBTokenId.EndIf:
+				case VBTokenId.Enum:
+				case VBTokenId.Erase:
+				case VBTokenId.Error:
+				case VBTokenId.Event:
+				case VBTokenId.Exit:
+				case VBTokenId.Finally:
+				case VBTokenId.For:
+				case VBTokenId.Friend:
+				case VBTokenId.Get:
+				case VBTokenId.GoSub:
+				case VBTokenId.GoTo:
+				case VBTokenId.Handles:
+				case VBTokenId.If:
+				case VBTokenId.Implements:
+				case VBTokenId.Imports:
+				case VBTokenId.Inherits:
+				case VBTokenId.Interface:
+				case VBTokenId.Lib:
+				case VBTokenId.Loop:
+				case VBTokenId.Module:
+				case VBTokenId.MustInherit:
+				case VBTokenId.MustOverride:
+				case VBTokenId.Namespace:
+				case VBTokenId.Narrowing:
+				case VBTokenId.Next:
+				case VBTokenId.NotInheritable:
+				case VBTokenId.NotOverridable:
+				case VBTokenId.Operator:
+				case VBTokenId.Option:
+				case VBTokenId.Overloads:
+				case VBTokenId.Overridable:
+				case VBTokenId.Overrides:
+				case VBTokenId.Private:
+				case VBTokenId.Protected:
+				case VBTokenId.Public:
+				case VBTokenId.RaiseEvent:
+				case VBTokenId.ReadOnly:
+				case VBTokenId.ReDim:
+				case VBTokenId.RemoveHandler:
+				case VBTokenId.Resume:
+				case VBTokenId.Return:
+				case VBTokenId.Select:
+				case VBTokenId.Set:
+				case VBTokenId.Shadows:
+				case VBTokenId.Shared:
+				case VBTokenId.Static:
+				case VBTokenId.Step:
+				case VBTokenId.Stop:
+				case VBTokenId.Structure:
+				case VBTokenId.SyncLock:
+				case VBTokenId.Throw:
+				case VBTokenId.Try:
+				case VBTokenId.Using:
+				case VBTokenId.Wend:
+				case VBTokenId.When:
+				case VBTokenId.While:
+				case VBTokenId.Widening:
+				case VBTokenId.With:
+				case VBTokenId.WithEvents:
+				case VBTokenId.WriteOnly:
 					return false;
 			}
 			
@@ -475,7 +475,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 							return true;
 						}
 						break;
-					case VBTokenId.Operator_Comma:
+					case VBTokenId.Comma:
 						if (argumentLevel == 0)
 						{
 							endOffset = token.EndOffset;
@@ -483,7 +483,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 						break;
 					// A top-level End marks a statement end inside what looked like an argument
 					// list.
-					case VBTokenId.Keyword_End:
+					case VBTokenId.End:
 						if (argumentLevel == 0)
 						{
 							reader.Offset = endOffset;
@@ -549,12 +549,12 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 					case VBTokenId.OpenParenthesis:
 						argumentLevel++;
 						break;
-					case VBTokenId.Operator_Comma:
-					case VBTokenId.Operator_Period:
-					case VBTokenId.Question:
+					case VBTokenId.Comma:
+					case VBTokenId.Dot:
+					case VBTokenId.QuestionMark:
 					case VBTokenId.Identifier:
-					case VBTokenId.Keyword_Global:
-					case VBTokenId.Keyword_Of:
+					case VBTokenId.Global:
+					case VBTokenId.Of:
 						// Ignore
 						break;
 					default:
@@ -622,38 +622,38 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 			switch (token.Id)
 			{
 				case VBTokenId.ColonEquals:
-				case VBTokenId.Operator_Addition:
-				case VBTokenId.Operator_Subtraction:
-				case VBTokenId.Operator_Multiplication:
-				case VBTokenId.Operator_FloatingPointDivision:
-				case VBTokenId.Operator_IntegerDivision:
-				case VBTokenId.Operator_Exponentiation:
-				case VBTokenId.Operator_LessThan:
-				case VBTokenId.Operator_GreaterThan:
-				case VBTokenId.Operator_Inequality:
-				case VBTokenId.Operator_LessThanOrEqual:
-				case VBTokenId.Operator_GreaterThanOrEqual:
-				case VBTokenId.Operator_Concatenation:
-				case VBTokenId.Operator_LeftShift:
-				case VBTokenId.Operator_RightShift:
-				case VBTokenId.Operator_AdditionAssignment:
-				case VBTokenId.Operator_SubtractionAssignment:
-				case VBTokenId.Operator_MultiplicationAssignment:
-				case VBTokenId.Operator_FloatingPointDivisionAssignment:
-				case VBTokenId.Operator_IntegerDivisionAssignment:
-				case VBTokenId.Operator_ExponentiationAssignment:
-				case VBTokenId.Operator_ConcatenationAssignment:
-				case VBTokenId.Operator_LeftShiftAssignment:
-				case VBTokenId.Operator_RightShiftAssignment:
+				case VBTokenId.Addition:
+				case VBTokenId.Subtraction:
+				case VBTokenId.Multiplication:
+				case VBTokenId.FloatingPointDivision:
+				case VBTokenId.IntegerDivision:
+				case VBTokenId.Exponentiation:
+				case VBTokenId.LessThan:
+				case VBTokenId.GreaterThan:
+				case VBTokenId.Inequality:
+				case VBTokenId.LessThanOrEqual:
+				case VBTokenId.GreaterThanOrEqual:
+				case VBTokenId.Concatenation:
+				case VBTokenId.LeftShift:
+				case VBTokenId.RightShift:
+				case VBTokenId.AdditionAssignment:
+				case VBTokenId.SubtractionAssignment:
+				case VBTokenId.MultiplicationAssignment:
+				case VBTokenId.FloatingPointDivisionAssignment:
+				case VBTokenId.IntegerDivisionAssignment:
+				case VBTokenId.ExponentiationAssignment:
+				case VBTokenId.ConcatenationAssignment:
+				case VBTokenId.LeftShiftAssignment:
+				case VBTokenId.RightShiftAssignment:
 					// Check for a '>' ending an attribute
-					if ((token.Id == VBTokenId.Operator_GreaterThan) && (context.Location == null) && (context.ContainingAstNode != null) && (context.ContainingAstNode.Id == DotNetAstNodeId.Attribute))
+					if ((token.Id == VBTokenId.GreaterThan) && (context.Location == null) && (context.ContainingAstNode != null) && (context.ContainingAstNode.Id == DotNetAstNodeId.Attribute))
 						context.Location = VBContextLocations.Attribute;
 					else
 						context.Location = VBContextLocations.ExpressionStart;
 					break;
 				// Equality is kept out of the operator list above because only here can it belong
 				// to an Imports alias.
-				case VBTokenId.Operator_Equality:
+				case VBTokenId.Equality:
 					// Check for an aliased imports directive, as in:  Imports Alias = 
 					reader.GoToPreviousToken(delegate(IToken aToken) { return IsSignificantToken(aToken); });
 					token = reader.Token;
@@ -661,7 +661,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 					{
 						reader.GoToPreviousToken(delegate(IToken aToken) { return IsSignificantToken(aToken); });
 						token = reader.Token;
-						if ((token != null) && (token.Id == VBTokenId.Keyword_Imports))
+						if ((token != null) && (token.Id == VBTokenId.Imports))
 						{
 							context.Location = VBContextLocations.UsingDirectiveAliasedNamespaceOrType;
 							return;
@@ -669,84 +669,84 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 					}
 					context.Location = VBContextLocations.ExpressionStart;
 					break;
-				case VBTokenId.Keyword_As:
+				case VBTokenId.As:
 					context.Location = VBContextLocations.Type;
 					break;
 				// Here and for Case and Error, a caret at or before the end of the keyword is
 				// still on the keyword, so no location is set.
-				case VBTokenId.Keyword_By:
+				case VBTokenId.By:
 					// Expression following "Order By"
 					if (context.SnapshotOffset.Offset <= token.EndOffset)
 						return;
 					
 					reader.GoToPreviousToken(delegate(IToken aToken) { return IsSignificantToken(aToken); });
 					token = reader.Token;
-					if ((token != null) && (token.Id == VBTokenId.Keyword_Order))
+					if ((token != null) && (token.Id == VBTokenId.Order))
 						context.Location = VBContextLocations.ExpressionStart;
 					break;
-				case VBTokenId.Keyword_Case:
+				case VBTokenId.Case:
 					// Expression following "Select Case"
 					if (context.SnapshotOffset.Offset <= token.EndOffset)
 						return;
 					
 					reader.GoToPreviousToken(delegate(IToken aToken) { return IsSignificantToken(aToken); });
 					token = reader.Token;
-					if ((token != null) && (token.Id == VBTokenId.Keyword_Select))
+					if ((token != null) && (token.Id == VBTokenId.Select))
 						context.Location = VBContextLocations.ExpressionStart;
 					break;
-				case VBTokenId.Keyword_Error:
+				case VBTokenId.Error:
 					// Expression following "Error" but not "On Error"
 					if (context.SnapshotOffset.Offset <= token.EndOffset)
 						return;
 					
 					reader.GoToPreviousToken(delegate(IToken aToken) { return IsSignificantToken(aToken); });
 					token = reader.Token;
-					if ((token == null) || (token.Id != VBTokenId.Keyword_On))
+					if ((token == null) || (token.Id != VBTokenId.On))
 						context.Location = VBContextLocations.ExpressionStart;
 					break;
-				case VBTokenId.Keyword_Imports:
+				case VBTokenId.Imports:
 					if (context.SnapshotOffset.Offset > token.EndOffset)
 						context.Location = VBContextLocations.UsingDirectiveNamespaceOrType;
 					break;
 				// Only a missing target or a qualified name is taken as the type being created.
-				case VBTokenId.Keyword_New:
+				case VBTokenId.New:
 					if ((context.SnapshotOffset.Offset > token.EndOffset) && 
 						((context.TargetExpression == null) || IsQualifiedName(context.TargetExpression)))
 						context.Location = VBContextLocations.ObjectCreationExpressionType;
 					break;
-				case VBTokenId.Keyword_Skip:
-				case VBTokenId.Keyword_Take:
-				case VBTokenId.Keyword_Where:
-				case VBTokenId.Keyword_AddHandler:
-				case VBTokenId.Keyword_AddressOf:
-				case VBTokenId.Keyword_And:
-				case VBTokenId.Keyword_AndAlso:
-				case VBTokenId.Keyword_Call:
-				case VBTokenId.Keyword_Each:
-				case VBTokenId.Keyword_ElseIf:
-				case VBTokenId.Keyword_Erase:
-				case VBTokenId.Keyword_For:
-				case VBTokenId.Keyword_If:
-				case VBTokenId.Keyword_In:
-				case VBTokenId.Keyword_Like:
-				case VBTokenId.Keyword_Mod:
-				case VBTokenId.Keyword_Next:
-				case VBTokenId.Keyword_Not:
-				case VBTokenId.Keyword_Or:
-				case VBTokenId.Keyword_OrElse:
-				case VBTokenId.Keyword_ReDim:
-				case VBTokenId.Keyword_RemoveHandler:
-				case VBTokenId.Keyword_Return:
-				case VBTokenId.Keyword_Select:
-				case VBTokenId.Keyword_SyncLock:
-				case VBTokenId.Keyword_Throw:
-				case VBTokenId.Keyword_To:
-				case VBTokenId.Keyword_TypeOf:
-				case VBTokenId.Keyword_Until:
-				case VBTokenId.Keyword_When:
-				case VBTokenId.Keyword_While:
-				case VBTokenId.Keyword_With:
-				case VBTokenId.Keyword_Xor:
+				case VBTokenId.Skip:
+				case VBTokenId.Take:
+				case VBTokenId.Where:
+				case VBTokenId.AddHandler:
+				case VBTokenId.AddressOf:
+				case VBTokenId.And:
+				case VBTokenId.AndAlso:
+				case VBTokenId.Call:
+				case VBTokenId.Each:
+				case VBTokenId.ElseIf:
+				case VBTokenId.Erase:
+				case VBTokenId.For:
+				case VBTokenId.If:
+				case VBTokenId.In:
+				case VBTokenId.Like:
+				case VBTokenId.Mod:
+				case VBTokenId.Next:
+				case VBTokenId.Not:
+				case VBTokenId.Or:
+				case VBTokenId.OrElse:
+				case VBTokenId.ReDim:
+				case VBTokenId.RemoveHandler:
+				case VBTokenId.Return:
+				case VBTokenId.Select:
+				case VBTokenId.SyncLock:
+				case VBTokenId.Throw:
+				case VBTokenId.To:
+				case VBTokenId.TypeOf:
+				case VBTokenId.Until:
+				case VBTokenId.When:
+				case VBTokenId.While:
+				case VBTokenId.With:
+				case VBTokenId.Xor:
 					if (context.SnapshotOffset.Offset > token.EndOffset)
 						context.Location = VBContextLocations.ExpressionStart;
 					break;
@@ -761,45 +761,45 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 					
 					switch (token.Id)
 					{
-						case VBTokenId.Keyword_By:
+						case VBTokenId.By:
 							reader.GoToPreviousToken(delegate(IToken aToken) { return IsSignificantToken(aToken); });
 							token = reader.Token;
-							if ((token != null) && (token.Id == VBTokenId.Keyword_Order))
+							if ((token != null) && (token.Id == VBTokenId.Order))
 								context.Location = VBContextLocations.ExpressionStart;
 							break;
-						case VBTokenId.Keyword_Skip:
-						case VBTokenId.Keyword_Take:
-						case VBTokenId.Keyword_Where:
-						case VBTokenId.Keyword_And:
-						case VBTokenId.Keyword_AndAlso:
-						case VBTokenId.Keyword_Like:
-						case VBTokenId.Keyword_Mod:
-						case VBTokenId.Keyword_Or:
-						case VBTokenId.Keyword_OrElse:
-						case VBTokenId.Keyword_Xor:
-						case VBTokenId.Operator_Addition:
-						case VBTokenId.Operator_Subtraction:
-						case VBTokenId.Operator_Multiplication:
-						case VBTokenId.Operator_FloatingPointDivision:
-						case VBTokenId.Operator_IntegerDivision:
-						case VBTokenId.Operator_Exponentiation:
-						case VBTokenId.Operator_LessThan:
-						case VBTokenId.Operator_GreaterThan:
-						case VBTokenId.Operator_Inequality:
-						case VBTokenId.Operator_LessThanOrEqual:
-						case VBTokenId.Operator_GreaterThanOrEqual:
-						case VBTokenId.Operator_Concatenation:
-						case VBTokenId.Operator_LeftShift:
-						case VBTokenId.Operator_RightShift:
-						case VBTokenId.Operator_AdditionAssignment:
-						case VBTokenId.Operator_SubtractionAssignment:
-						case VBTokenId.Operator_MultiplicationAssignment:
-						case VBTokenId.Operator_FloatingPointDivisionAssignment:
-						case VBTokenId.Operator_IntegerDivisionAssignment:
-						case VBTokenId.Operator_ExponentiationAssignment:
-						case VBTokenId.Operator_ConcatenationAssignment:
-						case VBTokenId.Operator_LeftShiftAssignment:
-						case VBTokenId.Operator_RightShiftAssignment:
+						case VBTokenId.Skip:
+						case VBTokenId.Take:
+						case VBTokenId.Where:
+						case VBTokenId.And:
+						case VBTokenId.AndAlso:
+						case VBTokenId.Like:
+						case VBTokenId.Mod:
+						case VBTokenId.Or:
+						case VBTokenId.OrElse:
+						case VBTokenId.Xor:
+						case VBTokenId.Addition:
+						case VBTokenId.Subtraction:
+						case VBTokenId.Multiplication:
+						case VBTokenId.FloatingPointDivision:
+						case VBTokenId.IntegerDivision:
+						case VBTokenId.Exponentiation:
+						case VBTokenId.LessThan:
+						case VBTokenId.GreaterThan:
+						case VBTokenId.Inequality:
+						case VBTokenId.LessThanOrEqual:
+						case VBTokenId.GreaterThanOrEqual:
+						case VBTokenId.Concatenation:
+						case VBTokenId.LeftShift:
+						case VBTokenId.RightShift:
+						case VBTokenId.AdditionAssignment:
+						case VBTokenId.SubtractionAssignment:
+						case VBTokenId.MultiplicationAssignment:
+						case VBTokenId.FloatingPointDivisionAssignment:
+						case VBTokenId.IntegerDivisionAssignment:
+						case VBTokenId.ExponentiationAssignment:
+						case VBTokenId.ConcatenationAssignment:
+						case VBTokenId.LeftShiftAssignment:
+						case VBTokenId.RightShiftAssignment:
 							context.Location = VBContextLocations.ExpressionStart;
 							break;
 					}
@@ -815,30 +815,29 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 					
 					switch (token.Id)
 					{
-						case VBTokenId.Keyword_Mid:
-						case VBTokenId.Keyword_CBool:
-						case VBTokenId.Keyword_CByte:
-						case VBTokenId.Keyword_CChar:
-						case VBTokenId.Keyword_CDate:
-						case VBTokenId.Keyword_CDbl:
-						case VBTokenId.Keyword_CDec:
-						case VBTokenId.Keyword_CInt:
-						case VBTokenId.Keyword_CLng:
-						case VBTokenId.Keyword_CObj:
-						case VBTokenId.Keyword_CSByte:
-						case VBTokenId.Keyword_CShort:
-						case VBTokenId.Keyword_CSng:
-						case VBTokenId.Keyword_CStr:
-						case VBTokenId.Keyword_CType:
-						case VBTokenId.Keyword_CUInt:
-						case VBTokenId.Keyword_CULng:
-						case VBTokenId.Keyword_CUShort:
-						case VBTokenId.Keyword_DirectCast:
-						case VBTokenId.Keyword_If:
-						case VBTokenId.Keyword_TryCast:
+						case VBTokenId.CBool:
+						case VBTokenId.CByte:
+						case VBTokenId.CChar:
+						case VBTokenId.CDate:
+						case VBTokenId.CDbl:
+						case VBTokenId.CDec:
+						case VBTokenId.CInt:
+						case VBTokenId.CLng:
+						case VBTokenId.CObj:
+						case VBTokenId.CSByte:
+						case VBTokenId.CShort:
+						case VBTokenId.CSng:
+						case VBTokenId.CStr:
+						case VBTokenId.CType:
+						case VBTokenId.CUInt:
+						case VBTokenId.CULng:
+						case VBTokenId.CUShort:
+						case VBTokenId.DirectCast:
+						case VBTokenId.If:
+						case VBTokenId.TryCast:
 							context.Location = VBContextLocations.ExpressionStart;
 							break;
-						case VBTokenId.Keyword_GetType:
+						case VBTokenId.GetType:
 							context.Location = VBContextLocations.Type;
 							break;
 					}
@@ -893,14 +892,14 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								}
 							}
 							break;
-						case VBTokenId.LiteralCharacter:
+						case VBTokenId.CharacterLiteral:
 							if (!reader.IsAtTokenStart)
 							{
 								context.Location = VBContextLocations.LiteralCharacter;
 								return;
 							}
 							break;
-						case VBTokenId.LiteralString:
+						case VBTokenId.StringLiteral:
 							if (!reader.IsAtTokenStart)
 							{
 								context.Location = VBContextLocations.LiteralString;
@@ -935,50 +934,50 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 					case VBTokenId.CloseCurlyBrace:
 					case VBTokenId.OpenSquareBrace:
 					case VBTokenId.CloseSquareBrace:
-					case VBTokenId.Operator_Comma:
-					case VBTokenId.Operator_Period:
+					case VBTokenId.Comma:
+					case VBTokenId.Dot:
 					case VBTokenId.Colon:
 					case VBTokenId.ColonEquals:
 					case VBTokenId.ExclamationPoint:
-					case VBTokenId.Question:
+					case VBTokenId.QuestionMark:
 					case VBTokenId.AtSign:
 					case VBTokenId.DollarSign:
 					case VBTokenId.SingleLineComment:
 					case VBTokenId.RemComment:
 					case VBTokenId.PreprocessorDirective:
-					case VBTokenId.LiteralInteger:
-					case VBTokenId.LiteralHexInteger:
-					case VBTokenId.LiteralOctalInteger:
-					case VBTokenId.LiteralFloat:
-					case VBTokenId.LiteralCharacter:
-					case VBTokenId.LiteralString:
-					case VBTokenId.LiteralDate:
-					case VBTokenId.LiteralDecimal:
-					case VBTokenId.LiteralXml:
-					case VBTokenId.Operator_Addition:
-					case VBTokenId.Operator_Subtraction:
-					case VBTokenId.Operator_Multiplication:
-					case VBTokenId.Operator_FloatingPointDivision:
-					case VBTokenId.Operator_IntegerDivision:
-					case VBTokenId.Operator_Exponentiation:
-					case VBTokenId.Operator_LessThan:
-					case VBTokenId.Operator_GreaterThan:
-					case VBTokenId.Operator_Equality:
-					case VBTokenId.Operator_Inequality:
-					case VBTokenId.Operator_LessThanOrEqual:
-					case VBTokenId.Operator_GreaterThanOrEqual:
-					case VBTokenId.Operator_Concatenation:
-					case VBTokenId.Operator_LeftShift:
-					case VBTokenId.Operator_RightShift:
-					case VBTokenId.Operator_AdditionAssignment:
-					case VBTokenId.Operator_SubtractionAssignment:
-					case VBTokenId.Operator_MultiplicationAssignment:
-					case VBTokenId.Operator_FloatingPointDivisionAssignment:
-					case VBTokenId.Operator_IntegerDivisionAssignment:
-					case VBTokenId.Operator_ExponentiationAssignment:
-					case VBTokenId.Operator_ConcatenationAssignment:
-					case VBTokenId.Operator_LeftShiftAssignment:
-					case VBTokenId.Operator_RightShiftAssignment:
+					case VBTokenId.IntegerLiteral:
+					case VBTokenId.LongLiteral:
+					case VBTokenId.SingleLiteral:
+					case VBTokenId.DoubleLiteral:
+					case VBTokenId.CharacterLiteral:
+					case VBTokenId.StringLiteral:
+					case VBTokenId.DateLiteral:
+					case VBTokenId.DecimalLiteral:
+					case VBTokenId.XmlLiteral:
+					case VBTokenId.Addition:
+					case VBTokenId.Subtraction:
+					case VBTokenId.Multiplication:
+					case VBTokenId.FloatingPointDivision:
+					case VBTokenId.IntegerDivision:
+					case VBTokenId.Exponentiation:
+					case VBTokenId.LessThan:
+					case VBTokenId.GreaterThan:
+					case VBTokenId.Equality:
+					case VBTokenId.Inequality:
+					case VBTokenId.LessThanOrEqual:
+					case VBTokenId.GreaterThanOrEqual:
+					case VBTokenId.Concatenation:
+					case VBTokenId.LeftShift:
+					case VBTokenId.RightShift:
+					case VBTokenId.AdditionAssignment:
+					case VBTokenId.SubtractionAssignment:
+					case VBTokenId.MultiplicationAssignment:
+					case VBTokenId.FloatingPointDivisionAssignment:
+					case VBTokenId.IntegerDivisionAssignment:
+					case VBTokenId.ExponentiationAssignment:
+					case VBTokenId.ConcatenationAssignment:
+					case VBTokenId.LeftShiftAssignment:
+					case VBTokenId.RightShiftAssignment:
 						// Use a directly preceding identifier, native type or literal
 						IToken previousToken = reader.PeekTokenReverse();
 						if (previousToken != null)
@@ -986,8 +985,8 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 							switch (previousToken.Id)
 							{
 								case VBTokenId.Identifier:
-								case VBTokenId.Keyword_Global:
-								case VBTokenId.Keyword_Me:
+								case VBTokenId.Global:
+								case VBTokenId.Me:
 									token = previousToken;
 									reader.ReadCharacterReverse();
 									break;
@@ -1019,7 +1018,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 			{
 				switch (token.Id)
 				{
-					case VBTokenId.Keyword_Global:
+					case VBTokenId.Global:
 						SetTargetExpression(context,
 							new MemberAccess() { Kind = MemberAccessKind.Global },
 							new TextSnapshotOffset(reader.Snapshot, token.StartOffset));
@@ -1027,7 +1026,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 					case VBTokenId.Identifier:
 						UpdateTargetExpressionForIdentifier(context, reader, endOffset);
 						break;
-					case VBTokenId.Keyword_Dim:
+					case VBTokenId.Dim:
 					{
 						// Only the default kind checks for an implicitly typed declaration.
 						if (context.Kind != default(DotNetContextKind))
@@ -1055,28 +1054,27 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 							ParseExpression(reader.Snapshot.GetSubstring(new TextRange(token.StartOffset, endOffset))),
 							new TextSnapshotOffset(reader.Snapshot, token.StartOffset));
 						break;
-					case VBTokenId.Keyword_Mid:
-					case VBTokenId.Keyword_CBool:
-					case VBTokenId.Keyword_CByte:
-					case VBTokenId.Keyword_CChar:
-					case VBTokenId.Keyword_CDate:
-					case VBTokenId.Keyword_CDbl:
-					case VBTokenId.Keyword_CDec:
-					case VBTokenId.Keyword_CInt:
-					case VBTokenId.Keyword_CLng:
-					case VBTokenId.Keyword_CObj:
-					case VBTokenId.Keyword_CSByte:
-					case VBTokenId.Keyword_CShort:
-					case VBTokenId.Keyword_CSng:
-					case VBTokenId.Keyword_CStr:
-					case VBTokenId.Keyword_CType:
-					case VBTokenId.Keyword_CUInt:
-					case VBTokenId.Keyword_CULng:
-					case VBTokenId.Keyword_CUShort:
-					case VBTokenId.Keyword_DirectCast:
-					case VBTokenId.Keyword_GetType:
-					case VBTokenId.Keyword_If:
-					case VBTokenId.Keyword_TryCast:
+					case VBTokenId.CBool:
+					case VBTokenId.CByte:
+					case VBTokenId.CChar:
+					case VBTokenId.CDate:
+					case VBTokenId.CDbl:
+					case VBTokenId.CDec:
+					case VBTokenId.CInt:
+					case VBTokenId.CLng:
+					case VBTokenId.CObj:
+					case VBTokenId.CSByte:
+					case VBTokenId.CShort:
+					case VBTokenId.CSng:
+					case VBTokenId.CStr:
+					case VBTokenId.CType:
+					case VBTokenId.CUInt:
+					case VBTokenId.CULng:
+					case VBTokenId.CUShort:
+					case VBTokenId.DirectCast:
+					case VBTokenId.GetType:
+					case VBTokenId.If:
+					case VBTokenId.TryCast:
 						// For "CInt(x)." the text from the keyword to the '.' is "CInt(x)".
 						SetTargetExpression(context,
 							ParseExpression(reader.Snapshot.GetSubstring(new TextRange(token.StartOffset, endOffset))),
@@ -1089,7 +1087,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								CreateNativeTypeExpression(reader.TokenText),
 								new TextSnapshotOffset(reader.Snapshot, token.StartOffset));
 						}
-						else if ((token.Id == VBTokenId.Keyword_Me) || VBHelper.IsLiteral(token.Id))
+						else if ((token.Id == VBTokenId.Me) || VBHelper.IsLiteral(token.Id))
 						{
 							SetTargetExpression(context,
 								ParseExpression(reader.Snapshot.GetSubstring(new TextRange(token.StartOffset, endOffset))),
@@ -1132,7 +1130,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 				// The token after '(' was only peeked at to look for Of; the scans below must
 				// start on the '(' itself.
 				reader.Offset = generics1StartOffset;
-				if ((token != null) && (token.Id == VBTokenId.Keyword_Of))
+				if ((token != null) && (token.Id == VBTokenId.Of))
 				{
 					if (ScanForwardOverTypeArgumentList(reader))
 					{
@@ -1175,7 +1173,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 				if (token == null)
 					break;
 				
-				if (token.Id != VBTokenId.Operator_Period)
+				if (token.Id != VBTokenId.Dot)
 				{
 					switch (token.Id)
 					{
@@ -1190,7 +1188,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 							
 							break;
 						}
-						case VBTokenId.Keyword_New:
+						case VBTokenId.New:
 						{
 							// New joins the expression only once oddCase is set, so "New Foo(1)"
 							// is parsed as a whole. Without it, "New Foo" yields just Foo.
@@ -1200,7 +1198,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 						}
 					}
 					
-					if ((token == null) || (token.Id != VBTokenId.Operator_Period))
+					if ((token == null) || (token.Id != VBTokenId.Dot))
 						break;
 				}
 				
@@ -1232,61 +1230,60 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 							case VBTokenId.OpenParenthesis:
 							case VBTokenId.OpenCurlyBrace:
 							case VBTokenId.OpenSquareBrace:
-							case VBTokenId.Operator_Comma:
+							case VBTokenId.Comma:
 							case VBTokenId.ColonEquals:
-							case VBTokenId.Operator_Addition:
-							case VBTokenId.Operator_Subtraction:
-							case VBTokenId.Operator_Multiplication:
-							case VBTokenId.Operator_FloatingPointDivision:
-							case VBTokenId.Operator_IntegerDivision:
-							case VBTokenId.Operator_Exponentiation:
-							case VBTokenId.Operator_LessThan:
-							case VBTokenId.Operator_GreaterThan:
-							case VBTokenId.Operator_Equality:
-							case VBTokenId.Operator_Inequality:
-							case VBTokenId.Operator_LessThanOrEqual:
-							case VBTokenId.Operator_GreaterThanOrEqual:
-							case VBTokenId.Operator_Concatenation:
-							case VBTokenId.Operator_LeftShift:
-							case VBTokenId.Operator_RightShift:
-							case VBTokenId.Operator_AdditionAssignment:
-							case VBTokenId.Operator_SubtractionAssignment:
-							case VBTokenId.Operator_MultiplicationAssignment:
-							case VBTokenId.Operator_FloatingPointDivisionAssignment:
-							case VBTokenId.Operator_IntegerDivisionAssignment:
-							case VBTokenId.Operator_ExponentiationAssignment:
-							case VBTokenId.Operator_ConcatenationAssignment:
-							case VBTokenId.Operator_LeftShiftAssignment:
-							case VBTokenId.Operator_RightShiftAssignment:
+							case VBTokenId.Addition:
+							case VBTokenId.Subtraction:
+							case VBTokenId.Multiplication:
+							case VBTokenId.FloatingPointDivision:
+							case VBTokenId.IntegerDivision:
+							case VBTokenId.Exponentiation:
+							case VBTokenId.LessThan:
+							case VBTokenId.GreaterThan:
+							case VBTokenId.Equality:
+							case VBTokenId.Inequality:
+							case VBTokenId.LessThanOrEqual:
+							case VBTokenId.GreaterThanOrEqual:
+							case VBTokenId.Concatenation:
+							case VBTokenId.LeftShift:
+							case VBTokenId.RightShift:
+							case VBTokenId.AdditionAssignment:
+							case VBTokenId.SubtractionAssignment:
+							case VBTokenId.MultiplicationAssignment:
+							case VBTokenId.FloatingPointDivisionAssignment:
+							case VBTokenId.IntegerDivisionAssignment:
+							case VBTokenId.ExponentiationAssignment:
+							case VBTokenId.ConcatenationAssignment:
+							case VBTokenId.LeftShiftAssignment:
+							case VBTokenId.RightShiftAssignment:
 								// Parenthesized expression starts after this token
 								startOffset = token.EndOffset;
 								break;
-							case VBTokenId.LiteralString:
-							case VBTokenId.Keyword_Mid:
-							case VBTokenId.Keyword_CBool:
-							case VBTokenId.Keyword_CByte:
-							case VBTokenId.Keyword_CChar:
-							case VBTokenId.Keyword_CDate:
-							case VBTokenId.Keyword_CDbl:
-							case VBTokenId.Keyword_CDec:
-							case VBTokenId.Keyword_CInt:
-							case VBTokenId.Keyword_CLng:
-							case VBTokenId.Keyword_CObj:
-							case VBTokenId.Keyword_CSByte:
-							case VBTokenId.Keyword_CShort:
-							case VBTokenId.Keyword_CSng:
-							case VBTokenId.Keyword_CStr:
-							case VBTokenId.Keyword_CType:
-							case VBTokenId.Keyword_CUInt:
-							case VBTokenId.Keyword_CULng:
-							case VBTokenId.Keyword_CUShort:
-							case VBTokenId.Keyword_DirectCast:
-							case VBTokenId.Keyword_GetType:
-							case VBTokenId.Keyword_GetXmlNamespace:
-							case VBTokenId.Keyword_If:
-							case VBTokenId.Keyword_Me:
-							case VBTokenId.Keyword_MyBase:
-							case VBTokenId.Keyword_TryCast:
+							case VBTokenId.StringLiteral:
+							case VBTokenId.CBool:
+							case VBTokenId.CByte:
+							case VBTokenId.CChar:
+							case VBTokenId.CDate:
+							case VBTokenId.CDbl:
+							case VBTokenId.CDec:
+							case VBTokenId.CInt:
+							case VBTokenId.CLng:
+							case VBTokenId.CObj:
+							case VBTokenId.CSByte:
+							case VBTokenId.CShort:
+							case VBTokenId.CSng:
+							case VBTokenId.CStr:
+							case VBTokenId.CType:
+							case VBTokenId.CUInt:
+							case VBTokenId.CULng:
+							case VBTokenId.CUShort:
+							case VBTokenId.DirectCast:
+							case VBTokenId.GetType:
+							case VBTokenId.GetXmlNamespace:
+							case VBTokenId.If:
+							case VBTokenId.Me:
+							case VBTokenId.MyBase:
+							case VBTokenId.TryCast:
 								startOffset = token.StartOffset;
 								break;
 							case VBTokenId.Identifier:
@@ -1307,8 +1304,8 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 						startOffset = token.StartOffset;
 						continue;
 					}
-					else if ((token.Id == VBTokenId.Keyword_Global) || (token.Id == VBTokenId.Keyword_MyClass) ||
-						(token.Id == VBTokenId.Keyword_MyBase) || (token.Id == VBTokenId.Keyword_Me) ||
+					else if ((token.Id == VBTokenId.Global) || (token.Id == VBTokenId.MyClass) ||
+						(token.Id == VBTokenId.MyBase) || (token.Id == VBTokenId.Me) ||
 						(VBHelper.IsNativeType(token.Id)) || (VBHelper.IsLiteral(token.Id)))
 					{
 						startOffset = token.StartOffset;

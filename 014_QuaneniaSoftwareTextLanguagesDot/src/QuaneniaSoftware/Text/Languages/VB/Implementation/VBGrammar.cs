@@ -107,7 +107,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 		private bool CanMatchAttributeTargetSpecifier(IParserState state) {
 	    // Scan to determine if it can match
 	    switch (state.TokenReader.LookAheadToken.Id) {
-	      case VBTokenId.UnicodeIdentifier:
+	      case VBTokenId.Identifier:
 	        // Only "Assembly" (any case) is accepted as an identifier target; Module is a keyword
 	        // token and is handled by its own case.
 	        if (state.TokenReader.GetTokenText(state.TokenReader.LookAheadToken).ToUpperInvariant() != "ASSEMBLY")
@@ -311,7 +311,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 	        // "On Error GoTo 0" disables error handling; "-1" is checked as the text of the token
 	        // after the unary minus.
 	        return state.TokenReader.GetTokenText(token) == "0";
-	      case VBTokenId.UnaryMinus:
+	      case VBTokenId.Subtraction:
 	        return state.TokenReader.GetTokenText(state.TokenReader.GetLookAheadToken(2)) == "-1";
 	      default:
 	        return false;
@@ -363,7 +363,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 		}
 
 		private bool CanMatchFieldInitializerKey(IParserState state) {
-	    if (state.TokenReader.AreNext(VBTokenId.UnicodeIdentifier, VBTokenId.Dot))
+	    if (state.TokenReader.AreNext(VBTokenId.Identifier, VBTokenId.Dot))
 	      return string.Compare(state.TokenReader.GetTokenText(state.TokenReader.LookAheadToken), "Key", StringComparison.OrdinalIgnoreCase) == 0;
 	    return false;
 		}

@@ -122,7 +122,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Adornments.Implementati
 			var viewLine = View.GetViewLine(View.Selection.EndPosition);
 
 			// If the caret's line is not visible, the geometry is cleared and nothing is drawn.
-			if (viewLine.Visibility != ViewElementVisibility.None)
+			if (viewLine.Visibility != TextFormatting.TextViewLineVisibility.Hidden)
 			{
 				// Expand the width to take horizontal scrolling into account
 				var viewLineBounds = viewLine.Bounds;

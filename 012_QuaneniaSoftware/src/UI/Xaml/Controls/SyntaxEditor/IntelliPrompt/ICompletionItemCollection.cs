@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using QuaneniaSoftware.Text.Utility;
+
+namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt {
+
+	/// <summary>
+	/// Provides the requirements for an observable collection of <see cref="ICompletionItem"/> objects.
+	/// </summary>
+	public interface ICompletionItemCollection : IObservableCollection<ICompletionItem>, IList<ICompletionItem> {
+	}
+
+}
