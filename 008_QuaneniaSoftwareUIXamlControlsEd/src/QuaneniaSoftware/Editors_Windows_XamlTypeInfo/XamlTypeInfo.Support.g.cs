@@ -9,8 +9,8 @@ namespace QuaneniaSoftware.Editors_Windows_XamlTypeInfo
         private global::System.Collections.Generic.Dictionary<string, global::Windows.UI.Xaml.Markup.IXamlMember> _xamlMembers = new global::System.Collections.Generic.Dictionary<string, global::Windows.UI.Xaml.Markup.IXamlMember>();
 
         /// <summary>
-        /// The metadata providers of referenced assemblies, asked for the types this assembly's tables do not hold.
-        /// No referenced assembly of this one carries XAML type information, so the list is empty.
+        /// The metadata providers of referenced assemblies, asked for the types this assembly's tables do not hold:
+        /// the shared library's.
         /// </summary>
         private global::System.Collections.Generic.List<global::Windows.UI.Xaml.Markup.IXamlMetadataProvider> OtherProviders
         {
@@ -19,6 +19,9 @@ namespace QuaneniaSoftware.Editors_Windows_XamlTypeInfo
                 if (_otherProviders == null)
                 {
                     _otherProviders = new global::System.Collections.Generic.List<global::Windows.UI.Xaml.Markup.IXamlMetadataProvider>();
+                    global::Windows.UI.Xaml.Markup.IXamlMetadataProvider provider;
+                    provider = new global::QuaneniaSoftware.Shared_WindowsPhone_XamlTypeInfo.XamlMetaDataProvider() as global::Windows.UI.Xaml.Markup.IXamlMetadataProvider;
+                    _otherProviders.Add(provider); 
                 }
                 return _otherProviders;
             }

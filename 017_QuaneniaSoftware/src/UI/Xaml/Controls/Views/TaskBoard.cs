@@ -1817,6 +1817,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Views
 				if (column.Style == null)
 					column.Style = this.ItemContainerStyle;
 
+				// A column made for a data item shows that item as its header, which the header templates display
+				if (column != item)
+					column.Header = item;
+
 				// Properties on the board to forward to columns
 				column.BindToProperty(TaskColumn.CardCornerRadiusProperty, this, nameof(TaskBoard.CardCornerRadius));
 				column.BindToProperty(TaskColumn.CardSpacingProperty, this, nameof(TaskBoard.CardSpacing));

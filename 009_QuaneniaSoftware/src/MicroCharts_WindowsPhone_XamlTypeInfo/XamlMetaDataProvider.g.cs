@@ -1,0 +1,38 @@
+#pragma warning disable 1591
+
+namespace QuaneniaSoftware.MicroCharts_WindowsPhone_XamlTypeInfo
+{
+    /// <summary>
+    /// The XAML type information of the micro charts assembly: the XAML host asks it for the assembly's types by name and by type.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks","4.0.0.0")]
+    public sealed class XamlMetaDataProvider: global::Windows.UI.Xaml.Markup.IXamlMetadataProvider
+    {
+        private XamlTypeInfoProvider _provider;
+
+        public global::Windows.UI.Xaml.Markup.IXamlType GetXamlType(global::System.Type type)
+        {
+            if (_provider == null)
+            {
+                _provider = new XamlTypeInfoProvider();
+            }
+            return _provider.GetXamlTypeByType(type);
+        }
+
+        public global::Windows.UI.Xaml.Markup.IXamlType GetXamlType(string fullName)
+        {
+            if (_provider == null)
+            {
+                _provider = new XamlTypeInfoProvider();
+            }
+            return _provider.GetXamlTypeByName(fullName);
+        }
+
+        public global::Windows.UI.Xaml.Markup.XmlnsDefinition[] GetXmlnsDefinitions()
+        {
+            return new global::Windows.UI.Xaml.Markup.XmlnsDefinition[0];
+        }
+    }
+}
+
+#pragma warning restore 1591
