@@ -26,5 +26,13 @@ namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor.Highlighting {
 			lock (this.styles) this.styles[classificationType.Key] = new KeyValuePair<IClassificationType, IHighlightingStyle>(classificationType, style);
 		}
 
+		/// <summary>
+		/// Gets the classification type registered with a key, or <c>null</c>.
+		/// </summary>
+		public IClassificationType GetClassificationType(string key) {
+			KeyValuePair<IClassificationType, IHighlightingStyle> entry;
+			lock (this.styles) return this.styles.TryGetValue(key, out entry) ? entry.Key : null;
+		}
+
 	}
 }
