@@ -648,6 +648,45 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 		private bool isPointerOver;
 
 		/// <summary>
+		/// Initializes a new instance of the <see cref="SyntaxEditor"/> class.
+		/// </summary>
+		public SyntaxEditor() {
+			this.DefaultStyleKey = typeof(SyntaxEditor);
+
+			// The license is checked once per process; the views show the watermark while unlicensed
+			if (licenseType == null)
+				licenseType = QuaneniaSoftware.Products.QuaneniaLicenseValidator.ValidateLicense(QuaneniaSoftware.Products.SyntaxEditor.AssemblyInfo.Instance, this.GetType());
+
+			flags = new FlagManager();
+			renderingCache = new RenderingCache();
+			dragDropManager = new DragDropManager();
+			viewManager = new EditorViewManager();
+
+			// The timer holds its tick handlers weakly, so the fields keep them alive
+			universalTimer = new UniversalTimer();
+			caret = new Caret(this);
+			caret.IsVisibleChanged += this.OnCaretIsVisibleChanged;
+			caret.TimerRestartRequested += this.OnCaretTimerRestartRequested;
+			universalTimerCaretHandler = caret.ProcessUniversalTimerTick;
+			universalTimer.RegisterHandler(UniversalTimer.Caret, universalTimerCaretHandler);
+			universalTimerUserInterfaceUpdateHandler = this.ProcessUniversalTimerUserInterfaceUpdateTick;
+			universalTimer.RegisterHandler(UniversalTimer.UserInterfaceUpdate, universalTimerUserInterfaceUpdateHandler);
+
+			viewMarginFactories = new EditorViewMarginFactoryCollection();
+			viewMarginFactories.Add(new DefaultEditorViewMarginFactory());
+			viewMarginFactories.CollectionChanged += this.OnViewMarginFactoriesCollectionChanged;
+
+			this.InitializeEditingServices();
+			this.SyntaxEditorDocumentConstructor();
+
+			// The view is created once the document is set, and the template's view host takes it in OnApplyTemplate
+			viewManager.InitializeViews(this);
+
+			this.Loaded += this.OnLoaded;
+			this.Unloaded += this.OnUnloaded;
+		}
+
+		/// <summary>
 		/// Identifies the CaretBrush dependency property.
 		/// </summary>
 		public static readonly DependencyProperty CaretBrushProperty = DependencyProperty.Register(
@@ -2766,7 +2805,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 				return (IEditorDocument)this.GetValue(SyntaxEditor.DocumentProperty);
 			}
 			set {
-				this.SetValue(SyntaxEditor.DocumentProperty, value);
+				// The dependency property has no coercion here, so null is replaced by the default document as it is set
+				this.SetValue(SyntaxEditor.DocumentProperty, CoerceDocumentPropertyValue(this, value));
 			}
 		}
 

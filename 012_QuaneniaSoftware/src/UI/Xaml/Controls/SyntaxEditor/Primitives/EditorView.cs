@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using QuaneniaSoftware.Products;
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Searching;
 using QuaneniaSoftware.Text.Tagging;
@@ -122,6 +123,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			this.LayoutManager.LayoutRequired += (sender, e) => this.InvalidateLayoutCore();
 
 			this.InitializeMargins();
+			if (SyntaxEditor.licenseType.HasValue)
+				this.ApplyWatermark(SyntaxEditor.licenseType.Value);
 			this.caretManager = new EditorViewCaret(this);
 			this.CharacterReceived += this.OnCharacterReceived;
 		}
@@ -242,10 +245,22 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		/// Creates the tag aggregators that the line layouts read classifications and spacers from, once.
 		/// </summary>
 		private void EnsureTagAggregators() {
-			if (this.classificationTagAggregator == null)
+			// Changed tags (such as a region the outlining manager collapsed) lay the lines of their range out again
+			if (this.classificationTagAggregator == null) {
 				this.classificationTagAggregator = this.CreateTagAggregator<IClassificationTag>();
-			if (this.intraTextSpacerTagAggregator == null)
+				this.classificationTagAggregator.TagsChanged += this.OnTagAggregatorTagsChanged;
+			}
+			if (this.intraTextSpacerTagAggregator == null) {
 				this.intraTextSpacerTagAggregator = this.CreateTagAggregator<IIntraTextSpacerTag>();
+				this.intraTextSpacerTagAggregator.TagsChanged += this.OnTagAggregatorTagsChanged;
+			}
+		}
+
+		/// <summary>
+		/// Invalidates the view lines whose tags changed, through the editor, which passes it to the UI thread.
+		/// </summary>
+		private void OnTagAggregatorTagsChanged(object sender, TagsChangedEventArgs e) {
+			this.SyntaxEditor.InvalidateTextRange(e.SnapshotRange);
 		}
 
 		/// <summary>
@@ -395,6 +410,31 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		public Rect TransformToTextArea(Rect rect) {
 			Point topLeft = this.TransformToTextArea(new Point(rect.X, rect.Y));
 			return new Rect(topLeft.X, topLeft.Y, rect.Width, rect.Height);
+		}
+
+		#endregion
+
+		#region Watermark
+
+		/// <summary>
+		/// Shows the product logo as a watermark at the top of the text area, once, unless the license type needs none.
+		/// </summary>
+		/// <param name="licenseType">The <see cref="AssemblyLicenseType"/> that a license check found.</param>
+		private void ApplyWatermark(AssemblyLicenseType licenseType) {
+			if ((licenseType == AssemblyLicenseType.None) || ((this.flags & Flags.HasWatermark) == Flags.HasWatermark))
+				return;
+			this.flags |= Flags.HasWatermark;
+			WatermarkPanel watermarkPanel = new WatermarkPanel();
+			watermarkPanel.Children.Add(new QuaneniaSoftware.Products.SyntaxEditor.SyntaxEditorLogo());
+			this.textArea.Children.Add(watermarkPanel);
+		}
+
+		/// <summary>
+		/// Notifies the view that the license check of a language add-on found the specified license type, which shows the watermark unless licensed.
+		/// </summary>
+		/// <param name="licenseType">The <see cref="AssemblyLicenseType"/> that the add-on's license check found.</param>
+		public void NotifyUnlicensedAddon(AssemblyLicenseType licenseType) {
+			this.ApplyWatermark(licenseType);
 		}
 
 		#endregion
