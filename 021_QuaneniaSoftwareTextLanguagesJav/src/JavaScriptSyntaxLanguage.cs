@@ -9,6 +9,7 @@ using QuaneniaSoftware.Text.Parsing;
 using QuaneniaSoftware.Text.Parsing.LLParser.Implementation;
 using QuaneniaSoftware.Text.Tagging.Implementation;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor;
+using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implementation;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Outlining;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives;

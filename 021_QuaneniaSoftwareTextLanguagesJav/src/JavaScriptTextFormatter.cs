@@ -221,23 +221,23 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 			if (JavaScriptTokenId.IsKeywordClassificationType(firstTokenId)) {
 				switch (firstTokenId) {
 
-					case JavaScriptTokenId.BreakKeyword:
-					case JavaScriptTokenId.DebuggerKeyword:
-					case JavaScriptTokenId.DefaultCaseBlockKeyword:
-					case JavaScriptTokenId.FalseKeyword:
-					case JavaScriptTokenId.NullKeyword:
-					case JavaScriptTokenId.ThisKeyword:
-					case JavaScriptTokenId.TrueKeyword:
+					case JavaScriptTokenId.KeywordBreak:
+					case JavaScriptTokenId.KeywordDebugger:
+					case JavaScriptTokenId.KeywordDefault:
+					case JavaScriptTokenId.KeywordFalse:
+					case JavaScriptTokenId.KeywordNull:
+					case JavaScriptTokenId.KeywordThis:
+					case JavaScriptTokenId.KeywordTrue:
 						switch (secondTokenId) {
 							case JavaScriptTokenId.LineTerminator:
-							case JavaScriptTokenId.LeftSquareBraceOperator:
-							case JavaScriptTokenId.RightSquareBraceOperator:
-							case JavaScriptTokenId.LeftParenthesisOperator:
-							case JavaScriptTokenId.RightParenthesisOperator:
-							case JavaScriptTokenId.DotOperator:
-							case JavaScriptTokenId.CommaOperator:
-							case JavaScriptTokenId.ColonOperator:
-							case JavaScriptTokenId.SemicolonOperator:
+							case JavaScriptTokenId.OpenSquareBrace:
+							case JavaScriptTokenId.CloseSquareBrace:
+							case JavaScriptTokenId.OpenParenthesis:
+							case JavaScriptTokenId.CloseParenthesis:
+							case JavaScriptTokenId.Dot:
+							case JavaScriptTokenId.Comma:
+							case JavaScriptTokenId.Colon:
+							case JavaScriptTokenId.SemiColon:
 								break;
 							default:
 								adjustment = " ";
@@ -252,10 +252,10 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 				}
 			} else if (JavaScriptTokenId.IsOperatorClassificationType(firstTokenId)) {
 				switch (firstTokenId) {
-					case JavaScriptTokenId.IncrementOperator:
-					case JavaScriptTokenId.DecrementOperator:
-					case JavaScriptTokenId.LogicalNotOperator:
-					case JavaScriptTokenId.BitwiseNotOperator:
+					case JavaScriptTokenId.OperatorIncrement:
+					case JavaScriptTokenId.OperatorDecrement:
+					case JavaScriptTokenId.OperatorNegation:
+					case JavaScriptTokenId.OperatorOnesComplement:
 						// Unary operators stay next to their operand
 						break;
 					default:
@@ -264,30 +264,30 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 				}
 			} else {
 				switch (firstTokenId) {
-					case JavaScriptTokenId.LeftSquareBraceOperator:
-					case JavaScriptTokenId.LeftParenthesisOperator:
-					case JavaScriptTokenId.DotOperator:
+					case JavaScriptTokenId.OpenSquareBrace:
+					case JavaScriptTokenId.OpenParenthesis:
+					case JavaScriptTokenId.Dot:
 						break;
 
-					case JavaScriptTokenId.CommaOperator:
-					case JavaScriptTokenId.SemicolonOperator:
-					case JavaScriptTokenId.QuestionOperator:
+					case JavaScriptTokenId.Comma:
+					case JavaScriptTokenId.SemiColon:
+					case JavaScriptTokenId.QuestionMark:
 						adjustment = " ";
 						break;
 					
-					case JavaScriptTokenId.RightSquareBraceOperator:
-					case JavaScriptTokenId.RightParenthesisOperator:
+					case JavaScriptTokenId.CloseSquareBrace:
+					case JavaScriptTokenId.CloseParenthesis:
 						switch (secondTokenId) {
 							case JavaScriptTokenId.LineTerminator:
-							case JavaScriptTokenId.LeftSquareBraceOperator:
-							case JavaScriptTokenId.RightSquareBraceOperator:
-							case JavaScriptTokenId.LeftParenthesisOperator:
-							case JavaScriptTokenId.RightParenthesisOperator:
-							case JavaScriptTokenId.DotOperator:
-							case JavaScriptTokenId.CommaOperator:
-							case JavaScriptTokenId.SemicolonOperator:
-							case JavaScriptTokenId.IncrementOperator:
-							case JavaScriptTokenId.DecrementOperator:
+							case JavaScriptTokenId.OpenSquareBrace:
+							case JavaScriptTokenId.CloseSquareBrace:
+							case JavaScriptTokenId.OpenParenthesis:
+							case JavaScriptTokenId.CloseParenthesis:
+							case JavaScriptTokenId.Dot:
+							case JavaScriptTokenId.Comma:
+							case JavaScriptTokenId.SemiColon:
+							case JavaScriptTokenId.OperatorIncrement:
+							case JavaScriptTokenId.OperatorDecrement:
 								break;
 							default:
 								adjustment = " ";
@@ -296,31 +296,31 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 						break;
 
 					case JavaScriptTokenId.Identifier:
-					case JavaScriptTokenId.DecimalIntegerLiteral:
-					case JavaScriptTokenId.HexIntegerLiteral:
-					case JavaScriptTokenId.OctalIntegerLiteral:
-					case JavaScriptTokenId.RealLiteral:
-					case JavaScriptTokenId.StringLiteral:
-					case JavaScriptTokenId.RegularExpressionLiteral:
+					case JavaScriptTokenId.LiteralDecimalInteger:
+					case JavaScriptTokenId.LiteralHexadecimalInteger:
+					case JavaScriptTokenId.LiteralReal:
+					case JavaScriptTokenId.LiteralDoubleQuoteString:
+					case JavaScriptTokenId.LiteralSingleQuoteString:
+					case JavaScriptTokenId.LiteralRegularExpression:
 						switch (secondTokenId) {
 							case JavaScriptTokenId.LineTerminator:
-							case JavaScriptTokenId.LeftSquareBraceOperator:
-							case JavaScriptTokenId.RightSquareBraceOperator:
-							case JavaScriptTokenId.LeftParenthesisOperator:
-							case JavaScriptTokenId.RightParenthesisOperator:
-							case JavaScriptTokenId.DotOperator:
-							case JavaScriptTokenId.CommaOperator:
-							case JavaScriptTokenId.SemicolonOperator:
-							case JavaScriptTokenId.IncrementOperator:
-							case JavaScriptTokenId.DecrementOperator:
+							case JavaScriptTokenId.OpenSquareBrace:
+							case JavaScriptTokenId.CloseSquareBrace:
+							case JavaScriptTokenId.OpenParenthesis:
+							case JavaScriptTokenId.CloseParenthesis:
+							case JavaScriptTokenId.Dot:
+							case JavaScriptTokenId.Comma:
+							case JavaScriptTokenId.SemiColon:
+							case JavaScriptTokenId.OperatorIncrement:
+							case JavaScriptTokenId.OperatorDecrement:
 								break;
 							// Whitespace before a colon, question mark or slash after an operand
 							// is kept, since a colon may belong to a label or object key and a
 							// slash may start a regex or a division.
-							case JavaScriptTokenId.ColonOperator:
-							case JavaScriptTokenId.QuestionOperator:
-							case JavaScriptTokenId.DivisionOperator:
-							case JavaScriptTokenId.DivisionAssignmentOperator:
+							case JavaScriptTokenId.Colon:
+							case JavaScriptTokenId.QuestionMark:
+							case JavaScriptTokenId.OperatorDivision:
+							case JavaScriptTokenId.OperatorDivisionAssignment:
 								// Leave the existing whitespace as is
 								return;
 							default:
@@ -404,14 +404,14 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 			if (data.LastSignificantTokenId != null) {
 				int[] requiredContainerStatementTypes = null;
 				switch (data.LastSignificantTokenId.Value) {
-					case JavaScriptTokenId.RightParenthesisOperator :
-						requiredContainerStatementTypes = new[] { JavaScriptAstNodeType.ForEachStatement, JavaScriptAstNodeType.ForStatement, JavaScriptAstNodeType.IfStatement, JavaScriptAstNodeType.WithStatement, JavaScriptAstNodeType.WhileStatement };
+					case JavaScriptTokenId.CloseParenthesis :
+						requiredContainerStatementTypes = new[] { JavaScriptAstNodeId.ForEachStatement, JavaScriptAstNodeId.ForStatement, JavaScriptAstNodeId.IfStatement, JavaScriptAstNodeId.WithStatement, JavaScriptAstNodeId.WhileStatement };
 						break;
-					case JavaScriptTokenId.DoBlockKeyword :
-						requiredContainerStatementTypes = new[] { JavaScriptAstNodeType.DoStatement };
+					case JavaScriptTokenId.KeywordDo :
+						requiredContainerStatementTypes = new[] { JavaScriptAstNodeId.DoStatement };
 						break;
-					case JavaScriptTokenId.ElseBlockKeyword :
-						requiredContainerStatementTypes = new[] { JavaScriptAstNodeType.IfStatement };
+					case JavaScriptTokenId.KeywordElse :
+						requiredContainerStatementTypes = new[] { JavaScriptAstNodeId.IfStatement };
 						break;
 				}
 				
@@ -432,22 +432,22 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 						// child body, not its condition.
 						if ((embeddedStatement != null) && (astNode != null) && requiredContainerStatementTypes.Contains(astNode.Id)) {
 							switch (astNode.Id) {
-								case JavaScriptAstNodeType.DoStatement :
+								case JavaScriptAstNodeId.DoStatement :
 									var doStatement = astNode as DoStatement;
 									return ((doStatement != null) && (doStatement.ChildStatement == embeddedStatement));
-								case JavaScriptAstNodeType.ForEachStatement :
+								case JavaScriptAstNodeId.ForEachStatement :
 									var forEachStatement = astNode as ForEachStatement;
 									return ((forEachStatement != null) && (forEachStatement.ChildStatement == embeddedStatement));
-								case JavaScriptAstNodeType.ForStatement :
+								case JavaScriptAstNodeId.ForStatement :
 									var forStatement = astNode as ForStatement;
 									return ((forStatement != null) && (forStatement.ChildStatement == embeddedStatement));
-								case JavaScriptAstNodeType.IfStatement :
+								case JavaScriptAstNodeId.IfStatement :
 									var ifStatement = astNode as IfStatement;
 									return ((ifStatement != null) && ((ifStatement.TrueStatement == embeddedStatement) || (ifStatement.FalseStatement == embeddedStatement)));
-								case JavaScriptAstNodeType.WithStatement :
+								case JavaScriptAstNodeId.WithStatement :
 									var withStatement = astNode as WithStatement;
 									return ((withStatement != null) && (withStatement.ChildStatement == embeddedStatement));
-								case JavaScriptAstNodeType.WhileStatement :
+								case JavaScriptAstNodeId.WhileStatement :
 									var whileStatement = astNode as WhileStatement;
 									return ((whileStatement != null) && (whileStatement.ChildStatement == embeddedStatement));
 							}
@@ -583,7 +583,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 				// When the next significant token is an open brace, the trailing whitespace before
 				// this terminator is left for the brace handler, which rewrites the range from the
 				// anchor line to the brace as one piece.
-				if ((nextToken != null) && (nextToken.Id == JavaScriptTokenId.LeftCurlyBraceOperator)) {
+				if ((nextToken != null) && (nextToken.Id == JavaScriptTokenId.OpenCurlyBrace)) {
 					emitLineTerminator = false;
 				}
 			}
@@ -686,20 +686,20 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 			switch (token.Id) {
 			
 				// Colon
-				case (JavaScriptTokenId.ColonOperator) :
+				case (JavaScriptTokenId.Colon) :
 					if (data.IndentLevelStack.Count > 0)
 						data.IndentLevelStack[0].ColonSinceLastStatementTerminator = true;
 					break;
 
 				// Semicolon
-				case (JavaScriptTokenId.SemicolonOperator) :
+				case (JavaScriptTokenId.SemiColon) :
 					if (data.IndentLevelStack.Count > 0)
 						data.IndentLevelStack[0].ColonSinceLastStatementTerminator = false;
 					break;
 					
 				// Move up indent level for a case or default
-				case (JavaScriptTokenId.CaseBlockKeyword) :
-				case (JavaScriptTokenId.DefaultCaseBlockKeyword) :
+				case (JavaScriptTokenId.KeywordCase) :
+				case (JavaScriptTokenId.KeywordDefault) :
 					// A new case or default ends the previous case's extra indent, so the label
 					// lines up with the earlier labels instead of nesting deeper.
 					if ((data.IndentLevelStack.Count > 0) && (data.IndentLevelStack[0].Kind == IndentLevelKind.SwitchOption)) {
@@ -709,7 +709,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 					break;
 
 				// Manage the indent and switch statements
-				case (JavaScriptTokenId.SwitchBlockKeyword) :
+				case (JavaScriptTokenId.KeywordSwitch) :
 					data.IndentLevelStack.Insert(0, new IndentLevelData { Kind = IndentLevelKind.SwitchBlock });
 					break;
 			
@@ -720,7 +720,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 			// Comparing a nullable int with a constant is false when it is null, so the null test
 			// adds nothing; the branch fires only when an open brace was the last significant
 			// token on this line, splitting "{ a" into "{" and "a" on separate lines.
-			if ((lastSignificantTokenIdOnLine == JavaScriptTokenId.LeftCurlyBraceOperator) && (lastSignificantTokenIdOnLine != null)) {
+			if ((lastSignificantTokenIdOnLine == JavaScriptTokenId.OpenCurlyBrace) && (lastSignificantTokenIdOnLine != null)) {
 				if (data.FirstWhitespaceOffset != null)
 					data.Change.ReplaceText(new TextRange(data.FirstWhitespaceOffset.Value, token.StartOffset), "\n");
 				else
@@ -754,8 +754,8 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 			
 			switch (token.Id) {
 				// Manage beginning of a switch option
-				case (JavaScriptTokenId.CaseBlockKeyword) :
-				case (JavaScriptTokenId.DefaultCaseBlockKeyword) :
+				case (JavaScriptTokenId.KeywordCase) :
+				case (JavaScriptTokenId.KeywordDefault) :
 					// Only a case directly inside a switch's braces gets an extra level; a case
 					// whose body is a braced block gets no SwitchOption entry, since that block's
 					// own brace provides the indent.
@@ -794,16 +794,16 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 					ProcessLineTerminatorToken(data, token);
 					break;
 
-				case JavaScriptTokenId.Comment :
-				case JavaScriptTokenId.MultiLineComment :
+				case JavaScriptTokenId.CommentSingleLine :
+				case JavaScriptTokenId.CommentMultiLine :
 					ProcessCommentToken(data, token);
 					break;
 				
-				case JavaScriptTokenId.LeftCurlyBraceOperator :
+				case JavaScriptTokenId.OpenCurlyBrace :
 					ProcessOpenCurlyBraceToken(data, token);
 					break;
 
-				case JavaScriptTokenId.RightCurlyBraceOperator :
+				case JavaScriptTokenId.CloseCurlyBrace :
 					ProcessCloseCurlyBraceToken(data, token);
 					break;
 					
@@ -854,14 +854,14 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 		private static bool RequiresLeadingWhitespaceAdjustmentOnNextLine(JavaScriptFormatData data, int tokenId) {
 			switch (tokenId) {
 				// Comma
-				case (JavaScriptTokenId.CommaOperator) :
+				case (JavaScriptTokenId.Comma) :
 					// A comma re-indents the next line only inside braces after a colon in the
 					// same statement, which covers object literal members such as "a: 1," but not
 					// argument lists.
 					return (data.IndentLevelStack.Count > 0) && (data.IndentLevelStack[0].Kind == IndentLevelKind.CurlyBraces) && data.IndentLevelStack[0].ColonSinceLastStatementTerminator;
 
-				case (JavaScriptTokenId.ColonOperator) :
-				case (JavaScriptTokenId.SemicolonOperator) :
+				case (JavaScriptTokenId.Colon) :
+				case (JavaScriptTokenId.SemiColon) :
 					return true;
 					
 				default :
@@ -887,21 +887,21 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 						// Still in "case" text
 						case JavaScriptTokenId.Whitespace :
 						case JavaScriptTokenId.LineTerminator :
-						case JavaScriptTokenId.DotOperator :
-						case JavaScriptTokenId.Comment :
-						case JavaScriptTokenId.MultiLineComment :
+						case JavaScriptTokenId.Dot :
+						case JavaScriptTokenId.CommentSingleLine :
+						case JavaScriptTokenId.CommentMultiLine :
 						case JavaScriptTokenId.Identifier :
-						case JavaScriptTokenId.DecimalIntegerLiteral :
-						case JavaScriptTokenId.HexIntegerLiteral :
-						case JavaScriptTokenId.OctalIntegerLiteral :
-						case JavaScriptTokenId.RealLiteral :
-						case JavaScriptTokenId.StringLiteral :
-						case JavaScriptTokenId.RegularExpressionLiteral :
+						case JavaScriptTokenId.LiteralDecimalInteger :
+						case JavaScriptTokenId.LiteralHexadecimalInteger :
+						case JavaScriptTokenId.LiteralReal :
+						case JavaScriptTokenId.LiteralDoubleQuoteString :
+						case JavaScriptTokenId.LiteralSingleQuoteString :
+						case JavaScriptTokenId.LiteralRegularExpression :
 							// Don't care
 							break;
 						
 						// Find the first colon
-						case JavaScriptTokenId.ColonOperator :
+						case JavaScriptTokenId.Colon :
 							if (foundColonToken)
 								// Found the second colon before a left curly brace, which is not a switch option block
 								return false;
@@ -910,7 +910,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 							break;
 						
 						// Hit first opening curly brace... the first way out
-						case JavaScriptTokenId.LeftCurlyBraceOperator :
+						case JavaScriptTokenId.OpenCurlyBrace :
 							return foundColonToken;
 						
 						// Any other token and we're not interested

@@ -25,10 +25,10 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
       // Square braces are opted in so that typing "[" or "]" on its own line re-indents it the
       // same way curly braces do.
       this.CanAutoIndentSquareBraces = true;
-      this.CloseCurlyBraceTokenId = (int)JsonTokenId.CloseCurlyBrace;
-      this.CloseSquareBraceTokenId = (int)JsonTokenId.CloseSquareBrace;
-      this.OpenCurlyBraceTokenId = (int)JsonTokenId.OpenCurlyBrace;
-      this.OpenSquareBraceTokenId = (int)JsonTokenId.OpenSquareBrace;
+      this.CloseCurlyBraceTokenId = JavaScriptTokenId.CloseCurlyBrace;
+      this.CloseSquareBraceTokenId = JavaScriptTokenId.CloseSquareBrace;
+      this.OpenCurlyBraceTokenId = JavaScriptTokenId.OpenCurlyBrace;
+      this.OpenSquareBraceTokenId = JavaScriptTokenId.OpenSquareBrace;
     }
 
     /// <summary>
@@ -102,10 +102,10 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
         reader.GoToCurrentTokenStart();
       // A line that begins with a closing brace gets no extra tab when the opener is found, which
       // lines it up with the opening line.
-      bool followingClosingCurlyBrace = (token != null) && (token.Id == (int)JsonLexerTokenId.CloseCurlyBrace);
-      bool followingClosingSquareBrace = (token != null) && (token.Id == (int)JsonLexerTokenId.CloseSquareBrace);
-      bool precedingOpenCurlyBrace = (token != null) && (token.Id == (int)JsonLexerTokenId.OpenCurlyBrace);
-      bool precedingOpenSquareBrace = (token != null) && (token.Id == (int)JsonLexerTokenId.OpenSquareBrace);
+      bool followingClosingCurlyBrace = (token != null) && (token.Id == JavaScriptTokenId.CloseCurlyBrace);
+      bool followingClosingSquareBrace = (token != null) && (token.Id == JavaScriptTokenId.CloseSquareBrace);
+      bool precedingOpenCurlyBrace = (token != null) && (token.Id == JavaScriptTokenId.OpenCurlyBrace);
+      bool precedingOpenSquareBrace = (token != null) && (token.Id == JavaScriptTokenId.OpenSquareBrace);
 
       // If preceding open brace, move to previous token so same logic can be used below
       if (precedingOpenCurlyBrace || precedingOpenSquareBrace) {
@@ -120,27 +120,27 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
       int? previousNonEmptyLineIndex = null;
       while (token != null) {
         switch (token.Id) {
-          case (int)JsonLexerTokenId.OpenCurlyBrace:
+          case JavaScriptTokenId.OpenCurlyBrace:
             // Example: an opener on a line indented 4 with a tab size of 4 gives 8 for content and
             // 4 for a line starting with "}".
             return reader.SnapshotLine.IndentAmount + (followingClosingCurlyBrace ? 0 : document.TabSize);
-          case (int)JsonLexerTokenId.CloseCurlyBrace:
+          case JavaScriptTokenId.CloseCurlyBrace:
             // Use the indent of the line with the matching open curly brace
-            reader.GoToPreviousMatchingTokenById((int)JsonLexerTokenId.CloseCurlyBrace, (int)JsonLexerTokenId.OpenCurlyBrace);
+            reader.GoToPreviousMatchingTokenById(JavaScriptTokenId.CloseCurlyBrace, JavaScriptTokenId.OpenCurlyBrace);
             // A closed block before the line means the line is a sibling of that block, so it
             // takes the indent of the line holding the matching opener.
             return reader.SnapshotLine.IndentAmount;
-          case (int)JsonLexerTokenId.CloseParenthesis:
+          case JavaScriptTokenId.CloseParenthesis:
             // Skip over parenthesized content
-            reader.GoToPreviousMatchingTokenById((int)JsonLexerTokenId.CloseParenthesis, (int)JsonLexerTokenId.OpenParenthesis);
+            reader.GoToPreviousMatchingTokenById(JavaScriptTokenId.CloseParenthesis, JavaScriptTokenId.OpenParenthesis);
             // Parenthesized content is skipped so braces inside it do not decide the indent; the
             // loop then continues from the open parenthesis.
             break;
-          case (int)JsonLexerTokenId.OpenSquareBrace:
+          case JavaScriptTokenId.OpenSquareBrace:
             return reader.SnapshotLine.IndentAmount + (followingClosingSquareBrace ? 0 : document.TabSize);
-          case (int)JsonLexerTokenId.CloseSquareBrace:
+          case JavaScriptTokenId.CloseSquareBrace:
             // Use the indent of the line with the matching open square brace
-            reader.GoToPreviousMatchingTokenById((int)JsonLexerTokenId.CloseSquareBrace, (int)JsonLexerTokenId.OpenSquareBrace);
+            reader.GoToPreviousMatchingTokenById(JavaScriptTokenId.CloseSquareBrace, JavaScriptTokenId.OpenSquareBrace);
             return reader.SnapshotLine.IndentAmount;
           default:
             // Remembers the line of the nearest ordinary token; the last such value before the

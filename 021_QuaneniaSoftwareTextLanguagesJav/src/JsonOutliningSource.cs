@@ -1,4 +1,5 @@
 using QuaneniaSoftware.Text;
+using QuaneniaSoftware.Text.Parsing;
 using QuaneniaSoftware.Text.Parsing.LLParser;
 using QuaneniaSoftware.Text.Parsing.LLParser.Implementation;
 using QuaneniaSoftware.Text.Languages.JavaScript;
@@ -106,13 +107,13 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 
         // The id match is backed by a type check, since a node with this id of another type is
         // ignored.
-        case LanguageId.ArrayInitializerExpression:
+        case QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation.JavaScriptAstNodeId.ArrayInitializerExpression:
           var arrayInitializerExpression = astNode as QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation.ArrayInitializerExpression;
           if (arrayInitializerExpression != null)
             this.AddNodeCore(reader, arrayInitializerExpression.StartOffset, arrayInitializerExpression.EndOffset, arrayInitializerExpressionDefinition);
           break;
 
-        case LanguageId.ObjectInitializerExpression:
+        case QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation.JavaScriptAstNodeId.ObjectInitializerExpression:
           var objectInitializerExpression = astNode as QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation.ObjectInitializerExpression;
           if (objectInitializerExpression != null)
             this.AddNodeCore(reader, objectInitializerExpression.StartOffset, objectInitializerExpression.EndOffset, objectInitializerExpressionDefinition);

@@ -1,5 +1,4 @@
 using QuaneniaSoftware.Products.SyntaxEditor.Addons.JavaScript;
-using QuaneniaSoftware.Properties.Shared;
 using QuaneniaSoftware.Products;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation;
@@ -71,7 +70,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
       this.RegisterOutliner(new JsonOutliner());
       // Shows the hidden text of a collapsed outlining region on hover.
       this.RegisterService(new QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implementation.CollapsedRegionQuickInfoProvider());
-      this.RegisterService(new QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implementation.SquiggleTagQuickInfoProvider());
+      this.RegisterService(new QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.SquiggleTagQuickInfoProvider());
 
       // Smart indenting
 
@@ -83,12 +82,12 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
       // Bracket matching uses the JSON lexer's token ids, so brace highlighting agrees with the
       // indent provider's token checks.
       this.RegisterStructureMatcher(new QuaneniaSoftware.Text.Analysis.Implementation.StructureMatcher() {
-        CloseCurlyBraceTokenId = (int)JsonLexerTokenId.CloseCurlyBrace, 
-        CloseParenthesisTokenId = (int)JsonLexerTokenId.CloseParenthesis, 
-        CloseSquareBraceTokenId = (int)JsonLexerTokenId.CloseSquareBrace, 
-        OpenCurlyBraceTokenId = (int)JsonLexerTokenId.OpenCurlyBrace, 
-        OpenParenthesisTokenId = (int)JsonLexerTokenId.OpenParenthesis, 
-        OpenSquareBraceTokenId = (int)JsonLexerTokenId.OpenSquareBrace
+        CloseCurlyBraceTokenId = JavaScriptTokenId.CloseCurlyBrace, 
+        CloseParenthesisTokenId = JavaScriptTokenId.CloseParenthesis, 
+        CloseSquareBraceTokenId = JavaScriptTokenId.CloseSquareBrace, 
+        OpenCurlyBraceTokenId = JavaScriptTokenId.OpenCurlyBrace, 
+        OpenParenthesisTokenId = JavaScriptTokenId.OpenParenthesis, 
+        OpenSquareBraceTokenId = JavaScriptTokenId.OpenSquareBrace
       });
       this.RegisterService(new TextViewTaggerProvider<DelimiterHighlightTagger>(typeof(DelimiterHighlightTagger)));
 
@@ -96,11 +95,11 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 
       this.RegisterDelimiterAutoCompleter(new DelimiterAutoCompleter() {
         CanCompleteSingleQuotes = true, 
-        OpenCurlyBraceTokenId = (int)JsonLexerTokenId.OpenCurlyBrace, 
-        OpenDoubleQuoteTokenId = (int)JsonLexerTokenId.OpenDoubleQuote, 
-        OpenParenthesisTokenId = (int)JsonLexerTokenId.OpenParenthesis, 
-        OpenSingleQuoteTokenId = (int)JsonLexerTokenId.OpenSingleQuote, 
-        OpenSquareBraceTokenId = (int)JsonLexerTokenId.OpenSquareBrace
+        OpenCurlyBraceTokenId = JavaScriptTokenId.OpenCurlyBrace, 
+        OpenDoubleQuoteTokenId = JavaScriptTokenId.LiteralDoubleQuoteString, 
+        OpenParenthesisTokenId = JavaScriptTokenId.OpenParenthesis, 
+        OpenSingleQuoteTokenId = JavaScriptTokenId.LiteralSingleQuoteString, 
+        OpenSquareBraceTokenId = JavaScriptTokenId.OpenSquareBrace
       });
     }
 

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using QuaneniaSoftware;
-using QuaneniaSoftware.ComponentModel;
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.Text.Lexing;
@@ -12,7 +11,7 @@ using QuaneniaSoftware.Text.Languages.JavaScript;
 using QuaneniaSoftware.Text.Parsing;
 using QuaneniaSoftware.Text.Parsing.LLParser;
 using QuaneniaSoftware.Text.Parsing.LLParser.Implementation;
-using Ast = QuaneniaSoftware.Text.Languages.JavaScript.Ast;
+using QuaneniaSoftware.Text.Languages.JavaScript.Ast;
 using AST = QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation;
 using QuaneniaSoftware.Products.Text.Addons.JavaScript;
 /// <summary>
@@ -53,7 +52,7 @@ public partial class JavaScriptGrammar : Grammar  {
 		if ((lookaheadReader != null) && (lookaheadReader.LookAheadToken != null)) {
 			switch (lookaheadReader.LookAheadToken.Id) {
 				// Ignore the error if it's an end-of-file or close curly brace
-				case (int)JavaScriptTokenId.EndOfFile:
+				case -1:	// the token reader's end-of-input token
 				case (int)JavaScriptTokenId.CloseCurlyBrace:
 					return ParserErrorResults.Ignore;
 			}
@@ -86,19 +85,14 @@ public partial class JavaScriptGrammar : Grammar  {
 	/// </summary>
 	private static bool IsLeftHandSideExpression(int astNodeId) {
 		switch (astNodeId) {
-			case (int)Ast.NodeId.ArrayInitializer:
-			case (int)Ast.NodeId.BooleanLiteralExpression:
-			case (int)Ast.NodeId.FunctionExpression:
-			case (int)Ast.NodeId.MemberExpression:
-			case (int)Ast.NodeId.NullLiteralExpression:
-			case (int)Ast.NodeId.NumericLiteralExpression:
-			case (int)Ast.NodeId.ObjectLiteralExpression:
-			case (int)Ast.NodeId.ParenthesizedExpression:
-			case (int)Ast.NodeId.RegularExpressionLiteralExpression:
-			case (int)Ast.NodeId.StringLiteralExpression:
-			case (int)Ast.NodeId.ThisExpression:
-			case (int)Ast.NodeId.UndefinedLiteralExpression:
-			case (int)Ast.NodeId.VariableReferenceExpression:
+			case AST.JavaScriptAstNodeId.ArrayInitializerExpression:
+			case AST.JavaScriptAstNodeId.FunctionExpression:
+			case AST.JavaScriptAstNodeId.LiteralExpression:
+			case AST.JavaScriptAstNodeId.MemberAccess:
+			case AST.JavaScriptAstNodeId.ObjectInitializerExpression:
+			case AST.JavaScriptAstNodeId.ParenthesizedExpression:
+			case AST.JavaScriptAstNodeId.InstanceExpression:
+			case AST.JavaScriptAstNodeId.SimpleName:
 				return true;
 		}
 		return false;
@@ -143,7 +137,7 @@ public partial class JavaScriptGrammar : Grammar  {
 			if ((forEachStatement != null) && (forEachStatement.ElementExpression != null)) {
 				// A for-in loop may declare only one variable. "for (var a, b in o)" is reported
 				// on the whole declaration.
-				if (forEachStatement.ElementExpression.Id == (int)Ast.NodeId.VariableDeclarationExpression) {
+				if (forEachStatement.ElementExpression.Id == AST.JavaScriptAstNodeId.VariableDeclarationExpression) {
 					// Ensure there's only one declaration
 					AST.VariableDeclarationExpression declarationExpr = forEachStatement.ElementExpression as AST.VariableDeclarationExpression;
 					if ((declarationExpr != null) && (declarationExpr.Declarations.Count > 1))
@@ -226,7 +220,7 @@ public partial class JavaScriptGrammar : Grammar  {
 	/// Both operators must be in the given set, but they need not be equal. For example, * followed
 	/// by % qualifies for the multiplicative check. A null expression or null set gives false.
 	/// </summary>
-	internal static bool BinaryOperatorKindCheck(AST.BinaryOperatorExpression expr1, AST.BinaryOperatorExpression expr2, params Ast.OperatorKind[] operators) {
+	internal static bool BinaryOperatorKindCheck(AST.BinaryOperatorExpression expr1, AST.BinaryOperatorExpression expr2, params OperatorKind[] operators) {
 		return
 			(expr1 != null) &&
 			(expr2 != null) &&
@@ -359,11 +353,11 @@ public partial class JavaScriptGrammar : Grammar  {
 	}
 
 	/// <summary>
-	/// This is true only when "get" is directly followed by an identifier, so "get" used alone as a
-	/// name is not taken as an accessor.
+	/// This is true only when "get" (lexed as an identifier) is directly followed by an identifier,
+	/// so "get" used alone as a name is not taken as an accessor.
 	/// </summary>
 	private static bool IsGetAccessorNext(IParserState state) {
-		return state.TokenReader.AreNext((int)JavaScriptTokenId.GET, (int)JavaScriptTokenId.Identifier);
+		return state.TokenReader.AreNext((int)JavaScriptTokenId.Identifier, (int)JavaScriptTokenId.Identifier) && (state.TokenReader.GetTokenText(state.TokenReader.LookAheadToken) == "get");
 	}
 
 	private static bool IsIdentifierColonNext(IParserState state) {
@@ -383,71 +377,71 @@ public partial class JavaScriptGrammar : Grammar  {
 	/// operator group and can be merged.
 	/// </summary>
 	private static bool AreMultiplicativeOperators(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.Multiplication, Ast.OperatorKind.Division, Ast.OperatorKind.Modulus);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.Multiplication, OperatorKind.Division, OperatorKind.Modulus);
 	}
 
 	private static bool AreAdditiveOperators(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.Addition, Ast.OperatorKind.Subtraction);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.Addition, OperatorKind.Subtraction);
 	}
 
 	private static bool AreShiftOperators(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.LeftShift, Ast.OperatorKind.RightShift, Ast.OperatorKind.ZeroFillRightShift);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.LeftShift, OperatorKind.RightShift, OperatorKind.ZeroFillRightShift);
 	}
 
 	private static bool AreRelationalOperators(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.LessThan, Ast.OperatorKind.GreaterThan, Ast.OperatorKind.LessThanOrEqual, Ast.OperatorKind.GreaterThanOrEqual, Ast.OperatorKind.InstanceOf, Ast.OperatorKind.In);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.LessThan, OperatorKind.GreaterThan, OperatorKind.LessThanOrEqual, OperatorKind.GreaterThanOrEqual, OperatorKind.InstanceOf, OperatorKind.In);
 	}
 
 	private static bool AreRelationalOperatorsNoIn(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.LessThan, Ast.OperatorKind.GreaterThan, Ast.OperatorKind.LessThanOrEqual, Ast.OperatorKind.GreaterThanOrEqual, Ast.OperatorKind.InstanceOf, Ast.OperatorKind.In);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.LessThan, OperatorKind.GreaterThan, OperatorKind.LessThanOrEqual, OperatorKind.GreaterThanOrEqual, OperatorKind.InstanceOf);
 	}
 
 	private static bool AreEqualityOperators(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.ValueEquality, Ast.OperatorKind.ValueInequality, Ast.OperatorKind.StrictValueEquality, Ast.OperatorKind.StrictValueInequality);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.ValueEquality, OperatorKind.ValueInequality, OperatorKind.StrictValueEquality, OperatorKind.StrictValueInequality);
 	}
 
 	private static bool AreEqualityOperatorsNoIn(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.ValueEquality, Ast.OperatorKind.ValueInequality, Ast.OperatorKind.StrictValueEquality, Ast.OperatorKind.StrictValueInequality);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.ValueEquality, OperatorKind.ValueInequality, OperatorKind.StrictValueEquality, OperatorKind.StrictValueInequality);
 	}
 
 	private static bool AreBitwiseAndOperators(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.BitwiseAnd);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.BitwiseAnd);
 	}
 
 	private static bool AreBitwiseAndOperatorsNoIn(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.BitwiseAnd);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.BitwiseAnd);
 	}
 
 	private static bool AreExclusiveOrOperators(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.ExclusiveOr);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.ExclusiveOr);
 	}
 
 	private static bool AreExclusiveOrOperatorsNoIn(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.ExclusiveOr);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.ExclusiveOr);
 	}
 
 	private static bool AreBitwiseOrOperators(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.BitwiseOr);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.BitwiseOr);
 	}
 
 	private static bool AreBitwiseOrOperatorsNoIn(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.BitwiseOr);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.BitwiseOr);
 	}
 
 	private static bool AreConditionalAndOperators(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.ConditionalAnd);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.ConditionalAnd);
 	}
 
 	private static bool AreConditionalAndOperatorsNoIn(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.ConditionalAnd);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.ConditionalAnd);
 	}
 
 	private static bool AreConditionalOrOperators(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.ConditionalOr);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.ConditionalOr);
 	}
 
 	private static bool AreConditionalOrOperatorsNoIn(AST.BinaryOperatorExpression n1, AST.BinaryOperatorExpression n2) {
-		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, Ast.OperatorKind.ConditionalOr);
+		return JavaScriptGrammar.BinaryOperatorKindCheck(n1, n2, OperatorKind.ConditionalOr);
 	}
 }
 }

@@ -3,11 +3,8 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq.Expressions;
 using QuaneniaSoftware.Text.Languages.JavaScript.Ast;
 using QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation;
-using QuaneniaSoftware.Text.Languages.JavaScript.Self.Implementation;
-using QuaneniaSoftware.Text.Parsing.LL1.Implementation;
 using QuaneniaSoftware.Text.Parsing.LLParser;
 using QuaneniaSoftware.Text.Parsing.LLParser.Implementation;
-using QuaneniaSoftware.Text.RegularExpressions.Implementation;
 
 namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation
 {

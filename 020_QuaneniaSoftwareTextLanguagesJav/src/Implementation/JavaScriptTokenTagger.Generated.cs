@@ -1,6 +1,5 @@
 namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation
 {
-  using QuaneniaSoftware.Compatibility;
   using QuaneniaSoftware.Text.Tagging;
   using QuaneniaSoftware.Text.Tagging.Implementation;
   using QuaneniaSoftware.Text.Utility;

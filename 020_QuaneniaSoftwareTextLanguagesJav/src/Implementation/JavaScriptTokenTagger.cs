@@ -1,6 +1,5 @@
 namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation
 {
-  using QuaneniaSoftware.Text.Collections.Generic;
   using QuaneniaSoftware.Text.Implementation;
   using QuaneniaSoftware.Text.Lexing;
   using QuaneniaSoftware.Text.Tagging;

@@ -11,6 +11,11 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 	[SuppressMessage("Microsoft.Naming", "CA1704:IdentifiersShouldBeSpelledCorrectly", MessageId = "Lexer")]
 	public class JsonLexer : MergableLexerBase {
 
+		/// <summary>
+		/// The id that stands for "no token matched" while a token is read.
+		/// </summary>
+		private const int NoTokenId = 0;
+
 		private LexicalStateCollection lexicalStates;
 
 		/// <summary>
@@ -83,11 +88,11 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 			if ((ch >= 'a') && (ch <= 'z')) {
 				switch (reader.GetSubstring(start, reader.Offset - start)) {
 					case "false":
-						return JavaScriptTokenId.BooleanFalseLiteralKeyword;
+						return JavaScriptTokenId.KeywordFalse;
 					case "null":
-						return JavaScriptTokenId.NullLiteralKeyword;
+						return JavaScriptTokenId.KeywordNull;
 					case "true":
-						return JavaScriptTokenId.BooleanTrueLiteralKeyword;
+						return JavaScriptTokenId.KeywordTrue;
 				}
 			}
 
@@ -103,13 +108,14 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 		/// <returns>The token id.</returns>
 		[SuppressMessage("Microsoft.Globalization", "CA1304:SpecifyCultureInfo", MessageId = "System.Char.ToLower(System.Char)")]
 		private static int ParseNumber(ITextBufferReader reader, char ch) {
-			// A lone '-' not followed by a digit returns -2, which is neither None nor a valid
-			// token id. The caller still treats it as a match.
+			// A lone '-' not followed by a digit is no token.
 			if (ch == '-') {
 				if (!char.IsNumber(reader.Peek()))
-					return -2;
+					return JsonLexer.NoTokenId;
 				ch = reader.Read();
 			}
+
+			bool isReal = false;
 
 			// Read integral part
 			if (ch != '0') {
@@ -129,13 +135,15 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 				}
 				else {
 					reader.ReadReverse();
-					return JavaScriptTokenId.DecimalIntegerLiteral;
+					return JavaScriptTokenId.LiteralDecimalInteger;
 				}
+				isReal = true;
 			}
 
 			// Exponent
 			if (char.ToUpperInvariant(reader.Peek()) == 'E') {
 				reader.Read();
+				isReal = true;
 
 				// Sign
 				if ("+-".IndexOf(reader.Peek()) != -1)
@@ -146,9 +154,8 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 					reader.Read();
 			}
 
-			// Fractions and exponents are still reported as DecimalIntegerLiteral; this lexer
-			// never produces a real-literal id.
-			return JavaScriptTokenId.DecimalIntegerLiteral;
+			// Fractions and exponents make a real literal
+			return (isReal ? JavaScriptTokenId.LiteralReal : JavaScriptTokenId.LiteralDecimalInteger);
 		}
 
 		/// <summary>
@@ -185,7 +192,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 					break;
 			}
 
-			return JavaScriptTokenId.DoubleQuoteStringLiteral;
+			return JavaScriptTokenId.LiteralDoubleQuoteString;
 		}
 
 		/// <summary>
@@ -216,7 +223,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 				throw new ArgumentNullException("lexicalState");
 
 			// Setup parse state
-			int tokenId = JavaScriptTokenId.None;
+			int tokenId = JsonLexer.NoTokenId;
 
 			// Read the next character
 			char ch = reader.Read();
@@ -232,39 +239,39 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 						// Keep reading until a non-whitespace character is found
 						while (char.IsWhiteSpace(reader.Peek()))
 							reader.Read();
-						tokenId = JavaScriptTokenId.Default;
+						tokenId = JavaScriptTokenId.Whitespace;
 					}
 					else {
-						tokenId = JavaScriptTokenId.None;
+						tokenId = JsonLexer.NoTokenId;
 						switch (ch) {
 							case '\"':
 								tokenId = ParseStringLiteral(reader);
 								break;
 							case ',':
-								tokenId = JavaScriptTokenId.PunctuationComma;
+								tokenId = JavaScriptTokenId.Comma;
 								break;
 							case '-':
 								tokenId = ParseNumber(reader, ch);
 								break;
 							case ':':
-								tokenId = JavaScriptTokenId.PunctuationColon;
+								tokenId = JavaScriptTokenId.Colon;
 								break;
 							case '[':
-								tokenId = JavaScriptTokenId.PunctuationOpenBracket;
+								tokenId = JavaScriptTokenId.OpenSquareBrace;
 								break;
 							case ']':
-								tokenId = JavaScriptTokenId.PunctuationCloseBracket;
+								tokenId = JavaScriptTokenId.CloseSquareBrace;
 								break;
 							case '{':
-								tokenId = JavaScriptTokenId.PunctuationOpenBrace;
+								tokenId = JavaScriptTokenId.OpenCurlyBrace;
 								break;
 							case '}':
-								tokenId = JavaScriptTokenId.PunctuationCloseBrace;
+								tokenId = JavaScriptTokenId.CloseCurlyBrace;
 								break;
 							default:
 								// Digits go through the default branch because cases for all ten
 								// would repeat the same call. Any other character leaves tokenId
-								// as None.
+								// as NoTokenId.
 								if ((ch >= '0') && (ch <= '9'))
 									tokenId = ParseNumber(reader, ch);
 								break;
@@ -274,7 +281,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 			}
 
 			// Return token
-			if (tokenId != JavaScriptTokenId.None)
+			if (tokenId != JsonLexer.NoTokenId)
 				return new MergableLexerResult(MatchType.ExactMatch, new LexicalStateTokenData(lexicalState, tokenId));
 
 			// Return no token

@@ -1,4 +1,5 @@
 using QuaneniaSoftware.Text;
+using QuaneniaSoftware.Text.Lexing;
 using QuaneniaSoftware.Text.Parsing;
 using QuaneniaSoftware.Text.Parsing.LLParser;
 using QuaneniaSoftware.Text.Parsing.LLParser.Implementation;
@@ -68,7 +69,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 			// Only targetting important tokens
 
 			if (state != null)
-				state.UntargetableParseErrorTokenIds = new int[] { TokenId.Unknown, JavaScriptTokenId.BlockCommentStart, JavaScriptTokenId.LineComment };
+				state.UntargetableParseErrorTokenIds = new int[] { CommonTokenId.Error, JavaScriptTokenId.CommentMultiLine, JavaScriptTokenId.CommentSingleLine };
 		}
 		#endregion
 	}

@@ -50,7 +50,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 			IClassificationType classificationType = this.registryValue.GetClassificationType(key);
 			if (classificationType == null) {
 				classificationType = new ClassificationType(key, description);
-				this.registryValue.Register(classificationType, new HighlightingStyle(new SolidColorBrush(foreground), null, null, null, HighlightingStyleLineStyle.LongDash));
+				this.registryValue.Register(classificationType, new HighlightingStyle(new SolidColorBrush(foreground)));
 			}
 			return classificationType;
 		}

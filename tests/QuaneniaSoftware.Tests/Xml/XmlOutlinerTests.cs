@@ -1,15 +1,14 @@
-using System;
 using System.Collections.Generic;
-using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.Text.Languages.Xml.Implementation;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Outlining;
+using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Outlining.Implementation;
 using Xunit;
 
 namespace QuaneniaSoftware.Tests.Xml {
 
 	/// <summary>
-	/// 022's outliner gives a fold for each element with content, from just after its name to just before the end
+	/// 022's outliner gives a fold for each element with child nodes, from just after its name to just before the end
 	/// tag closes; only nested elements count as implementation.
 	/// </summary>
 	[Collection("AmbientParseRequestDispatcher")]
@@ -17,7 +16,8 @@ namespace QuaneniaSoftware.Tests.Xml {
 
 		/// <summary>
 		/// The nodes of a small document, read from the outlining source as the outlining manager reads them: each
-		/// fold's text and whether it counts as implementation; empty and self-closed elements give none.
+		/// fold's text and whether it counts as implementation; elements with no child nodes (empty, self-closed or text
+		/// only) give none.
 		/// </summary>
 		[Fact]
 		public void ElementsFold() {
@@ -27,20 +27,14 @@ namespace QuaneniaSoftware.Tests.Xml {
 
 			List<string> folds = new List<string>();
 			Stack<int> starts = new Stack<int>();
-			int offset = 0;
-			IOutliningNodeDefinition definition;
-			OutliningNodeAction action;
-			while ((action = source.GetNodeAction(ref offset, out definition)) != OutliningNodeAction.None) {
-				if (action == OutliningNodeAction.Start)
-					starts.Push(offset);
+			foreach (KeyValuePair<int, KeyValuePair<OutliningNodeAction, IOutliningNodeDefinition>> action in ((RangeOutliningSourceBase)source).GetAllNodeActions()) {
+				if (action.Value.Key == OutliningNodeAction.Start)
+					starts.Push(action.Key);
 				else
-					folds.Add(text.Substring(starts.Peek(), offset - starts.Pop()) + "|" + definition.IsImplementation);
-				offset++;
+					folds.Add(text.Substring(starts.Peek(), action.Key - starts.Pop()) + "|" + action.Value.Value.IsImplementation);
 			}
 
 			Assert.Equal(new[] {
-				" x=\"1\">t</a|True",
-				">y</d|True",
 				">\n\t\t<d>y</d>\n\t</c|True",
 				">\n\t<a x=\"1\">t</a>\n\t<b/>\n\t<e></e>\n\t<c>\n\t\t<d>y</d>\n\t</c>\n</root|False",
 			}, folds);

@@ -1,6 +1,5 @@
 namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 	using QuaneniaSoftware.Text.Parsing;
-	using QuaneniaSoftware.Text.Parsing.Ast;
 	using QuaneniaSoftware.Text.Parsing.Implementation;
 	using System.Collections.Generic;
 	using System.Diagnostics.CodeAnalysis;
@@ -25,7 +24,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 		/// <value>The unique identifier for the parsing entity.</value>
 		public override int Id {
 			get {
-				return (int)SyntaxNodeType.BlockStatement;
+				return JavaScriptAstNodeId.BlockStatement;
 			}
 		}
 		#endregion

@@ -6,7 +6,6 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 	using global::System.Globalization;
 	using global::System.Linq;
 	using global::QuaneniaSoftware.Text;
-	using global::QuaneniaSoftware.Text.Ast;
 	using global::QuaneniaSoftware.Text.Implementation;
 	using global::QuaneniaSoftware.Text.Languages.JavaScript;
 	using global::QuaneniaSoftware.Text.Languages.JavaScript.Ast;
