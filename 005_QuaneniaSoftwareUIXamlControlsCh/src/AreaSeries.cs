@@ -30,11 +30,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts {
 			get { return true; }
 		}
 
-		/// <summary>
-		/// The line is drawn unless its visibility is None.
-		/// </summary>
-		internal override bool HasLine {
-			get { return (this.LineVisibility != LineSeriesVisibility.None); }
+		internal override LineSeriesVisibility PlottedLineVisibility {
+			get { return this.LineVisibility; }
 		}
 
 		/// <summary>
@@ -46,7 +43,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts {
 		}
 
 		/// <summary>
-		/// Gets or sets whether the line along the top of the area is drawn.
+		/// Gets or sets which parts of the line along the top of the area are drawn: on or above the
+		/// baseline, below it, both or none.
 		/// </summary>
 		public LineSeriesVisibility LineVisibility {
 			get { return (LineSeriesVisibility)this.GetValue(LineVisibilityProperty); }

@@ -143,12 +143,12 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts {
 		#region Properties
 
 		/// <summary>
-		/// Gets the ratio of the plot size taken by the hole in the middle of the pie; 0 draws a full pie.
+		/// The chart has no hole of its own, so the innermost ring is a full pie. A ring is a
+		/// doughnut when it lies around another: an outer series around the next, a parent around
+		/// its inside child ring, an outside child ring around its parent.
 		/// </summary>
-		internal double HoleRadiusPercentage { get; set; }
-
 		double IPieChartPlotInfo.HoleRadiusPercentage {
-			get { return this.HoleRadiusPercentage; }
+			get { return 0; }
 		}
 
 		/// <summary>

@@ -51,7 +51,14 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 		/// Gets whether the line through the points is drawn.
 		/// </summary>
 		internal virtual bool HasLine {
-			get { return true; }
+			get { return (this.PlottedLineVisibility != LineSeriesVisibility.None); }
+		}
+
+		/// <summary>
+		/// Gets which parts of the line are drawn: the part on or above the baseline, the part below it, or both.
+		/// </summary>
+		internal virtual LineSeriesVisibility PlottedLineVisibility {
+			get { return LineSeriesVisibility.All; }
 		}
 
 		/// <summary>
@@ -110,6 +117,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 				}
 				if (hasLine) {
 					var polyline = new Polyline() { Points = manager.LinePoints, Style = (styleSelector != null) ? styleSelector.SelectLineStyle(this, this.LineStyle) : this.LineStyle };
+					var baselinePixel = (this.LogicalOrientation == Orientation.Horizontal) ? plotter.GetYPixel(yAxis.GetBaselinePosition()) : plotter.GetXPixel(xAxis.GetBaselinePosition());
+					var clipBounds = GetLineClipBounds(this.PlottedLineVisibility, this.LogicalOrientation, baselinePixel, plotter.PlotSize);
+					if (clipBounds.HasValue)
+						polyline.Clip = new RectangleGeometry() { Rect = clipBounds.Value };
 					plotter.AddShape(polyline);
 				}
 			}
@@ -146,6 +157,24 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 				areaPoints.Add(new Point(baselineX, last.Y));
 				areaPoints.Add(new Point(baselineX, first.Y));
 			}
+		}
+
+		/// <summary>
+		/// Returns the bounds that keep only the visible side of a line, cut at the baseline pixel, or
+		/// <c>null</c> when the whole line shows. Values grow upward in a horizontal series and
+		/// rightward in a vertical one; the bounds reach a plot size past the plot's other edges, so
+		/// only the baseline cuts the stroke.
+		/// </summary>
+		internal static Rect? GetLineClipBounds(LineSeriesVisibility visibility, Orientation orientation, double baselinePixel, Size plotSize) {
+			bool isPositive = (visibility == LineSeriesVisibility.Positive);
+			if (!isPositive && (visibility != LineSeriesVisibility.Negative))
+				return null;
+
+			double width = plotSize.Width;
+			double height = plotSize.Height;
+			if (orientation == Orientation.Horizontal)
+				return isPositive ? new Rect(-width, -height, 3 * width, baselinePixel + height) : new Rect(-width, baselinePixel, 3 * width, 2 * height - baselinePixel);
+			return isPositive ? new Rect(baselinePixel, -height, 2 * width - baselinePixel, 3 * height) : new Rect(-width, -height, baselinePixel + width, 3 * height);
 		}
 
 		/// <summary>

@@ -184,6 +184,25 @@ namespace QuaneniaSoftware.Tests.Charts {
 			Assert.Equal(unit, result.Unit);
 		}
 
+		/// <summary>
+		/// A line shown on one side of the baseline is cut there: values grow upward in a horizontal series and
+		/// rightward in a vertical one. A line shown on both sides is not cut.
+		/// </summary>
+		[Theory]
+		[InlineData(LineSeriesVisibility.Positive, Orientation.Horizontal, 100, 30, 100, 80)]
+		[InlineData(LineSeriesVisibility.Negative, Orientation.Horizontal, 100, 80, 100, 30)]
+		[InlineData(LineSeriesVisibility.Positive, Orientation.Vertical, 150, 50, 30, 50)]
+		[InlineData(LineSeriesVisibility.Negative, Orientation.Vertical, 30, 50, 150, 50)]
+		public void LineShowsOnlyItsSideOfBaseline(LineSeriesVisibility visibility, Orientation orientation, double keptX, double keptY, double cutX, double cutY) {
+			var plotSize = new Size(200, 100);
+
+			var bounds = LineSeriesBase.GetLineClipBounds(visibility, orientation, 60, plotSize).Value;
+
+			Assert.True(bounds.Contains(new Point(keptX, keptY)));
+			Assert.False(bounds.Contains(new Point(cutX, cutY)));
+			Assert.Null(LineSeriesBase.GetLineClipBounds(LineSeriesVisibility.All, orientation, 60, plotSize));
+		}
+
 		private class XYDataPointProbe {
 			public XYDataPointProbe(double y) {
 				var series = CreateSeries(new[] { y });

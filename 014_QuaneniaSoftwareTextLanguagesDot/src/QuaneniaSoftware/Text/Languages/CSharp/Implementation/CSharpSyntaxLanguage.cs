@@ -11,7 +11,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 	/// Represents the C# syntax language: its lexer, token tagger, parser, line commenter and example text.
 	/// </summary>
 	/// <remarks>
-	/// The editor's services (parse error tags, outlining, indenting, formatting, IntelliPrompt) are registered on top by the editor add-on.
+	/// The editor's services (parse error tags, outlining, indenting, formatting, IntelliPrompt) are registered on top by the editor add-on (its DotNetSyntaxLanguageExtensions.RegisterEditorServices).
 	/// </remarks>
 	public class CSharpSyntaxLanguage : DotNetSyntaxLanguageBase {
 

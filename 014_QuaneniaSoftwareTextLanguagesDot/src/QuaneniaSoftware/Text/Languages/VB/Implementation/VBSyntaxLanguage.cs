@@ -12,7 +12,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 	/// </summary>
 	/// <remarks>
 	/// The editor's services (parse error tags, outlining, indenting, formatting, case correction, IntelliPrompt) are
-	/// registered on top by the editor add-on.
+	/// registered on top by the editor add-on (its DotNetSyntaxLanguageExtensions.RegisterEditorServices).
 	/// </remarks>
 	public class VBSyntaxLanguage : DotNetSyntaxLanguageBase {
 
