@@ -1,5 +1,11 @@
 using System;
+using QuaneniaSoftware.Products;
 using QuaneniaSoftware.Text.Implementation;
+using QuaneniaSoftware.Text.Languages.CSharp.Implementation;
+using QuaneniaSoftware.Text.Languages.VB.Implementation;
+using QuaneniaSoftware.Text.Tagging.Implementation;
+using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor;
+using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives;
 using QuaneniaSoftware.Text.Languages.DotNet;
 using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Reflection;
@@ -87,6 +93,104 @@ namespace QuaneniaSoftware.Text.Languages.DotNet {
 			if (language == null) throw new ArgumentNullException("language");
 			// Removes the project assembly registered under IProjectAssembly.
 			language.UnregisterService<IProjectAssembly>();
+		}
+
+		/// <summary>
+		/// The result of the license check, made once per process the first time the editor services are registered.
+		/// </summary>
+		private static AssemblyLicenseType? licenseType;
+
+		/// <summary>
+		/// Registers the services shared by the C# and VB languages in the editor: highlighting styles, parse error tags
+		/// and the sink that tells each attached view the add-on's license type.
+		/// </summary>
+		/// <param name="language">The language to act upon.</param>
+		private static void RegisterEditorServicesCore(DotNetSyntaxLanguageBase language) {
+			if (language == null) throw new ArgumentNullException("language");
+			// Not thread-safe: concurrent first registrations may each run the check, and the last result wins
+			if (licenseType == null)
+				licenseType = QuaneniaLicenseValidator.ValidateLicense(QuaneniaSoftware.Products.SyntaxEditor.Addons.DotNet.AssemblyInfo.Instance, language.GetType());
+
+			// The languages classify tokens with the keys of these classification types, whose styles are registered here
+			new DotNetClassificationTypeProvider().RegisterAll();
+			language.RegisterService(new CodeDocumentTaggerProvider<ParseErrorTagger>(typeof(ParseErrorTagger)));
+			language.RegisterService<ITextViewLifecycleEventSink>(new LicenseEventSink());
+		}
+
+		/// <summary>
+		/// Registers the editor services of the C# language: member list, navigable symbols, outlining, indenting,
+		/// formatting, code blocks, documentation comments and code snippets.
+		/// </summary>
+		/// <param name="language">The <see cref="CSharpSyntaxLanguage"/> to act upon.</param>
+		public static void RegisterEditorServices(this CSharpSyntaxLanguage language) {
+			RegisterEditorServicesCore(language);
+			language.RegisterService(new CSharpCompletionProvider());
+			language.RegisterNavigableSymbolProvider(new CSharpNavigableSymbolProvider());
+			language.RegisterOutliner(new CSharpOutliner());
+			language.RegisterIndentProvider(new CSharpIndentProvider());
+			language.RegisterTextFormatter(new CSharpTextFormatter());
+			language.RegisterCodeBlockFinder(new CSharpCodeBlockFinder());
+			language.RegisterDocumentationCommentAutoCompleter(new CSharpDocumentationCommentAutoCompleter());
+			language.RegisterService<UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.ICodeSnippetProvider>(new CSharpCodeSnippetProvider());
+		}
+
+		/// <summary>
+		/// Registers the editor services of the VB language: member list, navigable symbols, outlining, indenting,
+		/// formatting, keyword case correction, code blocks, documentation comments and code snippets.
+		/// </summary>
+		/// <param name="language">The <see cref="VBSyntaxLanguage"/> to act upon.</param>
+		public static void RegisterEditorServices(this VBSyntaxLanguage language) {
+			RegisterEditorServicesCore(language);
+			language.RegisterService(new VBCompletionProvider());
+			language.RegisterNavigableSymbolProvider(new VBNavigableSymbolProvider());
+			language.RegisterOutliner(new VBOutliner());
+			language.RegisterIndentProvider(new VBIndentProvider());
+			language.RegisterTextFormatter(new VBTextFormatter());
+			language.RegisterService<Analysis.Implementation.AutoCaseCorrector>(new VBAutoCaseCorrector());
+			language.RegisterService(new AutoCaseCorrectorEventSink());
+			language.RegisterCodeBlockFinder(new VBCodeBlockFinder());
+			language.RegisterDocumentationCommentAutoCompleter(new VBDocumentationCommentAutoCompleter());
+			language.RegisterService<UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.ICodeSnippetProvider>(new VBCodeSnippetProvider());
+		}
+
+		/// <summary>
+		/// Sends the result of the license check to every editor view the language is attached to.
+		/// </summary>
+		private class LicenseEventSink : ITextViewLifecycleEventSink {
+
+			public void NotifyViewAttached(ITextView view) {
+				// Other view types are ignored
+				EditorView editorView = view as EditorView;
+				if ((licenseType != null) && (editorView != null))
+					editorView.NotifyUnlicensedAddon(licenseType.Value);
+			}
+
+			public void NotifyViewDetached(ITextView view) {
+			}
+		}
+
+		/// <summary>
+		/// Corrects the case of the tokens before the caret when a character that ends a word is typed.
+		/// </summary>
+		private class AutoCaseCorrectorEventSink : IEditorDocumentTextChangeEventSink {
+
+			public void NotifyDocumentTextChanged(UI.Xaml.Controls.SyntaxEditor.SyntaxEditor editor, EditorSnapshotChangedEventArgs e) {
+				string typedText = e.TypedText;
+				if ((editor == null) || (editor.Document == null) || (editor.Document.Language == null) || string.IsNullOrEmpty(typedText)
+					|| char.IsLetterOrDigit(typedText[typedText.Length - 1]) || (typedText[typedText.Length - 1] == '_'))
+					return;
+
+				Analysis.Implementation.AutoCaseCorrector corrector = editor.Document.Language.GetService<Analysis.Implementation.AutoCaseCorrector>();
+				if ((corrector != null) && (e.TextChange.Operations.Count > 0)) {
+					// The word just ended lies on the line before the typed text
+					int offset = e.TextChange.Operations[0].InsertionEndOffset - typedText.Length;
+					ITextSnapshotLine line = e.NewSnapshot.Lines[e.NewSnapshot.OffsetToPosition(offset).Line];
+					corrector.CaseCorrect(e.NewSnapshot, new TextRange(line.StartOffset, offset));
+				}
+			}
+
+			public void NotifyDocumentTextChanging(UI.Xaml.Controls.SyntaxEditor.SyntaxEditor editor, EditorSnapshotChangingEventArgs e) {
+			}
 		}
 	}
 }

@@ -40,17 +40,17 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation
 						if (token != null) {
 							// Don't show for keyword tokens
 							switch (token.Id) {
-								case (int)CSharpTokenKind.AbstractKeyword:
-								case (int)CSharpTokenKind.AsKeyword:
-								case (int)CSharpTokenKind.BaseKeyword:
-								case (int)CSharpTokenKind.BoolKeyword:
-								case (int)CSharpTokenKind.BreakKeyword:
-								case (int)CSharpTokenKind.ByteKeyword:
-								case (int)CSharpTokenKind.CaseKeyword:
-								case (int)CSharpTokenKind.CatchKeyword:
-								case (int)CSharpTokenKind.CharKeyword:
-								case (int)CSharpTokenKind.CheckedKeyword:
-								case (int)CSharpTokenKind.ClassKeyword:
+								case (int)CSharpTokenId.Abstract:
+								case (int)CSharpTokenId.As:
+								case (int)CSharpTokenId.Base:
+								case (int)CSharpTokenId.Bool:
+								case (int)CSharpTokenId.Break:
+								case (int)CSharpTokenId.Byte:
+								case (int)CSharpTokenId.Case:
+								case (int)CSharpTokenId.Catch:
+								case (int)CSharpTokenId.Char:
+								case (int)CSharpTokenId.Checked:
+								case (int)CSharpTokenId.Class:
 									// Returning the deleted range instead of the base result means
 									// no shortcut is offered right after these keywords.
 									return TextSnapshotRange.Deleted;

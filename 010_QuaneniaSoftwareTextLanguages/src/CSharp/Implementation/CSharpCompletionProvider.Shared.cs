@@ -6,6 +6,8 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 	using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
 	using QuaneniaSoftware.Text.Languages.DotNet.Reflection;
 	using QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation;
+	using QualifiedName = QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation.QualifiedName;
+	using SimpleName = QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation.SimpleName;
 	using QuaneniaSoftware.Text.Languages.DotNet.Resolution;
 	using QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation;
 	using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
@@ -49,7 +51,8 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 		/// <param name="completionItems">The completion items to which items will be added.</param>
 		/// <param name="view">An <see cref="IEditorView"/>.</param>
 		private static void AddCodeSnippetItems(Dictionary<string, ICompletionItem> completionItems, IEditorView view) {
-			var providers = view.SyntaxEditor.Document.GetServices<ICodeSnippetProvider>();
+			var providersProvider = view.SyntaxEditor.Document.Language.GetService<ICodeSnippetProvider>();
+			var providers = (providersProvider != null ? new ICodeSnippetProvider[] { providersProvider } : null);
 			if (providers != null) {
 				foreach (ICodeSnippetProvider provider in providers)
 					AddCodeSnippetItemsRecursive(completionItems, provider.RootFolder);
@@ -66,7 +69,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 				if (folder.Items != null) {
 					foreach (ICodeSnippetMetadata snippet in folder.Items) {
 						if ((snippet != null) && (!String.IsNullOrEmpty(snippet.Shortcut)))
-							completionItems[snippet.Shortcut] = new CompletionItem(snippet.Shortcut, new CommonImageSourceProvider(CommonImage.IntelliPromptFolder), new CSharpCodeSnippetContentProvider(snippet), snippet.Shortcut, null, snippet);
+							completionItems[snippet.Shortcut] = new CompletionItem(snippet.Shortcut, new CommonImageSourceProvider(CommonImage.FolderClosed), new CSharpCodeSnippetContentProvider(snippet), snippet.Shortcut, null, snippet);
 					}
 				}
 
@@ -224,7 +227,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 		/// <param name="completionItems">The completion items to which items will be added.</param>
 		/// <param name="keyword">A keyword.</param>
 		private static void AddKeywordItem(Dictionary<string, ICompletionItem> completionItems, string keyword) {
-			completionItems[keyword] = new CompletionItem(keyword, new CommonImageSourceProvider(CommonImage.IntelliPromptKeyword), null, keyword, null, null);
+			completionItems[keyword] = new CompletionItem(keyword, new CommonImageSourceProvider(CommonImage.Keyword), null, keyword, null, null);
 		}
 
 		/// <summary>
@@ -398,7 +401,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			if (String.IsNullOrEmpty(displayText))
 				return;
 
-			completionItems[displayText] = new CompletionItem(displayText, new CommonImageSourceProvider(CommonImage.IntelliPromptNamespace), new CSharpNamespaceContentProvider(projectAssembly, result, false), displayText, null, result);
+			completionItems[displayText] = new CompletionItem(displayText, new CommonImageSourceProvider(CommonImage.Namespace), new CSharpNamespaceContentProvider(projectAssembly, result, false), displayText, null, result);
 		}
 
 		/// <summary>
@@ -429,7 +432,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 				}
 			}
 
-			CommonImage image = CommonImage.IntelliPromptKeyword;
+			CommonImage image = CommonImage.Keyword;
 			if (typeRef != null)
 				image = (CommonImage)Enum.Parse(typeof(CommonImage), CSharpTypeContentProvider.GetCommonImageKey(typeRef), true);;
 			completionItems[keyword] = new CompletionItem(keyword, new CommonImageSourceProvider(image), contentProvider, keyword, null, null);
@@ -449,7 +452,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			if (String.IsNullOrEmpty(displayText))
 				return;
 
-			completionItems[displayText] = new CompletionItem(displayText, new CommonImageSourceProvider(CommonImage.IntelliPromptVariable), new CSharpParameterContentProvider(projectAssembly, result, false), displayText, null, result);
+			completionItems[displayText] = new CompletionItem(displayText, new CommonImageSourceProvider(CommonImage.FieldPublic), new CSharpParameterContentProvider(projectAssembly, result, false), displayText, null, result);
 		}
 
 		/// <summary>
@@ -507,7 +510,6 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			// Constructors and destructors are not offered as member items.
 			switch (result.Member.Kind) {
 				case TypeMemberDefinitionKind.Constructor:
-				case TypeMemberDefinitionKind.Destructor:
 					return;
 			}
 
@@ -545,7 +547,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			if (String.IsNullOrEmpty(displayText))
 				return;
 
-			completionItems[displayText] = new CompletionItem(displayText, new CommonImageSourceProvider(CommonImage.IntelliPromptVariable), new CSharpVariableContentProvider(projectAssembly, result, false), displayText, null, result);
+			completionItems[displayText] = new CompletionItem(displayText, new CommonImageSourceProvider(CommonImage.FieldPublic), new CSharpVariableContentProvider(projectAssembly, result, false), displayText, null, result);
 		}
 
 		/// <summary>
@@ -559,7 +561,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 				throw new ArgumentNullException("view");
 			
 			// Use a factory to create the context
-			return new CSharpContextFactory().CreateContext(view.Selection.EndSnapshotOffset, DotNetContextKind.CompletionSource);
+			return new CSharpContextFactory().CreateContext(view.Selection.EndSnapshotOffset, DotNetContextKind.SelfAndSiblings);
 		}
 
 		/// <summary>

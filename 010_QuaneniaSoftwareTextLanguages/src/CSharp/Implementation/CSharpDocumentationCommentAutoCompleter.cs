@@ -1,7 +1,5 @@
 namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
-    using QuaneniaSoftware.Collections;
     using QuaneniaSoftware.Text;
-    using QuaneniaSoftware.Text.Languages.CSharp.Resources;
     using QuaneniaSoftware.Text.Languages.DotNet;
     using QuaneniaSoftware.Text.Lexing;
     using QuaneniaSoftware.Text.Parsing;
@@ -60,7 +58,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 						token = reader.ReadTokenReverse();
 						while (token != null) {
 							switch (token.Id) {
-								case CSharpTokenId.Whitespace:
+								case CSharpTokenId.WhiteSpace:
 								case CSharpTokenId.LineTerminator:
 								case CSharpTokenId.DocumentationCommentDelimiter:
 								case CSharpTokenId.DocumentationCommentText:
@@ -85,7 +83,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 						token = reader.Token;
 						while (token != null) {
 							switch (token.Id) {
-								case CSharpTokenId.Whitespace:
+								case CSharpTokenId.WhiteSpace:
 								case CSharpTokenId.LineTerminator:
 								case CSharpTokenId.DocumentationCommentDelimiter:
 								case CSharpTokenId.DocumentationCommentText:
@@ -136,7 +134,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					Boolean hasPreviousContent = false;
 					token = reader.ReadTokenReverse();
 					while (token != null) {
-						if (token.Id == CSharpTokenId.Whitespace) {
+						if (token.Id == CSharpTokenId.WhiteSpace) {
 							// Nothing
 						}
 						else if (token.Id == CSharpTokenId.LineTerminator) {
@@ -247,7 +245,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 							IToken token = reader.ReadToken();
 							if (token == null)
 								break;
-							if (token.Id == CSharpTokenId.Whitespace)
+							if (token.Id == CSharpTokenId.WhiteSpace)
 								continue;
 							if (token.Id != CSharpTokenId.DocumentationCommentDelimiter)
 								break;

@@ -21,8 +21,8 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation
 		/// </summary>
 		public CSharpIndentProvider()
 		{
-			this.CloseCurlyBraceTokenId	= CSharpTokenId.PunctuatorCloseCurlyBrace;
-			this.OpenCurlyBraceTokenId	= CSharpTokenId.PunctuatorOpenCurlyBrace;
+			this.CloseCurlyBraceTokenId	= CSharpTokenId.CloseCurlyBracket;
+			this.OpenCurlyBraceTokenId	= CSharpTokenId.OpenCurlyBracket;
 		}
 
 		/// <summary>
@@ -110,7 +110,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation
 			// The logic below requires that we're working at the start of the token.  There is at least one special case
 			// with where the current token is an XML line break, and the caret is in the middle of that
 			// token, and that token will span multiple lines.  In this situation an indent of zero is returned.
-			if ((currentToken != null) && (currentToken.Id == CSharpTokenId.XmlLineBreak) && (!reader.IsAtTokenStart))
+			if ((currentToken != null) && (currentToken.Id == CSharpTokenId.LineTerminator) && (!reader.IsAtTokenStart))
 				return 0;
 
 			// Position at the start of the token
@@ -119,8 +119,8 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation
 
 			// These are taken before the open brace step moves the reader, so they describe the
 			// original token.
-			bool currentCharIsCloseCurlyBrace = (currentToken != null) && (currentToken.Id == CSharpTokenId.PunctuatorCloseCurlyBrace);
-			bool currentCharIsOpenCurlyBrace = (currentToken != null) && (currentToken.Id == CSharpTokenId.PunctuatorOpenCurlyBrace);
+			bool currentCharIsCloseCurlyBrace = (currentToken != null) && (currentToken.Id == CSharpTokenId.CloseCurlyBracket);
+			bool currentCharIsOpenCurlyBrace = (currentToken != null) && (currentToken.Id == CSharpTokenId.OpenCurlyBracket);
 
 			// If the current token is an open curly brace, skip to the previous token so that the open curly will be treated as any other
 			// delimiter, i.e. requiring extra indenation
@@ -143,7 +143,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation
 				{
 					// Example with tab size 4: a brace line at indent 8 gives 12 for code inside
 					// it, or 8 for the matching close brace.
-					case CSharpTokenId.PunctuatorOpenCurlyBrace:
+					case CSharpTokenId.OpenCurlyBracket:
 						// If the current character is a close curly brace, don't return the indent of the open curly brace because
 						// we want to have it indented along with the close curly brace.
 						if (currentCharIsCloseCurlyBrace)
@@ -155,10 +155,10 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation
 
 					// After jumping to the matching open brace, the result is the indent of that
 					// brace's line. This places code after a closed block at the block's level.
-					case CSharpTokenId.PunctuatorCloseCurlyBrace:
+					case CSharpTokenId.CloseCurlyBracket:
 						// In this case we found the end of the previous "scope" so the indent is the indentation of the
 						// start of that scope
-						reader.GoToPreviousMatchingTokenById(CSharpTokenId.PunctuatorCloseCurlyBrace, CSharpTokenId.PunctuatorOpenCurlyBrace);
+						reader.GoToPreviousMatchingTokenById(CSharpTokenId.CloseCurlyBracket, CSharpTokenId.OpenCurlyBracket);
 
 						// If the current character is a close curly brace, don't return the indent of the open curly brace because
 						// we want to have the close curly brace be at that same indent
@@ -170,17 +170,17 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation
 
 					// Bracketed groups are skipped whole so tokens inside them do not affect the
 					// result.
-					case CSharpTokenId.PunctuatorCloseBracket:
-						reader.GoToPreviousMatchingTokenById(CSharpTokenId.PunctuatorCloseBracket, CSharpTokenId.PunctuatorOpenBracket);
+					case CSharpTokenId.CloseSquareBracket:
+						reader.GoToPreviousMatchingTokenById(CSharpTokenId.CloseSquareBracket, CSharpTokenId.OpenSquareBracket);
 						break;
 
 					// Parenthesized groups such as for or if conditions are skipped whole, so
 					// semicolons inside them are not counted.
-					case CSharpTokenId.PunctuatorCloseParen:
-						reader.GoToPreviousMatchingTokenById(CSharpTokenId.PunctuatorCloseParen, CSharpTokenId.PunctuatorOpenParen);
+					case CSharpTokenId.CloseParenthesis:
+						reader.GoToPreviousMatchingTokenById(CSharpTokenId.CloseParenthesis, CSharpTokenId.OpenParenthesis);
 						break;
 
-					case CSharpTokenId.PunctuatorSemicolon:
+					case CSharpTokenId.SemiColon:
 						// Only the nearest semicolon matters; earlier ones are ignored.
 						if (previousUnmatchedCloseBraceSearched)
 							break;
@@ -200,7 +200,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation
 
 					// A colon passed before reaching a case or default keyword means the offset is
 					// in the label's body.
-					case CSharpTokenId.PunctuatorColon:
+					case CSharpTokenId.Colon:
 						// A label such as a case label was passed, so code after it gets an extra indent
 						previousColonFound = true;
 						break;
@@ -215,7 +215,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation
 							// default token itself.
 							reader.ReadToken();
 							currentToken = reader.Token;
-							bool isDefaultLabel = (currentToken != null) && (currentToken.Id == CSharpTokenId.PunctuatorColon);
+							bool isDefaultLabel = (currentToken != null) && (currentToken.Id == CSharpTokenId.Colon);
 							reader.ReadTokenReverse();
 							if (!isDefaultLabel)
 								break;

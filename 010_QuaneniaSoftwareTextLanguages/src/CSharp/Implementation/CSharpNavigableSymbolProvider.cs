@@ -39,13 +39,13 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 
 						// Modifiers are tested independently, so a parameter carrying several
 						// flags writes each keyword in this fixed order.
-						if ((parameterDecl.Modifiers & ParameterModifiers.This) == ParameterModifiers.This)
+						if ((parameterDecl.Modifiers & ParameterModifiers.Extension) == ParameterModifiers.Extension)
 							htmlSnippet.Append("this ");
-						if ((parameterDecl.Modifiers & ParameterModifiers.Ref) == ParameterModifiers.Ref)
+						if ((parameterDecl.Modifiers & ParameterModifiers.ByReference) == ParameterModifiers.ByReference)
 							htmlSnippet.Append("ref ");
-						if ((parameterDecl.Modifiers & ParameterModifiers.Out) == ParameterModifiers.Out)
+						if ((parameterDecl.Modifiers & ParameterModifiers.Output) == ParameterModifiers.Output)
 							htmlSnippet.Append("out ");
-						if ((parameterDecl.Modifiers & ParameterModifiers.Params) == ParameterModifiers.Params)
+						if ((parameterDecl.Modifiers & ParameterModifiers.ParameterArray) == ParameterModifiers.ParameterArray)
 							htmlSnippet.Append("params ");
 						// A missing type or name writes a question mark so the signature keeps its
 						// shape while the source is incomplete.
@@ -184,7 +184,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			// Every case writes the icon resource key, closes the img tag, then the signature;
 			// kinds not listed return null so they are left out of the navigation list.
 			switch (memberDecl.Id) {
-				case (int)CSharpAstNodeId.ConstructorDeclaration:
+				case (int)DotNetAstNodeId.ConstructorDeclaration:
 					htmlSnippet.Append("Method");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -203,7 +203,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					htmlSnippet.Append(")");
 					break;
 
-				case (int)CSharpAstNodeId.EnumerationMemberDeclaration:
+				case (int)DotNetAstNodeId.EnumerationMemberDeclaration:
 					htmlSnippet.Append("EnumerationItem");
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
 					EnumerationMemberDeclaration enumMemberDecl = memberDecl as EnumerationMemberDeclaration;
@@ -215,7 +215,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					AppendSimpleNameMarkup(htmlSnippet, enumMemberDecl.Name);
 					break;
 
-				case (int)CSharpAstNodeId.EventDeclaration:
+				case (int)DotNetAstNodeId.EventDeclaration:
 					htmlSnippet.Append("Event");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -251,7 +251,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					}
 					break;
 
-				case (int)CSharpAstNodeId.FieldDeclaration:
+				case (int)DotNetAstNodeId.FieldDeclaration:
 					// The field shows the constant icon when any of its declarators is constant,
 					// not only when all are.
 					bool isConst = (memberDecl is FieldDeclaration) && ((FieldDeclaration)memberDecl).HasDeclarators && ((FieldDeclaration)memberDecl).Declarators.Any(d => (d != null) && (d.Kind == VariableDeclaratorKind.Constant));
@@ -279,7 +279,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					}
 					break;
 
-				case (int)CSharpAstNodeId.InterfaceEventDeclaration:
+				case (int)DotNetAstNodeId.InterfaceEventDeclaration:
 					htmlSnippet.Append("Event");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -291,7 +291,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					AppendSimpleNameMarkup(htmlSnippet, interfaceEventDecl.Name);
 					break;
 
-				case (int)CSharpAstNodeId.InterfaceMethodDeclaration:
+				case (int)DotNetAstNodeId.InterfaceMethodDeclaration:
 					htmlSnippet.Append("Method");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -319,7 +319,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					htmlSnippet.Append(")");
 					break;
 
-				case (int)CSharpAstNodeId.InterfacePropertyDeclaration:
+				case (int)DotNetAstNodeId.InterfacePropertyDeclaration:
 					htmlSnippet.Append("Property");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -342,7 +342,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					htmlSnippet.Append("]");
 					break;
 
-				case (int)CSharpAstNodeId.MethodDeclaration:
+				case (int)DotNetAstNodeId.MethodDeclaration:
 					htmlSnippet.Append("Method");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -376,7 +376,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					htmlSnippet.Append(")");
 					break;
 
-				case (int)CSharpAstNodeId.OperatorDeclaration:
+				case (int)DotNetAstNodeId.OperatorDeclaration:
 					htmlSnippet.Append("Operator");
 					// Operators get no modifier image key, and the operator keyword is written
 					// before the cast so it appears even if the cast fails.
@@ -400,7 +400,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 						case OperatorKind.LessThan: htmlSnippet.Append(HtmlContentProvider.Escape("<")); break;
 						case OperatorKind.LessThanOrEqual: htmlSnippet.Append(HtmlContentProvider.Escape("<=")); break;
 						case OperatorKind.Modulus: htmlSnippet.Append("%"); break;
-						case OperatorKind.Multiply: htmlSnippet.Append("*"); break;
+						case OperatorKind.Multiplication: htmlSnippet.Append("*"); break;
 						// Negation and Subtraction both write a minus sign, so the unary and
 						// binary forms differ only in their parameter lists.
 						case OperatorKind.Negation: htmlSnippet.Append("-"); break;
@@ -419,7 +419,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					htmlSnippet.Append(")");
 					break;
 
-				case (int)CSharpAstNodeId.PropertyDeclaration:
+				case (int)DotNetAstNodeId.PropertyDeclaration:
 					htmlSnippet.Append("Property");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -486,19 +486,19 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			// A type kind not listed here writes no icon name, leaving only the modifier key in
 			// the resource reference.
 			switch (typeDecl.Id) {
-				case (int)CSharpAstNodeId.ClassDeclaration:
+				case (int)DotNetAstNodeId.ClassDeclaration:
 					htmlSnippet.Append("Class");
 					break;
-				case (int)CSharpAstNodeId.DelegateDeclaration:
+				case (int)DotNetAstNodeId.DelegateDeclaration:
 					htmlSnippet.Append("Delegate");
 					break;
-				case (int)CSharpAstNodeId.EnumerationDeclaration:
+				case (int)DotNetAstNodeId.EnumerationDeclaration:
 					htmlSnippet.Append("Enumeration");
 					break;
-				case (int)CSharpAstNodeId.InterfaceDeclaration:
+				case (int)DotNetAstNodeId.InterfaceDeclaration:
 					htmlSnippet.Append("Interface");
 					break;
-				case (int)CSharpAstNodeId.StructDeclaration:
+				case (int)DotNetAstNodeId.StructureDeclaration:
 					htmlSnippet.Append("Structure");
 					break;
 			}

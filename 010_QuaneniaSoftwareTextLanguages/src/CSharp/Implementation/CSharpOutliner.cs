@@ -33,8 +33,8 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 		/// <value>The trigger for automatic outlining.</value>
 		public UI.Xaml.Controls.SyntaxEditor.Outlining.AutomaticOutliningUpdateTrigger UpdateTrigger {
 			get {
-				// Outlining is rebuilt on text snapshot changes.
-				return UI.Xaml.Controls.SyntaxEditor.Outlining.AutomaticOutliningUpdateTrigger.TextSnapshot;
+				// Outlining is rebuilt when new parse data arrives, since the source is built from it.
+				return UI.Xaml.Controls.SyntaxEditor.Outlining.AutomaticOutliningUpdateTrigger.ParseDataChanged;
 			}
 		}
 		

@@ -256,7 +256,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 				foreach (var astNode in parseData.PreprocessorDirectives) {
 					// The id check runs before the cast, and a failed cast gives null, which
 					// AddNode ignores.
-					if ((astNode != null) && (astNode.Id == DotNetNodeId.PreprocessorRegion))
+					if ((astNode != null) && (astNode.Id == DotNetAstNodeId.RegionPreprocessorDirective))
 						this.AddNode(astNode as RegionPreprocessorDirective);
 				}
 			}
@@ -277,7 +277,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			// skipped with its whole subtree, so a new container kind must be added here or its
 			// nested members will never fold.
 			switch (astNode.Id) {
-				case DotNetNodeId.AccessorDeclaration:
+				case DotNetAstNodeId.AccessorDeclaration:
 					// The id and the runtime type are both checked. A node whose type does not
 					// match is not added, but its children are still walked for the cases that
 					// break.
@@ -287,67 +287,67 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					// folded.
 					return;
 
-				case DotNetNodeId.ClassDeclaration:
+				case DotNetAstNodeId.ClassDeclaration:
 					if (astNode is ClassDeclaration)
 						this.AddNode(reader, astNode as ClassDeclaration);
 					break;
 
-				case DotNetNodeId.ConstructorDeclaration:
+				case DotNetAstNodeId.ConstructorDeclaration:
 					if (astNode is ConstructorDeclaration)
 						this.AddNode(reader, astNode as ConstructorDeclaration);
 					break;
 
-				case DotNetNodeId.DocumentationComment:
+				case DotNetAstNodeId.DocumentationComment:
 					if (astNode is DocumentationComment)
 						this.AddNode(astNode as DocumentationComment);
 					return;
 
-				case DotNetNodeId.EnumerationDeclaration:
+				case DotNetAstNodeId.EnumerationDeclaration:
 					if (astNode is EnumerationDeclaration)
 						this.AddNode(reader, astNode as EnumerationDeclaration);
 					break;
 
-				case DotNetNodeId.ExternalAliasDirectiveSection:
+				case DotNetAstNodeId.ExternalAliasDirectiveSection:
 					if (astNode is ExternalAliasDirectiveSection)
 						this.AddNode(astNode as ExternalAliasDirectiveSection);
 					return;
 
-				case DotNetNodeId.EventDeclaration:
+				case DotNetAstNodeId.EventDeclaration:
 					if (astNode is EventDeclaration)
 						this.AddNode(reader, astNode as EventDeclaration);
 					break;
 
-				case DotNetNodeId.InterfaceDeclaration:
+				case DotNetAstNodeId.InterfaceDeclaration:
 					if (astNode is InterfaceDeclaration)
 						this.AddNode(reader, astNode as InterfaceDeclaration);
 					break;
 
-				case DotNetNodeId.MethodDeclaration:
+				case DotNetAstNodeId.MethodDeclaration:
 					if (astNode is MethodDeclaration)
 						this.AddNode(reader, astNode as MethodDeclaration);
 					break;
 
-				case DotNetNodeId.NamespaceDeclaration:
+				case DotNetAstNodeId.NamespaceDeclaration:
 					if (astNode is NamespaceDeclaration)
 						this.AddNode(reader, astNode as NamespaceDeclaration);
 					break;
 
-				case DotNetNodeId.OperatorDeclaration:
+				case DotNetAstNodeId.OperatorDeclaration:
 					if (astNode is OperatorDeclaration)
 						this.AddNode(reader, astNode as OperatorDeclaration);
 					break;
 
-				case DotNetNodeId.PropertyDeclaration:
+				case DotNetAstNodeId.PropertyDeclaration:
 					if (astNode is PropertyDeclaration)
 						this.AddNode(reader, astNode as PropertyDeclaration);
 					break;
 					
-				case DotNetNodeId.StructureDeclaration:
+				case DotNetAstNodeId.StructureDeclaration:
 					if (astNode is StructureDeclaration)
 						this.AddNode(reader, astNode as StructureDeclaration);
 					break;
 
-				case DotNetNodeId.UsingDirectiveSection:
+				case DotNetAstNodeId.UsingDirectiveSection:
 					if (astNode is UsingDirectiveSection)
 						this.AddNode(astNode as UsingDirectiveSection);
 					return;
@@ -355,19 +355,19 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 				// These containers add no fold themselves but are walked, so members inside bodies
 				// and declarations are reached. Method, constructor and operator bodies are not
 				// listed, so their statement children are skipped.
-				case DotNetNodeId.ClassBody:
-				case DotNetNodeId.DelegateDeclaration:
-				case DotNetNodeId.EnumerationBody:
-				case DotNetNodeId.EnumerationMemberDeclaration:
-				case DotNetNodeId.EventBody:
-				case DotNetNodeId.FieldDeclaration:
-				case DotNetNodeId.InterfaceBody:
-				case DotNetNodeId.InterfaceEventDeclaration:
-				case DotNetNodeId.InterfaceMethodDeclaration:
-				case DotNetNodeId.InterfacePropertyDeclaration:
-				case DotNetNodeId.NamespaceBody:
-				case DotNetNodeId.PropertyBody:
-				case DotNetNodeId.StructureBody:
+				case DotNetAstNodeId.ClassBody:
+				case DotNetAstNodeId.DelegateDeclaration:
+				case DotNetAstNodeId.EnumerationBody:
+				case DotNetAstNodeId.EnumerationMemberDeclaration:
+				case DotNetAstNodeId.EventBody:
+				case DotNetAstNodeId.FieldDeclaration:
+				case DotNetAstNodeId.InterfaceBody:
+				case DotNetAstNodeId.InterfaceEventDeclaration:
+				case DotNetAstNodeId.InterfaceMethodDeclaration:
+				case DotNetAstNodeId.InterfacePropertyDeclaration:
+				case DotNetAstNodeId.NamespaceBody:
+				case DotNetAstNodeId.PropertyBody:
+				case DotNetAstNodeId.StructureBody:
 					break;
 
 				default:

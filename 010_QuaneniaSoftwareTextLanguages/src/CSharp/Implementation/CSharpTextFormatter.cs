@@ -162,45 +162,45 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 
 			if (CSharpTokenId.IsKeywordClassificationType(firstTokenId)) {
 				switch (firstTokenId) {
-					case CSharpTokenId.BoolKeyword:
-					case CSharpTokenId.BreakKeyword:
-					case CSharpTokenId.ByteKeyword:
-					case CSharpTokenId.CharKeyword:
-					case CSharpTokenId.DecimalKeyword:
-					case CSharpTokenId.DefaultKeyword:
-					case CSharpTokenId.DoubleKeyword:
-					case CSharpTokenId.DynamicKeyword:
-					case CSharpTokenId.FalseLiteral:
-					case CSharpTokenId.FloatKeyword:
-					case CSharpTokenId.IntKeyword:
-					case CSharpTokenId.LongKeyword:
-					case CSharpTokenId.NullKeyword:
-					case CSharpTokenId.ObjectKeyword:
-					case CSharpTokenId.SByteKeyword:
-					case CSharpTokenId.ShortKeyword:
-					case CSharpTokenId.StringKeyword:
-					case CSharpTokenId.ThisKeyword:
-					case CSharpTokenId.TrueLiteral:
-					case CSharpTokenId.UIntKeyword:
-					case CSharpTokenId.ULongKeyword:
-					case CSharpTokenId.UShortKeyword:
+					case CSharpTokenId.Bool:
+					case CSharpTokenId.Break:
+					case CSharpTokenId.Byte:
+					case CSharpTokenId.Char:
+					case CSharpTokenId.Decimal:
+					case CSharpTokenId.Default:
+					case CSharpTokenId.Double:
+					case CSharpTokenId.Dynamic:
+					case CSharpTokenId.False:
+					case CSharpTokenId.Float:
+					case CSharpTokenId.Int:
+					case CSharpTokenId.Long:
+					case CSharpTokenId.Null:
+					case CSharpTokenId.Object:
+					case CSharpTokenId.SByte:
+					case CSharpTokenId.Short:
+					case CSharpTokenId.String:
+					case CSharpTokenId.This:
+					case CSharpTokenId.True:
+					case CSharpTokenId.UInt:
+					case CSharpTokenId.ULong:
+					case CSharpTokenId.UShort:
 						switch (secondTokenId) {
 							case CSharpTokenId.LineTerminator:
 							// Keeps no space between a type keyword or literal keyword and
 							// punctuation, so that "int[]", "this." and "null;" are written
 							// without gaps.
-							case CSharpTokenId.BracketOpen:						// '['
-							case CSharpTokenId.BracketClose:					// ']'
-							case CSharpTokenId.ParenthesisOpen:					// '('
-							case CSharpTokenId.ParenthesisClose:				// ')'
+							case CSharpTokenId.OpenSquareBracket:						// '['
+							case CSharpTokenId.CloseSquareBracket:					// ']'
+							case CSharpTokenId.OpenParenthesis:					// '('
+							case CSharpTokenId.CloseParenthesis:				// ')'
 							case CSharpTokenId.Dot:								// '.'
 							case CSharpTokenId.Comma:							// ','
 							case CSharpTokenId.Colon:							// ':'
-							case CSharpTokenId.Semicolon:						// ';'
+							case CSharpTokenId.SemiColon:						// ';'
 							case CSharpTokenId.DoubleColon:
 							case CSharpTokenId.PointerMemberAccess:
 								break;
-							case CSharpTokenId.QuestionMark:
+							case CSharpTokenId.Question:
 							case CSharpTokenId.LessThan:						// '<'
 							case CSharpTokenId.GreaterThan:						// '>'
 								// '?', '<' and '>' may be nullable, generic or comparison tokens.
@@ -212,11 +212,11 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 								break;
 						}
 						break;
-					case CSharpTokenId.GetKeyword:
-					case CSharpTokenId.SetKeyword:
+					case CSharpTokenId.Get:
+					case CSharpTokenId.Set:
 						// Writes "get;" and "set;" without a space before the semicolon, and puts
 						// a single space before anything else, such as '{'.
-						if (secondTokenId != CSharpTokenId.Semicolon)
+						if (secondTokenId != CSharpTokenId.SemiColon)
 							whitespace = " ";
 						break;
 					default:
@@ -226,7 +226,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			} else if (CSharpTokenId.IsPreprocessorKeywordClassificationType(firstTokenId)) {
 				// Spacing after preprocessor keywords is left as typed.
 				return;
-			} else if (CSharpTokenId.IsOperatorClassificationType(firstTokenId)) {
+			} else if (CSharpTokenId.IsOperatorClassificationType(firstTokenId) && !IsPunctuator(firstTokenId)) {
 				switch (firstTokenId) {
 					case CSharpTokenId.Negation:
 					case CSharpTokenId.OnesComplement:
@@ -245,26 +245,26 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 				}
 			} else {
 				switch (firstTokenId) {
-					case CSharpTokenId.BracketOpen:								// '['
-					case CSharpTokenId.ParenthesisOpen:							// '('
+					case CSharpTokenId.OpenSquareBracket:								// '['
+					case CSharpTokenId.OpenParenthesis:							// '('
 					case CSharpTokenId.Dot:										// '.'
 						break;
 					case CSharpTokenId.Comma:									// ','
-					case CSharpTokenId.Semicolon:								// ';'
-					case CSharpTokenId.QuestionMark:
+					case CSharpTokenId.SemiColon:								// ';'
+					case CSharpTokenId.Question:
 						whitespace = " ";
 						break;
-					case CSharpTokenId.BracketClose:							// ']'
-					case CSharpTokenId.ParenthesisClose:						// ')'
+					case CSharpTokenId.CloseSquareBracket:							// ']'
+					case CSharpTokenId.CloseParenthesis:						// ')'
 						switch (secondTokenId) {
 							case CSharpTokenId.LineTerminator:
-							case CSharpTokenId.BracketOpen:						// '['
-							case CSharpTokenId.BracketClose:					// ']'
-							case CSharpTokenId.ParenthesisOpen:					// '('
-							case CSharpTokenId.ParenthesisClose:				// ')'
+							case CSharpTokenId.OpenSquareBracket:						// '['
+							case CSharpTokenId.CloseSquareBracket:					// ']'
+							case CSharpTokenId.OpenParenthesis:					// '('
+							case CSharpTokenId.CloseParenthesis:				// ')'
 							case CSharpTokenId.Dot:								// '.'
 							case CSharpTokenId.Comma:							// ','
-							case CSharpTokenId.Semicolon:						// ';'
+							case CSharpTokenId.SemiColon:						// ';'
 							case CSharpTokenId.Increment:
 							case CSharpTokenId.Decrement:
 								break;
@@ -275,27 +275,27 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 						break;
 					case CSharpTokenId.Identifier:
 					case CSharpTokenId.CharacterLiteral:
-					case CSharpTokenId.DecimalIntegerLiteral:
-					case CSharpTokenId.HexIntegerLiteral:
-					case CSharpTokenId.RealLiteral:
+					case CSharpTokenId.NumberLiteralDecimal:
+					case CSharpTokenId.NumberLiteralHex:
+					case CSharpTokenId.NumberLiteralReal:
 					case CSharpTokenId.StringLiteral:
 					case CSharpTokenId.VerbatimStringLiteral:
 						switch (secondTokenId) {
 							case CSharpTokenId.LineTerminator:
-							case CSharpTokenId.BracketOpen:						// '['
-							case CSharpTokenId.BracketClose:					// ']'
-							case CSharpTokenId.ParenthesisOpen:					// '('
-							case CSharpTokenId.ParenthesisClose:				// ')'
+							case CSharpTokenId.OpenSquareBracket:						// '['
+							case CSharpTokenId.CloseSquareBracket:					// ']'
+							case CSharpTokenId.OpenParenthesis:					// '('
+							case CSharpTokenId.CloseParenthesis:				// ')'
 							case CSharpTokenId.Dot:								// '.'
 							case CSharpTokenId.Comma:							// ','
-							case CSharpTokenId.Semicolon:						// ';'
+							case CSharpTokenId.SemiColon:						// ';'
 							case CSharpTokenId.DoubleColon:
 							case CSharpTokenId.Increment:
 							case CSharpTokenId.Decrement:
 							case CSharpTokenId.PointerMemberAccess:
 								break;
 							case CSharpTokenId.Colon:							// ':'
-							case CSharpTokenId.QuestionMark:
+							case CSharpTokenId.Question:
 							case CSharpTokenId.LessThan:						// '<'
 							case CSharpTokenId.GreaterThan:						// '>'
 								return;
@@ -320,13 +320,39 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 		/// </summary>
 		/// <param name="reader">An <see cref="ITextSnapshotReader"/> positioned inside a token.</param>
 		/// <returns>An <see cref="IToken"/>.</returns>
+		/// <summary>
+		/// Returns whether the specified token is a punctuator, which the lexer classifies with the operators but which
+		/// is spaced by its own rules.
+		/// </summary>
+		/// <param name="tokenId">The ID of the token.</param>
+		/// <returns><see langword="true"/> if the token is a punctuator; otherwise, <see langword="false"/>.</returns>
+		private static bool IsPunctuator(int tokenId) {
+			switch (tokenId) {
+				case CSharpTokenId.OpenParenthesis:
+				case CSharpTokenId.CloseParenthesis:
+				case CSharpTokenId.OpenCurlyBracket:
+				case CSharpTokenId.CloseCurlyBracket:
+				case CSharpTokenId.OpenSquareBracket:
+				case CSharpTokenId.CloseSquareBracket:
+				case CSharpTokenId.Comma:
+				case CSharpTokenId.Colon:
+				case CSharpTokenId.SemiColon:
+				case CSharpTokenId.Dot:
+				case CSharpTokenId.Question:
+				case CSharpTokenId.DoubleColon:
+					return true;
+				default:
+					return false;
+			}
+		}
+
 		private static IToken GetNextSignificantToken(ITextSnapshotReader reader) {
 			int startOffset = reader.Offset;
 
 			// Skips whitespace and line terminators, then restores the reader offset so the main
 			// loop in Format goes on from the same token.
 			reader.GoToNextToken(delegate(IToken t) {
-				return ((t != null) && (t.Id != CSharpTokenId.Whitespace) && (t.Id != CSharpTokenId.LineTerminator));
+				return ((t != null) && (t.Id != CSharpTokenId.WhiteSpace) && (t.Id != CSharpTokenId.LineTerminator));
 			});
 			IToken result = reader.Token;
 
@@ -347,13 +373,13 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			if (data.LastSignificantTokenId != null) {
 				int[] validStatementKinds = null;
 				switch (data.LastSignificantTokenId.Value) {
-					case CSharpTokenId.ParenthesisClose:
+					case CSharpTokenId.CloseParenthesis:
 						validStatementKinds = new int[] { DotNetAstNodeId.FixedStatement, DotNetAstNodeId.ForEachStatement, DotNetAstNodeId.ForStatement, DotNetAstNodeId.IfStatement, DotNetAstNodeId.LockStatement, DotNetAstNodeId.UsingStatement, DotNetAstNodeId.WhileStatement };
 						break;
-					case CSharpTokenId.DoKeyword:
+					case CSharpTokenId.Do:
 						validStatementKinds = new int[] { DotNetAstNodeId.DoStatement };
 						break;
-					case CSharpTokenId.ElseKeyword:
+					case CSharpTokenId.Else:
 						validStatementKinds = new int[] { DotNetAstNodeId.IfStatement };
 						break;
 				}
@@ -531,7 +557,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 
 				// If this line is empty and the next significant token is a '{', leave the whitespace for the '{' to process
 				IToken nextToken = GetNextSignificantToken(data.Reader);
-				if ((nextToken != null) && (nextToken.Id == CSharpTokenId.BraceOpen))
+				if ((nextToken != null) && (nextToken.Id == CSharpTokenId.OpenCurlyBracket))
 					addAnchorLine = false;
 			}
 			
@@ -636,8 +662,8 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 		[SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
 		private static void ProcessOtherToken(CSharpFormatData data, IToken token) {
 			switch (token.Id) {
-				case CSharpTokenId.CaseKeyword:
-				case CSharpTokenId.DefaultKeyword:
+				case CSharpTokenId.Case:
+				case CSharpTokenId.Default:
 					// A case or default label ends the previous brace-less switch section, so its
 					// extra level is removed before the label is indented.
 					if ((data.IndentLevelStack.Count > 0) && (data.IndentLevelStack[0] == IndentLevelKind.SwitchOption)) {
@@ -645,7 +671,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 						data.IndentLevelStack.RemoveAt(0);
 					}
 					break;
-				case CSharpTokenId.SwitchKeyword:
+				case CSharpTokenId.Switch:
 					// SwitchBlock adds no indent. It only marks that the next CurlyBraces entry
 					// belongs to a switch, so case labels inside it can be told apart.
 					data.IndentLevelStack.Insert(0, IndentLevelKind.SwitchBlock);
@@ -653,7 +679,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			}
 
 			// Forced newline
-			if (data.LastSignificantTokenIdOnLine == CSharpTokenId.BraceOpen) {
+			if (data.LastSignificantTokenIdOnLine == CSharpTokenId.OpenCurlyBracket) {
 				if (data.FirstWhitespaceOffset != null) {
 					data.Change.ReplaceText(new STextRange(data.FirstWhitespaceOffset.Value, token.StartOffset), "\n");
 				} else {
@@ -689,8 +715,8 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 
 			// Add an indentation level for a switch option whose statements are not enclosed in curly braces
 			switch (token.Id) {
-				case CSharpTokenId.CaseKeyword:
-				case CSharpTokenId.DefaultKeyword:
+				case CSharpTokenId.Case:
+				case CSharpTokenId.Default:
 					// Only a case or default directly inside the switch's braces (stack top
 					// CurlyBraces, then SwitchBlock) opens a SwitchOption level. A section whose
 					// statements sit in '{' gets no level here, because the brace adds one itself.
@@ -724,30 +750,30 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 		/// <param name="token">An <see cref="IToken"/> to process.</param>
 		private void ProcessToken(CSharpFormatData data, IToken token) {
 			switch (token.Id) {
-				case CSharpTokenId.Whitespace:					// ' '
+				case CSharpTokenId.WhiteSpace:					// ' '
 					CSharpTextFormatter.ProcessWhitespaceToken(data, token);
 					break;
 				case CSharpTokenId.LineTerminator:				// '\n', '\r', '\r\n', '\f'
 					CSharpTextFormatter.ProcessLineTerminatorToken(data, token);
 					break;
-				case CSharpTokenId.Comment_Block:				// '/*...*/'
-				case CSharpTokenId.Comment_Line:				// '//...'
-				case CSharpTokenId.Comment_XmlDoc_Line:			// '///...'
+				case CSharpTokenId.MultiLineComment:				// '/*...*/'
+				case CSharpTokenId.EndOfLineComment:				// '//...'
+				case CSharpTokenId.DocumentationCommentDelimiter:			// '///...'
 					CSharpTextFormatter.ProcessCommentToken(data, token);
 					break;
 
-				case CSharpTokenId.BraceOpen:					// '{'
+				case CSharpTokenId.OpenCurlyBracket:					// '{'
 					this.ProcessOpenCurlyBraceToken(data, token);
 					break;
-				case CSharpTokenId.BraceClose:					// '}'
+				case CSharpTokenId.CloseCurlyBracket:					// '}'
 					CSharpTextFormatter.ProcessCloseCurlyBraceToken(data, token);
 					break;
 
-				case CSharpTokenId.ParenthesisOpen:				// '('
+				case CSharpTokenId.OpenParenthesis:				// '('
 					this.ProcessOpenParenthesisToken(data);
 					CSharpTextFormatter.ProcessOtherToken(data, token);
 					break;
-				case CSharpTokenId.ParenthesisClose:			// ')'
+				case CSharpTokenId.CloseParenthesis:			// ')'
 					CSharpTextFormatter.ProcessCloseParenthesisToken(data);
 					CSharpTextFormatter.ProcessOtherToken(data, token);
 					break;
@@ -787,16 +813,16 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 				bool colon = false;
 				while (token != null) {
 					switch (token.Id) {
-						case CSharpTokenId.Whitespace:
+						case CSharpTokenId.WhiteSpace:
 						case CSharpTokenId.LineTerminator:
 						case CSharpTokenId.Dot:
-						case CSharpTokenId.Comment_Block:
-						case CSharpTokenId.Comment_Line:
+						case CSharpTokenId.MultiLineComment:
+						case CSharpTokenId.EndOfLineComment:
 						case CSharpTokenId.Identifier:
 						case CSharpTokenId.CharacterLiteral:
-						case CSharpTokenId.DecimalIntegerLiteral:
-						case CSharpTokenId.HexIntegerLiteral:
-						case CSharpTokenId.RealLiteral:
+						case CSharpTokenId.NumberLiteralDecimal:
+						case CSharpTokenId.NumberLiteralHex:
+						case CSharpTokenId.NumberLiteralReal:
 						case CSharpTokenId.StringLiteral:
 						case CSharpTokenId.VerbatimStringLiteral:
 							break;
@@ -805,7 +831,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 								return false;
 							colon = true;
 							break;
-						case CSharpTokenId.BraceOpen:
+						case CSharpTokenId.OpenCurlyBracket:
 							return colon;
 						default:
 							return false;
@@ -831,24 +857,11 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 		/// </returns>
 		private static bool RequiresLeadingWhitespaceAdjustmentOnNextLine(int tokenId) {
 			switch (tokenId) {
-				case CSharpTokenId.Semicolon:							// ';'
+				case CSharpTokenId.SemiColon:							// ';'
 				case CSharpTokenId.Colon:								// ':'
-				case CSharpTokenId.Comment_XmlDoc_Line:
-				case CSharpTokenId.Comment_Block_Preprocessor_Text:
-				case CSharpTokenId.Comment_Line_Preprocessor_Text:
-				case CSharpTokenId.Drc_CompilationSymbol:				// '#define'
-				case CSharpTokenId.Drc_CodeBlockCondition_If:			// '#if'
-				case CSharpTokenId.Drc_CodeBlockCondition_ElseIf:		// '#elif'
-				case CSharpTokenId.Drc_CodeBlockCondition_Else:			// '#else'
-				case CSharpTokenId.Drc_CodeBlockCondition_EndIf:		// '#endif'
-				case CSharpTokenId.Drc_Error:							// '#error'
-				case CSharpTokenId.Drc_Line:							// '#line'
-				case CSharpTokenId.Drc_Line_Hidden:						// '#line hidden'
-				case CSharpTokenId.Drc_Line_Default:					// '#line default'
-				case CSharpTokenId.Drc_Pragma:							// '#pragma'
-				case CSharpTokenId.Drc_SourceDocumentRegion_Start:		// '#region'
-				case CSharpTokenId.Drc_SourceDocumentRegion_End:		// '#endregion'
-				case CSharpTokenId.Drc_Warning:							// '#warning'
+				case CSharpTokenId.DocumentationCommentDelimiter:
+				case CSharpTokenId.PreprocessorText:
+				case CSharpTokenId.PreprocessorKeyword:					// every directive ('#define', '#if', '#region', ...)
 					return true;
 			}
 

@@ -1,7 +1,6 @@
 namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
     using QuaneniaSoftware.Text;
     using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
-    using QuaneniaSoftware.Text.Languages.DotNet.Resources;
     using QuaneniaSoftware.Text.Parsing;
     using QuaneniaSoftware.Text.Parsing.Implementation;
     using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor;

@@ -48,7 +48,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 						commentValue = new ClassificationType(key, "Comment");
 						// Opaque green foreground; the remaining style slots stay null so other
 						// settings are inherited.
-						this.registryValue.Register(commentValue, new HighlightingStyle(new SolidColorBrush(Color.FromArgb(255, 0x00, 0x80, 0x00)), null, null, null, HighlightingStyleLineStyle.LongDash));
+						this.registryValue.Register(commentValue, new HighlightingStyle(new SolidColorBrush(Color.FromArgb(255, 0x00, 0x80, 0x00))));
 					}
 				}
 				return commentValue;
@@ -69,7 +69,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 						// Shares the dark red foreground of String, so verbatim and regular
 						// strings look alike by default.
 						cSharpVerbatimStringValue = new ClassificationType(key, "String (C# @ Verbatim)");
-						this.registryValue.Register(cSharpVerbatimStringValue, new HighlightingStyle(new SolidColorBrush(Color.FromArgb(255, 0x80, 0x00, 0x00)), null, null, null, HighlightingStyleLineStyle.LongDash));
+						this.registryValue.Register(cSharpVerbatimStringValue, new HighlightingStyle(new SolidColorBrush(Color.FromArgb(255, 0x80, 0x00, 0x00))));
 					}
 				}
 				return cSharpVerbatimStringValue;
@@ -110,7 +110,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 					if (keywordValue == null) {
 						keywordValue = new ClassificationType(key, "Keyword");
 						// Same blue as PreprocessorKeyword.
-						this.registryValue.Register(keywordValue, new HighlightingStyle(new SolidColorBrush(Color.FromArgb(255, 0x00, 0x00, 0xFF)), null, null, null, HighlightingStyleLineStyle.LongDash));
+						this.registryValue.Register(keywordValue, new HighlightingStyle(new SolidColorBrush(Color.FromArgb(255, 0x00, 0x00, 0xFF))));
 					}
 				}
 				return keywordValue;
@@ -168,7 +168,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 					preprocessorKeywordValue = this.registryValue.GetClassificationType(key);
 					if (preprocessorKeywordValue == null) {
 						preprocessorKeywordValue = new ClassificationType(key, "Preprocessor Keyword");
-						this.registryValue.Register(preprocessorKeywordValue, new HighlightingStyle(new SolidColorBrush(Color.FromArgb(255, 0x00, 0x00, 0xFF)), null, null, null, HighlightingStyleLineStyle.LongDash));
+						this.registryValue.Register(preprocessorKeywordValue, new HighlightingStyle(new SolidColorBrush(Color.FromArgb(255, 0x00, 0x00, 0xFF))));
 					}
 				}
 				return preprocessorKeywordValue;
@@ -188,7 +188,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 					if (stringValue == null) {
 						stringValue = new ClassificationType(key, "String");
 						// Dark red foreground, the same as CSharpVerbatimString.
-						this.registryValue.Register(stringValue, new HighlightingStyle(new SolidColorBrush(Color.FromArgb(255, 0x80, 0x00, 0x00)), null, null, null, HighlightingStyleLineStyle.LongDash));
+						this.registryValue.Register(stringValue, new HighlightingStyle(new SolidColorBrush(Color.FromArgb(255, 0x80, 0x00, 0x00))));
 					}
 				}
 				return stringValue;
@@ -208,7 +208,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 					if (vBXmlLiteralValue == null) {
 						vBXmlLiteralValue = new ClassificationType(key, "VB XML Literal");
 						// Grey, shared with XmlDocumentationTag.
-						this.registryValue.Register(vBXmlLiteralValue, new HighlightingStyle(new SolidColorBrush(Color.FromArgb(255, 0x80, 0x80, 0x80)), null, null, null, HighlightingStyleLineStyle.LongDash));
+						this.registryValue.Register(vBXmlLiteralValue, new HighlightingStyle(new SolidColorBrush(Color.FromArgb(255, 0x80, 0x80, 0x80))));
 					}
 				}
 				return vBXmlLiteralValue;
@@ -229,7 +229,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 						xmlDocumentationCommentValue = new ClassificationType(key, "XML Doc Comment");
 						// Green like Comment, so doc comments match ordinary comments unless
 						// restyled.
-						this.registryValue.Register(xmlDocumentationCommentValue, new HighlightingStyle(new SolidColorBrush(Color.FromArgb(255, 0x00, 0x80, 0x00)), null, null, null, HighlightingStyleLineStyle.LongDash));
+						this.registryValue.Register(xmlDocumentationCommentValue, new HighlightingStyle(new SolidColorBrush(Color.FromArgb(255, 0x00, 0x80, 0x00))));
 					}
 				}
 				return xmlDocumentationCommentValue;
@@ -249,7 +249,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 					if (xmlDocumentationTagValue == null) {
 						xmlDocumentationTagValue = new ClassificationType(key, "XML Doc Tag");
 						// Grey, so tags stand apart from the green doc-comment text.
-						this.registryValue.Register(xmlDocumentationTagValue, new HighlightingStyle(new SolidColorBrush(Color.FromArgb(255, 0x80, 0x80, 0x80)), null, null, null, HighlightingStyleLineStyle.LongDash));
+						this.registryValue.Register(xmlDocumentationTagValue, new HighlightingStyle(new SolidColorBrush(Color.FromArgb(255, 0x80, 0x80, 0x80))));
 					}
 				}
 				return xmlDocumentationTagValue;

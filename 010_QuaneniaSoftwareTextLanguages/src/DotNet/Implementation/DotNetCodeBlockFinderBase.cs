@@ -1,6 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using QuaneniaSoftware.Text.Analysis.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast;
+using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
 using QuaneniaSoftware.Text.Parsing;
 
 namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
@@ -24,37 +25,25 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 				if (astNode != null) {
 					switch (astNode.Id) {
 						// Ignore declarations
-						case (int)AstNodeId.ClassDeclaration:
-						case (int)AstNodeId.ClassDeclarationName:
-						case (int)AstNodeId.ConstructorDeclaration:
-						case (int)AstNodeId.DestructorDeclaration:
-						case (int)AstNodeId.EventDeclaration:
-						case (int)AstNodeId.EventDeclarationName:
-						case (int)AstNodeId.FieldDeclaration:
-						case (int)AstNodeId.InterfaceDeclaration:
-						case (int)AstNodeId.InterfaceDeclarationName:
-						case (int)AstNodeId.MethodDeclaration:
-						case (int)AstNodeId.MethodDeclarationName:
-						case (int)AstNodeId.OperatorDeclaration:
-						case (int)AstNodeId.OperatorDeclarationName:
-						case (int)AstNodeId.PropertyDeclaration:
-						case (int)AstNodeId.StructDeclaration:
-						case (int)AstNodeId.StructDeclarationName:
+						case (int)DotNetAstNodeId.ClassDeclaration:
+						case (int)DotNetAstNodeId.ConstructorDeclaration:
+						case (int)DotNetAstNodeId.EventDeclaration:
+						case (int)DotNetAstNodeId.FieldDeclaration:
+						case (int)DotNetAstNodeId.InterfaceDeclaration:
+						case (int)DotNetAstNodeId.MethodDeclaration:
+						case (int)DotNetAstNodeId.OperatorDeclaration:
+						case (int)DotNetAstNodeId.PropertyDeclaration:
+						case (int)DotNetAstNodeId.StructureDeclaration:
 							// Declaration nodes are skipped so only code inside them is treated as
 							// a block.
 							return false;
 						default:
 							if (astNode.Parent != null) {
-								// An identifier directly under a class declaration name breaks out
-								// and is kept, before the parent check below can skip it.
-								if ((astNode.Id == (int)AstNodeId.IdentifierName) && (astNode.Parent.Id == (int)AstNodeId.ClassDeclarationName))
-									break;
 								switch (astNode.Parent.Id) {
-									// Nodes that are parts of a type or qualified name, or of an
-									// access modifier, are skipped.
-									case (int)AstNodeId.NamespaceOrTypeName:
-									case (int)AstNodeId.QualifiedName:
-									case (int)AstNodeId.VisitAccessModifier:
+									// Nodes that are parts of a qualified name are skipped (the
+									// .NET AST has no separate declaration-name nodes; a
+									// destructor is a method declaration).
+									case (int)DotNetAstNodeId.QualifiedName:
 										return false;
 								}
 							}

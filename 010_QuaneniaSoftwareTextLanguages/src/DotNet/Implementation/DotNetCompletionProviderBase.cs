@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast;
+using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Reflection;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implementation;
@@ -65,7 +66,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation
 		internal static void AddDocumentationCommentItems(Dictionary<string, ICompletionItem> completionItems, DocumentationCommentAutoCompleterBase.AutoCompleteData autoCompleteData, string comment, string containingElement, bool includeStart) {
 			// One image provider is shared by most items; the comment and CDATA items use their
 			// own definition image instead.
-			var imageSourceProvider = new CommonImageSourceProvider(CommonImage.Comment);
+			var imageSourceProvider = new CommonImageSourceProvider(CommonImage.XmlComment);
 
 			// A null comment is treated as empty so the Contains checks below never throw and
 			// every once-only tag is offered.
@@ -112,9 +113,9 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation
 
 			// Global documentation comment tags
 			if ((contextKind == DocumentationCommentContextKind.Root) || (contextKind == DocumentationCommentContextKind.Content))
-				completionItems["!--"] = new CompletionItem("!--", new CommonImageSourceProvider(CommonImage.Definition), null, startText + "!--", "-->");
+				completionItems["!--"] = new CompletionItem("!--", new CommonImageSourceProvider(CommonImage.XmlCDataSection), null, startText + "!--", "-->");
 			if ((contextKind == DocumentationCommentContextKind.Root) || (contextKind == DocumentationCommentContextKind.Content))
-				completionItems["![CDATA["] = new CompletionItem("![CDATA[", new CommonImageSourceProvider(CommonImage.Definition), null, startText + "![CDATA[", "]]>");
+				completionItems["![CDATA["] = new CompletionItem("![CDATA[", new CommonImageSourceProvider(CommonImage.XmlCDataSection), null, startText + "![CDATA[", "]]>");
 			if (contextKind == DocumentationCommentContextKind.Content)
 				completionItems["c"] = new CompletionItem("c", imageSourceProvider, null, startText + "c", null);
 			if (contextKind == DocumentationCommentContextKind.Content)
@@ -163,12 +164,11 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation
 			if ((contextKind == DocumentationCommentContextKind.Root) && (!comment.Contains("<remarks")))
 				completionItems["remarks"] = new CompletionItem("remarks", imageSourceProvider, null, startText + "remarks", null);
 			// returns needs a return type, a known target node and no existing returns tag, and is
-			// offered only for method, regular method and property declarations.
+			// offered only for method and property declarations.
 			if ((contextKind == DocumentationCommentContextKind.Root) && (autoCompleteData != null) && (autoCompleteData.HasReturnType) && (autoCompleteData.TargetAstNode != null) && (!comment.Contains("<returns"))) {
 				switch (autoCompleteData.TargetAstNode.Id) {
-					case (int)DotNetAstNodeType.DataMemberMethodDeclaration:
-					case (int)DotNetAstNodeType.DataMemberPropertyDeclaration:
-					case (int)DotNetAstNodeType.DataMemberRegularMethodDeclaration:
+					case (int)DotNetAstNodeId.MethodDeclaration:
+					case (int)DotNetAstNodeId.PropertyDeclaration:
 						completionItems["returns"] = new CompletionItem("returns", imageSourceProvider, null, startText + "returns", null);
 						break;
 				}
@@ -201,9 +201,9 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation
 			// return type can get both returns and value.
 			if ((contextKind == DocumentationCommentContextKind.Root) && (autoCompleteData != null) && (autoCompleteData.HasReturnType) && (autoCompleteData.TargetAstNode != null) && (!comment.Contains("<value"))) {
 				switch (autoCompleteData.TargetAstNode.Id) {
-					case (int)DotNetAstNodeType.DataMemberEventDeclaration:
-					case (int)DotNetAstNodeType.DataMemberFieldDeclaration:
-					case (int)DotNetAstNodeType.DataMemberPropertyDeclaration:
+					case (int)DotNetAstNodeId.EventDeclaration:
+					case (int)DotNetAstNodeId.FieldDeclaration:
+					case (int)DotNetAstNodeId.PropertyDeclaration:
 						completionItems["value"] = new CompletionItem("value", imageSourceProvider, null, startText + "value", null);
 						break;
 				}

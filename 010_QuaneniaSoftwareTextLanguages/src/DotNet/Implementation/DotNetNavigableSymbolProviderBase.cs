@@ -7,7 +7,6 @@ using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Languages.DotNet;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
-using QuaneniaSoftware.Text.Languages.DotNet.Documents;
 using QuaneniaSoftware.Text.Parsing;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implementation;
@@ -25,7 +24,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 			if ((astNode != null) && (typeSymbol != null)) {
 
 				// Find the TypeDeclaration
-				astNode = astNode.FindDescendantNode(typeSymbol.NavigationSnapshotOffset.HasValue ? typeSymbol.NavigationSnapshotOffset.Value : typeSymbol.SnapshotRange.StartOffset);
+				astNode = astNode.FindDescendantNode(typeSymbol.NavigationSnapshotOffset.HasValue ? typeSymbol.NavigationSnapshotOffset.Value.Offset : typeSymbol.SnapshotRange.StartOffset);
 				TypeDeclaration typeDecl = null;
 				while ((astNode != null) && (typeDecl == null)) {
 					switch (astNode.Id) {
@@ -178,14 +177,14 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 			// access flags maps to the earliest one; with none set the key is "Public".
 			if ((modifiers & Modifiers.Private) == Modifiers.Private)
 				return "Private";
-			if ((modifiers & Modifiers.Internal) == Modifiers.Internal)
+			if ((modifiers & Modifiers.Assembly) == Modifiers.Assembly)
 				return "Internal";
-			if ((modifiers & Modifiers.Protected) == Modifiers.Protected)
+			if ((modifiers & Modifiers.Family) == Modifiers.Family)
 				return "Protected";
 			// Checked after Private, Internal and Protected, so this line only decides the result
 			// when ProtectedInternal is a flag those three tests do not catch; either way the key
 			// is "Protected".
-			if ((modifiers & Modifiers.ProtectedInternal) == Modifiers.ProtectedInternal)
+			if ((modifiers & Modifiers.FamilyOrAssembly) == Modifiers.FamilyOrAssembly)
 				return "Protected";
 			return "Public";
 		}

@@ -1,4 +1,3 @@
-using QuaneniaSoftware.Properties.Shared;
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Analysis.Implementation;
 using QuaneniaSoftware.Text.Lexing;

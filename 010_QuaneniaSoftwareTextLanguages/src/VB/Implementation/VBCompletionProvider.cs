@@ -5,6 +5,8 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 	using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
 	using QuaneniaSoftware.Text.Languages.DotNet.Reflection;
 	using QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation;
+	using QualifiedName = QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation.QualifiedName;
+	using SimpleName = QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation.SimpleName;
 	using QuaneniaSoftware.Text.Languages.DotNet.Resolution;
 	using QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation;
 	using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
@@ -57,7 +59,8 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 		/// <param name="view">The target <see cref="IEditorView"/>.</param>
 		private static void AddCodeSnippetItems(Dictionary<string, ICompletionItem> completionItems, IEditorView view) {
 			// The document may return no snippet providers, and then no snippets are added.
-			var codeSnippetProviders = view.SyntaxEditor.Document.GetServices<ICodeSnippetProvider>();
+			var codeSnippetProvidersProvider = view.SyntaxEditor.Document.Language.GetService<ICodeSnippetProvider>();
+			var codeSnippetProviders = (codeSnippetProvidersProvider != null ? new ICodeSnippetProvider[] { codeSnippetProvidersProvider } : null);
 			if (codeSnippetProviders != null) {
 				foreach (var codeSnippetProvider in codeSnippetProviders)
 					AddCodeSnippetItemsRecursive(completionItems, codeSnippetProvider.RootFolder);
@@ -656,6 +659,21 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 		}
 
 		/// <summary>
+		/// Returns a value indicating whether the identifier is a VB keyword.
+		/// </summary>
+		/// <param name="identifier">The identifier to check.</param>
+		/// <returns><see langword="true"/> if the identifier is a keyword; otherwise, <see langword="false"/>.</returns>
+		private static bool IsKeyword(string identifier) {
+			// A keyword token's description is its text; VB keywords ignore case
+			VBTokenId tokenIds = new VBTokenId();
+			for (int tokenId = tokenIds.MinId; tokenId <= tokenIds.MaxId; tokenId++) {
+				if (VBTokenId.IsKeywordClassificationType(tokenId) && string.Equals(tokenIds.GetDescription(tokenId), identifier, StringComparison.OrdinalIgnoreCase))
+					return true;
+			}
+			return false;
+		}
+
+		/// <summary>
 		/// Returns a value indicating whether the identifier needs to be escaped.
 		/// </summary>
 		/// <param name="lexer">A <see cref="VBLexer"/>.</param>
@@ -667,7 +685,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 		private static bool ShouldEscapeIdentifier(VBLexer lexer, IDotNetContext context, string identifier) {
 			// Keyword-named identifiers are bracketed only when there is no target expression.
 			// After a qualifier such as "x." the name is inserted bare.
-			return ((lexer != null) && (context != null) && (context.TargetExpression == null) && (!string.IsNullOrEmpty(identifier)) && (lexer.IsKeyword(identifier)));
+			return ((lexer != null) && (context != null) && (context.TargetExpression == null) && (!string.IsNullOrEmpty(identifier)) && (VBCompletionProvider.IsKeyword(identifier)));
 		}
 
 		/// <summary>
@@ -684,7 +702,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				// 10026 and its parent is a constructor without the Static modifier.
 				if ((containingAstNode != null) && (containingAstNode.Id == 10026)) {
 					var declaration = containingAstNode.Parent as ConstructorDeclaration;
-					if ((declaration != null) && ((declaration.Modifiers & MemberModifiers.Static) != MemberModifiers.Static))
+					if ((declaration != null) && ((declaration.Modifiers & Modifiers.Static) != Modifiers.Static))
 						return true;
 				}
 			}
@@ -701,7 +719,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			if (view == null)
 				throw new ArgumentNullException("view");
 			// The context is built at the end of the selection, which is the caret side.
-			return (new VBContextFactory()).CreateContext(view.Selection.EndSnapshotOffset, DotNetContextKind.Code);
+			return (new VBContextFactory()).CreateContext(view.Selection.EndSnapshotOffset, DotNetContextKind.SelfAndSiblings);
 		}
 
 		/// <summary>
@@ -803,7 +821,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				if (literalExpression != null) {
 					switch (literalExpression.Kind) {
 						case LiteralExpressionKind.Character:
-						case LiteralExpressionKind.Hexadecimal:
+						case LiteralExpressionKind.HexInteger:
 						case LiteralExpressionKind.Integer:
 						case LiteralExpressionKind.String:
 							return false;

@@ -43,7 +43,7 @@
                 {
                     var initialOffset = reader.Offset;
                     Lexing.IToken token;
-                    var lexicalStateId = VBLexicalStates.XmlText;
+                    var lexicalStateId = VBLexicalStateId.DocumentationComment;
 
                     // Continue only if the caret follows the end of a tag within a documentation comment
                     token = reader.Token;
@@ -53,7 +53,7 @@
                         if (reader.ReadCharacterReverse() == '>')
                         {
                             token = reader.Token;
-                            if ((token != null) && (token.Id == VBTokenId.XmlElementName))
+                            if ((token != null) && (token.Id == VBTokenId.DocumentationCommentTag))
                             {
                                 //This tag starts with < (not like </)
                                 if (reader.ReadCharacterReverse() != '/')
@@ -72,11 +72,11 @@
                                             // Ignore white space...
                                             case VBTokenId.Whitespace:
                                             case VBTokenId.LineTerminator:
-                                            case VBTokenId.Ticks:
+                                            case VBTokenId.DocumentationCommentDelimiter:
                                             case VBTokenId.DocumentationCommentText:
                                                 token = reader.ReadTokenReverse();
                                                 break;
-                                            case VBTokenId.XmlElementName:
+                                            case VBTokenId.DocumentationCommentTag:
                                                 tagsToWrite.Insert(0, reader.TokenText);
                                                 token = reader.ReadTokenReverse();
                                                 break;
@@ -103,12 +103,12 @@
                                             // Ignore white space...
                                             case VBTokenId.Whitespace:
                                             case VBTokenId.LineTerminator:
-                                            case VBTokenId.Ticks:
+                                            case VBTokenId.DocumentationCommentDelimiter:
                                             case VBTokenId.DocumentationCommentText:
                                                 reader.ReadToken();
                                                 token = reader.Token;
                                                 break;
-                                            case VBTokenId.XmlElementName:
+                                            case VBTokenId.DocumentationCommentTag:
                                                 remainingTags.Add(reader.TokenText);
                                                 reader.ReadToken();
                                                 token = reader.Token;
@@ -152,7 +152,7 @@
                     var initialOffset = reader.Offset;
                     var token = reader.ReadTokenReverse();
                     // A stub is considered only when the text just typed is itself a Ticks token.
-                    if ((token != null) && (token.Id == VBTokenId.Ticks))
+                    if ((token != null) && (token.Id == VBTokenId.DocumentationCommentDelimiter))
                     {
                         var hasPreviousLineTerminator = false;
 
@@ -175,7 +175,7 @@
                                     // the previous significant token, and that token is neither
                                     // ticks nor documentation XML. Being on the same line as code,
                                     // or continuing an existing comment, returns Deleted.
-                                    if ((hasPreviousLineTerminator) && (token.Id != VBTokenId.Ticks) && (token.LexicalStateId != VBLexicalStates.XmlText))
+                                    if ((hasPreviousLineTerminator) && (token.Id != VBTokenId.DocumentationCommentDelimiter) && (token.LexicalStateId != VBLexicalStateId.DocumentationComment))
                                         goto resetAndExitLoop;
                                     return TextSnapshotOffset.Deleted;
                             }
@@ -291,7 +291,7 @@
                                 {
                                     case VBTokenId.Whitespace:
                                         continue;
-                                    case VBTokenId.Ticks:
+                                    case VBTokenId.DocumentationCommentDelimiter:
                                         foundValidNextLine = true;
                                         break;
                                     default:
@@ -314,7 +314,7 @@
                 // Insert new comment link
                 reader.Offset = startSingleQuoteOffset.Value;
                 var token2 = reader.Token;
-                if ((token2 == null) || (token2.Id != VBTokenId.Ticks))
+                if ((token2 == null) || (token2.Id != VBTokenId.DocumentationCommentDelimiter))
                     return false;
                 // The inserted prefix replaces the current selection and is marked as an
                 // AutoComplete change.

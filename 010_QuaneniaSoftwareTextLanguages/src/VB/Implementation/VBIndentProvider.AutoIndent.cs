@@ -171,7 +171,7 @@
                     switch (token.Id)
                     {
                         case VBTokenId.Whitespace:
-                        case VBTokenId.BadCharacter:
+                        case VBTokenId.Invalid:
                             reader.ReadToken();
                             continue;
                     }

@@ -65,7 +65,7 @@
                     // Embedded XML expressions also count as line boundaries. The loop walks
                     // backward over lines until it finds one that has a significant token,
                     // skipping blank lines.
-                    if (!reader.GoToPreviousTokenWithId(VBTokenId.LineTerminator, VBTokenId.XmlElementEmbeddedExpression))
+                    if (!reader.GoToPreviousTokenWithId(VBTokenId.LineTerminator, VBTokenId.XmlEmbeddedExpressionStart))
                         break;
 
                     // Store the line terminator offset

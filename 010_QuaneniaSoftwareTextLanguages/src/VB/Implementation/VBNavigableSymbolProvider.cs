@@ -32,13 +32,13 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 							htmlSnippet.Append(", ");
 						isFirst = false;
 
-						if ((parameter.Modifiers & DotNetModifiers.Optional) == DotNetModifiers.Optional)
+						if ((parameter.Modifiers & ParameterModifiers.Optional) == ParameterModifiers.Optional)
 							htmlSnippet.Append("Optional ");
 						// Out has no Visual Basic keyword, so Out parameters are shown as ByRef,
 						// the nearest VB form.
-						if (((parameter.Modifiers & DotNetModifiers.ByRef) == DotNetModifiers.ByRef) || ((parameter.Modifiers & DotNetModifiers.Out) == DotNetModifiers.Out))
+						if (((parameter.Modifiers & ParameterModifiers.ByReference) == ParameterModifiers.ByReference) || ((parameter.Modifiers & ParameterModifiers.Output) == ParameterModifiers.Output))
 							htmlSnippet.Append("ByRef ");
-						if ((parameter.Modifiers & DotNetModifiers.ParamArray) == DotNetModifiers.ParamArray)
+						if ((parameter.Modifiers & ParameterModifiers.ParameterArray) == ParameterModifiers.ParameterArray)
 							htmlSnippet.Append("ParamArray ");
 						// A missing name or type prints "?" in its place so the "name As type"
 						// shape stays intact while the code is still being typed.
@@ -163,7 +163,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			// suffix; each case must close the tag before adding the signature text.
 			StringBuilder htmlSnippet = new StringBuilder("<img src=\"resource:");
 			switch (memberDecl.Id) {
-				case (int)VBCustomNodeTokenIds.ConstructorDeclaration:
+				case (int)DotNetAstNodeId.ConstructorDeclaration:
 					htmlSnippet.Append("Method");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -177,7 +177,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						htmlSnippet.Append(")");
 					}
 					break;
-				case (int)VBCustomNodeTokenIds.EnumerationMemberDeclaration:
+				case (int)DotNetAstNodeId.EnumerationMemberDeclaration:
 					htmlSnippet.Append("EnumerationItem");
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
 					EnumerationMemberDeclaration enumerationMemberDecl = memberDecl as EnumerationMemberDeclaration;
@@ -186,7 +186,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						AppendSimpleNameMarkup(htmlSnippet, enumerationMemberDecl.Name);
 					}
 					break;
-				case (int)VBCustomNodeTokenIds.EventDeclaration:
+				case (int)DotNetAstNodeId.EventDeclaration:
 					htmlSnippet.Append("Event");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -209,7 +209,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						}
 					}
 					break;
-				case (int)VBCustomNodeTokenIds.FieldDeclaration:
+				case (int)DotNetAstNodeId.FieldDeclaration:
 					FieldDeclaration fieldDeclaration = memberDecl as FieldDeclaration;
 					// Any constant declarator makes the whole declaration use the Constant icon,
 					// because one icon is shown for all its names.
@@ -233,7 +233,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						}
 					}
 					break;
-				case (int)VBCustomNodeTokenIds.InterfaceMethodDeclaration:
+				case (int)DotNetAstNodeId.InterfaceMethodDeclaration:
 					htmlSnippet.Append("Method");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -259,7 +259,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						htmlSnippet.Append(")");
 					}
 					break;
-				case (int)VBCustomNodeTokenIds.InterfaceEventDeclaration:
+				case (int)DotNetAstNodeId.InterfaceEventDeclaration:
 					htmlSnippet.Append("Event");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -269,7 +269,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						AppendSimpleNameMarkup(htmlSnippet, interfaceEventDeclaration.Name);
 					}
 					break;
-				case (int)VBCustomNodeTokenIds.InterfacePropertyDeclaration:
+				case (int)DotNetAstNodeId.InterfacePropertyDeclaration:
 					htmlSnippet.Append("Property");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -286,7 +286,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						}
 					}
 					break;
-				case (int)VBCustomNodeTokenIds.MethodDeclaration:
+				case (int)DotNetAstNodeId.MethodDeclaration:
 					htmlSnippet.Append("Method");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -309,7 +309,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						htmlSnippet.Append(")");
 					}
 					break;
-				case (int)VBCustomNodeTokenIds.PropertyDeclaration:
+				case (int)DotNetAstNodeId.PropertyDeclaration:
 					htmlSnippet.Append("Property");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -365,19 +365,19 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			// Unknown type kinds add no icon key, so the resource name is just the modifier
 			// suffix.
 			switch (typeDecl.Id) {
-				case (int)VBCustomNodeTokenIds.ClassDeclaration:
+				case (int)DotNetAstNodeId.ClassDeclaration:
 					htmlSnippet.Append("Class");
 					break;
-				case (int)VBCustomNodeTokenIds.DelegateDeclaration:
+				case (int)DotNetAstNodeId.DelegateDeclaration:
 					htmlSnippet.Append("Delegate");
 					break;
-				case (int)VBCustomNodeTokenIds.EnumDeclaration:
+				case (int)DotNetAstNodeId.EnumerationDeclaration:
 					htmlSnippet.Append("Enumeration");
 					break;
-				case (int)VBCustomNodeTokenIds.InterfaceDeclaration:
+				case (int)DotNetAstNodeId.InterfaceDeclaration:
 					htmlSnippet.Append("Interface");
 					break;
-				case (int)VBCustomNodeTokenIds.StructDeclaration:
+				case (int)DotNetAstNodeId.StructureDeclaration:
 					htmlSnippet.Append("Structure");
 					break;
 			}

@@ -392,7 +392,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				foreach (PreprocessorDirective astNode in parseData.PreprocessorDirectives) {
 					// Only region directives become regions; other preprocessor directives are
 					// ignored.
-					if ((astNode != null) && (astNode.Id == (int)AstNodeId.RegionPreprocessorDirective))
+					if ((astNode != null) && (astNode.Id == (int)DotNetAstNodeId.RegionPreprocessorDirective))
 						this.AddNode(astNode as RegionPreprocessorDirective);
 				}
 			}
@@ -414,91 +414,91 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			// so nested members are reached. Any node kind not listed returns, so the walk never
 			// enters statements or expressions.
 			switch (astNode.Id) {
-				case (int)AstNodeId.AccessorDeclaration: {
+				case (int)DotNetAstNodeId.AccessorDeclaration: {
 					AccessorDeclaration accessorDeclaration = astNode as AccessorDeclaration;
 					if (accessorDeclaration != null)
 						this.AddNode(accessorDeclaration);
 					return;
 				}
 
-				case (int)AstNodeId.ClassDeclaration: {
+				case (int)DotNetAstNodeId.ClassDeclaration: {
 					ClassDeclaration classDeclaration = astNode as ClassDeclaration;
 					if (classDeclaration != null)
 						this.AddNode(reader, classDeclaration);
 					break;
 				}
 
-				case (int)AstNodeId.ConstructorDeclaration: {
+				case (int)DotNetAstNodeId.ConstructorDeclaration: {
 					ConstructorDeclaration constructorDeclaration = astNode as ConstructorDeclaration;
 					if (constructorDeclaration != null)
 						this.AddNode(constructorDeclaration);
 					break;
 				}
 
-				case (int)AstNodeId.DocumentationComment: {
+				case (int)DotNetAstNodeId.DocumentationComment: {
 					DocumentationComment documentationComment = astNode as DocumentationComment;
 					if (documentationComment != null)
 						this.AddNode(documentationComment);
 					return;
 				}
 
-				case (int)AstNodeId.EnumerationDeclaration: {
+				case (int)DotNetAstNodeId.EnumerationDeclaration: {
 					EnumerationDeclaration enumerationDeclaration = astNode as EnumerationDeclaration;
 					if (enumerationDeclaration != null)
 						this.AddNode(enumerationDeclaration);
 					break;
 				}
 
-				case (int)AstNodeId.EventDeclaration: {
+				case (int)DotNetAstNodeId.EventDeclaration: {
 					EventDeclaration eventDeclaration = astNode as EventDeclaration;
 					if (eventDeclaration != null)
 						this.AddNode(eventDeclaration);
 					break;
 				}
 
-				case (int)AstNodeId.InterfaceDeclaration: {
+				case (int)DotNetAstNodeId.InterfaceDeclaration: {
 					InterfaceDeclaration interfaceDeclaration = astNode as InterfaceDeclaration;
 					if (interfaceDeclaration != null)
 						this.AddNode(reader, interfaceDeclaration);
 					break;
 				}
 
-				case (int)AstNodeId.MethodDeclaration: {
+				case (int)DotNetAstNodeId.MethodDeclaration: {
 					MethodDeclaration methodDeclaration = astNode as MethodDeclaration;
 					if (methodDeclaration != null)
 						this.AddNode(reader, methodDeclaration);
 					break;
 				}
 
-				case (int)AstNodeId.NamespaceDeclaration: {
+				case (int)DotNetAstNodeId.NamespaceDeclaration: {
 					NamespaceDeclaration namespaceDeclaration = astNode as NamespaceDeclaration;
 					if (namespaceDeclaration != null)
 						this.AddNode(namespaceDeclaration);
 					break;
 				}
 
-				case (int)AstNodeId.OperatorDeclaration: {
+				case (int)DotNetAstNodeId.OperatorDeclaration: {
 					OperatorDeclaration operatorDeclaration = astNode as OperatorDeclaration;
 					if (operatorDeclaration != null)
 						this.AddNode(operatorDeclaration);
 					break;
 				}
 
-				case (int)AstNodeId.PropertyDeclaration: {
+				case (int)DotNetAstNodeId.PropertyDeclaration: {
 					PropertyDeclaration propertyDeclaration = astNode as PropertyDeclaration;
 					if (propertyDeclaration != null)
 						this.AddNode(reader, propertyDeclaration);
 					break;
 				}
 
-				case (int)AstNodeId.StructureDeclaration: {
+				case (int)DotNetAstNodeId.StructureDeclaration: {
 					StructureDeclaration structureDeclaration = astNode as StructureDeclaration;
 					if (structureDeclaration != null)
 						this.AddNode(reader, structureDeclaration);
 					break;
 				}
 
-				case (int)AstNodeId.UsingDirectiveSection: {
+				case (int)DotNetAstNodeId.UsingDirectiveSection: {
 					UsingDirectiveSection usingDirectiveSection = astNode as UsingDirectiveSection;
 					if (usingDirectiveSection != null)
 						this.AddNode(reader, usingDirectiveSection);
@@ -507,19 +507,19 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 
 				// Containers that get no region themselves still break, so their children are
 				// visited.
-				case (int)AstNodeId.ClassBody:
-				case (int)AstNodeId.DelegateDeclaration:
-				case (int)AstNodeId.EnumerationBody:
-				case (int)AstNodeId.EnumerationMemberDeclaration:
-				case (int)AstNodeId.EventBody:
-				case (int)AstNodeId.FieldDeclaration:
-				case (int)AstNodeId.InterfaceBody:
-				case (int)AstNodeId.InterfaceEventDeclaration:
-				case (int)AstNodeId.InterfaceMethodDeclaration:
-				case (int)AstNodeId.InterfacePropertyDeclaration:
-				case (int)AstNodeId.NamespaceBody:
-				case (int)AstNodeId.PropertyBody:
-				case (int)AstNodeId.StructureBody:
+				case (int)DotNetAstNodeId.ClassBody:
+				case (int)DotNetAstNodeId.DelegateDeclaration:
+				case (int)DotNetAstNodeId.EnumerationBody:
+				case (int)DotNetAstNodeId.EnumerationMemberDeclaration:
+				case (int)DotNetAstNodeId.EventBody:
+				case (int)DotNetAstNodeId.FieldDeclaration:
+				case (int)DotNetAstNodeId.InterfaceBody:
+				case (int)DotNetAstNodeId.InterfaceEventDeclaration:
+				case (int)DotNetAstNodeId.InterfaceMethodDeclaration:
+				case (int)DotNetAstNodeId.InterfacePropertyDeclaration:
+				case (int)DotNetAstNodeId.NamespaceBody:
+				case (int)DotNetAstNodeId.PropertyBody:
+				case (int)DotNetAstNodeId.StructureBody:
 					break;
 
 				default:

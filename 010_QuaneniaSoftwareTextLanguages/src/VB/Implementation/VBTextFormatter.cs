@@ -264,11 +264,11 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					case VBTokenId.CharacterLiteral:
 					case VBTokenId.DateLiteral:
 					case VBTokenId.DecimalLiteral:
-					case VBTokenId.HexIntegerLiteral:
+					case VBTokenId.DoubleLiteral:
 					case VBTokenId.Identifier:
 					case VBTokenId.IntegerLiteral:
-					case VBTokenId.OctalIntegerLiteral:
-					case VBTokenId.RealLiteral:
+					case VBTokenId.LongLiteral:
+					case VBTokenId.SingleLiteral:
 					case VBTokenId.StringLiteral: {
 						switch (secondTokenId) {
 							case VBTokenId.AtSign:
@@ -293,13 +293,13 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						break;
 					}
 					case VBTokenId.CloseCurlyBrace:
-					case VBTokenId.CommentString:
+					case VBTokenId.SingleLineComment:
 					case VBTokenId.Hash:
-					case VBTokenId.LineCommentStart:
 					case VBTokenId.OpenCurlyBrace:
-					case VBTokenId.RemCommentStart:
-					case VBTokenId.XmlDocCommentStart:
-					case VBTokenId.XmlDocCommentString:
+					case VBTokenId.RemComment:
+					case VBTokenId.DocumentationCommentDelimiter:
+					case VBTokenId.DocumentationCommentTag:
+					case VBTokenId.DocumentationCommentText:
 					// Comment text, "#" and curly braces keep their original spacing.
 					default:
 						return;
@@ -732,9 +732,9 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					break;
 				}
 				// Comment start
-				case VBTokenId.LineCommentStart:
-				case VBTokenId.RemCommentStart:
-				case VBTokenId.XmlDocCommentStart: {
+				case VBTokenId.SingleLineComment:
+				case VBTokenId.RemComment:
+				case VBTokenId.DocumentationCommentDelimiter: {
 					ProcessCommentToken(data, token);
 					break;
 				}
@@ -865,7 +865,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						// Ignore query "Select" clauses
 						IAstNode astNode = DotNetTextFormatterBase.GetContainingAstNode(data.Reader);
 						// "Select" inside a query is a clause, not a "Select Case" block.
-						if ((astNode != null) && (astNode.Id == DotNetAstNodeId.QuerySelectClause))
+						if ((astNode != null) && (astNode.Id == DotNetAstNodeId.SelectQueryOperator))
 							return;
 						break;
 					}

@@ -138,7 +138,7 @@ public CSharpLiteralContentProvider(IProjectAssembly projectAssembly, LiteralExp
 						// Other literal kinds (real, string, char and so on) fall through and
 						// append nothing.
 						break;
-					case LiteralExpressionKind.DecimalInteger:
+					case LiteralExpressionKind.Integer:
 						// Strips any mix of U/L suffixes in either case, so "10UL" and "10lu" both
 						// become "10".
 						while ((value.EndsWith("U", StringComparison.OrdinalIgnoreCase)) || (value.EndsWith("L", StringComparison.OrdinalIgnoreCase)))

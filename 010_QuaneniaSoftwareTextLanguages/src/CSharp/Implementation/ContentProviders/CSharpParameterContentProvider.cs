@@ -63,7 +63,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 			// A missing parameter or type passes null, which falls back to the blue "var" text
 			// given as the last argument.
 			ITypeReference typeRef = result.Parameter?.Type;
-			CSharpContentProviderBase.AppendTypeReference(builder, typeRef, DotNetContentProviderBase.TypeReferenceDisplayOptions.FullName | DotNetContentProviderBase.TypeReferenceDisplayOptions.UseNativeTypeKeywords | DotNetContentProviderBase.TypeReferenceDisplayOptions.CanHighlightTypeNames, "<span style=\"color: blue;\">var</span>");
+			CSharpContentProviderBase.AppendTypeReference(builder, typeRef, TypeReferenceDisplayOptions.FullName | TypeReferenceDisplayOptions.UseNativeTypeKeywords | TypeReferenceDisplayOptions.CanHighlightTypeNames, "<span style=\"color: blue;\">var</span>");
 			builder.Append(" ");
 			builder.Append(HtmlContentProvider.Escape(result.Name));
 

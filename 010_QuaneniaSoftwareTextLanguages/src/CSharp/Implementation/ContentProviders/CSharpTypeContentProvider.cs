@@ -66,13 +66,13 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 							case TypeDefinitionKind.Delegate:
 								iconPrefix = "Delegate";
 								break;
-							case TypeDefinitionKind.Enum:
+							case TypeDefinitionKind.Enumeration:
 								iconPrefix = "Enumeration";
 								break;
 							case TypeDefinitionKind.Interface:
 								iconPrefix = "Interface";
 								break;
-							case TypeDefinitionKind.Struct:
+							case TypeDefinitionKind.Structure:
 								iconPrefix = "Structure";
 								break;
 						}
@@ -80,12 +80,12 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 						// switch and falls through to return null.
 						if (iconPrefix != null) {
 							switch (typeDef.Access) {
-								case TypeAccess.Internal:
+								case TypeAccess.Assembly:
 									return iconPrefix + "Internal";
 								// Protected-or-internal shares the protected icon, so the key is
 								// built from only four access suffixes.
-								case TypeAccess.ProtectedOrInternal:
-								case TypeAccess.Protected:
+								case TypeAccess.FamilyOrAssembly:
+								case TypeAccess.Family:
 									return iconPrefix + "Protected";
 								case TypeAccess.Private:
 									return iconPrefix + "Private";
@@ -140,14 +140,14 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 					result.Append(" <span style=\"color: gray;\">");
 					result.Append(HtmlContentProvider.Escape(Products.SyntaxEditor.Addons.DotNet.SR.GetString(Products.SyntaxEditor.Addons.DotNet.SRName.IntelliPromptPopupContentCSharpIn)));
 					result.Append("</span> ");
-					AppendMethodDefinition(result, typeParameter.DeclaringMember, DotNetContentProviderBase.TypeReferenceDisplayOptions.UseNativeTypeKeywords | DotNetContentProviderBase.TypeReferenceDisplayOptions.CanHighlightTypeNames, "??");
+					AppendMethodDefinition(result, typeParameter.DeclaringMember, TypeReferenceDisplayOptions.UseNativeTypeKeywords | TypeReferenceDisplayOptions.CanHighlightTypeNames, "??");
 				}
 				else if (typeParameter.DeclaringType != null) {
 					// Type parameter is on a type
 					result.Append(" <span style=\"color: gray;\">");
 					result.Append(HtmlContentProvider.Escape(Products.SyntaxEditor.Addons.DotNet.SR.GetString(Products.SyntaxEditor.Addons.DotNet.SRName.IntelliPromptPopupContentCSharpIn)));
 					result.Append("</span> ");
-					AppendTypeReference(result, typeParameter.DeclaringType, DotNetContentProviderBase.TypeReferenceDisplayOptions.UseNativeTypeKeywords | DotNetContentProviderBase.TypeReferenceDisplayOptions.CanHighlightTypeNames, "??");
+					AppendTypeReference(result, typeParameter.DeclaringType, TypeReferenceDisplayOptions.UseNativeTypeKeywords | TypeReferenceDisplayOptions.CanHighlightTypeNames, "??");
 				}
 
 				this.AppendDocumentationComment(result, typeParameter);
@@ -186,13 +186,13 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 					case TypeDefinitionKind.Delegate:
 						keyword = "delegate";
 						break;
-					case TypeDefinitionKind.Enum:
+					case TypeDefinitionKind.Enumeration:
 						keyword = "enum";
 						break;
 					case TypeDefinitionKind.Interface:
 						keyword = "interface";
 						break;
-					case TypeDefinitionKind.Struct:
+					case TypeDefinitionKind.Structure:
 						keyword = "struct";
 						break;
 				}
@@ -201,7 +201,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 				result.Append("</span> ");
 				// Full name is used here, whereas type-parameter owners use native keywords, so
 				// declared types show their namespace.
-				AppendTypeReference(result, typeDef, DotNetContentProviderBase.TypeReferenceDisplayOptions.FullName | DotNetContentProviderBase.TypeReferenceDisplayOptions.CanHighlightTypeNames, "??");
+				AppendTypeReference(result, typeDef, TypeReferenceDisplayOptions.FullName | TypeReferenceDisplayOptions.CanHighlightTypeNames, "??");
 			
 				// Runs after the type name and before documentation; the base implementation
 				// appends nothing, and subclasses insert text at this position.

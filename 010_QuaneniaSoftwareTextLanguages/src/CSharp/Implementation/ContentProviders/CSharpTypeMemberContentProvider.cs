@@ -74,16 +74,13 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 				}
 				if (baseName != null) {
 					switch (memberDef.Access) {
-						// Assembly access has no image suffix and falls through to the null
-						// result.
-						case TypeMemberAccess.Assembly:
-							break;
 						case TypeMemberAccess.Family:
 						// Protected internal and protected-and-internal both map to the protected
 						// image.
+						case TypeMemberAccess.FamilyOrAssembly:
 						case TypeMemberAccess.FamilyAndAssembly:
 							return baseName + "Protected";
-						case TypeMemberAccess.Internal:
+						case TypeMemberAccess.Assembly:
 							return baseName + "Internal";
 						case TypeMemberAccess.Private:
 							return baseName + "Private";
@@ -139,11 +136,11 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 
 			if (memberDef.ReturnType != null) {
 				// "??" stands in for a type that cannot be resolved.
-				CSharpContentProviderBase.AppendTypeReference(builder, memberDef.ReturnType, DotNetContentProviderBase.TypeReferenceDisplayOptions.UseNativeTypeKeywords | DotNetContentProviderBase.TypeReferenceDisplayOptions.CanHighlightTypeNames, "??");
+				CSharpContentProviderBase.AppendTypeReference(builder, memberDef.ReturnType, TypeReferenceDisplayOptions.UseNativeTypeKeywords | TypeReferenceDisplayOptions.CanHighlightTypeNames, "??");
 				builder.Append(" ");
 			}
 			if (memberDef.DeclaringType != null) {
-				CSharpContentProviderBase.AppendTypeReference(builder, memberDef.DeclaringType, DotNetContentProviderBase.TypeReferenceDisplayOptions.UseNativeTypeKeywords | DotNetContentProviderBase.TypeReferenceDisplayOptions.CanHighlightTypeNames, "??");
+				CSharpContentProviderBase.AppendTypeReference(builder, memberDef.DeclaringType, TypeReferenceDisplayOptions.UseNativeTypeKeywords | TypeReferenceDisplayOptions.CanHighlightTypeNames, "??");
 				// Constructors show as "Type(...)" so no dot or name follows the declaring type.
 				if (memberDef.Kind != TypeMemberDefinitionKind.Constructor)
 					builder.Append(".");
@@ -168,14 +165,14 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 				// An open generic method shows its type parameters; a constructed one shows its
 				// type arguments inside escaped angle brackets.
 				if (memberDef.TypeArguments.Count == 0) {
-					CSharpContentProviderBase.AppendTypeParameters(builder, memberDef.TypeParameters, DotNetContentProviderBase.TypeReferenceDisplayOptions.UseNativeTypeKeywords | DotNetContentProviderBase.TypeReferenceDisplayOptions.CanHighlightTypeNames, "??");
+					CSharpContentProviderBase.AppendTypeParameters(builder, memberDef.TypeParameters, TypeReferenceDisplayOptions.UseNativeTypeKeywords | TypeReferenceDisplayOptions.CanHighlightTypeNames, "??");
 				}
 				else {
 					builder.Append("&lt;");
 					for (int index = 0; index < memberDef.TypeArguments.Count; index++) {
 						if (index > 0)
 							builder.Append(", ");
-						CSharpContentProviderBase.AppendTypeReference(builder, memberDef.TypeArguments[index], DotNetContentProviderBase.TypeReferenceDisplayOptions.UseNativeTypeKeywords | DotNetContentProviderBase.TypeReferenceDisplayOptions.CanHighlightTypeNames, "??");
+						CSharpContentProviderBase.AppendTypeReference(builder, memberDef.TypeArguments[index], TypeReferenceDisplayOptions.UseNativeTypeKeywords | TypeReferenceDisplayOptions.CanHighlightTypeNames, "??");
 					}
 					builder.Append("&gt;");
 				}
@@ -186,13 +183,13 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 				case TypeMemberDefinitionKind.Method:
 				case TypeMemberDefinitionKind.Operator:
 					builder.Append("(");
-					CSharpContentProviderBase.AppendParameters(builder, memberDef, DotNetContentProviderBase.TypeReferenceDisplayOptions.UseNativeTypeKeywords | DotNetContentProviderBase.TypeReferenceDisplayOptions.CanHighlightTypeNames, "??", ParameterIndex);
+					CSharpContentProviderBase.AppendParameters(builder, memberDef, TypeReferenceDisplayOptions.UseNativeTypeKeywords | TypeReferenceDisplayOptions.CanHighlightTypeNames, "??", ParameterIndex);
 					builder.Append(")");
 					break;
 				case TypeMemberDefinitionKind.Property:
 					if (memberDef.Parameters.Count > 0) {
 						builder.Append("[");
-						CSharpContentProviderBase.AppendParameters(builder, memberDef, DotNetContentProviderBase.TypeReferenceDisplayOptions.UseNativeTypeKeywords | DotNetContentProviderBase.TypeReferenceDisplayOptions.CanHighlightTypeNames, "??", ParameterIndex);
+						CSharpContentProviderBase.AppendParameters(builder, memberDef, TypeReferenceDisplayOptions.UseNativeTypeKeywords | TypeReferenceDisplayOptions.CanHighlightTypeNames, "??", ParameterIndex);
 						builder.Append("]");
 					}
 					// Write-only properties show no accessor list; read-only ones show only "get".

@@ -47,7 +47,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 
 			// Range variables from query expressions get their own prefix, separate from ordinary
 			// locals.
-			string prefix = SR.GetString(result.Variable.IsRangeVariable ? SRName.IntelliPromptPopupContentCSharpLocalRangePrefix : SRName.IntelliPromptPopupContentCSharpLocalPrefix);
+			string prefix = SR.GetString(result.Variable.IsRangeVariable ? SRName.IntelliPromptPopupContentCSharpRangeVariablePrefix : SRName.IntelliPromptPopupContentCSharpLocalVariablePrefix);
 			if (!string.IsNullOrEmpty(prefix)) {
 				builder.Append("<i style=\"color: gray;\">");
 				builder.Append(HtmlContentProvider.Escape(prefix));
@@ -60,7 +60,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 				builder.Append(" ");
 			}
 			// An unresolved variable type falls back to the blue "var" text.
-			CSharpContentProviderBase.AppendTypeReference(builder, result.Variable.Type, DotNetContentProviderBase.TypeReferenceDisplayOptions.FullName | DotNetContentProviderBase.TypeReferenceDisplayOptions.UseNativeTypeKeywords | DotNetContentProviderBase.TypeReferenceDisplayOptions.CanHighlightTypeNames, "<span style=\"color: blue;\">var</span>");
+			CSharpContentProviderBase.AppendTypeReference(builder, result.Variable.Type, TypeReferenceDisplayOptions.FullName | TypeReferenceDisplayOptions.UseNativeTypeKeywords | TypeReferenceDisplayOptions.CanHighlightTypeNames, "<span style=\"color: blue;\">var</span>");
 			builder.Append(" ");
 			builder.Append(HtmlContentProvider.Escape(result.Name));
 

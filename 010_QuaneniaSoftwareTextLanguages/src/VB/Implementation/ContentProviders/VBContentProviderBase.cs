@@ -87,7 +87,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 		/// <param name="memberDef">The method member reference.</param>
 		/// <param name="typeRefDisplayOptions">The options used to format the type reference.</param>
 		/// <param name="defaultTypeNameMarkup">The HTML markup to use if a required type name cannot be resolved.</param>
-		protected static void AppendMethodDefinition(StringBuilder htmlSnippet, ITypeMemberDefinition memberDef, DotNetContentProviderBase.TypeReferenceDisplayOptions typeRefDisplayOptions, string defaultTypeNameMarkup) {
+		protected static void AppendMethodDefinition(StringBuilder htmlSnippet, ITypeMemberDefinition memberDef, TypeReferenceDisplayOptions typeRefDisplayOptions, string defaultTypeNameMarkup) {
 			// Only the builder is required; a null member is rendered as the fallback markup
 			// instead of throwing.
 			if (htmlSnippet == null)
@@ -126,7 +126,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 		/// <param name="defaultTypeNameMarkup">The HTML markup to use if a required type name cannot be resolved.</param>
 		/// <param name="currentParameterIndex">The index of the parameter that should be highlighted.</param>
 		[SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
-		protected static void AppendParameters(StringBuilder htmlSnippet, ITypeMemberDefinition memberDef, DotNetContentProviderBase.TypeReferenceDisplayOptions typeRefDisplayOptions, string defaultTypeNameMarkup, int? currentParameterIndex) {
+		protected static void AppendParameters(StringBuilder htmlSnippet, ITypeMemberDefinition memberDef, TypeReferenceDisplayOptions typeRefDisplayOptions, string defaultTypeNameMarkup, int? currentParameterIndex) {
 			// A null member or an empty parameter list appends nothing at all, not even the
 			// fallback markup.
 			IParameterDefinitionCollection parameters = (memberDef != null ? memberDef.Parameters : null);
@@ -193,9 +193,9 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 							htmlSnippet.Append("</span>");
 						// A copy of the options is made so that clearing the highlight flag for
 						// the current parameter does not affect the parameters that follow.
-						DotNetContentProviderBase.TypeReferenceDisplayOptions typeRefDisplayOptions2 = typeRefDisplayOptions;
+						TypeReferenceDisplayOptions typeRefDisplayOptions2 = typeRefDisplayOptions;
 						if (!useSimpleFormat)
-							typeRefDisplayOptions2 &= ~DotNetContentProviderBase.TypeReferenceDisplayOptions.CanHighlightTypeNames;
+							typeRefDisplayOptions2 &= ~TypeReferenceDisplayOptions.CanHighlightTypeNames;
 						VBContentProviderBase.AppendTypeReference(htmlSnippet, param.Type, typeRefDisplayOptions2, defaultTypeNameMarkup);
 
 						if ((currentParameterIndex != null) && (currentParameterIndex == index))
@@ -214,7 +214,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 		/// <param name="typeParameters">The typeParameters to generate reference info for.</param>
 		/// <param name="typeRefDisplayOptions">The options used to format the type reference.</param>
 		/// <param name="defaultTypeNameMarkup">The HTML markup to use if a required type name cannot be resolved.</param>
-		protected static void AppendTypeParameters(StringBuilder htmlSnippet, ITypeParameterCollection typeParameters, DotNetContentProviderBase.TypeReferenceDisplayOptions typeRefDisplayOptions, string defaultTypeNameMarkup) {
+		protected static void AppendTypeParameters(StringBuilder htmlSnippet, ITypeParameterCollection typeParameters, TypeReferenceDisplayOptions typeRefDisplayOptions, string defaultTypeNameMarkup) {
 			// A null or empty collection appends nothing, so no empty "(Of )" list is ever
 			// produced.
 			if ((typeParameters != null) && (typeParameters.Count > 0)) {
@@ -241,7 +241,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 		/// <param name="typeRefDisplayOptions">The options used to format the type reference.</param>
 		/// <param name="defaultTypeNameMarkup">The HTML markup to use if a required type name cannot be resolved.</param>
 		[SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
-		protected static void AppendTypeReference(StringBuilder htmlSnippet, ITypeReference typeRef, DotNetContentProviderBase.TypeReferenceDisplayOptions typeRefDisplayOptions, string defaultTypeNameMarkup) {
+		protected static void AppendTypeReference(StringBuilder htmlSnippet, ITypeReference typeRef, TypeReferenceDisplayOptions typeRefDisplayOptions, string defaultTypeNameMarkup) {
 			// A null type reference is not an error; it appends the fallback markup at the end of
 			// the method.
 			if (htmlSnippet == null)
@@ -254,7 +254,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 				// shown instead of the qualified name.
 				if ((typeDef != null) && (typeDef.IsAnonymous)) {
 					// Use the SR.GetString(SRName.IntelliPromptPopupContentVBAnonymousType) component instead of the fully-qualified name
-					bool doHighlighting = ((typeRefDisplayOptions & DotNetContentProviderBase.TypeReferenceDisplayOptions.CanHighlightTypeNames) == DotNetContentProviderBase.TypeReferenceDisplayOptions.CanHighlightTypeNames);
+					bool doHighlighting = ((typeRefDisplayOptions & TypeReferenceDisplayOptions.CanHighlightTypeNames) == TypeReferenceDisplayOptions.CanHighlightTypeNames);
 					if (doHighlighting)
 						htmlSnippet.Append("<span style=\"color: #008080;\">");
 					htmlSnippet.Append(QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implementation.HtmlContentProvider.Escape(SR.GetString(SRName.IntelliPromptPopupContentVBAnonymousType)));
@@ -318,9 +318,9 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 						}
 
 						// Get branching values
-						bool isFullName = ((typeRefDisplayOptions & DotNetContentProviderBase.TypeReferenceDisplayOptions.FullName) == DotNetContentProviderBase.TypeReferenceDisplayOptions.FullName);
-						bool useNativeTypeKeywords = ((typeRefDisplayOptions & DotNetContentProviderBase.TypeReferenceDisplayOptions.UseNativeTypeKeywords) == DotNetContentProviderBase.TypeReferenceDisplayOptions.UseNativeTypeKeywords);
-						bool doHighlighting = ((typeRefDisplayOptions & DotNetContentProviderBase.TypeReferenceDisplayOptions.CanHighlightTypeNames) == DotNetContentProviderBase.TypeReferenceDisplayOptions.CanHighlightTypeNames);
+						bool isFullName = ((typeRefDisplayOptions & TypeReferenceDisplayOptions.FullName) == TypeReferenceDisplayOptions.FullName);
+						bool useNativeTypeKeywords = ((typeRefDisplayOptions & TypeReferenceDisplayOptions.UseNativeTypeKeywords) == TypeReferenceDisplayOptions.UseNativeTypeKeywords);
+						bool doHighlighting = ((typeRefDisplayOptions & TypeReferenceDisplayOptions.CanHighlightTypeNames) == TypeReferenceDisplayOptions.CanHighlightTypeNames);
 
 						// Handle native types
 						string nativeTypeKeyword = (useNativeTypeKeywords ? GetNativeTypeKeyword(qualifiedName) : null);
@@ -361,7 +361,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 									// UseNativeTypeKeywords is forced on inside type argument
 									// lists, so a generic type shown with full names still shows
 									// "List(Of Integer)".
-									VBContentProviderBase.AppendTypeParameters(htmlSnippet, typeDef.TypeParameters, typeRefDisplayOptions | DotNetContentProviderBase.TypeReferenceDisplayOptions.UseNativeTypeKeywords, defaultTypeNameMarkup);
+									VBContentProviderBase.AppendTypeParameters(htmlSnippet, typeDef.TypeParameters, typeRefDisplayOptions | TypeReferenceDisplayOptions.UseNativeTypeKeywords, defaultTypeNameMarkup);
 								}
 								else {
 									htmlSnippet.Append("(<span style=\"color: blue;\">Of</span> ");
@@ -369,7 +369,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 										if (index > 0)
 											htmlSnippet.Append(", ");
 
-										VBContentProviderBase.AppendTypeReference(htmlSnippet, typeRef.TypeArguments[index], typeRefDisplayOptions | DotNetContentProviderBase.TypeReferenceDisplayOptions.UseNativeTypeKeywords, defaultTypeNameMarkup);
+										VBContentProviderBase.AppendTypeReference(htmlSnippet, typeRef.TypeArguments[index], typeRefDisplayOptions | TypeReferenceDisplayOptions.UseNativeTypeKeywords, defaultTypeNameMarkup);
 									}
 									htmlSnippet.Append(")");
 

@@ -1,4 +1,3 @@
-using QuaneniaSoftware.Properties.Shared;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Text;
@@ -12,14 +11,6 @@ using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implementatio
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt;
 using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
-using QuaneniaSoftware.Text.Languages.XmlDoc.Parser.Ast;
-using QuaneniaSoftware.Text.Languages.XmlDoc.Parser.Ast.Implementation;
-using QuaneniaSoftware.Text.Languages.XmlDoc.Parser;
-using QuaneniaSoftware.Text.Languages.XmlDoc.Implementation.Formatting.ContentProviders;
-using QuaneniaSoftware.Text.Languages.XmlDoc;
-using QuaneniaSoftware.Text.Languages.XmlDoc.Implementation;
-using QuaneniaSoftware.Text.Languages.XmlDoc.Ast;
-using QuaneniaSoftware.Text.Languages.XmlDoc.Ast.Implementation;
 namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 	/// <summary>
 	/// Represents an IntelliPrompt content provider that provides rich information a literal.

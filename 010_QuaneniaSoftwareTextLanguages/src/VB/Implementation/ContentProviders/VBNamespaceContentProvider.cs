@@ -1,4 +1,3 @@
-using QuaneniaSoftware.Properties.Shared;
 using System;
 using System.Text;
 using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
@@ -6,7 +5,6 @@ using QuaneniaSoftware.Text.Languages.DotNet.Reflection;
 using QuaneniaSoftware.Text.Languages.DotNet.Resolution;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implementation;
-using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Providers;
 namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 	
 	/// <summary>

@@ -1,5 +1,4 @@
 using QuaneniaSoftware.Products.SyntaxEditor.Addons.DotNet;
-using QuaneniaSoftware.Properties.Shared;
 using System;
 using System.Text;
 using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
@@ -7,7 +6,6 @@ using QuaneniaSoftware.Text.Languages.DotNet.Reflection;
 using QuaneniaSoftware.Text.Languages.DotNet.Resolution;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implementation;
-using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Providers;
 namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 	
 	/// <summary>

@@ -75,10 +75,10 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 								// Protected forms are shown with the Public image.
 								switch (typeDef.Access) {
 									case TypeAccess.Private:
-									case TypeAccess.Friend:
+									case TypeAccess.Assembly:
 										return result + "Internal";
-									case TypeAccess.Protected:
-									case TypeAccess.FriendOrProtected:
+									case TypeAccess.Family:
+									case TypeAccess.FamilyOrAssembly:
 									case TypeAccess.Public:
 										return result + "Public";
 								}
@@ -87,11 +87,11 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 								switch (typeDef.Access) {
 									case TypeAccess.Private:
 										return result + "Private";
-									case TypeAccess.Protected:
+									case TypeAccess.Family:
 									// FriendOrProtected uses the Protected image.
-									case TypeAccess.FriendOrProtected:
+									case TypeAccess.FamilyOrAssembly:
 										return result + "Protected";
-									case TypeAccess.Friend:
+									case TypeAccess.Assembly:
 										return result + "Internal";
 									case TypeAccess.Public:
 										return result + "Public";

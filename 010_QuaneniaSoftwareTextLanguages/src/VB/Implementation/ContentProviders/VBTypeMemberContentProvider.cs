@@ -1,5 +1,4 @@
 using QuaneniaSoftware.Products.SyntaxEditor.Addons.DotNet;
-using QuaneniaSoftware.Properties.Shared;
 using System;
 using System.Text;
 using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
@@ -7,7 +6,6 @@ using QuaneniaSoftware.Text.Languages.DotNet.Reflection;
 using QuaneniaSoftware.Text.Languages.DotNet.Resolution;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implementation;
-using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Providers;
 namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 	
 	/// <summary>
@@ -52,7 +50,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 						imageKey = (memberDef.IsLiteral ? "Constant" : "Field");
 						break;
 					case TypeMemberDefinitionKind.Constructor:
-					case TypeMemberDefinitionKind.Function:
+					case TypeMemberDefinitionKind.Method:
 						if (memberDef.IsExtension)
 							imageKey = "ExtensionMethod";
 						else
@@ -73,7 +71,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 						case TypeMemberAccess.Private:
 							return imageKey + "Private";
 						case TypeMemberAccess.Family:
-						case TypeMemberAccess.FamOrAssem:
+						case TypeMemberAccess.FamilyOrAssembly:
 							return imageKey + "Protected";
 						case TypeMemberAccess.Assembly:
 							return imageKey + "Internal";
@@ -149,7 +147,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 					if (memberDef.IsLiteral)
 						htmlSnippet.Append("<span style=\"color: blue;\">Constant</span> ");
 					break;
-				case TypeMemberDefinitionKind.Function:
+				case TypeMemberDefinitionKind.Method:
 					if (returnType != null)
 						htmlSnippet.Append("<span style=\"color: blue;\">Function</span> ");
 					else
@@ -199,7 +197,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 			// Append the parameters
 			switch (memberDef.Kind) {
 				case TypeMemberDefinitionKind.Constructor:
-				case TypeMemberDefinitionKind.Function:
+				case TypeMemberDefinitionKind.Method:
 				case TypeMemberDefinitionKind.Operator:
 					// Methods, constructors and operators always get parentheses, even when empty.
 					// Properties get them only when indexed.

@@ -1,5 +1,4 @@
 using QuaneniaSoftware.Products.SyntaxEditor.Addons.DotNet;
-using QuaneniaSoftware.Properties.Shared;
 using System;
 using System.Text;
 using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
@@ -7,7 +6,6 @@ using QuaneniaSoftware.Text.Languages.DotNet.Reflection;
 using QuaneniaSoftware.Text.Languages.DotNet.Resolution;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implementation;
-using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Providers;
 namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 	
 	/// <summary>
@@ -43,7 +41,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 
 			// Range variables and ordinary variables use different localized prefixes; an empty
 			// prefix writes nothing.
-			string text = SR.GetString((result.Variable.IsRangeVariable ? SRName.IntelliPromptPopupContentVBRangeVariablePrefix : SRName.IntelliPromptPopupContentVBVariablePrefix));
+			string text = SR.GetString((result.Variable.IsRangeVariable ? SRName.IntelliPromptPopupContentVBRangeVariablePrefix : SRName.IntelliPromptPopupContentVBLocalVariablePrefix));
 			if (!String.IsNullOrEmpty(text)) {
 				htmlSnippet.Append("<i style=\"color: gray;\">");
 				htmlSnippet.Append(HtmlContentProvider.Escape(text));				

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using QuaneniaSoftware.Compatibility;
 using QuaneniaSoftware.Products;
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Searching;
@@ -51,6 +52,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		private TextViewLayerStack layerStack;
 		private EditorViewCaret caretManager;
 		private EditorViewScrollBarManager scrollBarManager;
+		private PointerRoutedEventArgs lastPointerMovedEventArgs;
+		private UniversalTimer.TickHandler universalTimerMouseHoverHandler;
 
 		/// <summary>
 		/// Occurs when the view gains or loses the focus.
@@ -127,6 +130,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 				this.ApplyWatermark(SyntaxEditor.licenseType.Value);
 			this.caretManager = new EditorViewCaret(this);
 			this.CharacterReceived += this.OnCharacterReceived;
+
+			// The timer holds its tick handlers weakly, so the field keeps this one alive
+			this.universalTimerMouseHoverHandler = this.ProcessUniversalTimerMouseHoverTick;
+			syntaxEditor.UniversalTimer.RegisterHandler(UniversalTimer.EditorViewMouseHover, this.universalTimerMouseHoverHandler);
 		}
 
 		/// <summary>
@@ -242,7 +249,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		}
 
 		/// <summary>
-		/// Creates the tag aggregators that the line layouts read classifications and spacers from, once.
+		/// Creates the tag aggregators that the line layouts read classifications and spacers from, unless they exist.
 		/// </summary>
 		private void EnsureTagAggregators() {
 			// Changed tags (such as a region the outlining manager collapsed) lay the lines of their range out again
@@ -253,6 +260,21 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			if (this.intraTextSpacerTagAggregator == null) {
 				this.intraTextSpacerTagAggregator = this.CreateTagAggregator<IIntraTextSpacerTag>();
 				this.intraTextSpacerTagAggregator.TagsChanged += this.OnTagAggregatorTagsChanged;
+			}
+		}
+
+		/// <summary>
+		/// Drops the tag aggregators, so that the next layout builds them again from the taggers of the document and
+		/// its current language; called when the view takes another document or the document's language changes.
+		/// </summary>
+		internal void ResetTagAggregators() {
+			if (this.classificationTagAggregator != null) {
+				this.classificationTagAggregator.Dispose();
+				this.classificationTagAggregator = null;
+			}
+			if (this.intraTextSpacerTagAggregator != null) {
+				this.intraTextSpacerTagAggregator.Dispose();
+				this.intraTextSpacerTagAggregator = null;
 			}
 		}
 
@@ -347,14 +369,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			this.LayoutManager.ApplyPendingSnapshot();
 			if ((oldSnapshot == null) || (snapshot == null) || (oldSnapshot.Document != snapshot.Document)) {
 				// Another document: its taggers replace the old ones, and the view starts at its top
-				if (this.classificationTagAggregator != null) {
-					this.classificationTagAggregator.Dispose();
-					this.classificationTagAggregator = null;
-				}
-				if (this.intraTextSpacerTagAggregator != null) {
-					this.intraTextSpacerTagAggregator.Dispose();
-					this.intraTextSpacerTagAggregator = null;
-				}
+				this.ResetTagAggregators();
 				this.firstVisiblePosition = new TextPosition(0, 0);
 				this.firstVisibleX = 0;
 				this.selection.SelectRange(new TextPosition(0, 0), new TextPosition(0, 0));
@@ -914,10 +929,59 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		}
 
 		/// <summary>
-		/// Extends a pointer selection to the pointer.
+		/// Passes a pointer event of the view to the editor's <see cref="IEditorViewMouseInputEventSink"/> services, in
+		/// the order the editor sorts them (open IntelliPrompt sessions first).
+		/// </summary>
+		/// <param name="notify">Calls the sink's method for the event.</param>
+		private void NotifyMouseInputEventSinks(Action<IEditorViewMouseInputEventSink> notify) {
+			foreach (IEditorViewMouseInputEventSink sink in this.SyntaxEditor.GetServices<IEditorViewMouseInputEventSink>(true))
+				notify(sink);
+		}
+
+		/// <summary>
+		/// Tells the mouse input sinks that the pointer rests over the view, when it has not moved for the hover time.
+		/// </summary>
+		/// <param name="timer">The timer.</param>
+		private void ProcessUniversalTimerMouseHoverTick(UniversalTimer timer) {
+			PointerRoutedEventArgs e = this.lastPointerMovedEventArgs;
+			if (e != null)
+				this.NotifyMouseInputEventSinks(sink => sink.NotifyMouseHover(this, e));
+		}
+
+		/// <summary>
+		/// Tells the mouse input sinks that the pointer entered the view.
+		/// </summary>
+		protected override void OnPointerEntered(PointerRoutedEventArgs e) {
+			base.OnPointerEntered(e);
+			this.NotifyMouseInputEventSinks(sink => sink.NotifyMouseEnter(this, e));
+		}
+
+		/// <summary>
+		/// Tells the mouse input sinks that the pointer left the view; no hover follows.
+		/// </summary>
+		protected override void OnPointerExited(PointerRoutedEventArgs e) {
+			base.OnPointerExited(e);
+			this.SyntaxEditor.UniversalTimer.Stop(UniversalTimer.EditorViewMouseHover);
+			this.lastPointerMovedEventArgs = null;
+			this.NotifyMouseInputEventSinks(sink => sink.NotifyMouseLeave(this, e));
+		}
+
+		/// <summary>
+		/// Tells the mouse input sinks that the pointer wheel turned.
+		/// </summary>
+		protected override void OnPointerWheelChanged(PointerRoutedEventArgs e) {
+			base.OnPointerWheelChanged(e);
+			this.NotifyMouseInputEventSinks(sink => sink.NotifyMouseWheel(this, e));
+		}
+
+		/// <summary>
+		/// Tells the mouse input sinks that the pointer moved, starts the hover time again, and extends a pointer selection to the pointer.
 		/// </summary>
 		protected override void OnPointerMoved(PointerRoutedEventArgs e) {
 			base.OnPointerMoved(e);
+			this.NotifyMouseInputEventSinks(sink => sink.NotifyMouseMove(this, e));
+			this.lastPointerMovedEventArgs = e;
+			this.SyntaxEditor.UniversalTimer.Start(UniversalTimer.EditorViewMouseHover, CompatibilityHelper.MouseHoverTime);
 			if ((this.IsMouseCaptured) && (this.selectionState != SelectionState.None)) {
 				Point point = e.GetCurrentPoint(this).Position;
 				if (this.IsTouchSelecting)
@@ -929,10 +993,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		}
 
 		/// <summary>
-		/// Ends a pointer selection.
+		/// Tells the mouse input sinks that the pointer was released, and ends a pointer selection.
 		/// </summary>
 		protected override void OnPointerReleased(PointerRoutedEventArgs e) {
 			base.OnPointerReleased(e);
+			this.NotifyMouseInputEventSinks(sink => sink.NotifyMouseUp(this, e));
 			this.selectionState = SelectionState.None;
 			if (this.IsMouseCaptured) {
 				this.ReleasePointerCapture(e.Pointer);
@@ -941,10 +1006,15 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		}
 
 		/// <summary>
-		/// Starts a pointer selection when the text area is pressed.
+		/// Tells the mouse input sinks that the pointer was pressed, and, unless one of them handled it, starts a
+		/// pointer selection when the text area is pressed.
 		/// </summary>
 		protected override void OnPointerPressed(PointerRoutedEventArgs e) {
 			base.OnPointerPressed(e);
+			this.SyntaxEditor.UniversalTimer.Stop(UniversalTimer.EditorViewMouseHover);
+			this.NotifyMouseInputEventSinks(sink => sink.NotifyMouseDown(this, e));
+			if (e.Handled)
+				return;
 			this.Activate();
 			this.StartMouseSelection(e);
 			e.Handled = true;
@@ -1430,6 +1500,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			}
 
 			TextRange selectionRange = this.selection.TextRange.NormalizedTextRange;
+			int blockIndentAmount = (type == TextChangeTypes.Enter ? snapshot.Lines[snapshot.OffsetToPosition(selectionRange.StartOffset).Line].IndentAmount : 0);
 			string insertText = text;
 			if ((text.Length > 0) && ((viewOptions == null) || viewOptions.VirtualCharacterFill) && this.selection.IsZeroLength)
 				insertText = this.GetVirtualCharacterFillString(this.selection.EndPosition, true) + text;
@@ -1447,8 +1518,36 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 					this.selection.SelectRange(selectionRange.StartOffset, insertText.Length);
 				else
 					this.selection.SelectRange(insertEnd, 0);
+				if (type == TextChangeTypes.Enter)
+					this.IndentNewLine(blockIndentAmount);
 			}
 			return applied;
+		}
+
+		/// <summary>
+		/// Indents the line that a line break started, in the mode of the language's <see cref="IIndentProvider"/>
+		/// (<see cref="IndentMode.Block"/> when the language has none): not at all, as the line the break was made in,
+		/// or by the amount the provider returns for the line's first non-whitespace character. The caret goes after the indent.
+		/// </summary>
+		/// <param name="blockIndentAmount">The indent amount of the line the break was made in.</param>
+		private void IndentNewLine(int blockIndentAmount) {
+			IIndentProvider provider = (this.SyntaxEditor.Document.Language != null ? this.SyntaxEditor.Document.Language.GetIndentProvider() : null);
+			IndentMode mode = (provider != null ? provider.Mode : IndentMode.Block);
+			if (mode == IndentMode.None)
+				return;
+
+			ITextSnapshot snapshot = this.CurrentSnapshot;
+			ITextSnapshotLine line = this.CurrentSnapshotLine;
+			TextRange whitespaceRange = new TextRange(line.StartOffset, line.FirstNonWhitespaceCharacterOffset);
+			int indentAmount = (mode == IndentMode.Smart ? provider.GetIndentAmount(new TextSnapshotOffset(snapshot, whitespaceRange.EndOffset), blockIndentAmount) : blockIndentAmount);
+			string indentText = QuaneniaSoftware.Text.Utility.StringHelper.GetIndentText(this.SyntaxEditor.Document.AutoConvertTabsToSpaces, this.TabSize, indentAmount);
+			if (indentText == snapshot.GetSubstring(whitespaceRange))
+				return;
+
+			ITextChange change = snapshot.CreateTextChange(TextChangeTypes.AutoIndent, new EditorViewTextChangeOptions(this) { CheckReadOnly = true });
+			change.ReplaceText(whitespaceRange, indentText);
+			change.SelectionPositionRange = new TextPositionRange(new TextPosition(line.Index, indentText.Length));
+			change.Apply();
 		}
 
 		#endregion

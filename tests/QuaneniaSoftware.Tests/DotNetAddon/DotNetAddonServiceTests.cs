@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using QuaneniaSoftware.Tests.CSharp;
+using QuaneniaSoftware.Text;
+using QuaneniaSoftware.Text.Implementation;
+using QuaneniaSoftware.Text.Languages.CSharp.Implementation;
+using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
+using QuaneniaSoftware.Text.Languages.VB.Implementation;
+using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt;
+using Xunit;
+using LLParserSR = QuaneniaSoftware.Products.Text.LLParser.SR;
+using LLParserSRName = QuaneniaSoftware.Products.Text.LLParser.SRName;
+
+namespace QuaneniaSoftware.Tests.DotNetAddon {
+
+	/// <summary>
+	/// 010's UI-free editor services over 014's C# and VB languages: formatters, code-block finders, the VB case
+	/// corrector and the documentation comment completion items.
+	/// </summary>
+	[Collection("AmbientParseRequestDispatcher")]
+	public class DotNetAddonServiceTests {
+
+		private static readonly Lazy<VBSyntaxLanguage> vbLanguage = new Lazy<VBSyntaxLanguage>(delegate {
+			// The string tables cannot be loaded on Linux: each message is its key, with its arguments after a colon
+			foreach (LLParserSRName name in Enum.GetValues(typeof(LLParserSRName))) {
+				if (!LLParserSR.ContainsCustomString(name.ToString()))
+					LLParserSR.SetCustomString(name.ToString(), name + ":{0}");
+			}
+			return new VBSyntaxLanguage();
+		});
+
+		private static CodeDocument CreateVBDocument(string text) {
+			CodeDocument document = new CodeDocument();
+			document.Language = vbLanguage.Value;
+			document.SetText(text);
+			return document;
+		}
+
+		private static string Format(CodeDocument document, ITextFormatter formatter) {
+			document.TabSize = 4;
+			document.AutoConvertTabsToSpaces = true;
+			formatter.Format(document.CurrentSnapshot.SnapshotRange);
+			return document.CurrentSnapshot.Text;
+		}
+
+		[Fact]
+		public void CSharpFormatterSpacesTokensAndIndentsBlocks() {
+			CodeDocument document = CSharpTestLanguage.CreateDocument("class A{\nvoid M(int a,int b){\nif(a==b){\nint x=a+b;\n}\n}\n}");
+			Assert.Equal("class A {\n    void M(int a, int b) {\n        if (a == b) {\n            int x = a + b;\n        }\n    }\n}\n", Format(document, new CSharpTextFormatter()));
+		}
+
+		[Fact]
+		public void VBFormatterSpacesTokensAndIndentsBlocks() {
+			CodeDocument document = CreateVBDocument("Class A\nDim x As Integer=a+b\nEnd Class");
+			Assert.Equal("Class A\n    Dim x As Integer = a + b\nEnd Class\n", Format(document, new VBTextFormatter()));
+		}
+
+		[Fact]
+		public void VBCaseCorrectorCorrectsKeywordsOnly() {
+			CodeDocument document = CreateVBDocument("dim x as INTEGER = myValue");
+			Assert.True(new VBAutoCaseCorrector().CaseCorrect(document.CurrentSnapshot, document.CurrentSnapshot.SnapshotRange.TextRange));
+			Assert.Equal("Dim x As Integer = myValue", document.CurrentSnapshot.Text);
+		}
+
+		[Fact]
+		public void CSharpCodeBlockFinderGrowsTheSelectionToTheEnclosingNode() {
+			string text = "class A {\nvoid M() {\nint x = 1;\n}\n}";
+			CodeDocument document = CSharpTestLanguage.CreateDocument(text);
+			int offset = text.IndexOf("x = 1", StringComparison.Ordinal);
+			TextSnapshotRange range = new CSharpCodeBlockFinder().FindContaining(new TextSnapshotRange(document.CurrentSnapshot, offset, offset + 1));
+			Assert.Contains("x = 1", range.Text);
+			Assert.DoesNotContain("void", range.Text);
+		}
+
+		[Fact]
+		public void DocumentationCommentItemsOfferOneParamTagPerUndocumentedParameter() {
+			var parameters = new List<QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.ParameterDeclaration> {
+				new QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.ParameterDeclaration() { Name = new QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.SimpleName("a") },
+				new QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.ParameterDeclaration() { Name = new QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.SimpleName("b") },
+			};
+			var data = new DocumentationCommentAutoCompleterBase.AutoCompleteData(null, null, null, parameters);
+			var items = new Dictionary<string, ICompletionItem>();
+			DotNetCompletionProviderBase.AddDocumentationCommentItems(items, data, "<summary></summary><param name=\"a\"></param>", "", true);
+
+			Assert.Contains("param-b", items.Keys);
+			Assert.DoesNotContain("param-a", items.Keys);
+			Assert.DoesNotContain("summary", items.Keys);
+			Assert.Contains("remarks", items.Keys);
+		}
+
+		[Fact]
+		public void CSharpTypeQuickInfoShowsTheTypeAndItsDocumentationSummary() {
+			CodeDocument document = CSharpTestLanguage.CreateDocument("namespace N {\n/// <summary>Holds <see cref=\"T:System.String\"/> values.</summary>\nclass Box<T> {}\n}");
+			var compilationUnit = (QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.CompilationUnit)((QuaneniaSoftware.Text.Languages.DotNet.IDotNetParseData)document.ParseData).Ast;
+			var loader = new QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation.SourceFileLoader(new QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation.AssemblyName("Test"), true);
+			var typeDef = loader.LoadAllTypes(compilationUnit).Single();
+			var result = new QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation.TypeResolverResult(typeDef, false);
+
+			string html = new QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders.CSharpTypeContentProvider(null, result, false).GetHtmlSnippet();
+			Assert.Equal("<span style=\"color: blue;\">class</span> N.<span style=\"color: #008080;\">Box</span>&lt;T&gt;<br/><span style=\"color: green;\">Holds System.String values.</span>", html);
+		}
+
+	}
+
+}
