@@ -36,6 +36,9 @@ namespace QuaneniaSoftware.Tests.CSharp {
 				new[] { CSharpTokenId.WhiteSpace, Normal }, new[] { CSharpTokenId.NumberLiteralHex, Normal }, new[] { CSharpTokenId.SemiColon, Normal },
 			};
 			Assert.Equal(expected, tokens.Select(t => new[] { t.Id, t.LexicalStateId }).ToArray());
+			// The numbers that the editor add-on's completion compares documentation comment tokens and their state with
+			Assert.Equal(new[] { 10017, 10000, 10018, 10019, 10018 }, tokens.Take(5).Select(t => t.Id).ToArray());
+			Assert.All(tokens.Take(5), t => Assert.Equal(10001, t.LexicalStateId));
 			Assert.Equal("@\"a\"\"b\"", "/// <summary>x</summary>\n#region R\nvar s = @\"a\"\"b\"; // c\nx >>= 0x1F;".Substring(tokens[17].StartOffset, tokens[17].Length));
 		}
 
@@ -54,31 +57,18 @@ namespace QuaneniaSoftware.Tests.CSharp {
 		[InlineData("=>", CSharpTokenId.Lambda, 2)]
 		[InlineData("->", CSharpTokenId.PointerMemberAccess, 2)]
 		[InlineData("::", CSharpTokenId.DoubleColon, 2)]
+		// The numbers that the editor add-on's completion compares tokens and lexical states with
+		[InlineData("from", 10026, 4)]
+		[InlineData(" \n\t", 10000, 3)]
+		[InlineData("// c", 10015, 4)]
+		[InlineData("/* c */", 10016, 7)]
+		[InlineData("=", 10122, 1)]
+		[InlineData("return", 10080, 6)]
 		public void FirstTokenHasIdAndLength(string text, int id, int length) {
 			IToken token = Lex(text).First();
 			Assert.Equal(id, token.Id);
 			Assert.Equal(length, token.Length);
-		}
-
-		[Theory]
-		// The numbers that the editor add-on's completion compares tokens and lexical states with
-		[InlineData("from", 10026, 10000)]
-		[InlineData(" \n\t", 10000, 10000)]
-		[InlineData("// c", 10015, 10000)]
-		[InlineData("/* c */", 10016, 10000)]
-		[InlineData("=", 10122, 10000)]
-		[InlineData("return", 10080, 10000)]
-		public void TokensHaveTheNumbersTheEditorComparesWith(string text, int id, int lexicalStateId) {
-			IToken token = Lex(text).First();
-			Assert.Equal(id, token.Id);
-			Assert.Equal(lexicalStateId, token.LexicalStateId);
-		}
-
-		[Fact]
-		public void DocumentationCommentTokensHaveTheNumbersTheEditorComparesWith() {
-			var tokens = Lex("/// <c>t</c>");
-			Assert.Equal(new[] { 10017, 10000, 10018, 10019, 10018 }, tokens.Select(t => t.Id).ToArray());
-			Assert.All(tokens, t => Assert.Equal(10001, t.LexicalStateId));
+			Assert.Equal(10000, token.LexicalStateId);
 		}
 
 		[Fact]

@@ -94,7 +94,6 @@ namespace QuaneniaSoftware.Tests.CSharp {
 		}
 
 		[Theory]
-		[InlineData("a.b<int>(c, 1)", typeof(InvocationExpression))]
 		[InlineData("a < b && c > d", typeof(BinaryOperatorExpression))]
 		[InlineData("(int)x", typeof(CastExpression))]
 		[InlineData("(x) + 1", typeof(BinaryOperatorExpression))]
@@ -113,7 +112,10 @@ namespace QuaneniaSoftware.Tests.CSharp {
 
 		[Fact]
 		public void GenericInvocationKeepsItsTypeArguments() {
-			InvocationExpression invocation = (InvocationExpression)CSharpParser.ParseExpression("a.b<int>(c, 1)").Ast;
+			IDotNetParseData data = CSharpParser.ParseExpression("a.b<int>(c, 1)");
+			Assert.Empty(((IParseErrorProvider)data).Errors);
+			InvocationExpression invocation = Assert.IsType<InvocationExpression>(data.Ast);
+			Assert.Equal(14, invocation.EndOffset);
 			MemberAccess member = Assert.IsType<MemberAccess>(invocation.TargetExpression);
 			Assert.Equal("b", member.Name.Text);
 			Assert.Single(member.Name.TypeArguments);

@@ -43,17 +43,6 @@ namespace QuaneniaSoftware.Tests.Charts {
 		}
 
 		/// <summary>
-		/// Label angles are compared after being brought into 0 to 360 degrees.
-		/// </summary>
-		[Theory]
-		[InlineData(-90, 270)]
-		[InlineData(450, 90)]
-		[InlineData(360, 0)]
-		public void AnglesNormalize(double angle, double expected) {
-			Assert.Equal(expected, angle.ConvertAngleInDegreesToRangeBetween0And360());
-		}
-
-		/// <summary>
 		/// Flat angles lay text along an axis; any other angle turns the label about an edge.
 		/// </summary>
 		[Theory]

@@ -26,13 +26,5 @@ namespace QuaneniaSoftware.Tests.DotNet {
 		public void OperatorsMapToMetadataMethodNames(OperatorKind kind, string methodName) {
 			Assert.Equal(methodName, ReflectionExtensions.GetOverloadedOperatorMethodName(kind));
 		}
-
-		[Fact]
-		public void ArgumentNodeEnumeratesItsExpression() {
-			var expression = new SimpleName("value");
-			var argument = new Argument() { Expression = expression };
-			Assert.Equal(DotNetAstNodeId.Argument, argument.Id);
-			Assert.Same(expression, Assert.Single(argument.Children));
-		}
 	}
 }

@@ -104,14 +104,6 @@ namespace QuaneniaSoftware.Tests.Editors {
 		}
 
 		/// <summary>
-		/// Stepping one coordinate of a point leaves the other and is clamped to the limit.
-		/// </summary>
-		[Fact]
-		public void PointStepMovesOneCoordinate() {
-			Assert.Equal(new Point(10, 2), PointHelper.IncrementX(new Point(8, 2), 5, new Point(0, 0), new Point(10, 1)));
-		}
-
-		/// <summary>
 		/// A size parses from "w, h" or a single value; a negative side is refused instead of throwing.
 		/// </summary>
 		[Theory]

@@ -10,21 +10,16 @@ namespace QuaneniaSoftware.Tests.MicroCharts {
 	public class MicroSeriesItemsSourceConverterTests {
 
 		/// <summary>
-		/// Semicolon-separated numbers become the series' values in order.
+		/// Semicolon-separated numbers become the series' values in order; parts that are not numbers are skipped, an empty
+		/// list gives no values and no string gives no list.
 		/// </summary>
-		[Fact]
-		public void ValueListBecomesNumbers() {
-			Assert.Equal(new[] { 1.0, -2.0, 30.0 }, MicroSeriesItemsSourceConverter.ConvertFromStringInternal("1;-2;30").ToArray());
-		}
-
-		/// <summary>
-		/// Parts that are not numbers are skipped, an empty list gives no values and no string gives no list.
-		/// </summary>
-		[Fact]
-		public void InvalidPartsAreSkipped() {
-			Assert.Equal(new[] { 1.0, 3.0 }, MicroSeriesItemsSourceConverter.ConvertFromStringInternal("1;x;;3").ToArray());
-			Assert.Empty(MicroSeriesItemsSourceConverter.ConvertFromStringInternal(""));
-			Assert.Null(MicroSeriesItemsSourceConverter.ConvertFromStringInternal(null));
+		[Theory]
+		[InlineData("1;-2;30", new[] { 1.0, -2.0, 30.0 })]
+		[InlineData("1;x;;3", new[] { 1.0, 3.0 })]
+		[InlineData("", new double[0])]
+		[InlineData(null, null)]
+		public void ValueListBecomesNumbers(string text, double[] expected) {
+			Assert.Equal(expected, MicroSeriesItemsSourceConverter.ConvertFromStringInternal(text)?.ToArray());
 		}
 
 	}

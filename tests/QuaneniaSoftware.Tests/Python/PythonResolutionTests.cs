@@ -32,26 +32,17 @@ namespace QuaneniaSoftware.Tests.Python {
 			return project.Resolver.Resolve(new ResolverRequest(expression));
 		}
 
-		[Fact]
-		public void ResolvesMemberOfClassDefinedInModule() {
+		[Theory]
+		[InlineData(2, "greet")]	// g.greet: a method of a class defined in the module
+		[InlineData(1, "sqrt")]		// math.sqrt: a function of a built-in module
+		public void ResolvesMemberAccess(int fromEnd, string name) {
 			IProject project;
 			CompilationUnit unit;
-			var results = ResolveLastStatements(out project, out unit, 2);
+			var results = ResolveLastStatements(out project, out unit, fromEnd);
 
 			var result = Assert.Single(results.Results);
 			Assert.Equal(ResolverResultKind.Function, result.Kind);
-			Assert.Equal("greet", result.Name);
-		}
-
-		[Fact]
-		public void ResolvesMemberOfBuiltinModule() {
-			IProject project;
-			CompilationUnit unit;
-			var results = ResolveLastStatements(out project, out unit, 1);
-
-			var result = Assert.Single(results.Results);
-			Assert.Equal(ResolverResultKind.Function, result.Kind);
-			Assert.Equal("sqrt", result.Name);
+			Assert.Equal(name, result.Name);
 		}
 
 		[Theory]

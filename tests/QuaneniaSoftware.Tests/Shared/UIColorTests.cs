@@ -7,24 +7,17 @@ namespace QuaneniaSoftware.Tests.Shared {
 	public class UIColorTests {
 
 		/// <summary>
-		/// Web colours in their long, short, alpha and named forms parse, and are written back as #AARRGGBB.
+		/// Web colours in their long, short, alpha and named forms parse, and are written back as #AARRGGBB, or as #RRGGBB without alpha.
 		/// </summary>
 		[Theory]
-		[InlineData("#FF8000", "#FFFF8000")]
-		[InlineData("#80ff8000", "#80FF8000")]
-		[InlineData("#F80", "#FFFF8800")]
-		[InlineData("#8F80", "#88FF8800")]
-		[InlineData("red", "#FFFF0000")]
-		public void ParsesAndWritesWebColors(string webColor, string expected) {
-			Assert.Equal(expected, UIColor.FromWebColor(webColor).ToWebColor(true));
-		}
-
-		/// <summary>
-		/// Without alpha the colour is written as #RRGGBB.
-		/// </summary>
-		[Fact]
-		public void WritesWebColorWithoutAlpha() {
-			Assert.Equal("#FF8000", UIColor.FromWebColor("#80FF8000").ToWebColor(false));
+		[InlineData("#FF8000", true, "#FFFF8000")]
+		[InlineData("#80ff8000", true, "#80FF8000")]
+		[InlineData("#F80", true, "#FFFF8800")]
+		[InlineData("#8F80", true, "#88FF8800")]
+		[InlineData("red", true, "#FFFF0000")]
+		[InlineData("#80FF8000", false, "#FF8000")]
+		public void ParsesAndWritesWebColors(string webColor, bool includeAlpha, string expected) {
+			Assert.Equal(expected, UIColor.FromWebColor(webColor).ToWebColor(includeAlpha));
 		}
 
 		/// <summary>

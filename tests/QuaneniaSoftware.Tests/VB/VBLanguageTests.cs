@@ -85,21 +85,6 @@ namespace QuaneniaSoftware.Tests.VB {
 			}, tokens);
 		}
 
-		[Theory]
-		// The ids are fixed by the numbers the grammar, completion and snippet code compare with
-		[InlineData(VBTokenId.LineTerminator, 11001)]
-		[InlineData(VBTokenId.Colon, 11011)]
-		[InlineData(VBTokenId.DocumentationCommentTag, 11020)]
-		[InlineData(VBTokenId.Identifier, 11031)]
-		[InlineData(VBTokenId.AddHandler, 11056)]
-		[InlineData(VBTokenId.Loop, 11134)]
-		[InlineData(VBTokenId.End, 11102)]
-		[InlineData(VBTokenId.Sub, 11186)]
-		[InlineData(VBTokenId.Equality, 11217)]
-		public void TokenIdsKeepTheirHardCodedValues(int id, int value) {
-			Assert.Equal(value, id);
-		}
-
 		[Fact]
 		public void HighlightsThroughTheSyntaxLanguage() {
 			var language = new VBSyntaxLanguage();

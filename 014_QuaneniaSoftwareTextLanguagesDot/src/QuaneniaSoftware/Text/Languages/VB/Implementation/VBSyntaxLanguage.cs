@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using QuaneniaSoftware.Text.Analysis.Implementation;
-using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet;
 using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
 
@@ -20,7 +18,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 		/// Initializes a new instance of the <see cref="VBSyntaxLanguage"/> class whose tokens are classified with the
 		/// classification types of the keys the editor registers highlighting styles for.
 		/// </summary>
-		public VBSyntaxLanguage() : this(new ClassificationTypeProvider()) {}
+		public VBSyntaxLanguage() : this(new DotNetKeyClassificationTypeProvider()) {}
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="VBSyntaxLanguage"/> class.
@@ -40,40 +38,6 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 
 			// Parser
 			this.RegisterParser(new VBParser());
-		}
-
-		/// <summary>
-		/// Provides classification types by key only; the host registers their highlighting styles.
-		/// </summary>
-		private class ClassificationTypeProvider : IDotNetClassificationTypeProvider {
-
-			private static readonly IClassificationType comment = new ClassificationType("Comment", "Comment");
-			private static readonly IClassificationType cSharpVerbatimString = new ClassificationType("CSharpVerbatimString", "String (C# @ Verbatim)");
-			private static readonly IClassificationType identifier = new ClassificationType("Identifier", "Identifier");
-			private static readonly IClassificationType keyword = new ClassificationType("Keyword", "Keyword");
-			private static readonly IClassificationType number = new ClassificationType("Number", "Number");
-			private static readonly IClassificationType @operator = new ClassificationType("Operator", "Operator");
-			private static readonly IClassificationType preprocessorKeyword = new ClassificationType("PreprocessorKeyword", "Preprocessor Keyword");
-			private static readonly IClassificationType @string = new ClassificationType("String", "String");
-			private static readonly IClassificationType vbXmlLiteral = new ClassificationType("VBXmlLiteral", "VB XML Literal");
-			private static readonly IClassificationType xmlDocumentationComment = new ClassificationType("XmlDocumentationComment", "XML Doc Comment");
-			private static readonly IClassificationType xmlDocumentationTag = new ClassificationType("XmlDocumentationTag", "XML Doc Tag");
-
-			public IClassificationType Comment { get { return comment; } }
-			public IClassificationType CSharpVerbatimString { get { return cSharpVerbatimString; } }
-			public IClassificationType Identifier { get { return identifier; } }
-			public IClassificationType Keyword { get { return keyword; } }
-			public IClassificationType Number { get { return number; } }
-			public IClassificationType Operator { get { return @operator; } }
-			public IClassificationType PreprocessorKeyword { get { return preprocessorKeyword; } }
-			public IClassificationType String { get { return @string; } }
-			public IClassificationType VBXmlLiteral { get { return vbXmlLiteral; } }
-			public IClassificationType XmlDocumentationComment { get { return xmlDocumentationComment; } }
-			public IClassificationType XmlDocumentationTag { get { return xmlDocumentationTag; } }
-
-			public IEnumerable<IClassificationType> RegisterAll() {
-				return new IClassificationType[] { comment, cSharpVerbatimString, identifier, keyword, number, @operator, preprocessorKeyword, @string, vbXmlLiteral, xmlDocumentationComment, xmlDocumentationTag };
-			}
 		}
 
 	}
