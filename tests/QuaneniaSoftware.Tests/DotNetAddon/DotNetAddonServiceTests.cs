@@ -74,6 +74,16 @@ namespace QuaneniaSoftware.Tests.DotNetAddon {
 		}
 
 		[Fact]
+		public void VBCodeBlockFinderGrowsTheSelectionInsideASubToTheStatement() {
+			string text = "Class A\nSub M()\nDim x As Integer = 1\nEnd Sub\nEnd Class";
+			CodeDocument document = CreateVBDocument(text);
+			int offset = text.IndexOf("x As", StringComparison.Ordinal);
+			TextSnapshotRange range = new VBCodeBlockFinder().FindContaining(new TextSnapshotRange(document.CurrentSnapshot, offset, offset + 1));
+			Assert.Contains("x As", range.Text);
+			Assert.DoesNotContain("Sub", range.Text);
+		}
+
+		[Fact]
 		public void DocumentationCommentItemsOfferOneParamTagPerUndocumentedParameter() {
 			var parameters = new List<QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.ParameterDeclaration> {
 				new QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.ParameterDeclaration() { Name = new QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.SimpleName("a") },

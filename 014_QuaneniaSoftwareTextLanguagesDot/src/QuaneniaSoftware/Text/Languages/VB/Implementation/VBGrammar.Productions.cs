@@ -295,6 +295,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					NamespaceBody body = new NamespaceBody();
 					foreach (IAstNode member in Children<IAstNode>(m, "members"))
 						body.Members.Add(member);
+					SpanMatches(body, m);
 					return new NamespaceDeclaration() { Name = Node<QualifiedName>(m, "name"), Body = body };
 				});
 
@@ -370,6 +371,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						declaration.BaseTypes.Add(baseType);
 					foreach (IAstNode member in Children<IAstNode>(m, "members"))
 						declaration.Body.Members.Add(member);
+					SpanMatches(declaration.Body, m);
 					return declaration;
 				}))
 				| ((this.T(VBTokenId.Module) + this.identifierOrContextualKeyword["name"] + statementTerminator.OneOrMore()
@@ -386,6 +388,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					declaration.AttributeSections.Add(section);
 					foreach (IAstNode member in Children<IAstNode>(m, "members"))
 						declaration.Body.Members.Add(member);
+					SpanMatches(declaration.Body, m);
 					return declaration;
 				}))
 				| ((this.T(VBTokenId.Enum) + this.identifierOrContextualKeyword["name"] + asClause["baseType"].Optional() + statementTerminator.OneOrMore()
@@ -395,6 +398,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					EnumerationDeclaration declaration = new EnumerationDeclaration() { Name = Node<SimpleName>(m, "name"), BaseType = Node<QualifiedName>(m, "baseType"), Body = new EnumerationBody() };
 					foreach (EnumerationMemberDeclaration member in Children<EnumerationMemberDeclaration>(m, "members"))
 						declaration.Body.Members.Add(member);
+					SpanMatches(declaration.Body, m);
 					return declaration;
 				}))
 				| ((this.T(VBTokenId.Interface) + this.identifierOrContextualKeyword["name"] + statementTerminator.OneOrMore()
@@ -407,6 +411,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						declaration.BaseTypes.Add(baseType);
 					foreach (IAstNode member in Children<IAstNode>(m, "members"))
 						declaration.Body.Members.Add(member);
+					SpanMatches(declaration.Body, m);
 					return declaration;
 				}))
 				| (delegateDeclaration["d"] > AstFrom("d"))
@@ -417,6 +422,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					StructureDeclaration declaration = new StructureDeclaration() { Name = Node<SimpleName>(m, "name"), Body = new StructureBody() };
 					foreach (IAstNode member in Children<IAstNode>(m, "members"))
 						declaration.Body.Members.Add(member);
+					SpanMatches(declaration.Body, m);
 					return declaration;
 				}));
 
@@ -562,6 +568,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						declaration.Parameters.Add(parameterNode);
 					foreach (AccessorDeclaration accessor in Descendants<AccessorDeclaration>(m, "accessors"))
 						declaration.Body.Accessors.Add(accessor);
+					SetOffsets(declaration.Body, Node(m, "accessors"));
 					return declaration;
 				});
 
@@ -585,6 +592,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					if (body != null) {
 						foreach (Statement statementNode in body.ChildStatements)
 							accessor.Body.Statements.Add(statementNode);
+						SetOffsets(accessor.Body, body);
 					}
 					return accessor;
 				});
@@ -1332,6 +1340,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				if (constructorBody != null) {
 					foreach (Statement statement in constructorBody.ChildStatements)
 						constructor.Body.Statements.Add(statement);
+					SetOffsets(constructor.Body, constructorBody);
 				}
 				return constructor;
 			}
@@ -1348,8 +1357,19 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			if (body != null) {
 				foreach (Statement statement in body.ChildStatements)
 					declaration.Body.Statements.Add(statement);
+				SetOffsets(declaration.Body, body);
 			}
 			return declaration;
+		}
+
+		/// <summary>
+		/// Makes a body span the node it was built from, such as the block of its statements.
+		/// </summary>
+		private static void SetOffsets(IAstNode node, IAstNode from) {
+			if ((node != null) && (from != null)) {
+				node.StartOffset = from.StartOffset;
+				node.EndOffset = from.EndOffset;
+			}
 		}
 
 		/// <summary>
