@@ -57,6 +57,12 @@ namespace QuaneniaSoftware.Tests.DotNetAddon {
 		}
 
 		[Fact]
+		public void VBFormatterIndentsTheGetBlockOfAPropertyAfterASub() {
+			CodeDocument document = CreateVBDocument("Class A\nSub M()\nEnd Sub\nProperty P As Integer\nGet\nReturn 1\nEnd Get\nEnd Property\nEnd Class");
+			Assert.Equal("Class A\n    Sub M()\n    End Sub\n    Property P As Integer\n        Get\n            Return 1\n        End Get\n    End Property\nEnd Class\n", Format(document, new VBTextFormatter()));
+		}
+
+		[Fact]
 		public void VBCaseCorrectorCorrectsKeywordsOnly() {
 			CodeDocument document = CreateVBDocument("dim x as INTEGER = myValue");
 			Assert.True(new VBAutoCaseCorrector().CaseCorrect(document.CurrentSnapshot, document.CurrentSnapshot.SnapshotRange.TextRange));

@@ -364,7 +364,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				((this.T(VBTokenId.Class) + this.identifierOrContextualKeyword["name"] + statementTerminator.OneOrMore()
 					+ baseTypeStatement.ZeroOrMore().SetLabel("bases")
 					+ classMemberDeclaration.OnInitialize(PushPendingDocumentationComment).OnComplete(Completed(ApplyDefaultAccessModifiersInClass)).OnError(this.ErrorBlockClass).ZeroOrMore().SetLabel("members")
-					+ @end + this.T(VBTokenId.Class) + statementTerminator.ZeroOrMore())
+					+ @end + this.T(VBTokenId.Class) + statementTerminator.ZeroOrMore().SetLabel("end"))
 				> Build(m => {
 					ClassDeclaration declaration = new ClassDeclaration() { Name = Node<SimpleName>(m, "name"), Body = new ClassBody() };
 					foreach (QualifiedName baseType in Descendants<QualifiedName>(m, "bases"))
@@ -376,7 +376,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				}))
 				| ((this.T(VBTokenId.Module) + this.identifierOrContextualKeyword["name"] + statementTerminator.OneOrMore()
 					+ classMemberDeclaration.OnInitialize(PushPendingDocumentationComment).OnComplete(Completed(ApplyDefaultAccessModifiersInModule)).OnError(this.ErrorBlockModule).ZeroOrMore().SetLabel("members")
-					+ @end + this.T(VBTokenId.Module) + statementTerminator.ZeroOrMore())
+					+ @end + this.T(VBTokenId.Module) + statementTerminator.ZeroOrMore().SetLabel("end"))
 				> Build(m => {
 					// A module is a NotInheritable class marked with the StandardModule attribute
 					ClassDeclaration declaration = new ClassDeclaration() { Name = Node<SimpleName>(m, "name"), Body = new ClassBody(), Modifiers = Modifiers.Final };
@@ -393,7 +393,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				}))
 				| ((this.T(VBTokenId.Enum) + this.identifierOrContextualKeyword["name"] + asClause["baseType"].Optional() + statementTerminator.OneOrMore()
 					+ enumMemberDeclaration.OnError(this.ErrorBlockEnum).ZeroOrMore().SetLabel("members")
-					+ @end + this.T(VBTokenId.Enum) + statementTerminator.ZeroOrMore())
+					+ @end + this.T(VBTokenId.Enum) + statementTerminator.ZeroOrMore().SetLabel("end"))
 				> Build(m => {
 					EnumerationDeclaration declaration = new EnumerationDeclaration() { Name = Node<SimpleName>(m, "name"), BaseType = Node<QualifiedName>(m, "baseType"), Body = new EnumerationBody() };
 					foreach (EnumerationMemberDeclaration member in Children<EnumerationMemberDeclaration>(m, "members"))
@@ -404,7 +404,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				| ((this.T(VBTokenId.Interface) + this.identifierOrContextualKeyword["name"] + statementTerminator.OneOrMore()
 					+ baseTypeStatement.ZeroOrMore().SetLabel("bases")
 					+ interfaceMemberDeclaration.OnInitialize(PushPendingDocumentationComment).OnComplete(Completed(ApplyDefaultAccessModifiersInInterface)).OnError(this.ErrorBlockInterface).ZeroOrMore().SetLabel("members")
-					+ @end + this.T(VBTokenId.Interface) + statementTerminator.ZeroOrMore())
+					+ @end + this.T(VBTokenId.Interface) + statementTerminator.ZeroOrMore().SetLabel("end"))
 				> Build(m => {
 					InterfaceDeclaration declaration = new InterfaceDeclaration() { Name = Node<SimpleName>(m, "name"), Body = new InterfaceBody() };
 					foreach (QualifiedName baseType in Descendants<QualifiedName>(m, "bases"))
@@ -417,7 +417,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				| (delegateDeclaration["d"] > AstFrom("d"))
 				| ((this.T(VBTokenId.Structure) + this.identifierOrContextualKeyword["name"] + statementTerminator.OneOrMore()
 					+ classMemberDeclaration.OnInitialize(PushPendingDocumentationComment).OnComplete(Completed(ApplyDefaultAccessModifiersInStructure)).OnError(this.ErrorBlockStruct).ZeroOrMore().SetLabel("members")
-					+ @end + this.T(VBTokenId.Structure) + statementTerminator.ZeroOrMore())
+					+ @end + this.T(VBTokenId.Structure) + statementTerminator.ZeroOrMore().SetLabel("end"))
 				> Build(m => {
 					StructureDeclaration declaration = new StructureDeclaration() { Name = Node<SimpleName>(m, "name"), Body = new StructureBody() };
 					foreach (IAstNode member in Children<IAstNode>(m, "members"))
@@ -438,7 +438,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 
 			// "Event E As Handler", or "Event E(args)", whose delegate type is implied
 			eventDeclaration.Production =
-				(this.T(VBTokenId.Event) + this.identifierOrContextualKeyword["name"] + parameterList["parameters"].Optional() + asClause["type"].Optional() + statementTerminator.OneOrMore())
+				(this.T(VBTokenId.Event) + this.identifierOrContextualKeyword["name"] + parameterList["parameters"].Optional() + asClause["type"].Optional() + statementTerminator.OneOrMore().SetLabel("end"))
 				> Build(m => {
 					SimpleName name = Node<SimpleName>(m, "name");
 					QualifiedName delegateType = Node<QualifiedName>(m, "type");
@@ -455,7 +455,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 
 			delegateDeclaration.Production =
 				(this.T(VBTokenId.Delegate) + this.Alternation(VBTokenId.Sub, VBTokenId.Function)["kind"] + this.identifierOrContextualKeyword["name"]
-					+ typeParameterList["typeParameters"].Optional() + parameterList["parameters"].Optional() + asClause["returnType"].Optional() + statementTerminator.OneOrMore())
+					+ typeParameterList["typeParameters"].Optional() + parameterList["parameters"].Optional() + asClause["returnType"].Optional() + statementTerminator.OneOrMore().SetLabel("end"))
 				> Build(m => {
 					DelegateDeclaration declaration = new DelegateDeclaration() { Name = Node<SimpleName>(m, "name") };
 					if (String.Equals(Value(Node(m, "kind")), "Function", StringComparison.OrdinalIgnoreCase))
@@ -468,7 +468,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				});
 
 			enumMemberDeclaration.Production =
-				(this.identifierOrContextualKeyword["name"] + ((@equality + expression["value"]) > AstFrom("value")).Optional() + statementTerminator.OneOrMore())
+				(this.identifierOrContextualKeyword["name"] + ((@equality + expression["value"]) > AstFrom("value")).Optional() + statementTerminator.OneOrMore().SetLabel("end"))
 				> Build(m => new EnumerationMemberDeclaration() { Name = Node<SimpleName>(m, "name"), Initializer = Descendants<Expression>(m, "value").FirstOrDefault() });
 
 			interfaceMemberDeclaration.Production =
@@ -550,16 +550,16 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 
 			methodDeclaration.Production =
 				((this.T(VBTokenId.Sub) + this.identifierOrKeyword["name"] + typeParameterList["typeParameters"].Optional() + parameterList["parameters"].Optional() + statementTerminator.OneOrMore()
-					+ subBlock["body"] + @end + this.T(VBTokenId.Sub).OnErrorContinue() + statementTerminator.ZeroOrMore())
+					+ subBlock["body"] + @end + this.T(VBTokenId.Sub).OnErrorContinue() + statementTerminator.ZeroOrMore().SetLabel("end"))
 				> Build(m => CreateMethod(m, false)))
 				| ((this.T(VBTokenId.Function) + this.identifierOrKeyword["name"] + typeParameterList["typeParameters"].Optional() + parameterList["parameters"].Optional() + asClause["returnType"].Optional()
-					+ statementTerminator.OneOrMore() + functionBlock["body"] + @end + this.T(VBTokenId.Function).OnErrorContinue() + statementTerminator.ZeroOrMore())
+					+ statementTerminator.OneOrMore() + functionBlock["body"] + @end + this.T(VBTokenId.Function).OnErrorContinue() + statementTerminator.ZeroOrMore().SetLabel("end"))
 				> Build(m => CreateMethod(m, true)));
 
 			// An auto-implemented property ends with its first line; any other property has Get/Set blocks and End Property
 			propertyDeclaration.Production =
 				(this.T(VBTokenId.Property) + this.identifierOrContextualKeyword["name"] + parameterList["parameters"].Optional() + asClause["type"].Optional()
-					+ ((@equality + expression["value"]) > AstFrom("value")).Optional() + statementTerminator.OneOrMore()
+					+ ((@equality + expression["value"]) > AstFrom("value")).Optional() + statementTerminator.OneOrMore().SetLabel("end")
 					+ propertyAccessorDeclarations["accessors"].Optional())
 				> Build(m => {
 					PropertyDeclaration declaration = new PropertyDeclaration() { Name = Node<SimpleName>(m, "name"), Type = new ReturnTypeDeclaration() { Type = Node<QualifiedName>(m, "type") }, Body = new PropertyBody() };
@@ -568,12 +568,16 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						declaration.Parameters.Add(parameterNode);
 					foreach (AccessorDeclaration accessor in Descendants<AccessorDeclaration>(m, "accessors"))
 						declaration.Body.Accessors.Add(accessor);
-					SetOffsets(declaration.Body, Node(m, "accessors"));
+					IAstNode accessors = Node(m, "accessors");
+					SetOffsets(declaration.Body, accessors);
+					// A property with accessors ends at its End Property, an auto-implemented one with its first line
+					declaration.StartOffset = m.StartOffset;
+					declaration.EndOffset = (accessors != null ? accessors.EndOffset : GetEndOffset(m));
 					return declaration;
 				});
 
 			propertyAccessorDeclarations.Production =
-				(propertyAccessorDeclaration.OnError(this.ErrorBlockProperty).OneOrMore().SetLabel("accessors") + @end + this.T(VBTokenId.Property) + statementTerminator.ZeroOrMore())
+				(propertyAccessorDeclaration.OnError(this.ErrorBlockProperty).OneOrMore().SetLabel("accessors") + @end + this.T(VBTokenId.Property) + statementTerminator.ZeroOrMore().SetLabel("end"))
 				> Build(m => List(Children<AccessorDeclaration>(m, "accessors").Cast<IAstNode>()));
 
 			accessorModifier.Production =
@@ -582,7 +586,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 
 			propertyAccessorDeclaration.Production =
 				(accessorModifier.ZeroOrMore().SetLabel("modifiers") + this.Alternation(VBTokenId.Get, VBTokenId.Set)["kind"] + parameterList["parameters"].Optional()
-					+ statementTerminator.OneOrMore() + accessorBlock["body"] + @end + this.Alternation(VBTokenId.Get, VBTokenId.Set) + statementTerminator.OneOrMore())
+					+ statementTerminator.OneOrMore() + accessorBlock["body"] + @end + this.Alternation(VBTokenId.Get, VBTokenId.Set) + statementTerminator.OneOrMore().SetLabel("end"))
 				> Build(m => {
 					bool isGet = String.Equals(Value(Node(m, "kind")), "Get", StringComparison.OrdinalIgnoreCase);
 					AccessorDeclaration accessor = new AccessorDeclaration() { Kind = (isGet ? AccessorKind.Get : AccessorKind.Set), Modifiers = GetModifiers(Children<IAstNode>(m, "modifiers")), Body = new AccessorBody() };
@@ -622,7 +626,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				});
 
 			fieldDeclaration.Production =
-				(variableDeclarator["first"] + ((@comma + variableDeclarator["item"]) > AstFrom("item")).ZeroOrMore().SetLabel("rest") + statementTerminator.OneOrMore())
+				(variableDeclarator["first"] + ((@comma + variableDeclarator["item"]) > AstFrom("item")).ZeroOrMore().SetLabel("rest") + statementTerminator.OneOrMore().SetLabel("end"))
 				> Build(m => {
 					FieldDeclaration declaration = new FieldDeclaration();
 					foreach (VariableDeclarator declarator in Prepend(Node<VariableDeclarator>(m, "first"), Children<VariableDeclarator>(m, "rest")))
@@ -911,7 +915,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					IAstNode op = Node(m, "op");
 					if (op == null)
 						return new ExpressionStatement() { Expression = left };
-					return new ExpressionStatement() { Expression = new AssignmentExpression() { LeftExpression = left, Operator = GetAssignmentOperator(Value(op)), RightExpression = Node<Expression>(m, "right") } };
+					return new ExpressionStatement() { Expression = (Expression)SpanMatches(new AssignmentExpression() { LeftExpression = left, Operator = GetAssignmentOperator(Value(op)), RightExpression = Node<Expression>(m, "right") }, m) };
 				});
 
 			#endregion
@@ -1122,7 +1126,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				AstNodeBase nodeBase = node as AstNodeBase;
 				if ((nodeBase != null) && (matches != null) && (nodeBase.StartOffset == null)) {
 					nodeBase.StartOffset = matches.StartOffset;
-					nodeBase.EndOffset = matches.EndOffset;
+					nodeBase.EndOffset = GetEndOffset(matches);
 				}
 				return node;
 			}
@@ -1374,15 +1378,24 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 
 		/// <summary>
 		/// Makes a node built by an inner production span the whole match, such as a declaration with its attributes
-		/// and modifiers.
+		/// and modifiers; a node that already has an end keeps it.
 		/// </summary>
 		private static IAstNode SpanMatches(IAstNode node, IAstNodeMatchCollection matches) {
 			AstNodeBase nodeBase = node as AstNodeBase;
 			if (nodeBase != null) {
 				nodeBase.StartOffset = matches.StartOffset;
-				nodeBase.EndOffset = matches.EndOffset;
+				nodeBase.EndOffset = (nodeBase.EndOffset ?? GetEndOffset(matches));
 			}
 			return node;
+		}
+
+		/// <summary>
+		/// Returns where a match ends: a declaration ends before the line terminators labeled "end" that close it,
+		/// so that it does not take in the start of the next member.
+		/// </summary>
+		private static int GetEndOffset(IAstNodeMatchCollection matches) {
+			IAstNode end = Node(matches, "end");
+			return ((end != null) && end.StartOffset.HasValue ? end.StartOffset.Value : matches.EndOffset);
 		}
 
 		private static SimpleName ApplyTypeArguments(SimpleName name, IAstNode typeArguments) {
