@@ -64,6 +64,13 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
 		}
 
 		/// <summary>
+		/// Returns the language's description, or its key when it has none, escaped for an XML doc comment.
+		/// </summary>
+		internal static string GetEscapedLanguageDescription(LanguageProject project) {
+			return CodeDomHelper.EscapeXml(project.LanguageDescription ?? project.LanguageKey);
+		}
+
+		/// <summary>
 		/// Returns an expression that reads a constant of a type.
 		/// </summary>
 		internal static CodeExpression TypeField(string typeName, string fieldName) {
@@ -248,7 +255,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
 				throw new ArgumentNullException("project");
 
 			string name = project.LanguageKey + "ClassificationTypeProvider";
-			CodeTypeDeclaration declaration = CodeDomHelper.CreateClass(name, String.Format("Provides the classification types of the <b>{0}</b> language.", CodeDomHelper.EscapeXml(project.LanguageDescription ?? project.LanguageKey)));
+			CodeTypeDeclaration declaration = CodeDomHelper.CreateClass(name, String.Format("Provides the classification types of the <b>{0}</b> language.", GetEscapedLanguageDescription(project)));
 			// A class that only implements interfaces names object first, so that VB writes them as Implements
 			declaration.BaseTypes.Add(typeof(object));
 			declaration.BaseTypes.Add("I" + name);
@@ -313,7 +320,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
 				throw new ArgumentNullException("project");
 
 			CodeTypeDeclaration declaration = CodeDomHelper.CreateClass("I" + project.LanguageKey + "ClassificationTypeProvider",
-				String.Format("Provides the classification types of the <b>{0}</b> language.", CodeDomHelper.EscapeXml(project.LanguageDescription ?? project.LanguageKey)));
+				String.Format("Provides the classification types of the <b>{0}</b> language.", GetEscapedLanguageDescription(project)));
 			declaration.IsClass = false;
 			declaration.IsInterface = true;
 			foreach (ClassificationType classificationType in project.ClassificationTypes) {
@@ -339,7 +346,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
 
 			string key = project.LanguageKey;
 			LexerIdTable ids = new LexerIdTable(lexer);
-			CodeTypeDeclaration declaration = CodeDomHelper.CreateClass(key + "Lexer", String.Format("Represents the lexer of the <b>{0}</b> language.", CodeDomHelper.EscapeXml(project.LanguageDescription ?? key)));
+			CodeTypeDeclaration declaration = CodeDomHelper.CreateClass(key + "Lexer", String.Format("Represents the lexer of the <b>{0}</b> language.", GetEscapedLanguageDescription(project)));
 			declaration.BaseTypes.Add("DynamicLexer");
 
 			CodeConstructor constructor = new CodeConstructor() { Attributes = MemberAttributes.Public };
@@ -424,7 +431,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
 			if (project == null)
 				throw new ArgumentNullException("project");
 
-			CodeTypeDeclaration declaration = CodeDomHelper.CreateClass(project.LanguageKey + "ExampleTextProvider", String.Format("Provides example text for the <b>{0}</b> language.", CodeDomHelper.EscapeXml(project.LanguageDescription ?? project.LanguageKey)));
+			CodeTypeDeclaration declaration = CodeDomHelper.CreateClass(project.LanguageKey + "ExampleTextProvider", String.Format("Provides example text for the <b>{0}</b> language.", GetEscapedLanguageDescription(project)));
 			declaration.BaseTypes.Add(typeof(object));
 			declaration.BaseTypes.Add("IExampleTextProvider");
 			CodeMemberProperty property = CodeDomHelper.CreateGetProperty(new CodeTypeReference(typeof(string)), "ExampleText", "Gets the example text.", new CodePrimitiveExpression(project.ExampleText ?? String.Empty));
@@ -444,7 +451,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
 				throw new ArgumentNullException("project");
 
 			CodeTypeDeclaration declaration = CreateIdClassDeclaration(project.LanguageKey + "LexicalStateId", "LexicalStateIdProviderBase",
-				String.Format("Contains the ids of the lexical states of the <b>{0}</b> lexer.", CodeDomHelper.EscapeXml(project.LanguageDescription ?? project.LanguageKey)), new LexerIdTable(project.Lexer).LexicalStates, 0, true);
+				String.Format("Contains the ids of the lexical states of the <b>{0}</b> lexer.", GetEscapedLanguageDescription(project)), new LexerIdTable(project.Lexer).LexicalStates, 0, true);
 			AddImports(declaration, "QuaneniaSoftware.Text.Lexing.Implementation");
 			return declaration;
 		}
@@ -459,7 +466,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
 				throw new ArgumentNullException("project");
 
 			string key = project.LanguageKey;
-			CodeTypeDeclaration declaration = CodeDomHelper.CreateClass(key + "SyntaxLanguage", String.Format("Represents the <b>{0}</b> syntax language.", CodeDomHelper.EscapeXml(project.LanguageDescription ?? key)));
+			CodeTypeDeclaration declaration = CodeDomHelper.CreateClass(key + "SyntaxLanguage", String.Format("Represents the <b>{0}</b> syntax language.", GetEscapedLanguageDescription(project)));
 			declaration.BaseTypes.Add("SyntaxLanguage");
 
 			CodeConstructor constructor = new CodeConstructor() { Attributes = MemberAttributes.Public };
@@ -506,7 +513,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
 				throw new ArgumentNullException("project");
 
 			CodeTypeDeclaration declaration = CreateIdClassDeclaration(project.LanguageKey + "TokenId", "TokenIdProviderBase",
-				String.Format("Contains the ids of the tokens of the <b>{0}</b> lexer.", CodeDomHelper.EscapeXml(project.LanguageDescription ?? project.LanguageKey)), new LexerIdTable(project.Lexer).Tokens, 1, false);
+				String.Format("Contains the ids of the tokens of the <b>{0}</b> lexer.", GetEscapedLanguageDescription(project)), new LexerIdTable(project.Lexer).Tokens, 1, false);
 			AddImports(declaration, "QuaneniaSoftware.Text.Lexing.Implementation");
 			return declaration;
 		}

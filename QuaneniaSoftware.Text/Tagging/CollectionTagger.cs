@@ -315,11 +315,12 @@ namespace QuaneniaSoftware.Text.Tagging {
 
 			List<TagVersionRange<T>> removed = new List<TagVersionRange<T>>();
 			lock (this.items) {
-				foreach (TagVersionRange<T> item in this.items) {
-					if (match(item))
-						removed.Add(item);
-				}
-				this.items.RemoveAll(item => removed.Contains(item));
+				this.items.RemoveAll(item => {
+					if (!match(item))
+						return false;
+					removed.Add(item);
+					return true;
+				});
 			}
 
 			if (removed.Count > 0) {

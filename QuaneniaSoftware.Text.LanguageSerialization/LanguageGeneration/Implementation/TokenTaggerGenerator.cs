@@ -30,7 +30,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration.Implementation {
 
 			string key = project.LanguageKey;
 			bool hasProvider = project.ClassificationTypes.Count > 0;
-			CodeTypeDeclaration declaration = CodeDomHelper.CreateClass(key + "TokenTagger", String.Format("Represents a tagger that classifies the tokens of the <b>{0}</b> language.", CodeDomHelper.EscapeXml(project.LanguageDescription ?? key)));
+			CodeTypeDeclaration declaration = CodeDomHelper.CreateClass(key + "TokenTagger", String.Format("Represents a tagger that classifies the tokens of the <b>{0}</b> language.", LanguageGenerator.GetEscapedLanguageDescription(project)));
 			declaration.BaseTypes.Add("TokenTagger");
 
 			CodeConstructor constructor = new CodeConstructor() { Attributes = MemberAttributes.Public };
@@ -98,7 +98,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration.Implementation {
 			bool hasProvider = project.ClassificationTypes.Count > 0;
 			CodeTypeReference taggerType = new CodeTypeReference(taggerName);
 
-			CodeTypeDeclaration declaration = CodeDomHelper.CreateClass(name, String.Format("Represents a provider of the taggers that classify the tokens of the <b>{0}</b> language.", CodeDomHelper.EscapeXml(project.LanguageDescription ?? key)));
+			CodeTypeDeclaration declaration = CodeDomHelper.CreateClass(name, String.Format("Represents a provider of the taggers that classify the tokens of the <b>{0}</b> language.", LanguageGenerator.GetEscapedLanguageDescription(project)));
 			declaration.BaseTypes.Add(new CodeTypeReference("TaggerProviderBase", taggerType));
 			declaration.BaseTypes.Add("ICodeDocumentTaggerProvider");
 

@@ -91,7 +91,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration.Parsing.Implementation {
 				entries.Add(new KeyValuePair<string, string>(node.Key, node.Description));
 
 			CodeTypeDeclaration declaration = LanguageGenerator.CreateIdClassDeclaration(project.LanguageKey + "AstNodeId", "AstNodeIdProviderBase",
-				String.Format("Contains the ids of the AST nodes of the <b>{0}</b> language.", CodeDomHelper.EscapeXml(project.LanguageDescription ?? project.LanguageKey)), entries, 1, true);
+				String.Format("Contains the ids of the AST nodes of the <b>{0}</b> language.", LanguageGenerator.GetEscapedLanguageDescription(project)), entries, 1, true);
 			LanguageGenerator.AddImports(declaration, "QuaneniaSoftware.Text.Parsing.Implementation");
 			return declaration;
 		}
@@ -106,7 +106,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration.Parsing.Implementation {
 				throw new ArgumentNullException("project");
 
 			string idClassName = project.LanguageKey + "AstNodeId";
-			CodeTypeDeclaration declaration = CodeDomHelper.CreateClass(project.LanguageKey + "AstVisitorBase", String.Format("Represents the base class of visitors of <b>{0}</b> abstract syntax trees.", CodeDomHelper.EscapeXml(project.LanguageDescription ?? project.LanguageKey)));
+			CodeTypeDeclaration declaration = CodeDomHelper.CreateClass(project.LanguageKey + "AstVisitorBase", String.Format("Represents the base class of visitors of <b>{0}</b> abstract syntax trees.", LanguageGenerator.GetEscapedLanguageDescription(project)));
 			declaration.TypeAttributes |= System.Reflection.TypeAttributes.Abstract;
 			CodeExpression node = new CodeArgumentReferenceExpression("node");
 

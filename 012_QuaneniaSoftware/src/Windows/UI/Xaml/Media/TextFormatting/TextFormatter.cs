@@ -12,6 +12,8 @@ namespace Windows.UI.Xaml.Media.TextFormatting {
 	internal class TextFormatter {
 
 		private TextWrapWordBreakFinder breakFinder = new TextWrapWordBreakFinder();
+		private TextRunProperties spaceWidthProperties;
+		private double spaceWidth;
 		private TextFormattingMode textFormattingMode;
 
 		/// <summary>
@@ -33,13 +35,18 @@ namespace Windows.UI.Xaml.Media.TextFormatting {
 
 		/// <summary>
 		/// Returns the width of a space in the default run properties of a paragraph, which is the width drawn for a line terminator.
+		/// Run properties do not change once created, so the width is measured once for the last properties asked about.
 		/// </summary>
 		/// <param name="properties">The default run properties.</param>
 		/// <returns>The width.</returns>
-		private static double GetSpaceWidth(TextRunProperties properties) {
+		private double GetSpaceWidth(TextRunProperties properties) {
 			if ((properties == null) || (properties.Typeface == null))
 				return 0;
-			return new FormattedText(" ", properties.CultureInfo, FlowDirection.LeftToRight, properties.Typeface, properties.FontRenderingEmSize, properties.ForegroundBrush).WidthIncludingTrailingWhitespace;
+			if (properties != this.spaceWidthProperties) {
+				this.spaceWidth = new FormattedText(" ", properties.CultureInfo, FlowDirection.LeftToRight, properties.Typeface, properties.FontRenderingEmSize, properties.ForegroundBrush).WidthIncludingTrailingWhitespace;
+				this.spaceWidthProperties = properties;
+			}
+			return this.spaceWidth;
 		}
 
 		/// <summary>
@@ -163,7 +170,7 @@ namespace Windows.UI.Xaml.Media.TextFormatting {
 			if (!Double.IsNaN(paragraphProperties.LineHeight) && (paragraphProperties.LineHeight > lineHeight))
 				lineHeight = paragraphProperties.LineHeight;
 
-			double lineTerminatorWidth = (hasLineTerminator ? GetSpaceWidth(paragraphProperties.DefaultTextRunProperties) : 0);
+			double lineTerminatorWidth = (hasLineTerminator ? this.GetSpaceWidth(paragraphProperties.DefaultTextRunProperties) : 0);
 
 			return new TextLine(firstCharIndex, charIndex - firstCharIndex, spans, lineHeight, textHeight, baseline, lineTerminatorWidth, (isWrapped ? new TextLineBreak() : null));
 		}
