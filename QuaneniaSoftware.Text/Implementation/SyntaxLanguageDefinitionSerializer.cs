@@ -7,12 +7,14 @@ using System.Xml;
 using System.Xml.Linq;
 using QuaneniaSoftware.Text.Lexing;
 using QuaneniaSoftware.Text.Lexing.Implementation;
+using QuaneniaSoftware.Text.Tagging;
+using QuaneniaSoftware.Text.Tagging.Implementation;
 
 namespace QuaneniaSoftware.Text.Implementation {
 
 	/// <summary>
 	/// Reads a language definition (<c>.langdef</c>, the XML a language project writes for run-time use) into a working
-	/// <see cref="SyntaxLanguage"/>, with its classification types, its dynamic lexer and its example text.
+	/// <see cref="SyntaxLanguage"/>, with its classification types, its dynamic lexer, a token tagger and its example text.
 	/// </summary>
 	public class SyntaxLanguageDefinitionSerializer {
 
@@ -42,6 +44,47 @@ namespace QuaneniaSoftware.Text.Implementation {
 			}
 
 			public string ExampleText { get; private set; }
+
+		}
+
+		/// <summary>
+		/// A token tagger that classifies each token through the classification types of the definition its lexer was read from.
+		/// </summary>
+		private sealed class DefinitionTokenTagger : TokenTagger {
+
+			public DefinitionTokenTagger(ICodeDocument document) : base(document) {}
+
+			/// <summary>
+			/// Returns the classification type of a token id that a pattern group of a lexical state makes, or <c>null</c>.
+			/// </summary>
+			private static IClassificationType GetClassificationType(DynamicLexicalState lexicalState, DynamicLexicalPatternGroup group, int tokenId) {
+				if ((group == null) || ((group.TokenId ?? lexicalState.DefaultTokenId) != tokenId))
+					return null;
+				return group.ClassificationType ?? lexicalState.DefaultClassificationType;
+			}
+
+			public override IClassificationType ClassifyToken(IToken token) {
+				IMergableToken mergableToken = token as IMergableToken;
+				DynamicLexicalState tokenLexicalState = (mergableToken != null) ? mergableToken.LexicalState as DynamicLexicalState : null;
+				DynamicLexer lexer = (tokenLexicalState != null) ? tokenLexicalState.Lexer as DynamicLexer : null;
+				if (lexer == null)
+					return null;
+
+				// A token id has the type of the first group that makes it with one (the group's own, else its state's
+				// default), as the generated token taggers give it
+				foreach (DynamicLexicalState lexicalState in lexer.LexicalStates) {
+					IClassificationType classificationType = null;
+					foreach (DynamicLexicalScope scope in lexicalState.LexicalScopes)
+						classificationType = classificationType ?? GetClassificationType(lexicalState, scope.StartLexicalPatternGroup, token.Id) ?? GetClassificationType(lexicalState, scope.EndLexicalPatternGroup, token.Id);
+					foreach (DynamicLexicalPatternGroup group in lexicalState.LexicalPatternGroups)
+						classificationType = classificationType ?? GetClassificationType(lexicalState, group, token.Id);
+					if ((classificationType == null) && (lexicalState.DefaultTokenId == token.Id))
+						classificationType = lexicalState.DefaultClassificationType;
+					if (classificationType != null)
+						return classificationType;
+				}
+				return null;
+			}
 
 		}
 
@@ -241,7 +284,7 @@ namespace QuaneniaSoftware.Text.Implementation {
 		/// Reads a language definition.
 		/// </summary>
 		/// <param name="stream">The stream of the <c>.langdef</c> XML.</param>
-		/// <returns>The <see cref="ISyntaxLanguage"/>, with an <see cref="ILexer"/> service when the definition has a dynamic lexer,
+		/// <returns>The <see cref="ISyntaxLanguage"/>, with an <see cref="ILexer"/> service and a token tagger provider (key <c>Token</c>) when the definition has a dynamic lexer,
 		/// and an <see cref="IExampleTextProvider"/> service when it has example text.</returns>
 		/// <exception cref="InvalidDataException">The XML is not a language definition.</exception>
 		public ISyntaxLanguage LoadFromStream(Stream stream) {
@@ -276,8 +319,10 @@ namespace QuaneniaSoftware.Text.Implementation {
 			SyntaxLanguage language = new SyntaxLanguage(key);
 
 			XElement lexerElement = root.Element("DynamicLexer");
-			if (lexerElement != null)
+			if (lexerElement != null) {
 				language.RegisterLexer(this.CreateLexer(key, lexerElement));
+				language.RegisterService(new CodeDocumentTaggerProvider<DefinitionTokenTagger>(typeof(ITagger<ITokenTag>)));
+			}
 
 			XElement exampleText = root.Element("ExampleText");
 			if (exampleText != null)

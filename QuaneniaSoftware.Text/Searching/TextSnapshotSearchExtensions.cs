@@ -66,8 +66,9 @@ namespace QuaneniaSoftware.Text.Searching {
 				replacePattern = (options.PatternProvider ?? SearchPatternProviders.Normal).GetReplacePattern(options.ReplaceText);
 
 			string text = snapshot.Text;
-			Match match = regex.Match(text, textRange.StartOffset, textRange.Length);
-			while (match.Success) {
+			// The whole text is matched from the range's start, so that word edges and line starts see the text around the range
+			Match match = regex.Match(text, textRange.StartOffset);
+			while ((match.Success) && (match.Index + match.Length <= textRange.EndOffset)) {
 				string replaceText = (replacePattern != null ? match.Result(replacePattern) : null);
 				results.Add(new SearchResult(new TextSnapshotRange(snapshot, match.Index, match.Index + match.Length), replaceText));
 				if ((options.MaximumResultCount > 0) && (results.Count >= options.MaximumResultCount))

@@ -59,6 +59,7 @@ namespace QuaneniaSoftware.Tests.Tagging {
 		[InlineData("a1b a22b ab", "a*b", true, false, 0, 0, 11, "a1b a22b ab")]
 		[InlineData("one two one two", "one", false, false, 0, 4, 15, "one")]
 		[InlineData("one one one", "one", false, false, 2, 0, 11, "one|one")]
+		[InlineData("concat cat", "cat", false, true, 0, 3, 10, "cat")]
 		public void OptionsNarrowTheMatches(string text, string findText, bool isWildcard, bool matchWholeWord, int maximum, int start, int end, string expected) {
 			CodeDocument document = CreateDocument(text);
 			SearchOptions options = new SearchOptions() { FindText = findText, MatchWholeWord = matchWholeWord, MaximumResultCount = maximum };

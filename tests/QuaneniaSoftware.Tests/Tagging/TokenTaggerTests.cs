@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Implementation;
@@ -63,6 +64,29 @@ namespace QuaneniaSoftware.Tests.Tagging {
 			Assert.Same(tagger, stored);
 			Assert.Same(tagger, provider.GetTagger<IClassificationTag>(document));
 			Assert.Equal(new[] { "ab/Keyword", "12/Number", "cd/Keyword" }, tags);
+		}
+
+		/// <summary>
+		/// A language read from a language definition has a token tagger that classifies each token through the
+		/// definition's types: a pattern group's own, else its lexical state's default.
+		/// </summary>
+		[Theory]
+		[InlineData("Ebnf.langdef", "Rule\n\t: @Id \"x\" /* c */\n\t;", "Rule/NonTerminal|:/Operator|@Id/Terminal|\"x\"/String|/*/Comment| c /Comment|*//Comment|;/Operator")]
+		[InlineData("QuaneniaSoftware.Xml.langdef", "<a b=\"v\"><!--c--></a>",
+			"</XmlDelimiter|a/XmlName|b/XmlAttribute|=/XmlDelimiter|\"/XmlAttributeValue|v/XmlAttributeValue|\"/XmlAttributeValue|>/XmlDelimiter|<!--/XmlDelimiter|c/XmlComment|-->/XmlDelimiter|<//XmlDelimiter|a/XmlName|>/XmlDelimiter")]
+		public void DefinitionLanguageClassifiesTheTokens(string resourceName, string text, string expected) {
+			ISyntaxLanguage language;
+			using (Stream stream = typeof(TokenTaggerTests).Assembly.GetManifestResourceStream(resourceName))
+				language = new SyntaxLanguageDefinitionSerializer().LoadFromStream(stream);
+			CodeDocument document = new CodeDocument();
+			document.Language = language;
+			document.SetText(text);
+
+			ICodeDocumentTaggerProvider provider = language.GetAllServiceTypes().Select(language.GetService).OfType<ICodeDocumentTaggerProvider>().Single();
+			var tags = provider.GetTagger<IClassificationTag>(document).GetTags(new NormalizedTextSnapshotRangeCollection(document.CurrentSnapshot.SnapshotRange), null)
+				.Select(t => t.SnapshotRange.Text + "/" + t.Tag.ClassificationType.Key);
+
+			Assert.Equal(expected, string.Join("|", tags));
 		}
 
 		/// <summary>
