@@ -1,4 +1,5 @@
 using System.Text;
+using QuaneniaSoftware.Compatibility;
 using QuaneniaSoftware.Products.SyntaxEditor;
 using System.Diagnostics.CodeAnalysis;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting.Implementation;
@@ -25,6 +26,23 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting
     {
       // The localized description is looked up once, when the single instance is first created.
       this.Description = SR.GetString(SRName.UIAmbientHighlightingStyleRegistryDescription);
+
+      // Each display item has a plain default style: most leave the editor's own brushes in force, while find matches
+      // and the change marks, whose tags and margin take their brushes from the style, get a background
+      this.Register(DisplayItemClassificationTypes.CollapsedText, new HighlightingStyle());
+      this.Register(DisplayItemClassificationTypes.CollapsibleRegion, new HighlightingStyle());
+      this.Register(DisplayItemClassificationTypes.CurrentLine, new HighlightingStyle());
+      this.Register(DisplayItemClassificationTypes.DelimiterMatching, new HighlightingStyle());
+      this.Register(DisplayItemClassificationTypes.FindMatchHighlight, new HighlightingStyle(null, CompatibilityHelper.CreateSolidColorBrush(global::Windows.UI.Color.FromArgb(255, 255, 230, 128))));
+      this.Register(DisplayItemClassificationTypes.IndentationGuides, new HighlightingStyle());
+      this.Register(DisplayItemClassificationTypes.IndicatorMargin, new HighlightingStyle());
+      this.Register(DisplayItemClassificationTypes.LineNumbers, new HighlightingStyle());
+      this.Register(DisplayItemClassificationTypes.OutliningMarginSquare, new HighlightingStyle());
+      this.Register(DisplayItemClassificationTypes.OutliningMarginVerticalRule, new HighlightingStyle());
+      this.Register(DisplayItemClassificationTypes.PlainText, new HighlightingStyle());
+      this.Register(DisplayItemClassificationTypes.SavedChangesMark, new HighlightingStyle(null, CompatibilityHelper.CreateSolidColorBrush(global::Windows.UI.Color.FromArgb(255, 108, 226, 108))));
+      this.Register(DisplayItemClassificationTypes.UnsavedChangesMark, new HighlightingStyle(null, CompatibilityHelper.CreateSolidColorBrush(global::Windows.UI.Color.FromArgb(255, 255, 238, 98))));
+      this.Register(DisplayItemClassificationTypes.VisibleWhitespace, new HighlightingStyle());
     }
 
     /// <summary>

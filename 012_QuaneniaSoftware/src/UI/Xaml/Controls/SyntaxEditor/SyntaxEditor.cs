@@ -3886,8 +3886,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 		/// </summary>
 		internal void ResumeEditorViewSelectionEvents() {
 			if (viewManager != null) {
+				// A selection the edit changed scrolls the caret into view and raises ViewSelectionChanged
 				foreach (EditorView view in viewManager.Views)
-					view.ResumeSelectionEvents(false);
+					view.ResumeSelectionEvents(true);
 			}
 		}
 

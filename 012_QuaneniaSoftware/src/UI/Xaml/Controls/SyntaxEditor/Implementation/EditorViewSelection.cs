@@ -9,7 +9,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation {
 	/// Represents the selection of an <see cref="IEditorView"/>: an anchor (start) and a caret (end) position,
 	/// in continuous-stream or block mode.
 	/// </summary>
-	internal class EditorViewSelection : IEditorViewSelection {
+	internal class EditorViewSelection : IEditorViewSelection, ITextRangeProvider {
 
 		private CodeBlockSelectionManager codeBlockSelectionManager = new CodeBlockSelectionManager();
 		private TextPosition endPosition;
@@ -385,6 +385,13 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation {
 		/// </summary>
 		public TextRange TextRange {
 			get { return new TextRange(this.StartOffset, this.EndOffset); }
+		}
+
+		/// <summary>
+		/// Gets the selected range in document order, as the selection is drawn.
+		/// </summary>
+		TextRange ITextRangeProvider.TextRange {
+			get { return this.TextRange.NormalizedTextRange; }
 		}
 
 	}

@@ -8,6 +8,7 @@ using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Searching;
 using QuaneniaSoftware.Text.Tagging;
 using QuaneniaSoftware.Text.Tagging.Implementation;
+using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Adornments;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Margins;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Margins.Implementation;
@@ -15,6 +16,7 @@ using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.TextFormatting;
 using Windows.Foundation;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Data;
 using Windows.UI.Xaml.Input;
 using Windows.UI.Xaml.Media;
 using Range = QuaneniaSoftware.Text.Utility.Range;
@@ -35,9 +37,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		private bool isIncrementalSearchActive;
 		private IEditorViewMarginCollection margins;
 		private Grid marginHost;
+		private Grid rightMarginHost;
 		private EditorViewPlacement placement;
 		private EditorViewSelection selection;
 		private bool selectionChangedWhileSuspended;
+		private Windows.UI.Xaml.Shapes.Path selectionPath;
 		private int selectionEventSuspendCount;
 		private SelectionState selectionState;
 		private Point touchGripperOffset;
@@ -50,6 +54,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		private TextAreaContentLayer textBackgroundLayer;
 		private TextAreaContentLayer textForegroundLayer;
 		private TextViewLayerStack layerStack;
+		private Canvas zoomPanel;
 		private EditorViewCaret caretManager;
 		private EditorViewScrollBarManager scrollBarManager;
 		private PointerRoutedEventArgs lastPointerMovedEventArgs;
@@ -86,6 +91,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			root.ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Auto });
 			root.ColumnDefinitions.Add(new ColumnDefinition() { Width = new GridLength(1, GridUnitType.Star) });
 			root.ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Auto });
+			root.ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Auto });
 			root.RowDefinitions.Add(new RowDefinition() { Height = new GridLength(1, GridUnitType.Star) });
 			root.RowDefinitions.Add(new RowDefinition() { Height = GridLength.Auto });
 			this.marginHost = new Grid();
@@ -95,6 +101,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			Grid.SetColumn(this.textArea, 1);
 			root.Children.Add(this.textArea);
 			this.textArea.SizeChanged += (sender, e) => this.InvalidateLayoutCore();
+			this.rightMarginHost = new Grid();
+			Grid.SetColumn(this.rightMarginHost, 2);
+			root.Children.Add(this.rightMarginHost);
 
 			// The text area's layers: the line visuals behind and in front of the adornment layers, which
 			// the adornment managers add to the stack found in the view's properties
@@ -105,7 +114,12 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			this.textForegroundLayer = new TextAreaContentLayer(true);
 			this.layerStack.AddLayer(this.textBackgroundLayer);
 			this.layerStack.AddLayer(this.textForegroundLayer);
-			this.textArea.Children.Add(this.layerStack);
+			// The layers are scaled by the editor's zoom level (animated) inside the text area's clip, and laid out again when it changes
+			this.zoomPanel = new Canvas();
+			this.zoomPanel.Children.Add(this.layerStack);
+			BindingOperations.SetBinding(this.zoomPanel, UIElement.RenderTransformProperty, CompatibilityHelper.CreateBinding(syntaxEditor, "ZoomLevelAnimated", BindingMode.OneWay, new ZoomLevelToScaleTransformConverter(syntaxEditor)));
+			this.zoomPanel.RegisterPropertyChangedCallback(UIElement.RenderTransformProperty, (sender, property) => this.InvalidateLayoutCore());
+			this.textArea.Children.Add(this.zoomPanel);
 			this.textArea.Clip = new RectangleGeometry();
 			this.textArea.SizeChanged += (sender, e) => ((RectangleGeometry)this.textArea.Clip).Rect = new Rect(0, 0, e.NewSize.Width, e.NewSize.Height);
 			this.Content = root;
@@ -114,7 +128,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			this.scrollBarManager = new EditorViewScrollBarManager(this);
 			ScrollBarTrayContainer verticalContainer = new ScrollBarTrayContainer();
 			verticalContainer.Children.Add(this.scrollBarManager.CreateVerticalScrollBar());
-			Grid.SetColumn(verticalContainer, 2);
+			Grid.SetColumn(verticalContainer, 3);
 			root.Children.Add(verticalContainer);
 			ScrollBarTrayContainer horizontalContainer = new ScrollBarTrayContainer();
 			horizontalContainer.Children.Add(this.scrollBarManager.CreateHorizontalScrollBar());
@@ -207,6 +221,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 				return;
 			this.flags = (value ? this.flags | Flags.HasFocus : this.flags & ~Flags.HasFocus);
 			this.UpdateCaretVisibility();
+			this.UpdateSelectionAdornment();
 			EventHandler handler = this.HasFocusChanged;
 			if (handler != null)
 				handler(this, EventArgs.Empty);
@@ -297,9 +312,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			try {
 				this.EnsureTagAggregators();
 
+				// The zoomed layers show the text area's size divided by the scale
+				double scale = this.TextAreaScale;
 				Size viewportSize = new Size(
-					Double.IsPositiveInfinity(availableSize.Width) ? TextViewLineLayoutManager.MaxParagraphWidth : availableSize.Width,
-					Double.IsPositiveInfinity(availableSize.Height) ? 10000.0 : availableSize.Height);
+					Double.IsPositiveInfinity(availableSize.Width) ? TextViewLineLayoutManager.MaxParagraphWidth : availableSize.Width / scale,
+					Double.IsPositiveInfinity(availableSize.Height) ? 10000.0 : availableSize.Height / scale);
 				TextViewLineLayoutCollection layouts = this.LayoutManager.PerformLayout(this, this.classificationTagAggregator, this.intraTextSpacerTagAggregator, viewportSize, this.firstVisiblePosition, true, true);
 
 				List<ITextViewLine> oldLines = this.visibleViewLines.Cast<ITextViewLine>().ToList();
@@ -333,10 +350,21 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 				this.flags &= ~Flags.RequiresViewLineLayout;
 				this.transformCachedData.Reset();
 				this.OnTextAreaLayout(new TextViewTextAreaLayoutEventArgs(this.visibleViewLines.Cast<ITextViewLine>().ToList(), oldLines, new ITextViewLine[0]));
-				return new Size(width - this.firstVisibleX, height);
+				this.UpdateSelectionAdornment();
+				return new Size((width - this.firstVisibleX) * scale, height * scale);
 			}
 			finally {
 				this.flags &= ~Flags.IsPerformingViewLineLayout;
+			}
+		}
+
+		/// <summary>
+		/// Gets the scale of the text area's layers, which follows the editor's animated zoom level.
+		/// </summary>
+		private double TextAreaScale {
+			get {
+				ScaleTransform transform = this.zoomPanel.RenderTransform as ScaleTransform;
+				return ((transform != null) && (transform.ScaleX > 0) ? transform.ScaleX : 1.0);
 			}
 		}
 
@@ -400,7 +428,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		/// </summary>
 		public Point TransformFromTextArea(Point point) {
 			Point origin = this.textArea.TransformToVisual(this).TransformPoint(new Point(0, 0));
-			return new Point(point.X - this.firstVisibleX + origin.X, point.Y + origin.Y);
+			double scale = this.TextAreaScale;
+			return new Point((point.X - this.firstVisibleX) * scale + origin.X, point.Y * scale + origin.Y);
 		}
 
 		/// <summary>
@@ -408,7 +437,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		/// </summary>
 		public Rect TransformFromTextArea(Rect rect) {
 			Point topLeft = this.TransformFromTextArea(new Point(rect.X, rect.Y));
-			return new Rect(topLeft.X, topLeft.Y, rect.Width, rect.Height);
+			return new Rect(topLeft.X, topLeft.Y, rect.Width * this.TextAreaScale, rect.Height * this.TextAreaScale);
 		}
 
 		/// <summary>
@@ -416,7 +445,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		/// </summary>
 		public Point TransformToTextArea(Point point) {
 			Point origin = this.textArea.TransformToVisual(this).TransformPoint(new Point(0, 0));
-			return new Point(point.X - origin.X + this.firstVisibleX, point.Y - origin.Y);
+			double scale = this.TextAreaScale;
+			return new Point((point.X - origin.X) / scale + this.firstVisibleX, (point.Y - origin.Y) / scale);
 		}
 
 		/// <summary>
@@ -424,7 +454,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		/// </summary>
 		public Rect TransformToTextArea(Rect rect) {
 			Point topLeft = this.TransformToTextArea(new Point(rect.X, rect.Y));
-			return new Rect(topLeft.X, topLeft.Y, rect.Width, rect.Height);
+			return new Rect(topLeft.X, topLeft.Y, rect.Width / this.TextAreaScale, rect.Height / this.TextAreaScale);
 		}
 
 		#endregion
@@ -462,6 +492,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		internal void InitializeMargins() {
 			if (this.margins != null) {
 				this.marginHost.Children.Clear();
+				this.rightMarginHost.Children.Clear();
 				this.margins = null;
 				this.OnMarginsDestroyed();
 			}
@@ -480,12 +511,20 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 				collection.Add(margin);
 			this.margins = collection;
 
+			this.marginHost.Children.Add(CreateMarginPanel(this.margins.Where(m => (m.Placement == EditorViewMarginPlacement.ScrollableLeft) || (m.Placement == EditorViewMarginPlacement.FixedLeft))));
+			this.rightMarginHost.Children.Add(CreateMarginPanel(this.margins.Where(m => (m.Placement == EditorViewMarginPlacement.ScrollableRight) || (m.Placement == EditorViewMarginPlacement.FixedRight))));
+		}
+
+		/// <summary>
+		/// Returns a panel that stacks the margins of one side from left to right, sorted by their orderings.
+		/// </summary>
+		private static StackPanel CreateMarginPanel(IEnumerable<IEditorViewMargin> sideMargins) {
 			StackPanel panel = new StackPanel() { Orientation = Orientation.Horizontal };
-			foreach (IEditorViewMargin margin in this.margins.Where(m => (m.Placement == EditorViewMarginPlacement.ScrollableLeft) || (m.Placement == EditorViewMarginPlacement.FixedLeft))) {
+			foreach (IEditorViewMargin margin in QuaneniaSoftware.Text.Utility.OrderableHelper.Sort<IEditorViewMargin>(sideMargins)) {
 				if (margin.VisualElement != null)
 					panel.Children.Add(margin.VisualElement);
 			}
-			this.marginHost.Children.Add(panel);
+			return panel;
 		}
 
 		/// <summary>
@@ -830,6 +869,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 				return;
 			}
 			this.UpdateCaretPosition();
+			this.UpdateSelectionAdornment();
 			if (this.ScrollToCaretOnSelectionChange)
 				this.ScrollToCaret();
 
@@ -1018,6 +1058,21 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			this.Activate();
 			this.StartMouseSelection(e);
 			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Draws the selection on the highlight layer, behind the text: a block or continuous-stream shape over the view lines,
+		/// filled with the active selection brush while the view has the focus and with the inactive one otherwise.
+		/// </summary>
+		private void UpdateSelectionAdornment() {
+			if (this.selectionPath == null) {
+				this.selectionPath = new Windows.UI.Xaml.Shapes.Path();
+				AdornmentLayer.GetAdornmentLayer(this, AdornmentLayerDefinitions.Highlight).AddAdornment(this.selectionPath, new Point(0, 0), null, null);
+			}
+			this.EnsureTagAggregators();
+			RenderingCacheData cacheData = this.SyntaxEditor.RenderingCache[this];
+			this.selectionPath.Fill = (this.HasFocus ? cacheData.SelectionBackgroundActive : cacheData.SelectionBackgroundInactive);
+			this.selectionPath.Data = (this.selection.Mode == SelectionModes.Block ? SpanGeometryBuilder.GetBlockGeometry(this, this.selection.PositionRange) : SpanGeometryBuilder.GetContinuousGeometry(this, this.selection, false));
 		}
 
 		/// <summary>
@@ -1286,8 +1341,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 					TextBounds bounds = viewLine.GetCharacterBounds(caret);
 					if (bounds.Left < this.firstVisibleX)
 						this.FirstVisibleX = (int)bounds.Left;
-					else if (bounds.Right > this.firstVisibleX + this.textArea.ActualWidth)
-						this.FirstVisibleX = (int)(bounds.Right - this.textArea.ActualWidth);
+					else if (bounds.Right > this.firstVisibleX + this.textArea.ActualWidth / this.TextAreaScale)
+						this.FirstVisibleX = (int)(bounds.Right - this.textArea.ActualWidth / this.TextAreaScale);
 				}
 			}
 		}

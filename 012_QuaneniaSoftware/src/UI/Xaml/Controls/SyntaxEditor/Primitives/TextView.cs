@@ -26,12 +26,15 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		#region TextView.TagAggregator Class
 
 		/// <summary>
-		/// Aggregates the tags of type <typeparamref name="T"/> from the document's taggers and the view's taggers.
+		/// Aggregates the tags of type <typeparamref name="T"/> from the document's taggers and the view's taggers, and
+		/// collects them again when the editor takes another document or the document's language changes.
 		/// </summary>
 		/// <typeparam name="T">The type of tag.</typeparam>
 		private class TagAggregator<T> : ITagAggregator<T> where T : ITag {
 
+			private bool isDisposed;
 			private List<ITagger<T>> taggers = new List<ITagger<T>>();
+			private TextView view;
 
 			/// <summary>
 			/// Occurs when the tags of one of the aggregated taggers changed.
@@ -43,9 +46,21 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			/// </summary>
 			/// <param name="view">The <see cref="TextView"/> whose taggers are aggregated.</param>
 			public TagAggregator(TextView view) {
+				this.view = view;
 				SyntaxEditor syntaxEditor = view.SyntaxEditor;
 				if (syntaxEditor == null)
 					return;
+
+				this.CollectTaggers();
+				syntaxEditor.DocumentChanged += this.OnSyntaxEditorDocumentChanged;
+				syntaxEditor.DocumentLanguageChanged += this.OnSyntaxEditorDocumentLanguageChanged;
+			}
+
+			/// <summary>
+			/// Collects the taggers of the editor's current document and language, and of the view.
+			/// </summary>
+			private void CollectTaggers() {
+				SyntaxEditor syntaxEditor = this.view.SyntaxEditor;
 
 				// Document taggers come from the language (and the other editor services), view taggers from the view providers
 				ICodeDocument document = syntaxEditor.Document;
@@ -56,8 +71,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 							this.taggers.Add(tagger);
 					}
 				}
-				foreach (ITextViewTaggerProvider provider in syntaxEditor.GetServices<ITextViewTaggerProvider>((ITextView)view)) {
-					ITagger<T> tagger = provider.GetTagger<T>((ITextView)view);
+				foreach (ITextViewTaggerProvider provider in syntaxEditor.GetServices<ITextViewTaggerProvider>((ITextView)this.view)) {
+					ITagger<T> tagger = provider.GetTagger<T>((ITextView)this.view);
 					if ((tagger != null) && (!this.taggers.Contains(tagger)))
 						this.taggers.Add(tagger);
 				}
@@ -67,12 +82,54 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			}
 
 			/// <summary>
-			/// Detaches from the aggregated taggers.
+			/// Detaches from the aggregated taggers and the editor.
 			/// </summary>
 			public void Dispose() {
+				this.isDisposed = true;
+				this.DetachTaggers();
+				SyntaxEditor syntaxEditor = this.view.SyntaxEditor;
+				if (syntaxEditor != null) {
+					syntaxEditor.DocumentChanged -= this.OnSyntaxEditorDocumentChanged;
+					syntaxEditor.DocumentLanguageChanged -= this.OnSyntaxEditorDocumentLanguageChanged;
+				}
+			}
+
+			/// <summary>
+			/// Detaches from the aggregated taggers.
+			/// </summary>
+			private void DetachTaggers() {
 				foreach (ITagger<T> tagger in this.taggers)
 					tagger.TagsChanged -= this.OnTaggerTagsChanged;
 				this.taggers.Clear();
+			}
+
+			/// <summary>
+			/// Replaces the taggers with those of the editor's current document and language, and tells that the tags of
+			/// the whole document changed.
+			/// </summary>
+			private void RefreshTaggers() {
+				// An aggregator disposed while the editor raises the event stays detached
+				if (this.isDisposed)
+					return;
+				this.DetachTaggers();
+				this.CollectTaggers();
+				ICodeDocument document = this.view.SyntaxEditor.Document;
+				if (document != null)
+					this.OnTaggerTagsChanged(this, new TagsChangedEventArgs(document.CurrentSnapshot.SnapshotRange));
+			}
+
+			/// <summary>
+			/// Follows the editor to its new document.
+			/// </summary>
+			private void OnSyntaxEditorDocumentChanged(object sender, EditorDocumentChangedEventArgs e) {
+				this.RefreshTaggers();
+			}
+
+			/// <summary>
+			/// Follows the document to its new language.
+			/// </summary>
+			private void OnSyntaxEditorDocumentLanguageChanged(object sender, EditorDocumentLanguageChangedEventArgs e) {
+				this.RefreshTaggers();
 			}
 
 			/// <summary>
