@@ -32,6 +32,28 @@ namespace QuaneniaSoftware.Tests.Text {
 		}
 
 		/// <summary>
+		/// A caret at a change follows it, after the typed text; the selection stored on the change before it applied
+		/// (as the editor stores it) comes back on the change's undo, for the view to restore.
+		/// </summary>
+		[Fact]
+		public void UndoCarriesTheSelectionFromBeforeTheChange() {
+			var document = new EditorDocument();
+			document.SetText("f");
+			var caret = new TextSnapshotOffset(document.CurrentSnapshot, 1);
+			var before = new TextPositionRange(new TextPosition(0, 1));
+			ITextChange change = document.CurrentSnapshot.CreateTextChange(TextChangeTypes.Typing, null);
+			change.InsertText(1, "u");
+			change.SelectionPositionRange = before;
+			change.Apply();
+			TextPositionRange? restored = null;
+			document.AddTextChangedEventHandler((sender, e) => restored = (e.TextChange.IsUndo ? e.TextChange.SelectionPositionRange : null));
+
+			Assert.Equal(2, caret.TranslateTo(document.CurrentSnapshot).Offset);
+			document.UndoHistory.Undo();
+			Assert.Equal(before, restored);
+		}
+
+		/// <summary>
 		/// The document is modified while the history is away from the save point, and lines report whether they changed before or after the save.
 		/// </summary>
 		[Fact]

@@ -75,13 +75,13 @@ namespace QuaneniaSoftware.Text.Analysis.Implementation {
 		void IEditorDocumentTextChangeEventSink.NotifyDocumentTextChanging(UI.Xaml.Controls.SyntaxEditor.SyntaxEditor editor, EditorSnapshotChangingEventArgs e) {}
 
 		/// <summary>
-		/// Called when the document text has changed; a typed open delimiter is completed with its close delimiter,
-		/// and the caret stays between the two.
+		/// Called when the document text has changed; when the editor allows it, a typed open delimiter is completed
+		/// with its close delimiter, and the caret stays between the two.
 		/// </summary>
 		/// <param name="editor">The <see cref="SyntaxEditor"/> that made the change.</param>
 		/// <param name="e">An <see cref="EditorSnapshotChangedEventArgs"/> that contains the event data.</param>
 		protected virtual void OnDocumentTextChanged(UI.Xaml.Controls.SyntaxEditor.SyntaxEditor editor, EditorSnapshotChangedEventArgs e) {
-			if ((editor == null) || (e == null) || (editor.Document.IsReadOnly) || (string.IsNullOrEmpty(e.TypedText)))
+			if ((editor == null) || (e == null) || (!editor.IsDelimiterAutoCompleteEnabled) || (editor.Document.IsReadOnly) || (string.IsNullOrEmpty(e.TypedText)))
 				return;
 
 			int offset = e.TextChange.Operations[0].InsertionEndOffset;

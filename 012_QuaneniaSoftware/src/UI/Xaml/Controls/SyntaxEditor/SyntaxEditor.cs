@@ -6,6 +6,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 	using QuaneniaSoftware.Text.Parsing;
 	using QuaneniaSoftware.Text.Searching;
 	using QuaneniaSoftware.Text.Tagging;
+	using QuaneniaSoftware.Text.Tagging.Implementation;
 	using QuaneniaSoftware.Text.Utility;
 	using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Adornments;
 	using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Adornments.Implementation;
@@ -1077,6 +1078,16 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 		}
 
 		/// <summary>
+		/// The providers of the indicator taggers (bookmarks, breakpoints, the current statement) that a document's
+		/// indicator manager fills; each gives a document one tagger, kept in its properties under the tagger type.
+		/// </summary>
+		private static readonly ICodeDocumentTaggerProvider[] IndicatorTaggerProviders = new ICodeDocumentTaggerProvider[] {
+			new CodeDocumentTaggerProvider<BookmarkIndicatorTagger>(typeof(BookmarkIndicatorTagger)),
+			new CodeDocumentTaggerProvider<BreakpointIndicatorTagger>(typeof(BreakpointIndicatorTagger)),
+			new CodeDocumentTaggerProvider<CurrentStatementIndicatorTagger>(typeof(CurrentStatementIndicatorTagger))
+		};
+
+		/// <summary>
 		/// Gets the registered services.
 		/// </summary>
 		/// <returns>A collection of registered services, in order.</returns>
@@ -1171,6 +1182,12 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 						services.Add(service);
 					}
 				}
+			}
+
+			// Check the indicator taggers, so that the indicator margins show what the document's indicator manager adds
+			if ((Document != null) && (typeof(TService) == typeof(ICodeDocumentTaggerProvider))) {
+				foreach (ICodeDocumentTaggerProvider provider in IndicatorTaggerProviders)
+					services.Add((TService)provider);
 			}
 
 			// Sort the items

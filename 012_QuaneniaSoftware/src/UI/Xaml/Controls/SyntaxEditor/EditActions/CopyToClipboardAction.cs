@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using QuaneniaSoftware.Text;
+using QuaneniaSoftware.Text.Exporters.Implementation;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation;
 
 namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions
@@ -50,8 +52,16 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions
 			dataStore.DataPackage.SetText(text ?? String.Empty);
 			dataStore.DataPackage.Properties[ClipboardDataObjectPropertyName] = new ClipboardDataObject(fullLine, isBlock).Serialize();
 
+			// The highlighted forms, when the editor allows them
+			IList<TextRange> exportRanges = (isBlock ? view.Selection.GetTextRanges() : new TextRange[] { textRange });
+			if (view.SyntaxEditor.CanCutCopyDragWithHtml)
+				dataStore.DataPackage.SetHtmlFormat(new HtmlClipboardTextExporter() { HighlightingStyleRegistry = view.SyntaxEditor.HighlightingStyleRegistry }.Export(snapshot, exportRanges));
+			if (view.SyntaxEditor.CanCutCopyDragWithRtf)
+				dataStore.DataPackage.SetRtf(new RtfTextExporter() { HighlightingStyleRegistry = view.SyntaxEditor.HighlightingStyleRegistry }.Export(snapshot, exportRanges));
+
 			view.SyntaxEditor.RaiseCutCopyDragEvent(new CutCopyDragEventArgs(action, dataStore));
-			ClipboardAccessor.SetDataStore(dataStore);
+			if (!ClipboardAccessor.SetDataStore(dataStore))
+				return TextRange.Deleted;
 			return textRange;
 		}
 

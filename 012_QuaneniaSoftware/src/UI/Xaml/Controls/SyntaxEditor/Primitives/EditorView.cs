@@ -202,6 +202,14 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			this.SetHasFocus(false);
 		}
 
+		/// <summary>
+		/// Creates the automation peer of the view, through which touch devices show the soft keyboard.
+		/// </summary>
+		/// <returns>The <see cref="QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Automation.Peers.EditorViewAutomationPeer"/>.</returns>
+		protected override Windows.UI.Xaml.Automation.Peers.AutomationPeer OnCreateAutomationPeer() {
+			return new QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Automation.Peers.EditorViewAutomationPeer(this);
+		}
+
 		private void SetHasFocus(bool value) {
 			if (this.HasFocus == value)
 				return;
@@ -358,7 +366,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		}
 
 		/// <summary>
-		/// Takes a new snapshot of the document after a text change, moving the selection through the change.
+		/// Takes a new snapshot of the document after a text change, moving the selection through the change;
+		/// an undo restores the selection from before the change it undoes.
 		/// </summary>
 		/// <param name="snapshot">The new snapshot.</param>
 		/// <param name="textChange">The text change that made it; or <c>null</c>.</param>
@@ -374,7 +383,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 				this.firstVisibleX = 0;
 				this.selection.SelectRange(new TextPosition(0, 0), new TextPosition(0, 0));
 			}
-			else if ((textChange != null) && (textChange.SelectionPositionRange.HasValue) && (textChange.Source == (object)this))
+			else if ((textChange != null) && (textChange.SelectionPositionRange.HasValue) && (textChange.IsUndo))
 				this.selection.SelectRange(textChange.SelectionPositionRange.Value, this.selection.Mode);
 			else {
 				this.selection.TranslateTo(oldSnapshot, snapshot);
@@ -1546,8 +1555,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 
 			ITextChange change = snapshot.CreateTextChange(TextChangeTypes.AutoIndent, new EditorViewTextChangeOptions(this) { CheckReadOnly = true });
 			change.ReplaceText(whitespaceRange, indentText);
-			change.SelectionPositionRange = new TextPositionRange(new TextPosition(line.Index, indentText.Length));
-			change.Apply();
+			TextPosition caret = new TextPosition(line.Index, indentText.Length);
+			if (change.Apply())
+				this.selection.SelectRange(caret, caret);
 		}
 
 		#endregion

@@ -11,12 +11,14 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives
 	/// <summary>
 	/// Represents the user interface for an IntelliPrompt parameter info session.
 	/// </summary>
+	[TemplatePart(Name = ContentPresenterPartName, Type = typeof(ContentPresenter))]
 	[TemplatePart(Name = SelectNextButtonPartName, Type = typeof(Button))]
 	[TemplatePart(Name = SelectPreviousButtonPartName, Type = typeof(Button))]
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Naming", "CA1704:IdentifiersShouldBeSpelledCorrectly", MessageId = "Intelli")]
 	public class IntelliPromptParameterInfo : Control
 	{
 		// The template part information
+		private const string ContentPresenterPartName						= "PART_ContentPresenter";
 		private const string SelectNextButtonPartName						= "PART_SelectNextButton";
 		/// <summary>
 		/// These names must match the x:Name values in the control template. A button under any
@@ -31,6 +33,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives
 			new FrameworkPropertyMetadata(true));
 
 		// Private members
+		private ContentPresenter					contentPresenter;
 		private Button								selectNextButton;
 		private Button								selectPreviousButton;
 
@@ -70,7 +73,20 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives
 			this.DefaultStyleKey = typeof(IntelliPromptParameterInfo);
 			this.IsTabStop = false;
 			this.Session = session;
+			this.Session.SelectionChanged += this.OnSessionSelectionChanged;
 			this.SizeChanged += this.OnSizeChanged;
+		}
+
+		/// <summary>
+		/// Called when the session's selected signature changes, or its content is refreshed.
+		/// </summary>
+		/// <param name="sender">The object where the event handler is attached.</param>
+		/// <param name="e">The event data.</param>
+		private void OnSessionSelectionChanged(object sender, EventArgs e)
+		{
+			// The shown content follows the selected signature
+			if (this.contentPresenter != null)
+				this.contentPresenter.Content = this.Session.Content;
 		}
 
 		/// <summary>
@@ -127,6 +143,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives
 			this.selectPreviousButton = this.GetTemplateChild(SelectPreviousButtonPartName) as Button;
 			if (this.selectPreviousButton != null)
 				this.selectPreviousButton.Click += this.OnSelectPreviousButtonClick;
+
+			// Get the content presenter template part, which shows the selected signature
+			this.contentPresenter = this.GetTemplateChild(ContentPresenterPartName) as ContentPresenter;
+			this.OnSessionSelectionChanged(this, EventArgs.Empty);
 		}
 
 		/// <summary>

@@ -1,6 +1,8 @@
 using System;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives;
+using Windows.System;
 using Windows.UI.Xaml;
+using Windows.UI.Xaml.Input;
 
 namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implementation {
 
@@ -78,6 +80,47 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implement
 		public double MaxWidth { get; set; }
 
 		/// <summary>
+		/// Releases the key handling when the session closes.
+		/// </summary>
+		/// <param name="view">The view the session was open in.</param>
+		/// <param name="cancelled">Whether the session is cancelled.</param>
+		protected override void OnClosing(IEditorView view, bool cancelled) {
+			if ((view != null) && (view.SyntaxEditor != null))
+				view.SyntaxEditor.PreviewKeyDown -= this.OnSyntaxEditorPreviewKeyDown;
+		}
+
+		/// <summary>
+		/// Handles the keys that act on an open session before the editor's key bindings see them: Escape closes it,
+		/// Up and Down select the previous and next signature when <see cref="IsArrowKeySelectionEnabled"/> is set.
+		/// An open completion list takes these keys first.
+		/// </summary>
+		/// <param name="sender">The sender of the event.</param>
+		/// <param name="e">The event data.</param>
+		private void OnSyntaxEditorPreviewKeyDown(object sender, KeyRoutedEventArgs e) {
+			if ((!this.IsOpen) || (e.Handled) || (this.View.SyntaxEditor.IntelliPrompt.Sessions.Contains(IntelliPromptSessionTypes.Completion)))
+				return;
+
+			switch (e.Key) {
+				case VirtualKey.Escape:
+					this.Close(true);
+					e.Handled = true;
+					break;
+				case VirtualKey.Up:
+					if ((this.IsArrowKeySelectionEnabled) && (this.items.Count > 1)) {
+						this.SelectPrevious();
+						e.Handled = true;
+					}
+					break;
+				case VirtualKey.Down:
+					if ((this.IsArrowKeySelectionEnabled) && (this.items.Count > 1)) {
+						this.SelectNext();
+						e.Handled = true;
+					}
+					break;
+			}
+		}
+
+		/// <summary>
 		/// Opens the session in a view, under the caret, selecting the first signature if none is selected.
 		/// </summary>
 		/// <param name="view">The <see cref="IEditorView"/> to open in.</param>
@@ -85,6 +128,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implement
 			if ((this.selection == null) && (this.items.Count > 0))
 				this.Selection = this.items[0];
 			this.OpenCore(view, null);
+			if ((this.IsOpen) && (view.SyntaxEditor != null))
+				view.SyntaxEditor.PreviewKeyDown += this.OnSyntaxEditorPreviewKeyDown;
 		}
 
 		/// <summary>
