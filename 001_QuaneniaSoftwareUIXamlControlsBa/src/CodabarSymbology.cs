@@ -73,10 +73,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes
             result[':'] = "AnNnAnA";
             result['/'] = "AnAnNnA";
             result['.'] = "AnAnAnN";
-            result['+'] = "NnAaAaA";
+            result['+'] = "NnAnAnA";
             result['A'] = "NnAaNaN";
-            result['B'] = "NnNaNaA";
-            result['C'] = "NaNaNnA";
+            result['B'] = "NaNaNnA";
+            result['C'] = "NnNaNaA";
             result['D'] = "NnNaAaN";
             return result;
         }

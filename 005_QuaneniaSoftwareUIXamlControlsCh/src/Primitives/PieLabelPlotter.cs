@@ -51,8 +51,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 
 			var center = new Point(0, radiusForLabel);
 			var rotatedCenter = center.Rotate(centerAngle);
-			double left = rotatedCenter.X - labelSize.Width / 2 + drawingBounds.Width / 2;
-			double top = rotatedCenter.Y - labelSize.Height / 2 + drawingBounds.Height / 2;
+			double left = rotatedCenter.X - labelSize.Width / 2 + drawingBounds.X + drawingBounds.Width / 2;
+			double top = rotatedCenter.Y - labelSize.Height / 2 + drawingBounds.Y + drawingBounds.Height / 2;
 			var result = new Point(left, top);
 
 			return result;

@@ -1,8 +1,12 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using QuaneniaSoftware.UI.Xaml.Controls.Charts;
 using QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives;
 using QuaneniaSoftware.UI.Xaml.Extensions;
 using Windows.Foundation;
+using Windows.UI.Xaml;
+using Windows.UI.Xaml.Media;
 using Xunit;
 
 namespace QuaneniaSoftware.Tests.Charts {
@@ -69,6 +73,27 @@ namespace QuaneniaSoftware.Tests.Charts {
 		}
 
 		/// <summary>
+		/// A LeftOutside legend moves the drawing area right; an inside label still lands in its slice, which is centred in
+		/// that area.
+		/// </summary>
+		[Fact]
+		public void InsideLabelBesideLeftOutsideLegendLandsInItsSlice() {
+			var getDrawingBounds = (Func<Size, Thickness, Rect>)typeof(PieChartPlotter).GetMethod("GetDrawingBounds", BindingFlags.NonPublic | BindingFlags.Static).CreateDelegate(typeof(Func<Size, Thickness, Rect>));
+			var getInsideLabelPosition = (Func<IPieSlice, Size, Rect, Point>)typeof(PieLabelPlotter).GetMethod("GetInsideLabelPosition", BindingFlags.NonPublic | BindingFlags.Static).CreateDelegate(typeof(Func<IPieSlice, Size, Rect, Point>));
+			var drawingBounds = getDrawingBounds(new Size(400, 300), new Thickness(100, 0, 0, 0));
+			// A quarter slice from the centre (250, 150) with radius 150, drawn as its corners and arc.
+			var polygon = new List<Point>() { new Point(250, 150), new Point(250, 300) };
+			for (int step = 1; step <= 8; step++)
+				polygon.Add(new Point(250, 150).Add(new Point(0, 150).Rotate(step * 90.0 / 8)));
+			var slice = new FakeSlice() { EndAngle = 90, Radius = 150, CollisionPolygon = polygon };
+
+			var position = getInsideLabelPosition(slice, new Size(40, 20), drawingBounds);
+			var label = new FakeLabel() { Left = position.X, Top = position.Y, Width = 40, Height = 20 };
+
+			Assert.False(new PieLabelOutOfBoundsDetector().IsLabelOutOfSliceBounds(label, slice, drawingBounds));
+		}
+
+		/// <summary>
 		/// The sides a label can take, public for the test rows.
 		/// </summary>
 		public enum PieSliceLabelSideValue {
@@ -87,6 +112,27 @@ namespace QuaneniaSoftware.Tests.Charts {
 			public PieSliceLabelSide Side { get; set; }
 			public string Text { get; set; }
 			public double Top { get; set; }
+		}
+
+		private class FakeSlice : IPieSlice {
+			public Brush Background { get; set; }
+			public Brush BorderBrush { get; set; }
+			public Thickness BorderThickness { get; set; }
+			public IEnumerable<Point> CollisionPolygon { get; set; }
+			public Rect DrawingBounds { get; set; }
+			public double EndAngle { get; set; }
+			public Point GetTetherEndPoint(Rect drawingBounds) { return new Point(); }
+			public Point GetTetherStartPoint(Rect drawingBounds) { return new Point(); }
+			public double HoleRadius { get; set; }
+			public PieSliceLabelPosition LabelPosition { get; set; }
+			public IList<object> OriginalItems { get; set; }
+			public Geometry PathData { get; set; }
+			public double Percentage { get; set; }
+			public double Radius { get; set; }
+			public double StartAngle { get; set; }
+			public Style Style { get; set; }
+			public string Title { get; set; }
+			public IList<object> Values { get; set; }
 		}
 	}
 

@@ -20,18 +20,20 @@ namespace QuaneniaSoftware.Tests.Views {
 		}
 
 		/// <summary>
-		/// A dragged card of 20 drops before the first card whose centre (25, 75, 120) lies beyond its own centre, or at
-		/// the end past the last one; a column without cards takes it at 0.
+		/// A dragged card drops before the first card whose centre (25, 75, 120) lies beyond its near edge, or at the end
+		/// past the last one; a column without cards takes it at 0. A card held at the column's top (its near edge is kept
+		/// from 0) drops at 0 even beside cards of its own height.
 		/// </summary>
 		[Theory]
 		[InlineData(new double[] { 50, 30, 40 }, -5, 0)]
-		[InlineData(new double[] { 50, 30, 40 }, 14, 0)]
-		[InlineData(new double[] { 50, 30, 40 }, 15, 1)]
-		[InlineData(new double[] { 50, 30, 40 }, 70, 2)]
+		[InlineData(new double[] { 50, 30, 40 }, 24, 0)]
+		[InlineData(new double[] { 50, 30, 40 }, 25, 1)]
+		[InlineData(new double[] { 50, 30, 40 }, 75, 2)]
 		[InlineData(new double[] { 50, 30, 40 }, 200, 3)]
+		[InlineData(new double[] { 20, 20, 20 }, 0, 0)]
 		[InlineData(new double[0], 30, 0)]
-		public void DraggedCardDropsBeforeTheFirstCardWhoseCentreIsBeyondItsOwn(double[] extents, double dragOffset, int expectedIndex) {
-			Assert.Equal(expectedIndex, TaskPanelLayout.GetDropIndex(extents, 10, dragOffset, 20));
+		public void DraggedCardDropsBeforeTheFirstCardWhoseCentreIsBeyondItsNearEdge(double[] extents, double dragOffset, int expectedIndex) {
+			Assert.Equal(expectedIndex, TaskPanelLayout.GetDropIndex(extents, 10, dragOffset));
 		}
 
 	}

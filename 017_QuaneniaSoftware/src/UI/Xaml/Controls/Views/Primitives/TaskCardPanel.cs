@@ -60,7 +60,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Views.Primitives
 			{
 				// The gap opens at the drop index, which the drop code reads when the card is released
 				var gapExtent = GetExtent(GetDraggedChildSize(processor), isVertical);
-				var dropIndex = TaskPanelLayout.GetDropIndex(extents, this.CardSpacing, processor.DraggedChildOffset, gapExtent);
+				var dropIndex = TaskPanelLayout.GetDropIndex(extents, this.CardSpacing, processor.DraggedChildOffset);
 				processor.TargetColumnDropIndex = dropIndex;
 
 				// A card dragged within its own column (hidden while dragging) is placed in the gap, so it

@@ -59,19 +59,19 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Views.Primitives
 		/// <param name="extents">The extent of each of the other items (the dragged item excluded), in display order.</param>
 		/// <param name="spacing">The distance kept between two neighbouring items.</param>
 		/// <param name="dragOffset">The offset of the near edge of the dragged item.</param>
-		/// <param name="dragExtent">The extent of the dragged item.</param>
 		/// <returns>The number of items that stay before the dropped item, from <c>0</c> to the item count.</returns>
-		public static int GetDropIndex(IList<double> extents, double spacing, double dragOffset, double dragExtent)
+		public static int GetDropIndex(IList<double> extents, double spacing, double dragOffset)
 		{
 			var offsets = GetOffsets(extents, spacing);
 
 			// The dragged item goes before the first item whose centre, at its place without the drop gap,
-			// lies beyond the dragged item's centre. The places without the gap are used so that opening
-			// the gap does not move the boundaries, which keeps the index from flipping back and forth.
-			var dragCenter = dragOffset + dragExtent / 2;
+			// lies beyond the dragged item's near edge. The near edge is kept within the panel from 0, so
+			// the first index is reached whatever the extents, and an item that has not moved stays at its
+			// index. The places without the gap are used so that opening the gap does not move the
+			// boundaries, which keeps the index from flipping back and forth.
 			for (var i = 0; i < offsets.Length; i++)
 			{
-				if (dragCenter < offsets[i] + extents[i] / 2)
+				if (dragOffset < offsets[i] + extents[i] / 2)
 					return i;
 			}
 			return offsets.Length;
