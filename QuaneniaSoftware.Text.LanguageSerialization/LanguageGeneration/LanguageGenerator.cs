@@ -98,7 +98,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
 		/// <summary>
 		/// Returns a class of integer ids that derives an id provider base, with its key and description lookups.
 		/// </summary>
-		internal static CodeTypeDeclaration CreateIdClassDeclaration(string name, string baseTypeName, string summary, IList<KeyValuePair<string, string>> entries, int firstId, bool hasMinId) {
+		internal static CodeTypeDeclaration CreateIdClassDeclaration(string name, string baseTypeName, string summary, IList<KeyValuePair<string, string>> entries, int firstId) {
 			CodeTypeDeclaration declaration = CodeDomHelper.CreateClass(name, summary);
 			declaration.BaseTypes.Add(baseTypeName);
 
@@ -116,11 +116,9 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
 			CodeMemberProperty maxIdProperty = CodeDomHelper.CreateGetProperty(new CodeTypeReference(typeof(int)), "MaxId", "Gets the maximum id of the provider.", maxId);
 			maxIdProperty.Attributes = MemberAttributes.Public | MemberAttributes.Override;
 			declaration.Members.Add(maxIdProperty);
-			if (hasMinId) {
-				CodeMemberProperty minIdProperty = CodeDomHelper.CreateGetProperty(new CodeTypeReference(typeof(int)), "MinId", "Gets the minimum id of the provider.", minId);
-				minIdProperty.Attributes = MemberAttributes.Public | MemberAttributes.Override;
-				declaration.Members.Add(minIdProperty);
-			}
+			CodeMemberProperty minIdProperty = CodeDomHelper.CreateGetProperty(new CodeTypeReference(typeof(int)), "MinId", "Gets the minimum id of the provider.", minId);
+			minIdProperty.Attributes = MemberAttributes.Public | MemberAttributes.Override;
+			declaration.Members.Add(minIdProperty);
 
 			CodeMemberMethod containsId = new CodeMemberMethod() { Name = "ContainsId", ReturnType = new CodeTypeReference(typeof(bool)), Attributes = MemberAttributes.Public | MemberAttributes.Override };
 			containsId.Parameters.Add(new CodeParameterDeclarationExpression(typeof(int), "id"));
@@ -287,7 +285,8 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
 				CodeStatement register = new CodeExpressionStatement(new CodeMethodInvokeExpression(ThisField("registryValue"), "Register", field,
 					new CodeObjectCreateExpression("HighlightingStyle", CreateBrushExpression(style.Foreground), CreateBrushExpression(style.Background),
 						style.IsBold ? (CodeExpression)new CodePrimitiveExpression(true) : new CodePrimitiveExpression(null),
-						style.IsItalic ? (CodeExpression)new CodePrimitiveExpression(true) : new CodePrimitiveExpression(null))));
+						style.IsItalic ? (CodeExpression)new CodePrimitiveExpression(true) : new CodePrimitiveExpression(null),
+						TypeField("HighlightingStyleLineStyle", "Default"))));
 				property.GetStatements.Add(new CodeConditionStatement(new CodeBinaryOperatorExpression(field, CodeBinaryOperatorType.IdentityEquality, new CodePrimitiveExpression(null)),
 					new CodeVariableDeclarationStatement(typeof(string), "key", new CodePrimitiveExpression(classificationType.Key)),
 					new CodeAssignStatement(field, new CodeMethodInvokeExpression(ThisField("registryValue"), "GetClassificationType", new CodeVariableReferenceExpression("key"))),
@@ -305,8 +304,8 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
 			CodeDomHelper.AddSummary(registerAll, "Creates and registers all the classification types of the language.");
 			declaration.Members.Add(registerAll);
 
-			AddImports(declaration, "System", "System.CodeDom.Compiler", "System.Collections.Generic", "System.Windows.Media", "QuaneniaSoftware.Text", "QuaneniaSoftware.Text.Implementation",
-				"QuaneniaSoftware.Windows.Controls.SyntaxEditor.Highlighting", "QuaneniaSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementation");
+			AddImports(declaration, "System", "System.CodeDom.Compiler", "System.Collections.Generic", "QuaneniaSoftware.Text", "QuaneniaSoftware.Text.Implementation",
+				"QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting", "QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting.Implementation", "Windows.UI", "Windows.UI.Xaml.Media");
 			return declaration;
 		}
 
@@ -451,7 +450,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
 				throw new ArgumentNullException("project");
 
 			CodeTypeDeclaration declaration = CreateIdClassDeclaration(project.LanguageKey + "LexicalStateId", "LexicalStateIdProviderBase",
-				String.Format("Contains the ids of the lexical states of the <b>{0}</b> lexer.", GetEscapedLanguageDescription(project)), new LexerIdTable(project.Lexer).LexicalStates, 0, true);
+				String.Format("Contains the ids of the lexical states of the <b>{0}</b> lexer.", GetEscapedLanguageDescription(project)), new LexerIdTable(project.Lexer).LexicalStates, 0);
 			AddImports(declaration, "QuaneniaSoftware.Text.Lexing.Implementation");
 			return declaration;
 		}
@@ -513,7 +512,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
 				throw new ArgumentNullException("project");
 
 			CodeTypeDeclaration declaration = CreateIdClassDeclaration(project.LanguageKey + "TokenId", "TokenIdProviderBase",
-				String.Format("Contains the ids of the tokens of the <b>{0}</b> lexer.", GetEscapedLanguageDescription(project)), new LexerIdTable(project.Lexer).Tokens, 1, false);
+				String.Format("Contains the ids of the tokens of the <b>{0}</b> lexer.", GetEscapedLanguageDescription(project)), new LexerIdTable(project.Lexer).Tokens, 1);
 			AddImports(declaration, "QuaneniaSoftware.Text.Lexing.Implementation");
 			return declaration;
 		}

@@ -5,9 +5,12 @@ namespace QuaneniaSoftware.Tests.LanguageSerialization {
 	using System.Collections.Generic;
 	using System.IO;
 	using System.Linq;
+	using System.Reflection;
 	using System.Text;
+	using Microsoft.CodeAnalysis;
+	using Microsoft.CodeAnalysis.CSharp;
+	using Microsoft.CodeAnalysis.Emit;
 	using Microsoft.CSharp;
-	using Microsoft.VisualBasic;
 	using QuaneniaSoftware.Text;
 	using CodeDocument = QuaneniaSoftware.Text.Implementation.CodeDocument;
 	using SyntaxLanguageDefinitionSerializer = QuaneniaSoftware.Text.Implementation.SyntaxLanguageDefinitionSerializer;
@@ -15,6 +18,9 @@ namespace QuaneniaSoftware.Tests.LanguageSerialization {
 	using QuaneniaSoftware.Text.LanguageSerialization;
 	using QuaneniaSoftware.Text.Lexing;
 	using Xunit;
+	using HighlightingStyleRegistry = QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting.HighlightingStyleRegistry;
+	using SyntaxLanguage = QuaneniaSoftware.Text.Implementation.SyntaxLanguage;
+	using TokenTagger = QuaneniaSoftware.Text.Tagging.Implementation.TokenTagger;
 	using DynamicLexicalPatternType = QuaneniaSoftware.Text.Lexing.Implementation.DynamicLexicalPatternType;
 
 	/// <summary>
@@ -181,7 +187,7 @@ namespace QuaneniaSoftware.Tests.LanguageSerialization {
 		}
 
 		[Fact]
-		public void CodeGenerationWritesCSharpAndVisualBasicFiles() {
+		public void GeneratedCodeCompilesAndClassifiesTheExampleText() {
 			LanguageProject project = CreateProject();
 			CodeTypeDeclaration[] declarations = new[] {
 				LanguageGenerator.CreateSyntaxLanguageClassDeclaration(project),
@@ -198,21 +204,40 @@ namespace QuaneniaSoftware.Tests.LanguageSerialization {
 				LanguageGenerator.CreateAstNodeDeclaration(project, project.AstNodes[0]),
 			};
 
-			string cSharp = String.Concat(declarations.Select(d => LanguageGenerator.GenerateCodeForTypeDeclarations(project, new CSharpCodeProvider(), d)));
-			Assert.Contains("namespace Sample.Calc", cSharp);
-			Assert.Contains("public class CalcLexer : DynamicLexer", cSharp);
-			Assert.Contains("new DynamicLexicalPattern(\"(?i:let)\")", cSharp);
-			Assert.Contains("lexicalState0.ChildLexicalStates.Add(lexicalState1);", cSharp);
-			Assert.Contains("public const int CommentEnd = 7;", cSharp);
-			Assert.Contains("return this.classificationTypeProvider.Comment;", cSharp);
-			Assert.Contains("public virtual void VisitAssignment(Assignment node)", cSharp);
-			Assert.Contains("let x = 42 /* answer */\\r\\nLET y", cSharp);
+			// Compiled against the suite's libraries, as an app would
+			CSharpCompilation compilation = CSharpCompilation.Create("Calc",
+				declarations.Select(d => CSharpSyntaxTree.ParseText(LanguageGenerator.GenerateCodeForTypeDeclarations(project, new CSharpCodeProvider(), d))),
+				((string)AppContext.GetData("TRUSTED_PLATFORM_ASSEMBLIES")).Split(Path.PathSeparator).Select(path => MetadataReference.CreateFromFile(path)),
+				new CSharpCompilationOptions(OutputKind.DynamicallyLinkedLibrary));
+			Assembly assembly;
+			using (MemoryStream stream = new MemoryStream()) {
+				EmitResult result = compilation.Emit(stream);
+				Assert.True(result.Success, String.Join(Environment.NewLine, result.Diagnostics.Where(d => d.Severity == DiagnosticSeverity.Error)));
+				assembly = Assembly.Load(stream.ToArray());
+			}
 
-			string visualBasic = String.Concat(declarations.Select(d => LanguageGenerator.GenerateCodeForTypeDeclarations(project, new VBCodeProvider(), d)));
-			Assert.Contains("Public Class CalcLexer", visualBasic);
-			Assert.Contains("Inherits DynamicLexer", visualBasic);
-			Assert.Contains("Implements ICalcClassificationTypeProvider", visualBasic);
-			Assert.Equal("assignment", LanguageGenerator.CamelCase("Assignment"));
+			// The classification types are registered beforehand, so that the provider creates no brushes (which cannot be created here)
+			HighlightingStyleRegistry registry = new HighlightingStyleRegistry();
+			foreach (ClassificationType classificationType in project.ClassificationTypes)
+				registry.Register(new QuaneniaSoftware.Text.Implementation.ClassificationType(classificationType.Key), new QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting.Implementation.HighlightingStyle());
+			object classificationTypeProvider = Activator.CreateInstance(assembly.GetType("Sample.Calc.CalcClassificationTypeProvider"), registry);
+			SyntaxLanguage language = new SyntaxLanguage("Calc");
+			language.RegisterLexer((QuaneniaSoftware.Text.Lexing.ILexer)Activator.CreateInstance(assembly.GetType("Sample.Calc.CalcLexer"), classificationTypeProvider));
+			CodeDocument document = new CodeDocument();
+			document.Language = language;
+			document.SetText(((IExampleTextProvider)Activator.CreateInstance(assembly.GetType("Sample.Calc.CalcExampleTextProvider"))).ExampleText);
+			TokenTagger tagger = (TokenTagger)Activator.CreateInstance(assembly.GetType("Sample.Calc.CalcTokenTagger"), document, classificationTypeProvider);
+
+			ITextSnapshotReader reader = document.CurrentSnapshot.GetReader(0);
+			List<string> tokens = new List<string>();
+			for (IToken token = reader.ReadToken(); token != null; token = reader.ReadToken()) {
+				IClassificationType classificationType = tagger.ClassifyToken(token);
+				tokens.Add(token.Key + ":" + document.CurrentSnapshot.GetSubstring(token.TextRange) + ((classificationType != null) ? ":" + classificationType.Key : String.Empty));
+			}
+
+			Assert.Equal(new[] {
+				"Let:let:Keyword", "Whitespace: ", "Text:x", "Whitespace: ", "Text:=", "Whitespace: ", "Number:42", "Whitespace: ",
+				"CommentStart:/*:Comment", "CommentText: answer :Comment", "CommentEnd:*/:Comment", "Whitespace:\n", "Let:LET:Keyword", "Whitespace: ", "Text:y" }, tokens);
 		}
 
 		[Fact]

@@ -91,7 +91,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration.Parsing.Implementation {
 				entries.Add(new KeyValuePair<string, string>(node.Key, node.Description));
 
 			CodeTypeDeclaration declaration = LanguageGenerator.CreateIdClassDeclaration(project.LanguageKey + "AstNodeId", "AstNodeIdProviderBase",
-				String.Format("Contains the ids of the AST nodes of the <b>{0}</b> language.", LanguageGenerator.GetEscapedLanguageDescription(project)), entries, 1, true);
+				String.Format("Contains the ids of the AST nodes of the <b>{0}</b> language.", LanguageGenerator.GetEscapedLanguageDescription(project)), entries, 1);
 			LanguageGenerator.AddImports(declaration, "QuaneniaSoftware.Text.Parsing.Implementation");
 			return declaration;
 		}

@@ -51,6 +51,10 @@ namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor {
 			this.Document = new EditorDocument();
 		}
 
+		/// <summary>Identifies the <see cref="Text"/> dependency property.</summary>
+		public static readonly DependencyProperty TextProperty = DependencyProperty.Register("Text", typeof(string), typeof(SyntaxEditor),
+			new FrameworkPropertyMetadata(String.Empty, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnTextPropertyChanged));
+
 		/// <summary>Gets the view of the document.</summary>
 		public EditorView ActiveView { get; private set; }
 
@@ -72,6 +76,12 @@ namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor {
 				this.textBox.IsReadOnly = this.document.IsReadOnly;
 				this.UpdateTextBoxText();
 			}
+		}
+
+		/// <summary>Gets or sets the text of the document.</summary>
+		public string Text {
+			get { return (string)this.GetValue(TextProperty); }
+			set { this.SetValue(TextProperty, value); }
 		}
 
 		internal TextBox TextBox {
@@ -106,7 +116,14 @@ namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor {
 			this.textBox.IsReadOnly = this.document.IsReadOnly;
 		}
 
+		private static void OnTextPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
+			SyntaxEditor editor = (SyntaxEditor)d;
+			string text = (string)e.NewValue ?? String.Empty;
+			if (editor.document.CurrentSnapshot.Text != text) editor.document.SetText(text);
+		}
+
 		private void OnDocumentTextChanged(object sender, TextSnapshotChangedEventArgs e) {
+			this.SetCurrentValue(TextProperty, this.document.CurrentSnapshot.Text);
 			if (!this.isUpdatingText) this.Dispatcher.BeginInvoke(new Action(this.UpdateTextBoxText));
 		}
 

@@ -633,6 +633,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 				if (selectedNonTerminal == value) return;
 				selectedNonTerminal = value;
 				this.OnPropertyChanged("SelectedNonTerminal");
+				// Toggle Breakpoint needs a selected non-terminal
+				if (this.DebuggerToggleBreakpointCommand != null) this.DebuggerToggleBreakpointCommand.RaiseCanExecuteChanged();
 			}
 		}
 

@@ -319,14 +319,27 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 			// 8 Token Declarations, 9 Dataflow. Reordering the pages breaks this mapping.
 			wizard.SelectedIndex = contextId;
 
-			// These three lists are per state and are rebound for each context, so a list never
-			// keeps showing another state's collection.
+			// The lists are rebound for each context, so a list never keeps showing another state's
+			// or another lexer's collection.
+			dynamicLexicalMacroListBox.ItemsSource = null;
+			dynamicLexicalStateListBox.ItemsSource = null;
 			dynamicLexicalScopeListBox.ItemsSource = null;
 			dynamicChildLexicalStateListBox.ItemsSource = null;
 			dynamicLexicalPatternGroupListBox.ItemsSource = null;
+			programmaticLexicalStateListBox.ItemsSource = null;
+			programmaticTokenDeclarationListBox.ItemsSource = null;
+			dataflowParserNameTextBox.DataContext = null;
 
 			switch (contextId)
 			{
+				case 1: // Dynamic Lexical Macros
+					dynamicLexicalMacroListBox.ItemsSource = ((DynamicLexer)dataContext).LexicalMacros;
+					if (dynamicLexicalMacroListBox.Items.Count > 0) dynamicLexicalMacroListBox.SelectedIndex = 0;
+					break;
+				case 2: // Dynamic Lexical States
+					dynamicLexicalStateListBox.ItemsSource = ((DynamicLexer)dataContext).LexicalStates;
+					if (dynamicLexicalStateListBox.Items.Count > 0) dynamicLexicalStateListBox.SelectedIndex = 0;
+					break;
 				case 4: // Dynamic Lexical Scopes
 					dynamicLexicalScopeListBox.ItemsSource = ((DynamicLexicalState)dataContext).LexicalScopes;
 					if (dynamicLexicalScopeListBox.Items.Count > 0) dynamicLexicalScopeListBox.SelectedIndex = 0;
@@ -338,6 +351,18 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 				case 6: // Dynamic Lexical Pattern Groups
 					dynamicLexicalPatternGroupListBox.ItemsSource = ((DynamicLexicalState)dataContext).LexicalPatternGroups;
 					if (dynamicLexicalPatternGroupListBox.Items.Count > 0) dynamicLexicalPatternGroupListBox.SelectedIndex = 0;
+					break;
+				case 7: // Programmatic Lexical States
+					programmaticLexicalStateListBox.ItemsSource = ((ProgrammaticLexer)dataContext).LexicalStates;
+					if (programmaticLexicalStateListBox.Items.Count > 0) programmaticLexicalStateListBox.SelectedIndex = 0;
+					break;
+				case 8: // Programmatic Token Declarations
+					programmaticTokenDeclarationListBox.ItemsSource = ((ProgrammaticLexer)dataContext).TokenDeclarations;
+					if (programmaticTokenDeclarationListBox.Items.Count > 0) programmaticTokenDeclarationListBox.SelectedIndex = 0;
+					break;
+				case 9: // Dataflow Lexer
+					// The text box binds its text to the lexer's parser name
+					dataflowParserNameTextBox.DataContext = dataContext;
 					break;
 			}
 
