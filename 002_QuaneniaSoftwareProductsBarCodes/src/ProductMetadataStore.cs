@@ -1,3 +1,5 @@
+[assembly: Microsoft.Windows.Design.Metadata.ProvideMetadata(typeof(QuaneniaSoftware.Products.BarCodes.Design.ProductMetadataStore))]
+
 namespace QuaneniaSoftware.Products.BarCodes.Design
 {
 	using QuaneniaSoftware.Products.Windows.Design;

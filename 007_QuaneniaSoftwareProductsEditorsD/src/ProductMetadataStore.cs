@@ -6,6 +6,8 @@ using System.Reflection;
 using QuaneniaSoftware.Products.Editors.Design.Models;
 using QuaneniaSoftware.Products.Windows.Design;
 
+[assembly: ProvideMetadata(typeof(QuaneniaSoftware.Products.Editors.Design.ProductMetadataStore))]
+
 namespace QuaneniaSoftware.Products.Editors.Design {
 	
 	/// <summary>

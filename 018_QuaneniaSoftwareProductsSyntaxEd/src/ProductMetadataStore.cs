@@ -7,6 +7,8 @@ using System.Reflection;
 using System.Windows;
 using Microsoft.Windows.Design.Metadata;
 
+[assembly: ProvideMetadata(typeof(QuaneniaSoftware.Products.SyntaxEditor.Design.ProductMetadataStore))]
+
 // This namespace provides extensibility for the designer so that the
 // user interface element can be displayed within Blend.
 namespace QuaneniaSoftware.Products.SyntaxEditor.Design

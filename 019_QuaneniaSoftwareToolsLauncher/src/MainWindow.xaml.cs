@@ -47,7 +47,7 @@ namespace QuaneniaSoftware.Tools.Launcher
 				else if (!String.IsNullOrEmpty(relativeFilePath))
 				{
 					path = Path.Combine(path, relativeFilePath);
-					if (!File.Exists(path))
+					if (!File.Exists(path) && !Directory.Exists(path))
 					{
 						MessageBox.Show(
 							String.Format(CultureInfo.CurrentCulture, "The file '{0}' was not found.  Please reinstall the product and make sure the option to install it was selected in the installer.", path),

@@ -1,3 +1,5 @@
+[assembly: Microsoft.Windows.Design.Metadata.ProvideMetadata(typeof(QuaneniaSoftware.Products.Views.Design.ProductMetadataStore))]
+
 namespace QuaneniaSoftware.Products.Views.Design {
 	#pragma warning disable 1591
 

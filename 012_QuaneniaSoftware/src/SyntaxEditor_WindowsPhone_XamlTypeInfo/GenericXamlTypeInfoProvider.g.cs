@@ -743,6 +743,15 @@ namespace QuaneniaSoftware.SyntaxEditor_WindowsPhone_XamlTypeInfo
 			case 103:
 				xamlSystemBaseType = new global::QuaneniaSoftware.SyntaxEditor_WindowsPhone_XamlTypeInfo.XamlSystemBaseType(text, type);
 				break;
+			case 104:
+				xamlUserType = new global::QuaneniaSoftware.SyntaxEditor_WindowsPhone_XamlTypeInfo.XamlUserType(this, text, type, GetXamlTypeByName("Windows.UI.Xaml.Controls.ListBoxItem"));
+				xamlUserType.Activator = new global::QuaneniaSoftware.SyntaxEditor_WindowsPhone_XamlTypeInfo.Activator(Activate_104_IntelliPromptCompletionListBoxItem);
+				xamlUserType.SetIsLocalType();
+				xamlSystemBaseType = xamlUserType;
+				break;
+			case 105:
+				xamlSystemBaseType = new global::QuaneniaSoftware.SyntaxEditor_WindowsPhone_XamlTypeInfo.XamlSystemBaseType(text, type);
+				break;
 			}
 			return xamlSystemBaseType;
 		}

@@ -112,7 +112,7 @@ namespace QuaneniaSoftware.SyntaxEditor_WindowsPhone_XamlTypeInfo
 
         private void InitTypeTables()
         {
-            _typeNameTable = new string[104];
+            _typeNameTable = new string[106];
 
             _typeNameTable[0] = "QuaneniaSoftware.UI.Xaml.Data.BooleanToVisibilityConverter";
             _typeNameTable[1] = "Object";
@@ -218,8 +218,10 @@ namespace QuaneniaSoftware.SyntaxEditor_WindowsPhone_XamlTypeInfo
             _typeNameTable[101] = "Windows.UI.Xaml.Controls.ListBox";
             _typeNameTable[102] = "QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives.GrowOnlyVirtualizingStackPanel";
             _typeNameTable[103] = "Windows.UI.Xaml.Controls.StackPanel";
+            _typeNameTable[104] = "QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives.IntelliPromptCompletionListBoxItem";
+            _typeNameTable[105] = "Windows.UI.Xaml.Controls.ListBoxItem";
 
-            _typeTable = new global::System.Type[104];
+            _typeTable = new global::System.Type[106];
 
             _typeTable[0] = typeof(global::QuaneniaSoftware.UI.Xaml.Data.BooleanToVisibilityConverter);
             _typeTable[1] = typeof(global::System.Object);
@@ -325,6 +327,8 @@ namespace QuaneniaSoftware.SyntaxEditor_WindowsPhone_XamlTypeInfo
             _typeTable[101] = typeof(global::Windows.UI.Xaml.Controls.ListBox);
             _typeTable[102] = typeof(global::QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives.GrowOnlyVirtualizingStackPanel);
             _typeTable[103] = typeof(global::Windows.UI.Xaml.Controls.StackPanel);
+            _typeTable[104] = typeof(global::QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives.IntelliPromptCompletionListBoxItem);
+            _typeTable[105] = typeof(global::Windows.UI.Xaml.Controls.ListBoxItem);
         }
 
         private int LookupTypeIndexByName(string typeName)
@@ -441,6 +445,11 @@ namespace QuaneniaSoftware.SyntaxEditor_WindowsPhone_XamlTypeInfo
         private object Activate_100_IntelliPromptCompletionListBox()
         {
             return new global::QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives.IntelliPromptCompletionListBox();
+        }
+
+        private object Activate_104_IntelliPromptCompletionListBoxItem()
+        {
+            return new global::QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives.IntelliPromptCompletionListBoxItem();
         }
 
         #endregion

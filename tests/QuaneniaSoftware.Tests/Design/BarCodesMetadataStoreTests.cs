@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using QuaneniaSoftware.Products.BarCodes.Design;
 using QuaneniaSoftware.Products.BarCodes.Design.Models;
 using QuaneniaSoftware.UI.Xaml.Controls.BarCodes;
@@ -48,6 +49,17 @@ namespace QuaneniaSoftware.Tests.Design {
 
 			Assert.Equal(16, table.AttributedTypes.Count());
 			Assert.All(table.AttributedTypes, type => Assert.Same(typeof(BarCode).Assembly, type.Assembly));
+		}
+
+		/// <summary>
+		/// The designer host finds the store through the design assembly's <c>ProvideMetadata</c> attribute, creates it and reads its table.
+		/// </summary>
+		[Fact]
+		public void HostFindsTheStoreThroughTheAssemblyAttribute() {
+			CustomAttributeData provide = Assert.Single(typeof(ProductMetadataStore).Assembly.GetCustomAttributesData(), a => a.AttributeType.Name == "ProvideMetadataAttribute");
+			var store = (ProductMetadataStore)Activator.CreateInstance((Type)provide.ConstructorArguments[0].Value);
+
+			Assert.Contains(typeof(BarCode), store.AttributeTable.AttributedTypes);
 		}
 
 	}

@@ -113,7 +113,7 @@ namespace QuaneniaSoftware.Editors_Windows_XamlTypeInfo
         
         private void InitTypeTables()
         {
-            _typeNameTable = new string[110];
+            _typeNameTable = new string[115];
             _typeNameTable[0] = "QuaneniaSoftware.UI.Xaml.Data.BooleanNotConverter";
             _typeNameTable[1] = "Object";
             _typeNameTable[2] = "QuaneniaSoftware.UI.Xaml.Data.BooleanToVisibilityConverter";
@@ -224,8 +224,13 @@ namespace QuaneniaSoftware.Editors_Windows_XamlTypeInfo
             _typeNameTable[107] = "QuaneniaSoftware.UI.Xaml.Controls.ContentTransitions.IContentTransition";
             _typeNameTable[108] = "QuaneniaSoftware.UI.Xaml.Controls.UniformGrid";
             _typeNameTable[109] = "Windows.UI.Xaml.Controls.Panel";
+            _typeNameTable[110] = "QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox";
+            _typeNameTable[111] = "Windows.UI.Xaml.Controls.ComboBox";
+            _typeNameTable[112] = "Windows.UI.Xaml.Controls.GroupStyle";
+            _typeNameTable[113] = "QuaneniaSoftware.UI.Xaml.Controls.Editors.CountryComboBox";
+            _typeNameTable[114] = "QuaneniaSoftware.UI.Xaml.Controls.Editors.CurrencyComboBox";
             
-            _typeTable = new Type[110];
+            _typeTable = new Type[115];
             _typeTable[0] = typeof(QuaneniaSoftware.UI.Xaml.Data.BooleanNotConverter);
             _typeTable[1] = typeof(Object);
             _typeTable[2] = typeof(QuaneniaSoftware.UI.Xaml.Data.BooleanToVisibilityConverter);
@@ -336,6 +341,11 @@ namespace QuaneniaSoftware.Editors_Windows_XamlTypeInfo
             _typeTable[107] = typeof(QuaneniaSoftware.UI.Xaml.Controls.ContentTransitions.IContentTransition);
             _typeTable[108] = typeof(QuaneniaSoftware.UI.Xaml.Controls.UniformGrid);
             _typeTable[109] = typeof(Windows.UI.Xaml.Controls.Panel);
+            _typeTable[110] = typeof(QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox);
+            _typeTable[111] = typeof(Windows.UI.Xaml.Controls.ComboBox);
+            _typeTable[112] = typeof(Windows.UI.Xaml.Controls.GroupStyle);
+            _typeTable[113] = typeof(QuaneniaSoftware.UI.Xaml.Controls.Editors.CountryComboBox);
+            _typeTable[114] = typeof(QuaneniaSoftware.UI.Xaml.Controls.Editors.CurrencyComboBox);
         }
         
         private int LookupTypeIndexByName(string typeName)

@@ -965,6 +965,30 @@ namespace QuaneniaSoftware.Editors_Windows_XamlTypeInfo {
             case 109:
                 xamlType = new global::QuaneniaSoftware.Editors_Windows_XamlTypeInfo.XamlSystemBaseType(typeName, underlyingType);
                 break;
+            case 110: // <SemanticZoomComboBox> QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox
+                userType = new global::QuaneniaSoftware.Editors_Windows_XamlTypeInfo.XamlUserType(this, typeName, underlyingType, GetXamlTypeByName("Windows.UI.Xaml.Controls.ComboBox"));
+                userType.AddMemberName("DialogStyle");
+                userType.AddMemberName("GridItemContainerStyle");
+                userType.AddMemberName("ListGroupStyle");
+                userType.AddMemberName("ListItemContainerStyle");
+                xamlType = userType;
+                break;
+            case 111:
+                xamlType = new global::QuaneniaSoftware.Editors_Windows_XamlTypeInfo.XamlSystemBaseType(typeName, underlyingType);
+                break;
+            case 112:
+                xamlType = new global::QuaneniaSoftware.Editors_Windows_XamlTypeInfo.XamlSystemBaseType(typeName, underlyingType);
+                break;
+            case 113: // <CountryComboBox> QuaneniaSoftware.UI.Xaml.Controls.Editors.CountryComboBox
+                userType = new global::QuaneniaSoftware.Editors_Windows_XamlTypeInfo.XamlUserType(this, typeName, underlyingType, GetXamlTypeByName("QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox"));
+                userType.Activator = Activate_113_CountryComboBox;
+                xamlType = userType;
+                break;
+            case 114: // <CurrencyComboBox> QuaneniaSoftware.UI.Xaml.Controls.Editors.CurrencyComboBox
+                userType = new global::QuaneniaSoftware.Editors_Windows_XamlTypeInfo.XamlUserType(this, typeName, underlyingType, GetXamlTypeByName("QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox"));
+                userType.Activator = Activate_114_CurrencyComboBox;
+                xamlType = userType;
+                break;
             }
             return xamlType;
         }

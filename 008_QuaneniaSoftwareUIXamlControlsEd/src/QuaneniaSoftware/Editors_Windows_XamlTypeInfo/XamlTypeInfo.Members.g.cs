@@ -2784,6 +2784,34 @@ namespace QuaneniaSoftware.Editors_Windows_XamlTypeInfo
                 xamlMember.Getter = get_398_UniformGrid_FirstColumn;
                 xamlMember.Setter = set_398_UniformGrid_FirstColumn;
                 break;
+            case "QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox.DialogStyle":
+                userType = (XamlUserType)GetXamlTypeByName("QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox");
+                xamlMember = new XamlMember(this, "DialogStyle", "Windows.UI.Xaml.Style");
+                xamlMember.SetIsDependencyProperty();
+                xamlMember.Getter = get_399_SemanticZoomComboBox_DialogStyle;
+                xamlMember.Setter = set_399_SemanticZoomComboBox_DialogStyle;
+                break;
+            case "QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox.GridItemContainerStyle":
+                userType = (XamlUserType)GetXamlTypeByName("QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox");
+                xamlMember = new XamlMember(this, "GridItemContainerStyle", "Windows.UI.Xaml.Style");
+                xamlMember.SetIsDependencyProperty();
+                xamlMember.Getter = get_400_SemanticZoomComboBox_GridItemContainerStyle;
+                xamlMember.Setter = set_400_SemanticZoomComboBox_GridItemContainerStyle;
+                break;
+            case "QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox.ListGroupStyle":
+                userType = (XamlUserType)GetXamlTypeByName("QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox");
+                xamlMember = new XamlMember(this, "ListGroupStyle", "Windows.UI.Xaml.Controls.GroupStyle");
+                xamlMember.SetIsDependencyProperty();
+                xamlMember.Getter = get_401_SemanticZoomComboBox_ListGroupStyle;
+                xamlMember.Setter = set_401_SemanticZoomComboBox_ListGroupStyle;
+                break;
+            case "QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox.ListItemContainerStyle":
+                userType = (XamlUserType)GetXamlTypeByName("QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox");
+                xamlMember = new XamlMember(this, "ListItemContainerStyle", "Windows.UI.Xaml.Style");
+                xamlMember.SetIsDependencyProperty();
+                xamlMember.Getter = get_402_SemanticZoomComboBox_ListItemContainerStyle;
+                xamlMember.Setter = set_402_SemanticZoomComboBox_ListItemContainerStyle;
+                break;
             }
             return xamlMember;
         }
@@ -6118,6 +6146,54 @@ namespace QuaneniaSoftware.Editors_Windows_XamlTypeInfo
             that.FirstColumn = (int)value;
         }
 
+        private object get_399_SemanticZoomComboBox_DialogStyle(object instance)
+        {
+            var that = (global::QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox)instance;
+            return that.DialogStyle;
+        }
+
+        private void set_399_SemanticZoomComboBox_DialogStyle(object instance, object value)
+        {
+            var that = (global::QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox)instance;
+            that.DialogStyle = (global::Windows.UI.Xaml.Style)value;
+        }
+
+        private object get_400_SemanticZoomComboBox_GridItemContainerStyle(object instance)
+        {
+            var that = (global::QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox)instance;
+            return that.GridItemContainerStyle;
+        }
+
+        private void set_400_SemanticZoomComboBox_GridItemContainerStyle(object instance, object value)
+        {
+            var that = (global::QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox)instance;
+            that.GridItemContainerStyle = (global::Windows.UI.Xaml.Style)value;
+        }
+
+        private object get_401_SemanticZoomComboBox_ListGroupStyle(object instance)
+        {
+            var that = (global::QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox)instance;
+            return that.ListGroupStyle;
+        }
+
+        private void set_401_SemanticZoomComboBox_ListGroupStyle(object instance, object value)
+        {
+            var that = (global::QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox)instance;
+            that.ListGroupStyle = (global::Windows.UI.Xaml.Controls.GroupStyle)value;
+        }
+
+        private object get_402_SemanticZoomComboBox_ListItemContainerStyle(object instance)
+        {
+            var that = (global::QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox)instance;
+            return that.ListItemContainerStyle;
+        }
+
+        private void set_402_SemanticZoomComboBox_ListItemContainerStyle(object instance, object value)
+        {
+            var that = (global::QuaneniaSoftware.UI.Xaml.Controls.Editors.SemanticZoomComboBox)instance;
+            that.ListItemContainerStyle = (global::Windows.UI.Xaml.Style)value;
+        }
+
         private object Activate_80_CircularThumb() { return new global::QuaneniaSoftware.UI.Xaml.Controls.Primitives.CircularThumb(); }
 
         private object Activate_81_RadialHuePicker() { return new global::QuaneniaSoftware.UI.Xaml.Controls.Editors.RadialHuePicker(); }
@@ -6149,6 +6225,10 @@ namespace QuaneniaSoftware.Editors_Windows_XamlTypeInfo
         private object Activate_104_TransitioningContentPresenter() { return new global::QuaneniaSoftware.UI.Xaml.Controls.TransitioningContentPresenter(); }
 
         private object Activate_108_UniformGrid() { return new global::QuaneniaSoftware.UI.Xaml.Controls.UniformGrid(); }
+
+        private object Activate_113_CountryComboBox() { return new global::QuaneniaSoftware.UI.Xaml.Controls.Editors.CountryComboBox(); }
+
+        private object Activate_114_CurrencyComboBox() { return new global::QuaneniaSoftware.UI.Xaml.Controls.Editors.CurrencyComboBox(); }
 
         private void VectorAdd_18_IList(object instance, object item)
         {
