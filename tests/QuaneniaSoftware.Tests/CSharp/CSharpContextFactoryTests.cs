@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.Text.Languages.CSharp.Implementation;
@@ -7,6 +10,8 @@ using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Reflection;
 using QuaneniaSoftware.Text.Languages.DotNet.Resolution;
 using Xunit;
+using LLParserSR = QuaneniaSoftware.Products.Text.LLParser.SR;
+using LLParserSRName = QuaneniaSoftware.Products.Text.LLParser.SRName;
 
 namespace QuaneniaSoftware.Tests.CSharp {
 
@@ -32,20 +37,40 @@ namespace QuaneniaSoftware.Tests.CSharp {
 			Assert.IsType<MethodBody>(context.ContainingAstNode);
 		}
 
-		[Fact]
-		public void MemberAccessResolvesInTheProjectAssemblyOfTheSource() {
-			// The language adds the parsed document to its project assembly
+		/// <summary>
+		/// Returns the member list at the '|' of the text, resolved in the project assembly the language adds the parsed document to.
+		/// </summary>
+		private static IEnumerable<string> ListMembers(string text) {
+			// The string tables cannot be loaded on Linux: each message is its key, with its arguments after a colon
+			foreach (LLParserSRName name in Enum.GetValues(typeof(LLParserSRName))) {
+				if (!LLParserSR.ContainsCustomString(name.ToString()))
+					LLParserSR.SetCustomString(name.ToString(), name + ":{0}");
+			}
 			CSharpSyntaxLanguage language = new CSharpSyntaxLanguage();
 			language.RegisterService<IProjectAssembly>(new CSharpProjectAssembly("Project"));
-			string text = "namespace N {\n\tclass C {\n\t\tpublic int Count;\n\t\tpublic C Next { get; set; }\n\t\tvoid M() {\n\t\t\tthis.Next.|\n\t\t}\n\t}\n}";
 			int caret = text.IndexOf('|');
 			CodeDocument document = new CodeDocument() { Language = language };
 			document.SetText(text.Remove(caret, 1));
 
 			IDotNetContext context = new CSharpContextFactory().CreateContext(new TextSnapshotOffset(document.CurrentSnapshot, caret), DotNetContextKind.SelfAndSiblings);
-			ITypeMemberResolverResult result = Assert.IsAssignableFrom<ITypeMemberResolverResult>(Assert.Single(context.Resolve().Results));
-			Assert.Equal("Next", result.Member.Name);
-			Assert.Equal(TypeMemberDefinitionKind.Property, result.Member.Kind);
+			return context.Resolve().Results.Select(r => r.Name);
+		}
+
+		[Theory]
+		// The members of the type before the dot
+		[InlineData("this.Next.|")]
+		// With nothing before the caret, the members in scope
+		[InlineData("|")]
+		public void MemberAccessResolvesInTheProjectAssemblyOfTheSource(string statement) {
+			IEnumerable<string> names = ListMembers("namespace N {\n\tclass C {\n\t\tpublic int Count;\n\t\tpublic C Next { get; set; }\n\t\tvoid M() {\n\t\t\t" + statement + "\n\t\t}\n\t}\n}");
+			Assert.Contains("Count", names);
+			Assert.Contains("Next", names);
+		}
+
+		[Fact]
+		public void LineThatDoesNotParseYetSeesTheLocalsBeforeIt() {
+			IEnumerable<string> names = ListMembers("class C {\n\tpublic int Count;\n\tvoid M() {\n\t\tC local = this;\n\t\tlocal.|\n\t}\n}");
+			Assert.Contains("Count", names);
 		}
 
 		[Fact]

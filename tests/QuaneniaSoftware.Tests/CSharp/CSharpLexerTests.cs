@@ -31,7 +31,7 @@ namespace QuaneniaSoftware.Tests.CSharp {
 				new[] { CSharpTokenId.Var, Normal }, new[] { CSharpTokenId.WhiteSpace, Normal }, new[] { CSharpTokenId.Identifier, Normal }, new[] { CSharpTokenId.WhiteSpace, Normal },
 				new[] { CSharpTokenId.Assignment, Normal }, new[] { CSharpTokenId.WhiteSpace, Normal }, new[] { CSharpTokenId.VerbatimStringLiteral, Normal },
 				new[] { CSharpTokenId.SemiColon, Normal }, new[] { CSharpTokenId.WhiteSpace, Normal }, new[] { CSharpTokenId.EndOfLineComment, Normal },
-				new[] { CSharpTokenId.WhiteSpace, Normal },
+				new[] { CSharpTokenId.LineTerminator, Normal },
 				new[] { CSharpTokenId.Identifier, Normal }, new[] { CSharpTokenId.WhiteSpace, Normal }, new[] { CSharpTokenId.RightShiftAssignment, Normal },
 				new[] { CSharpTokenId.WhiteSpace, Normal }, new[] { CSharpTokenId.NumberLiteralHex, Normal }, new[] { CSharpTokenId.SemiColon, Normal },
 			};
@@ -59,7 +59,7 @@ namespace QuaneniaSoftware.Tests.CSharp {
 		[InlineData("::", CSharpTokenId.DoubleColon, 2)]
 		// The numbers that the editor add-on's completion compares tokens and lexical states with
 		[InlineData("from", 10026, 4)]
-		[InlineData(" \n\t", 10000, 3)]
+		[InlineData(" \t\n", 10000, 2)]
 		[InlineData("// c", 10015, 4)]
 		[InlineData("/* c */", 10016, 7)]
 		[InlineData("=", 10122, 1)]

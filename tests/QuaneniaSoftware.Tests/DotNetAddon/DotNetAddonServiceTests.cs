@@ -8,6 +8,8 @@ using QuaneniaSoftware.Text.Languages.CSharp.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
 using QuaneniaSoftware.Text.Languages.VB.Implementation;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt;
+using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implementation;
+using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Outlining.Implementation;
 using Xunit;
 using LLParserSR = QuaneniaSoftware.Products.Text.LLParser.SR;
 using LLParserSRName = QuaneniaSoftware.Products.Text.LLParser.SRName;
@@ -60,6 +62,31 @@ namespace QuaneniaSoftware.Tests.DotNetAddon {
 		public void VBFormatterIndentsTheGetBlockOfAPropertyAfterASub() {
 			CodeDocument document = CreateVBDocument("Class A\nSub M()\nEnd Sub\nProperty P As Integer\nGet\nReturn 1\nEnd Get\nEnd Property\nEnd Class");
 			Assert.Equal("Class A\n    Sub M()\n    End Sub\n    Property P As Integer\n        Get\n            Return 1\n        End Get\n    End Property\nEnd Class\n", Format(document, new VBTextFormatter()));
+		}
+
+		[Fact]
+		public void VBFormatterIndentsTheElseBody() {
+			CodeDocument document = CreateVBDocument("Class A\nSub M()\nIf a Then\nx = 1\nElse\nx = 2\nEnd If\nEnd Sub\nEnd Class");
+			Assert.Equal("Class A\n    Sub M()\n        If a Then\n            x = 1\n        Else\n            x = 2\n        End If\n    End Sub\nEnd Class\n", Format(document, new VBTextFormatter()));
+		}
+
+		[Fact]
+		public void VBOutlinerFoldsADocumentationComment() {
+			CodeDocument document = CreateVBDocument("''' <summary>\n''' Greets.\n''' </summary>\nClass A\nEnd Class");
+			RangeOutliningSourceBase source = (RangeOutliningSourceBase)new VBOutliner().GetOutliningSource(document.CurrentSnapshot);
+			// From the first ''' to the end of the comment's last line
+			Assert.Equal("Start:0 End:40", string.Join(" ", source.GetAllNodeActions().Where(a => a.Key <= 40).Select(a => a.Value.Key + ":" + a.Key)));
+		}
+
+		[Fact]
+		public void VBNavigableSymbolsNameBuiltInTypesByTheirKeywords() {
+			CodeDocument document = CreateVBDocument("Class Store\nSub Find(sku As String)\nEnd Sub\nEnd Class");
+			VBNavigableSymbolProvider provider = new VBNavigableSymbolProvider();
+			TextSnapshotOffset offset = new TextSnapshotOffset(document.CurrentSnapshot, 0);
+			INavigableSymbol type = provider.GetSymbols(NavigableRequestContexts.NavigableSymbolSelector, offset, null).Symbols.Single();
+
+			INavigableSymbol member = provider.GetSymbols(NavigableRequestContexts.NavigableSymbolSelector, offset, type).Symbols.Single();
+			Assert.EndsWith(" /> Find(sku As String)", ((HtmlContentProvider)member.ContentProvider).HtmlSnippet);
 		}
 
 		[Fact]

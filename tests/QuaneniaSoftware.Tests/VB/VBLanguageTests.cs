@@ -201,6 +201,47 @@ namespace QuaneniaSoftware.Tests.VB {
 		}
 
 		[Fact]
+		public void KeepsTheValuesOfInitializersAndDefaults() {
+			var data = Parse(
+				"Class C\n" +
+				"    Dim f As Integer = 1\n" +
+				"    Property P As Integer = 2\n" +
+				"    Sub M(Optional a As Integer = 3)\n" +
+				"        Dim x = 4\n" +
+				"    End Sub\n" +
+				"End Class\n" +
+				"Enum E\n" +
+				"    A = 5\n" +
+				"End Enum\n");
+
+			var unit = (CompilationUnit)data.Ast;
+			var members = Assert.IsType<ClassDeclaration>(unit.Members[0]).Body.Members;
+			var method = Assert.IsType<MethodDeclaration>(members[2]);
+			var values = new[] {
+				Assert.IsType<FieldDeclaration>(members[0]).Declarators.Single().Initializer,
+				Assert.IsType<PropertyDeclaration>(members[1]).Initializer,
+				method.Parameters.Single().Initializer,
+				Assert.IsType<LocalVariableDeclaration>(method.Body.Statements.Single()).Declarators.Single().Initializer,
+				Assert.IsType<EnumerationDeclaration>(unit.Members[1]).Body.Members.Single().Initializer,
+			};
+			Assert.Equal(new[] { "1", "2", "3", "4", "5" }, values.Select(value => Assert.IsType<LiteralExpression>(value).StringValue));
+		}
+
+		[Fact]
+		public void MeListsTheMembersOfTheClass() {
+			var language = new VBSyntaxLanguage();
+			language.RegisterService<QuaneniaSoftware.Text.Languages.DotNet.Reflection.IProjectAssembly>(new VBProjectAssembly("Project"));
+			var document = new CodeDocument();
+			document.Language = language;
+			const string text = "Class C\n    Public Count As Integer\n    Sub M()\n        Me.\n    End Sub\nEnd Class\n";
+			document.SetText(text);
+
+			var context = new VBContextFactory().CreateContext(new TextSnapshotOffset(document.CurrentSnapshot, text.IndexOf("Me.") + 3), DotNetContextKind.SelfAndSiblings);
+
+			Assert.Contains("Count", context.Resolve().Results.Select(result => result.Name));
+		}
+
+		[Fact]
 		public void FindsTheCaretContextInsideAMemberAccess() {
 			var document = new CodeDocument();
 			document.Language = new VBSyntaxLanguage();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
+using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Reflection;
 using QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation;
 using QuaneniaSoftware.Text.Parsing;
@@ -154,7 +155,9 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation {
 		#region Resolution entry points
 
 		/// <summary>
-		/// Resolves the expression of a request.
+		/// Resolves the expression of a request; for a context of kind
+		/// <see cref="DotNetContextKind.SelfAndSiblings"/>, lists the members of what the expression
+		/// stands for, or the members in scope when there is no expression.
 		/// </summary>
 		/// <param name="request">The request, whose context (if any) gives the containing AST node.</param>
 		/// <returns>The results; empty when nothing matches.</returns>
@@ -164,9 +167,12 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation {
 			ResolverData resolverData = new ResolverData(this, request);
 			IAstNode containingAstNode = (request.Context != null ? request.Context.ContainingAstNode : null);
 			ResolverScopeManager scopeManager = new ResolverScopeManager(resolverData, new ResolverScopeManager.ScopeContext(containingAstNode));
+			bool listsMembers = ((request.Context != null) && (request.Context.Kind == DotNetContextKind.SelfAndSiblings));
 
 			if ((request.Expression != null) && (this.ResolveExpression(scopeManager, request.Expression)))
-				return scopeManager.CreateResultSet();
+				return (listsMembers ? scopeManager.CreateResultSetForScopeMembers(request.Context.Location) : scopeManager.CreateResultSet());
+			if ((request.Expression == null) && (listsMembers))
+				return scopeManager.CreateResultSetForContextMembers(request.Context.Location);
 
 			return new ResolverResultSet();
 		}
@@ -636,8 +642,9 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation {
 		#region AST context
 
 		/// <summary>
-		/// Adds the parameters and local variables declared before the containing AST node of the
-		/// scope manager's context, innermost first, as parameter and variable results.
+		/// Adds the parameters and local variables declared before the offset of the request's context
+		/// (or before the containing AST node when there is none), innermost first, as parameter and
+		/// variable results.
 		/// </summary>
 		/// <param name="scopeManager">The scope manager.</param>
 		/// <param name="result">The result set to add to.</param>
@@ -647,7 +654,8 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation {
 			IAstNode contextNode = scopeManager.Context.ContainingAstNode;
 			if (contextNode == null) return;
 
-			int offset = contextNode.StartOffset ?? 0;
+			IDotNetContext requestContext = scopeManager.ResolverData.OriginalRequest.Context;
+			int offset = (requestContext != null ? requestContext.SnapshotOffset.Offset : (contextNode.StartOffset ?? 0));
 			ITypeMemberDefinition declaringMember = scopeManager.Context.ContainingTypeMemberDefinition;
 			HashSet<string> names = new HashSet<string>(this.IsCaseSensitive ? StringComparer.Ordinal : StringComparer.OrdinalIgnoreCase);
 

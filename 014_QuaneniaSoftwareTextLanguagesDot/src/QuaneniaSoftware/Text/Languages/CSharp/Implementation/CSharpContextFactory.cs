@@ -176,6 +176,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 									bool found = false;
 									switch (token.Id) {
 										case CSharpTokenId.WhiteSpace:
+										case CSharpTokenId.LineTerminator:
 										case CSharpTokenId.OpenCurlyBracket:
 										case CSharpTokenId.OpenSquareBracket:
 										case CSharpTokenId.OpenParenthesis:
@@ -332,6 +333,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					case CSharpTokenId.MultiLineComment:
 					case CSharpTokenId.EndOfLineComment:
 					case CSharpTokenId.WhiteSpace:
+					case CSharpTokenId.LineTerminator:
 						return false;
 				}
 			}
@@ -849,6 +851,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 				switch (token.Id) {
 					case QuaneniaSoftware.Text.Lexing.CommonTokenId.Error:
 					case CSharpTokenId.WhiteSpace:
+					case CSharpTokenId.LineTerminator:
 					case CSharpTokenId.DocumentationCommentDelimiter:
 					case CSharpTokenId.OpenCurlyBracket:
 					case CSharpTokenId.CloseCurlyBracket:

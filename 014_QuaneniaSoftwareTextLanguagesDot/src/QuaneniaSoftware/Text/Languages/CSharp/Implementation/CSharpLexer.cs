@@ -251,10 +251,11 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 		private int ReadNormalToken(ITextBufferReader reader, ref ILexicalState tokenState) {
 			char ch = reader.Read();
 
-			// In code, line breaks are whitespace; only the lines of documentation comments and directives end in a
-			// line terminator token
-			if (IsWhitespace(ch) || IsLineTerminator(ch)) {
-				while (!reader.IsAtEnd && (IsWhitespace(reader.Peek()) || IsLineTerminator(reader.Peek())))
+			if (IsLineTerminator(ch))
+				return ReadLineTerminator(reader, ch);
+
+			if (IsWhitespace(ch)) {
+				while (!reader.IsAtEnd && IsWhitespace(reader.Peek()))
 					reader.Read();
 				return CSharpTokenId.WhiteSpace;
 			}

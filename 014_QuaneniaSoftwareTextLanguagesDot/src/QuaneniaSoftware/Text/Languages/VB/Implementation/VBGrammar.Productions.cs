@@ -221,8 +221,8 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					VBTokenId.Integer, VBTokenId.Long, VBTokenId.Object, VBTokenId.SByte, VBTokenId.Short, VBTokenId.Single, VBTokenId.String,
 					VBTokenId.UInteger, VBTokenId.ULong, VBTokenId.UShort)
 				> Build(m => {
-					// Native type keywords stand for their System types
-					QualifiedName name = new QualifiedName();
+					// Native type keywords stand for their System types, named from the global namespace
+					QualifiedName name = new QualifiedName() { IsGlobal = true };
 					foreach (string part in VBHelper.GetResolvedNativeType(Value(FirstToken(m))).Split('.'))
 						name.Identifiers.Add(new SimpleName() { Text = part });
 					return name;
@@ -468,7 +468,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				});
 
 			enumMemberDeclaration.Production =
-				(this.identifierOrContextualKeyword["name"] + ((@equality + expression["value"]) > AstFrom("value")).Optional() + statementTerminator.OneOrMore().SetLabel("end"))
+				(this.identifierOrContextualKeyword["name"] + ((@equality + expression["value"]) > AstFrom("value")).Optional().SetLabel("value") + statementTerminator.OneOrMore().SetLabel("end"))
 				> Build(m => new EnumerationMemberDeclaration() { Name = Node<SimpleName>(m, "name"), Initializer = Descendants<Expression>(m, "value").FirstOrDefault() });
 
 			interfaceMemberDeclaration.Production =
@@ -523,7 +523,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 
 			parameter.Production =
 				(attributeSection.ZeroOrMore().SetLabel("attributes") + this.Alternation(VBTokenId.ByVal, VBTokenId.ByRef, VBTokenId.Optional, VBTokenId.ParamArray).ZeroOrMore().SetLabel("modifiers")
-					+ this.identifierOrContextualKeyword["name"] + arrayRankSpecifier.ZeroOrMore().SetLabel("ranks") + asClause["type"].Optional() + ((@equality + expression["value"]) > AstFrom("value")).Optional())
+					+ this.identifierOrContextualKeyword["name"] + arrayRankSpecifier.ZeroOrMore().SetLabel("ranks") + asClause["type"].Optional() + ((@equality + expression["value"]) > AstFrom("value")).Optional().SetLabel("value"))
 				> Build(m => {
 					ParameterDeclaration parameterNode = new ParameterDeclaration() { Name = Node<SimpleName>(m, "name"), Type = ApplyArrayRanks(Node<QualifiedName>(m, "type"), Children<IAstNode>(m, "ranks")) };
 					foreach (AttributeSection section in Children<AttributeSection>(m, "attributes"))
@@ -550,16 +550,16 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 
 			methodDeclaration.Production =
 				((this.T(VBTokenId.Sub) + this.identifierOrKeyword["name"] + typeParameterList["typeParameters"].Optional() + parameterList["parameters"].Optional() + statementTerminator.OneOrMore()
-					+ subBlock["body"] + @end + this.T(VBTokenId.Sub).OnErrorContinue() + statementTerminator.ZeroOrMore().SetLabel("end"))
+					+ subBlock["body"] + @end["close"] + this.T(VBTokenId.Sub).OnErrorContinue() + statementTerminator.ZeroOrMore().SetLabel("end"))
 				> Build(m => CreateMethod(m, false)))
 				| ((this.T(VBTokenId.Function) + this.identifierOrKeyword["name"] + typeParameterList["typeParameters"].Optional() + parameterList["parameters"].Optional() + asClause["returnType"].Optional()
-					+ statementTerminator.OneOrMore() + functionBlock["body"] + @end + this.T(VBTokenId.Function).OnErrorContinue() + statementTerminator.ZeroOrMore().SetLabel("end"))
+					+ statementTerminator.OneOrMore() + functionBlock["body"] + @end["close"] + this.T(VBTokenId.Function).OnErrorContinue() + statementTerminator.ZeroOrMore().SetLabel("end"))
 				> Build(m => CreateMethod(m, true)));
 
 			// An auto-implemented property ends with its first line; any other property has Get/Set blocks and End Property
 			propertyDeclaration.Production =
 				(this.T(VBTokenId.Property) + this.identifierOrContextualKeyword["name"] + parameterList["parameters"].Optional() + asClause["type"].Optional()
-					+ ((@equality + expression["value"]) > AstFrom("value")).Optional() + statementTerminator.OneOrMore().SetLabel("end")
+					+ ((@equality + expression["value"]) > AstFrom("value")).Optional().SetLabel("value") + statementTerminator.OneOrMore().SetLabel("end")
 					+ propertyAccessorDeclarations["accessors"].Optional())
 				> Build(m => {
 					PropertyDeclaration declaration = new PropertyDeclaration() { Name = Node<SimpleName>(m, "name"), Type = new ReturnTypeDeclaration() { Type = Node<QualifiedName>(m, "type") }, Body = new PropertyBody() };
@@ -586,7 +586,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 
 			propertyAccessorDeclaration.Production =
 				(accessorModifier.ZeroOrMore().SetLabel("modifiers") + this.Alternation(VBTokenId.Get, VBTokenId.Set)["kind"] + parameterList["parameters"].Optional()
-					+ statementTerminator.OneOrMore() + accessorBlock["body"] + @end + this.Alternation(VBTokenId.Get, VBTokenId.Set) + statementTerminator.OneOrMore().SetLabel("end"))
+					+ statementTerminator.OneOrMore() + accessorBlock["body"] + @end["close"] + this.Alternation(VBTokenId.Get, VBTokenId.Set) + statementTerminator.OneOrMore().SetLabel("end"))
 				> Build(m => {
 					bool isGet = String.Equals(Value(Node(m, "kind")), "Get", StringComparison.OrdinalIgnoreCase);
 					AccessorDeclaration accessor = new AccessorDeclaration() { Kind = (isGet ? AccessorKind.Get : AccessorKind.Set), Modifiers = GetModifiers(Children<IAstNode>(m, "modifiers")), Body = new AccessorBody() };
@@ -596,7 +596,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					if (body != null) {
 						foreach (Statement statementNode in body.ChildStatements)
 							accessor.Body.Statements.Add(statementNode);
-						SetOffsets(accessor.Body, body);
+						SetOffsets(accessor.Body, body, Node(m, "close"));
 					}
 					return accessor;
 				});
@@ -609,7 +609,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			variableDeclarator.Production =
 				(this.identifierOrContextualKeyword["name"]
 					+ ((@as + typeOrCreation["typeOrCreation"]) > AstFrom("typeOrCreation")).Optional().SetLabel("as")
-					+ ((@equality + expression["value"]) > AstFrom("value")).Optional())
+					+ ((@equality + expression["value"]) > AstFrom("value")).Optional().SetLabel("value"))
 				> Build(m => {
 					VariableDeclarator declarator = new VariableDeclarator() { Name = Node<SimpleName>(m, "name"), Kind = VariableDeclaratorKind.Variable };
 					IAstNode typeNode = Descendants<IAstNode>(m, "as").FirstOrDefault();
@@ -1016,9 +1016,9 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				| (castExpression["e"] > AstFrom("e"))
 				| (collectionInitializer["e"] > AstFrom("e"))
 				| ((@dot + this.identifierOrKeyword["name"]) > Build(m => new MemberAccess() { TargetExpression = new WithTargetExpression(), Name = Node<SimpleName>(m, "name") }))
-				| (this.T(VBTokenId.Me) > Build(m => new SimpleName() { Text = "Me" }))
-				| (this.T(VBTokenId.MyBase) > Build(m => new SimpleName() { Text = "MyBase" }))
-				| (this.T(VBTokenId.MyClass) > Build(m => new SimpleName() { Text = "MyClass" }))
+				| (this.T(VBTokenId.Me) > Build(m => new InstanceExpression()))
+				| (this.T(VBTokenId.MyBase) > Build(m => new InstanceExpression()))
+				| (this.T(VBTokenId.MyClass) > Build(m => new InstanceExpression()))
 				| (nativeType["type"] > Build(m => Node<QualifiedName>(m, "type").Identifiers.Last()))
 				| (this.identifierOrContextualKeyword["name"] > AstFrom("name"));
 
@@ -1239,6 +1239,11 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					BlockStatement blockNode = new BlockStatement();
 					foreach (Statement statementNode in Children<Statement>(m, "statements"))
 						blockNode.ChildStatements.Add(statementNode);
+					// The block ends at its last statement, not at the keyword that follows it
+					if (blockNode.ChildStatements.Count > 0) {
+						blockNode.StartOffset = m.StartOffset;
+						blockNode.EndOffset = blockNode.ChildStatements[blockNode.ChildStatements.Count - 1].EndOffset;
+					}
 					return blockNode;
 				});
 			return block;
@@ -1344,7 +1349,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				if (constructorBody != null) {
 					foreach (Statement statement in constructorBody.ChildStatements)
 						constructor.Body.Statements.Add(statement);
-					SetOffsets(constructor.Body, constructorBody);
+					SetOffsets(constructor.Body, constructorBody, Node(matches, "close"));
 				}
 				return constructor;
 			}
@@ -1361,18 +1366,19 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			if (body != null) {
 				foreach (Statement statement in body.ChildStatements)
 					declaration.Body.Statements.Add(statement);
-				SetOffsets(declaration.Body, body);
+				SetOffsets(declaration.Body, body, Node(matches, "close"));
 			}
 			return declaration;
 		}
 
 		/// <summary>
-		/// Makes a body span the node it was built from, such as the block of its statements.
+		/// Makes a body span the node it was built from, such as the block of its statements; a member body runs on
+		/// to the End keyword that closes it.
 		/// </summary>
-		private static void SetOffsets(IAstNode node, IAstNode from) {
+		private static void SetOffsets(IAstNode node, IAstNode from, IAstNode endKeyword = null) {
 			if ((node != null) && (from != null)) {
 				node.StartOffset = from.StartOffset;
-				node.EndOffset = from.EndOffset;
+				node.EndOffset = (endKeyword != null ? endKeyword.StartOffset : from.EndOffset);
 			}
 		}
 

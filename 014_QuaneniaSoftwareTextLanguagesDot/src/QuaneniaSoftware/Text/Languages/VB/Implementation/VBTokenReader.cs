@@ -16,6 +16,8 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 
 		private StringBuilder documentationCommentText;
 		private Stack<DocumentationComment> documentationCommentStack = new Stack<DocumentationComment>();
+		private int documentationCommentEndOffset;
+		private int? documentationCommentStartOffset;
 		private int lastDirectiveOffset = -1;
 		private int lastDocumentationCommentOffset = -1;
 		private List<PreprocessorDirective> preprocessorDirectives = new List<PreprocessorDirective>();
@@ -52,6 +54,8 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				if (token.LexicalStateId == VBLexicalStateId.DocumentationComment) {
 					if ((token.Id == VBTokenId.DocumentationCommentTag) || (token.Id == VBTokenId.DocumentationCommentText))
 						this.OnDocumentationCommentToken(token);
+					else if ((token.Id == VBTokenId.DocumentationCommentDelimiter) && (token.StartOffset > this.lastDocumentationCommentOffset) && (this.documentationCommentStartOffset == null))
+						this.documentationCommentStartOffset = token.StartOffset;
 					else if ((token.Id == VBTokenId.LineTerminator) && (token.StartOffset > this.lastDocumentationCommentOffset) && (this.documentationCommentText != null)) {
 						this.lastDocumentationCommentOffset = token.StartOffset;
 						this.documentationCommentText.Append('\n');
@@ -83,6 +87,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			if (this.documentationCommentText == null)
 				this.documentationCommentText = new StringBuilder();
 			this.documentationCommentText.Append(this.reader.GetSubstring(token.StartOffset, token.Length));
+			this.documentationCommentEndOffset = token.EndOffset;
 		}
 
 		private void OnDirective(IToken token) {
@@ -110,9 +115,10 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 		public void PushDocumentationComment() {
 			DocumentationComment comment = null;
 			if (this.documentationCommentText != null)
-				comment = new DocumentationComment() { Text = this.documentationCommentText.ToString() };
+				comment = new DocumentationComment() { Text = this.documentationCommentText.ToString(), StartOffset = this.documentationCommentStartOffset, EndOffset = this.documentationCommentEndOffset };
 			this.documentationCommentStack.Push(comment);
 			this.documentationCommentText = null;
+			this.documentationCommentStartOffset = null;
 		}
 
 		/// <summary>
@@ -128,6 +134,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 		/// </summary>
 		public void ReapDocumentationComment() {
 			this.documentationCommentText = null;
+			this.documentationCommentStartOffset = null;
 		}
 
 	}
