@@ -24,11 +24,13 @@ namespace QuaneniaSoftware.Text.Lexing {
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="MergableLexerResult"/> class for a token that starts a
-		/// lexical scope, so its lexical state becomes the current one.
+		/// lexical scope, so the scope's lexical state becomes the current one.
 		/// </summary>
 		/// <param name="tokenData">The <see cref="LexicalStateTokenData"/> of the scope's start token.</param>
+		/// <param name="lexicalScopeState">The <see cref="ILexicalState"/> that the scope enters.</param>
 		/// <param name="lexicalScope">The <see cref="DynamicLexicalScope"/> that was started.</param>
-		internal MergableLexerResult(LexicalStateTokenData tokenData, DynamicLexicalScope lexicalScope) : this(MatchType.ExactMatch, tokenData) {
+		internal MergableLexerResult(LexicalStateTokenData tokenData, ILexicalState lexicalScopeState, DynamicLexicalScope lexicalScope) : this(MatchType.ExactMatch, tokenData) {
+			this.LexicalScopeState = lexicalScopeState;
 			this.LexicalScope = lexicalScope;
 		}
 
@@ -37,6 +39,12 @@ namespace QuaneniaSoftware.Text.Lexing {
 		/// </summary>
 		/// <value>The started <see cref="DynamicLexicalScope"/>, or <c>null</c>.</value>
 		internal DynamicLexicalScope LexicalScope { get; private set; }
+
+		/// <summary>
+		/// Gets the lexical state that the started scope enters.
+		/// </summary>
+		/// <value>The <see cref="ILexicalState"/> of the started scope, or <c>null</c>.</value>
+		internal ILexicalState LexicalScopeState { get; private set; }
 
 		/// <summary>
 		/// Gets how the token matched.

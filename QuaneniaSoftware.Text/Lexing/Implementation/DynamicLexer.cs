@@ -13,7 +13,8 @@ namespace QuaneniaSoftware.Text.Lexing.Implementation {
 	/// </summary>
 	/// <remarks>
 	/// In a state, the start pattern groups of the child states' scopes are tried first, in order; then the state's
-	/// own pattern groups, in order. The first match makes the token. The end of the current scope (and, where the scopes
+	/// own pattern groups, in order. The first match makes the token; a scope's start token belongs to the state it is
+	/// found in, its end token to the scope's state. The end of the current scope (and, where the scopes
 	/// allow it, the ends of the enclosing scopes) is checked by the <see cref="MergableLexerCoordinator"/> before both.
 	/// </remarks>
 	public class DynamicLexer : MergableLexerBase {
@@ -154,8 +155,11 @@ namespace QuaneniaSoftware.Text.Lexing.Implementation {
 
 					int length = group.Match(this, text, offset);
 					if (length > 0) {
+						// The start token is found in the current state (as a tag's '<' is found in the content); the
+						// child state is entered after it
 						reader.Offset = offset + length;
-						return new MergableLexerResult(this.CreateTokenData(childState, group), scope);
+						LexicalStateTokenData childData = this.CreateTokenData(childState, group);
+						return new MergableLexerResult(new LexicalStateTokenData(state, childData.TokenId, childData.TokenKey), childState, scope);
 					}
 				}
 			}

@@ -27,7 +27,8 @@ namespace QuaneniaSoftware.Text.Lexing.Implementation {
 		public bool IsAncestorEndScopeCheckEnabled { get; set; }
 
 		/// <summary>
-		/// Gets or sets the pattern group whose match starts the scope; the match is a token of the scope's state.
+		/// Gets or sets the pattern group whose match starts the scope; the match is a token of the state it is found
+		/// in, and the scope's state follows it.
 		/// </summary>
 		/// <value>The start <see cref="DynamicLexicalPatternGroup"/>.</value>
 		public DynamicLexicalPatternGroup StartLexicalPatternGroup { get; set; }

@@ -166,7 +166,7 @@ namespace QuaneniaSoftware.Text.Lexing.Implementation {
 			}
 
 			if (result.LexicalScope != null)
-				nextFrame = CreateFrame(this.frame, result.TokenData.LexicalState, result.LexicalScope);
+				nextFrame = CreateFrame(this.frame, result.LexicalScopeState, result.LexicalScope);
 			else
 				nextFrame = this.frame;
 			return result;

@@ -49,21 +49,22 @@ namespace QuaneniaSoftware.Tests.Lexing {
 
 		/// <summary>
 		/// A snippet with a processing instruction, a start tag with both kinds of attribute values, a comment, a CDATA
-		/// section, text with an entity, and an end tag: each token has the XmlLexer id and lexical state its scope gives.
+		/// section, text with an entity, and an end tag: each token has the XmlLexer id and lexical state its scope gives (a
+		/// scope's start token the state it is found in).
 		/// </summary>
 		[Fact]
 		public void SnippetGivesTheTokenIdsAndLexicalStates() {
 			string text = "<?xml v?>\n<root a=\"1\" b='x>y'><!-- c-d --><![CDATA[<x>]]>t &amp; 12</root>";
 
 			Assert.Equal(new[] {
-				"12022/7/<?", "12021/7/xml v", "12023/7/?>", "12003/1/\n",
-				"12007/2/<", "12009/2/root", "12006/2/ ", "12010/2/a",
-				"12013/3/=\"", "12012/3/1", "12014/3/\"", "12006/2/ ", "12010/2/b",
-				"12013/4/='", "12012/4/x", "12012/4/>", "12012/4/y", "12014/4/'", "12008/2/>",
-				"12019/6/<!--", "12018/6/ c", "12018/6/-", "12018/6/d ", "12020/6/-->",
-				"12028/11/<![CDATA[", "12027/11/<x>", "12029/11/]]>",
+				"12022/1/<?", "12021/7/xml v", "12023/7/?>", "12003/1/\n",
+				"12007/1/<", "12009/2/root", "12006/2/ ", "12010/2/a",
+				"12013/2/=\"", "12012/3/1", "12014/3/\"", "12006/2/ ", "12010/2/b",
+				"12013/2/='", "12012/4/x", "12012/4/>", "12012/4/y", "12014/4/'", "12008/2/>",
+				"12019/1/<!--", "12018/6/ c", "12018/6/-", "12018/6/d ", "12020/6/-->",
+				"12028/1/<![CDATA[", "12027/11/<x>", "12029/11/]]>",
 				"12002/1/t", "12003/1/ ", "12001/1/&amp;", "12003/1/ ", "12000/1/12",
-				"12016/5/</", "12015/5/root", "12017/5/>",
+				"12016/1/</", "12015/5/root", "12017/5/>",
 			}, Lex(text));
 		}
 
@@ -72,8 +73,8 @@ namespace QuaneniaSoftware.Tests.Lexing {
 		/// ends at the subset's "]", but a "/&gt;" inside an attribute value does not end the tag.
 		/// </summary>
 		[Theory]
-		[InlineData("<!DOCTYPE r [<!--]>", "12030/8/<!|12024/8/DOCTYPE r |12033/9/[|12019/6/<!--|12034/9/]|12031/8/>")]
-		[InlineData("<a b=\"/>\"/>", "12007/2/<|12009/2/a|12006/2/ |12010/2/b|12013/3/=\"|12012/3//|12012/3/>|12014/3/\"|12008/2//>")]
+		[InlineData("<!DOCTYPE r [<!--]>", "12030/1/<!|12024/8/DOCTYPE r |12033/8/[|12019/9/<!--|12034/9/]|12031/8/>")]
+		[InlineData("<a b=\"/>\"/>", "12007/1/<|12009/2/a|12006/2/ |12010/2/b|12013/2/=\"|12012/3//|12012/3/>|12014/3/\"|12008/2//>")]
 		public void EnclosingScopeEndIsCheckedOnlyWhereTheScopeAllows(string text, string expected) {
 			Assert.Equal(expected.Split('|'), Lex(text));
 		}
@@ -85,7 +86,7 @@ namespace QuaneniaSoftware.Tests.Lexing {
 		[Theory]
 		[InlineData("a < b", "12002/1/a|12003/1/ |12005/1/<|12003/1/ |12002/1/b")]
 		[InlineData("</ ", "12004/1/</|12003/1/ ")]
-		[InlineData("<a a>", "12007/2/<|12009/2/a|12006/2/ |12010/2/a|12008/2/>")]
+		[InlineData("<a a>", "12007/1/<|12009/2/a|12006/2/ |12010/2/a|12008/2/>")]
 		public void LookAheadAndLookBehindPatternsDecideTheMatch(string text, string expected) {
 			Assert.Equal(expected.Split('|'), Lex(text));
 		}

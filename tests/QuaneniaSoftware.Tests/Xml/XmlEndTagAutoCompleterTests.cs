@@ -37,6 +37,8 @@ namespace QuaneniaSoftware.Tests.Xml {
 		[InlineData("<root>\n\t<a x=\"1\">|\n</root>", "<root>\n\t<a x=\"1\"></a>\n</root>")]
 		[InlineData("<root>|</root>", "<root></root>")]
 		[InlineData("<root><a/>|</root>", "<root><a/></root>")]
+		[InlineData("<root><a>|</root>", "<root><a></a></root>")]
+		[InlineData("<root><a>|<b/></root>", "<root><a></a><b/></root>")]
 		public void EndTagCompletes(string textWithCaret, string expected) {
 			int caret = textWithCaret.IndexOf('|');
 			CodeDocument document = XmlTestLanguage.CreateDocument(textWithCaret.Remove(caret, 1));
