@@ -30,8 +30,10 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			// Initialize lexer
 			this.RegisterLexer(new PythonLexer(version));
 
-			// Initialize highlighting
-			this.RegisterService(new PythonTokenTaggerProvider(new PythonClassificationTypeProvider()));
+			// Initialize highlighting (the classification types are registered with their default styles)
+			PythonClassificationTypeProvider classificationTypeProvider = new PythonClassificationTypeProvider();
+			classificationTypeProvider.RegisterAll();
+			this.RegisterService(new PythonTokenTaggerProvider(classificationTypeProvider));
 
 			// Initialize parser
 			this.RegisterParser(new PythonParser(version));

@@ -4,7 +4,11 @@ using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.Text.Languages.Python;
 using QuaneniaSoftware.Text.Languages.Python.Implementation;
 using QuaneniaSoftware.Text.Tagging;
+using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting;
+using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting.Implementation;
 using Xunit;
+using SyntaxEditorSR = QuaneniaSoftware.Products.SyntaxEditor.SR;
+using SyntaxEditorSRName = QuaneniaSoftware.Products.SyntaxEditor.SRName;
 
 namespace QuaneniaSoftware.Tests.Python {
 
@@ -49,9 +53,20 @@ namespace QuaneniaSoftware.Tests.Python {
 				PythonTokenId.Identifier, PythonTokenId.CloseParenthesis, PythonTokenId.LineTerminator }, ids);
 		}
 
+		/// <summary>
+		/// The language classifies the tokens with its classification types, each with a style in the ambient registry.
+		/// Brushes cannot be created off Windows, so the coloured types are in the registry before; the others the
+		/// language registers.
+		/// </summary>
 		[Fact]
 		public void HighlightsThroughTheSyntaxLanguage() {
 			PythonParserTests.SetStrings();
+			SyntaxEditorSR.SetCustomString(SyntaxEditorSRName.UIAmbientHighlightingStyleRegistryDescription.ToString(), "Ambient");
+			var registry = AmbientHighlightingStyleRegistry.Instance;
+			foreach (var key in new[] { "Comment", "Keyword", "String" }) {
+				if (registry.GetClassificationType(key) == null)
+					registry.Register(new ClassificationType(key), new HighlightingStyle());
+			}
 			var language = new PythonSyntaxLanguage(PythonVersion.Version3);
 			var document = new CodeDocument();
 			document.Language = language;
@@ -66,6 +81,7 @@ namespace QuaneniaSoftware.Tests.Python {
 				.ToList();
 
 			Assert.Equal(new[] { "Keyword", "PythonSystemIdentifier", "Identifier", "Comment" }, classified);
+			Assert.All(classified, key => Assert.NotNull(registry[registry.GetClassificationType(key)]));
 		}
 
 	}
