@@ -1,7 +1,10 @@
 using System.IO;
 using System.Linq;
+using QuaneniaSoftware.Text;
+using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.Text.Languages.Python;
 using QuaneniaSoftware.Text.Languages.Python.Ast.Implementation;
+using QuaneniaSoftware.Text.Languages.Python.Implementation;
 using QuaneniaSoftware.Text.Languages.Python.Reflection;
 using QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation;
 using QuaneniaSoftware.Text.Languages.Python.Resolution;
@@ -13,6 +16,7 @@ namespace QuaneniaSoftware.Tests.Python {
 	/// <summary>
 	/// Resolution of names and members, the built-in modules and the reflection cache.
 	/// </summary>
+	[Collection("AmbientParseRequestDispatcher")]
 	public class PythonResolutionTests {
 
 		private const string Module =
@@ -43,6 +47,34 @@ namespace QuaneniaSoftware.Tests.Python {
 			var result = Assert.Single(results.Results);
 			Assert.Equal(ResolverResultKind.Function, result.Kind);
 			Assert.Equal(name, result.Name);
+		}
+
+		/// <summary>
+		/// The context factory places an offset of a parsed document: at "h.greet|" the context resolves the method (h
+		/// is what make() returns, known from the document's active module, found by its file name); at "g.|" it lists
+		/// the members of g.
+		/// </summary>
+		[Fact]
+		public void ContextAtOffsetResolvesAndListsMembers() {
+			const string text = "class Greeter(object):\n    def greet(self):\n        return 1\n\ndef make():\n    return Greeter()\n\ng = Greeter()\nh = make()\nh.greet\ng.\n";
+			PythonParserTests.SetStrings();
+			var project = new Project(PythonVersion.Version3);
+			var language = new SyntaxLanguage("Python");
+			language.RegisterLexer(new PythonLexer(PythonVersion.Version3));
+			language.RegisterParser(new PythonParser(PythonVersion.Version3));
+			language.RegisterProject(project);
+			var document = new CodeDocument();
+			document.Language = language;
+			document.FileName = "greeting.py";
+			document.SetText(text);
+			project.ActiveModules.Add(document.FileName, (CompilationUnit)((IPythonParseData)document.ParseData).Ast);
+			var factory = new PythonContextFactory();
+
+			var self = factory.CreateContext(new TextSnapshotOffset(document.CurrentSnapshot, text.IndexOf("h.greet") + 7), PythonContextKind.Self);
+			var members = factory.CreateContext(new TextSnapshotOffset(document.CurrentSnapshot, text.IndexOf("g.\n") + 2), PythonContextKind.SelfAndSiblings);
+
+			Assert.Equal("greet", Assert.Single(self.Resolve().Results).Name);
+			Assert.Contains("greet", members.Resolve().Results.Select(r => r.Name));
 		}
 
 		[Theory]
