@@ -114,11 +114,10 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation
       PythonContext context = new PythonContext((project != null ? project.Version : PythonVersion.Version3), snapshotOffset, kind);
       context.Project = project;
 
-      // The closest containing node, found in the snapshot that was parsed
+      // The closest containing node, found in the snapshot that was parsed; without parse data the place is unknown
       IPythonParseData parseData = document.ParseData as IPythonParseData;
-      if ((parseData == null) || (parseData.Ast == null)) {
+      if ((parseData == null) || (parseData.Ast == null))
         context.Location = PythonContextLocations.Unknown;
-      }
       else {
         int parseOffset = (parseData.Snapshot != null ? snapshotOffset.TranslateTo(parseData.Snapshot).Offset : snapshotOffset.Offset);
         context.ContainingAstNode = (parseData.Ast.FindDescendantNode(parseOffset) ?? parseData.Ast);

@@ -66,6 +66,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 			this.RegisterOutliner(new XmlOutliner());
 
 			// Initialize IntelliPrompt support
+			this.RegisterService(new XmlCompletionProvider());
 			this.RegisterService(new CollapsedRegionQuickInfoProvider());
 			this.RegisterService(new XmlQuickInfoProvider());
             this.RegisterService(new SquiggleTagQuickInfoProvider());
