@@ -61,7 +61,8 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation
       }
 
       // The token before the name being typed
-      reader.Offset = ((token != null) && ((token.Id == PythonTokenId.Identifier) || (token.Id == PythonTokenId.SystemIdentifier)) ? token.StartOffset : reader.Offset);
+      if ((token != null) && ((token.Id == PythonTokenId.Identifier) || (token.Id == PythonTokenId.SystemIdentifier)))
+        reader.Offset = token.StartOffset;
       if (!reader.GoToPreviousToken(t => (t.Id != PythonTokenId.Whitespace)))
         return null;
       if ((reader.Token.Id == PythonTokenId.KeywordDef) || (reader.Token.Id == PythonTokenId.KeywordClass))
