@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.Text.Languages.Python;
 using QuaneniaSoftware.Text.Languages.Python.Implementation;
@@ -7,8 +8,6 @@ using QuaneniaSoftware.Text.Tagging;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting.Implementation;
 using Xunit;
-using SyntaxEditorSR = QuaneniaSoftware.Products.SyntaxEditor.SR;
-using SyntaxEditorSRName = QuaneniaSoftware.Products.SyntaxEditor.SRName;
 
 namespace QuaneniaSoftware.Tests.Python {
 
@@ -54,20 +53,20 @@ namespace QuaneniaSoftware.Tests.Python {
 		}
 
 		/// <summary>
-		/// The language classifies the tokens with its classification types, each with a style in the ambient registry.
-		/// Brushes cannot be created off Windows, so the coloured types are in the registry before; the others the
-		/// language registers.
+		/// The language's token tagger classifies the tokens with the provider's classification types, each with a style
+		/// in the registry the provider fills. The ambient registry makes brushes, which cannot be created off Windows, so
+		/// the language's pieces are joined here over a registry of the test's own, with the coloured types in it before.
 		/// </summary>
 		[Fact]
-		public void HighlightsThroughTheSyntaxLanguage() {
-			PythonParserTests.SetStrings();
-			SyntaxEditorSR.SetCustomString(SyntaxEditorSRName.UIAmbientHighlightingStyleRegistryDescription.ToString(), "Ambient");
-			var registry = AmbientHighlightingStyleRegistry.Instance;
-			foreach (var key in new[] { "Comment", "Keyword", "String" }) {
-				if (registry.GetClassificationType(key) == null)
-					registry.Register(new ClassificationType(key), new HighlightingStyle());
-			}
-			var language = new PythonSyntaxLanguage(PythonVersion.Version3);
+		public void TokenTaggerClassifiesWithStyledTypes() {
+			var registry = new HighlightingStyleRegistry();
+			foreach (var key in new[] { "Comment", "Keyword", "String" })
+				registry.Register(new ClassificationType(key), new HighlightingStyle());
+			var classificationTypeProvider = new PythonClassificationTypeProvider(registry);
+			classificationTypeProvider.RegisterAll();
+			var language = new SyntaxLanguage("Python");
+			language.RegisterLexer(new PythonLexer(PythonVersion.Version3));
+			language.RegisterService(new PythonTokenTaggerProvider(classificationTypeProvider));
 			var document = new CodeDocument();
 			document.Language = language;
 			document.SetText("def __init__(self): # note\n");
