@@ -2461,10 +2461,6 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 			// The cached mouse sinks came from the old language's services, so they are dropped.
 			this.cachedEditorViewMouseInputEvenkSinks = null;
 
-			// The views' tag aggregators hold the old language's taggers; the views build them again from the new language
-			foreach (Primitives.EditorView view in viewManager.Views)
-				view.ResetTagAggregators();
-
 			// Notify text view lifecycle services of the view detach
 			if (e.OldLanguage != null) {
 				// Detach is sent to the old language's services before the event is raised, and

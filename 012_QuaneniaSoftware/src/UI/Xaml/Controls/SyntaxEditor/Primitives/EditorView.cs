@@ -288,7 +288,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 
 		/// <summary>
 		/// Drops the tag aggregators, so that the next layout builds them again from the taggers of the document and
-		/// its current language; called when the view takes another document or the document's language changes.
+		/// its current language; called when the view takes another document.
 		/// </summary>
 		internal void ResetTagAggregators() {
 			if (this.classificationTagAggregator != null) {
