@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
@@ -27,7 +28,7 @@ namespace QuaneniaSoftware.Windows.Controls.PropertyGrid {
 
 		/// <summary>Identifies the <see cref="SelectedObjects"/> property.</summary>
 		public static readonly DependencyProperty SelectedObjectsProperty = DependencyProperty.Register("SelectedObjects", typeof(object), typeof(PropertyGrid),
-			new PropertyMetadata(null, (d, e) => ((PropertyGrid)d).Refresh()));
+			new PropertyMetadata(null, (d, e) => ((PropertyGrid)d).OnSelectedObjectsChanged(e.OldValue as INotifyCollectionChanged, e.NewValue as INotifyCollectionChanged)));
 
 		/// <summary>Identifies the <see cref="ValueTemplateSelector"/> property.</summary>
 		public static readonly DependencyProperty ValueTemplateSelectorProperty = DependencyProperty.Register("ValueTemplateSelector", typeof(DataTemplateSelector), typeof(PropertyGrid),
@@ -88,6 +89,17 @@ namespace QuaneniaSoftware.Windows.Controls.PropertyGrid {
 				if (!accessor.IsSimple && (value != null) && (level < MaxNestingLevel) && !(value is IEnumerable))
 					this.AddRows(new[] { value }, level + 1);
 			}
+		}
+
+		private void OnSelectedObjectsChanged(INotifyCollectionChanged oldCollection, INotifyCollectionChanged newCollection) {
+			// A collection that changes in place (a list box's selected items) keeps its identity, so its changes read the rows again
+			if (oldCollection != null) oldCollection.CollectionChanged -= this.OnSelectedObjectsCollectionChanged;
+			if (newCollection != null) newCollection.CollectionChanged += this.OnSelectedObjectsCollectionChanged;
+			this.Refresh();
+		}
+
+		private void OnSelectedObjectsCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) {
+			this.Refresh();
 		}
 
 		private void OnSelectedObjectPropertyChanged(object sender, PropertyChangedEventArgs e) {
