@@ -102,13 +102,13 @@ namespace QuaneniaSoftware.Text.Implementation {
 
 		/// <summary>
 		/// Returns a copy of the change's operations that applies to the specified snapshot: the
-		/// same operations to redo the change, or the inverse operations, last first, to undo it.
+		/// same operations to redo the change, or the inverse operations, last first, to undo it, with the change's source.
 		/// </summary>
 		/// <param name="targetSnapshot">The snapshot the new change applies to.</param>
 		/// <param name="isUndo">Whether to make the undo of the change; otherwise the redo.</param>
 		/// <returns>The new change.</returns>
 		internal TextChange CreateUndoRedoChange(TextSnapshot targetSnapshot, bool isUndo) {
-			TextChange change = new TextChange(targetSnapshot, this.type, null);
+			TextChange change = new TextChange(targetSnapshot, this.type, new TextChangeOptions() { Source = this.Source });
 			change.IsUndo = isUndo;
 			change.IsRedo = !isUndo;
 			change.SelectionPositionRange = this.SelectionPositionRange;

@@ -27,8 +27,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting
       // The localized description is looked up once, when the single instance is first created.
       this.Description = SR.GetString(SRName.UIAmbientHighlightingStyleRegistryDescription);
 
-      // Each display item has a plain default style: most leave the editor's own brushes in force, while find matches
-      // and the change marks, whose tags and margin take their brushes from the style, get a background
+      // Each display item but the change marks has a default style: most are plain and leave the editor's own brushes in force,
+      // while find matches, whose tags take their brush from the style, get a background; the change marks have none, so the
+      // selection margin's own mark brushes stay in force
       this.Register(DisplayItemClassificationTypes.CollapsedText, new HighlightingStyle());
       this.Register(DisplayItemClassificationTypes.CollapsibleRegion, new HighlightingStyle());
       this.Register(DisplayItemClassificationTypes.CurrentLine, new HighlightingStyle());
@@ -40,8 +41,6 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting
       this.Register(DisplayItemClassificationTypes.OutliningMarginSquare, new HighlightingStyle());
       this.Register(DisplayItemClassificationTypes.OutliningMarginVerticalRule, new HighlightingStyle());
       this.Register(DisplayItemClassificationTypes.PlainText, new HighlightingStyle());
-      this.Register(DisplayItemClassificationTypes.SavedChangesMark, new HighlightingStyle(null, CompatibilityHelper.CreateSolidColorBrush(global::Windows.UI.Color.FromArgb(255, 108, 226, 108))));
-      this.Register(DisplayItemClassificationTypes.UnsavedChangesMark, new HighlightingStyle(null, CompatibilityHelper.CreateSolidColorBrush(global::Windows.UI.Color.FromArgb(255, 255, 238, 98))));
       this.Register(DisplayItemClassificationTypes.VisibleWhitespace, new HighlightingStyle());
     }
 

@@ -54,6 +54,21 @@ namespace QuaneniaSoftware.Tests.Text {
 		}
 
 		/// <summary>
+		/// The undo of a change carries the change's source, so the view that made the change restores its selection.
+		/// </summary>
+		[Fact]
+		public void UndoCarriesTheSourceOfTheChange() {
+			var document = new EditorDocument();
+			object source = new object();
+			document.InsertText(TextChangeTypes.Typing, 0, "u", new TextChangeOptions() { Source = source });
+			object undoSource = null;
+			document.AddTextChangedEventHandler((sender, e) => undoSource = e.TextChange.Source);
+
+			document.UndoHistory.Undo();
+			Assert.Same(source, undoSource);
+		}
+
+		/// <summary>
 		/// The document is modified while the history is away from the save point, and lines report whether they changed before or after the save.
 		/// </summary>
 		[Fact]

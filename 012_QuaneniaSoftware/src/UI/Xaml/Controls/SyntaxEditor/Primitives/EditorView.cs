@@ -395,7 +395,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 
 		/// <summary>
 		/// Takes a new snapshot of the document after a text change, moving the selection through the change;
-		/// an undo restores the selection from before the change it undoes.
+		/// an undo restores the selection from before the change it undoes in the view that made that change.
 		/// </summary>
 		/// <param name="snapshot">The new snapshot.</param>
 		/// <param name="textChange">The text change that made it; or <c>null</c>.</param>
@@ -411,7 +411,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 				this.firstVisibleX = 0;
 				this.selection.SelectRange(new TextPosition(0, 0), new TextPosition(0, 0));
 			}
-			else if ((textChange != null) && (textChange.SelectionPositionRange.HasValue) && (textChange.IsUndo))
+			else if ((textChange != null) && (textChange.SelectionPositionRange.HasValue) && (textChange.IsUndo) && (textChange.Source == (object)this))
 				this.selection.SelectRange(textChange.SelectionPositionRange.Value, this.selection.Mode);
 			else {
 				this.selection.TranslateTo(oldSnapshot, snapshot);
