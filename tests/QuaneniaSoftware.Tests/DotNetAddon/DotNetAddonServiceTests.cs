@@ -66,8 +66,8 @@ namespace QuaneniaSoftware.Tests.DotNetAddon {
 
 		[Fact]
 		public void VBFormatterIndentsTheElseBody() {
-			CodeDocument document = CreateVBDocument("Class A\nSub M()\nIf a Then\nx = 1\nElse\nx = 2\nEnd If\nEnd Sub\nEnd Class");
-			Assert.Equal("Class A\n    Sub M()\n        If a Then\n            x = 1\n        Else\n            x = 2\n        End If\n    End Sub\nEnd Class\n", Format(document, new VBTextFormatter()));
+			CodeDocument document = CreateVBDocument("Class A\nSub M()\nIf a Then\nx = 1\nElseIf b Then\nx = 3\nElse\nx = 2\nEnd If\nEnd Sub\nEnd Class");
+			Assert.Equal("Class A\n    Sub M()\n        If a Then\n            x = 1\n        ElseIf b Then\n            x = 3\n        Else\n            x = 2\n        End If\n    End Sub\nEnd Class\n", Format(document, new VBTextFormatter()));
 		}
 
 		[Fact]

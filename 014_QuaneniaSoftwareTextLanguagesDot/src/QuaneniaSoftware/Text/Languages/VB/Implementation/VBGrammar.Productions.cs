@@ -709,9 +709,14 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 
 			// "ElseIf c Then" or "Else If c Then"
 			elseIfStatement.Production =
-				((this.T(VBTokenId.ElseIf) | (this.T(VBTokenId.Else) + this.T(VBTokenId.If))) + expression["condition"] + this.T(VBTokenId.Then)
+				((this.T(VBTokenId.ElseIf) | (this.T(VBTokenId.Else) + this.T(VBTokenId.If))) + expression["condition"] + this.T(VBTokenId.Then)["then"]
 					+ statementTerminator.OneOrMore() + ifBlock["body"])
-				> Build(m => new ElseIfSection() { ConditionExpression = Node<Expression>(m, "condition"), Statement = Node<Statement>(m, "body") });
+				> Build(m => {
+					// The section ends at its last statement (at its Then when it has none), not at the keyword that follows it
+					BlockStatement body = Node<BlockStatement>(m, "body");
+					IAstNode last = ((body != null) && (body.ChildStatements.Count > 0) ? body : Node(m, "then"));
+					return SpanMatches(new ElseIfSection() { ConditionExpression = Node<Expression>(m, "condition"), Statement = body, EndOffset = last.EndOffset }, m);
+				});
 
 			whileStatement.Production =
 				(this.T(VBTokenId.While) + expression["condition"] + statementTerminator.OneOrMore() + whileBlock["body"] + @end + this.T(VBTokenId.While))
