@@ -1,6 +1,4 @@
 using System;
-using System.Globalization;
-using QuaneniaSoftware.Text;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation;
 
 namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions
@@ -32,31 +30,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions
 			if (view == null)
 				throw new ArgumentNullException("view");
 
-			TextPositionRange positionRange = view.Selection.PositionRange;
-			SelectionModes mode = view.Selection.Mode;
-
-			// With no selection, the character after the caret is changed and the caret moves past it
-			bool didContainText = (view.Selection.Length != 0);
-			if (!didContainText)
-			{
-				if ((view.Selection.EndOffset == view.CurrentSnapshot.Length) || (view.IsVirtualCharacter(view.Selection.EndPosition)))
-					return;
-
-				view.Selection.SelectRange(new TextRange(view.Selection.EndOffset, view.Selection.EndOffset + 1));
-			}
-
-			try
-			{
-				view.SyntaxEditor.SuspendEditorViewSelectionEvents();
-
-				string text = view.SelectedText.ToLower(CultureInfo.CurrentCulture);
-				if ((view.ReplaceSelectedText(TextChangeTypes.ToggleCase, text, new EditorViewTextChangeOptions(view) { CheckReadOnly = true, VirtualCharacterFill = false, SelectInsertedText = didContainText })) && (didContainText))
-					view.Selection.SelectRange(positionRange, mode);
-			}
-			finally
-			{
-				view.SyntaxEditor.ResumeEditorViewSelectionEvents();
-			}
+			MakeUppercaseAction.ChangeCasing(view, false);
 		}
 	}
 }

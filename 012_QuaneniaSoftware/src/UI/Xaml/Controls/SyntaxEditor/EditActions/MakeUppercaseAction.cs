@@ -32,6 +32,16 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions
 			if (view == null)
 				throw new ArgumentNullException("view");
 
+			ChangeCasing(view, true);
+		}
+
+		/// <summary>
+		/// Makes the selected text, or the character after the caret, uppercase or lowercase.
+		/// </summary>
+		/// <param name="view">The <see cref="IEditorView"/> to be changed.</param>
+		/// <param name="uppercase">Whether the text is made uppercase; otherwise it is made lowercase.</param>
+		internal static void ChangeCasing(IEditorView view, bool uppercase)
+		{
 			TextPositionRange positionRange = view.Selection.PositionRange;
 			SelectionModes mode = view.Selection.Mode;
 
@@ -49,7 +59,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions
 			{
 				view.SyntaxEditor.SuspendEditorViewSelectionEvents();
 
-				string text = view.SelectedText.ToUpper(CultureInfo.CurrentCulture);
+				string text = (uppercase ? view.SelectedText.ToUpper(CultureInfo.CurrentCulture) : view.SelectedText.ToLower(CultureInfo.CurrentCulture));
 				if ((view.ReplaceSelectedText(TextChangeTypes.ToggleCase, text, new EditorViewTextChangeOptions(view) { CheckReadOnly = true, VirtualCharacterFill = false, SelectInsertedText = didContainText })) && (didContainText))
 					view.Selection.SelectRange(positionRange, mode);
 			}
