@@ -1,6 +1,6 @@
 using System;
 using QuaneniaSoftware.Text.Languages.DotNet;
-using QuaneniaSoftware.Text.Languages.DotNet.Resolution;
+using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
 
 namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 
@@ -180,42 +180,6 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 		}
 
 		#endregion
-
-		/// <summary>
-		/// The items a location allows.
-		/// </summary>
-		private enum ContextLocationAllowance {
-			None,
-			NamespaceOrType,
-			All,
-		}
-
-		/// <summary>
-		/// Represents a location that filters resolver results by their kind.
-		/// </summary>
-		private class ContextLocation : IDotNetContextLocation {
-
-			private ContextLocationAllowance allowance;
-
-			public ContextLocation(ContextLocationAllowance allowance) {
-				this.allowance = allowance;
-			}
-
-			public bool IsAllowed(object item) {
-				switch (this.allowance) {
-					case ContextLocationAllowance.All:
-						return true;
-					case ContextLocationAllowance.None:
-						return false;
-				}
-
-				// Namespaces and types only
-				IResolverResult result = item as IResolverResult;
-				if (result == null)
-					return false;
-				return ((result.Kind == ResolverResultKind.Namespace) || (result.Kind == ResolverResultKind.Type));
-			}
-		}
 
 	}
 
