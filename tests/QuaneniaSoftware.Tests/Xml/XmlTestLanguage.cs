@@ -5,6 +5,7 @@ using QuaneniaSoftware.Text.Languages.Xml;
 using QuaneniaSoftware.Text.Languages.Xml.Implementation;
 using QuaneniaSoftware.Text.Lexing;
 using QuaneniaSoftware.Text.Parsing.LLParser;
+using QuaneniaSoftware.Tests.Lexing;
 using XmlSR = QuaneniaSoftware.Products.Text.Addons.Xml.SR;
 using XmlSRName = QuaneniaSoftware.Products.Text.Addons.Xml.SRName;
 using LLParserSR = QuaneniaSoftware.Products.Text.LLParser.SR;
@@ -18,18 +19,6 @@ namespace QuaneniaSoftware.Tests.Xml {
 	/// </summary>
 	internal static class XmlTestLanguage {
 
-		private class NoClassificationTypes : IXmlClassificationTypeProvider {
-			public IClassificationType XmlAttribute { get { return null; } }
-			public IClassificationType XmlAttributeValue { get { return null; } }
-			public IClassificationType XmlCDataSection { get { return null; } }
-			public IClassificationType XmlComment { get { return null; } }
-			public IClassificationType XmlDeclaration { get { return null; } }
-			public IClassificationType XmlDelimiter { get { return null; } }
-			public IClassificationType XmlEntity { get { return null; } }
-			public IClassificationType XmlName { get { return null; } }
-			public IClassificationType XmlProcessingInstruction { get { return null; } }
-		}
-
 		/// <summary>
 		/// The parser of the XML syntax language, with a lexer that has no classification types.
 		/// </summary>
@@ -37,7 +26,7 @@ namespace QuaneniaSoftware.Tests.Xml {
 			public Parser() : base(new XmlGrammar()) {}
 
 			public override ITokenReader CreateTokenReader(ITextBufferReader reader) {
-				return new XmlTokenReader(reader, new XmlLexer(new NoClassificationTypes()));
+				return new XmlTokenReader(reader, new XmlLexer(new XmlLexerTests.NoClassificationTypes()));
 			}
 		}
 
@@ -52,7 +41,7 @@ namespace QuaneniaSoftware.Tests.Xml {
 			}
 
 			SyntaxLanguage result = new SyntaxLanguage("XML");
-			result.RegisterLexer(new XmlLexer(new NoClassificationTypes()));
+			result.RegisterLexer(new XmlLexer(new XmlLexerTests.NoClassificationTypes()));
 			result.RegisterParser(new Parser());
 			return result;
 		});
