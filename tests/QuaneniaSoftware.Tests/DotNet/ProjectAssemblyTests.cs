@@ -6,8 +6,6 @@ using QuaneniaSoftware.Text.Languages.DotNet.Resolution;
 using QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation;
 using QuaneniaSoftware.Text.Languages.VB.Implementation;
 using Xunit;
-using RefQualifiedName = QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation.QualifiedName;
-using RefSimpleName = QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation.SimpleName;
 
 namespace QuaneniaSoftware.Tests.DotNet {
 
@@ -25,8 +23,7 @@ namespace QuaneniaSoftware.Tests.DotNet {
 		}
 
 		private static IResolverResultSet Resolve(IProjectAssembly projectAssembly, string dottedName) {
-			var name = new RefQualifiedName(null, false, dottedName.Split('.').Select(s => (ISimpleName)new RefSimpleName(s)).ToArray());
-			return projectAssembly.Resolver.Resolve(new ResolverRequest(name));
+			return projectAssembly.Resolver.Resolve(new ResolverRequest(ResolverTests.Name(dottedName)));
 		}
 
 		[Fact]

@@ -28,7 +28,7 @@ namespace QuaneniaSoftware.Tests.DotNet {
 			return projectAssembly.Resolver;
 		}
 
-		private static IQualifiedName Name(string dottedName) {
+		internal static IQualifiedName Name(string dottedName) {
 			return new RefQualifiedName(null, false, dottedName.Split('.').Select(s => (ISimpleName)new RefSimpleName(s)).ToArray());
 		}
 
