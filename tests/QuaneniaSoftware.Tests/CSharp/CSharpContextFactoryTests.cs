@@ -10,8 +10,6 @@ using QuaneniaSoftware.Text.Languages.DotNet.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Reflection;
 using QuaneniaSoftware.Text.Languages.DotNet.Resolution;
 using Xunit;
-using LLParserSR = QuaneniaSoftware.Products.Text.LLParser.SR;
-using LLParserSRName = QuaneniaSoftware.Products.Text.LLParser.SRName;
 
 namespace QuaneniaSoftware.Tests.CSharp {
 
@@ -41,11 +39,7 @@ namespace QuaneniaSoftware.Tests.CSharp {
 		/// Returns the member list at the '|' of the text, resolved in the project assembly the language adds the parsed document to.
 		/// </summary>
 		private static IEnumerable<string> ListMembers(string text) {
-			// The string tables cannot be loaded on Linux: each message is its key, with its arguments after a colon
-			foreach (LLParserSRName name in Enum.GetValues(typeof(LLParserSRName))) {
-				if (!LLParserSR.ContainsCustomString(name.ToString()))
-					LLParserSR.SetCustomString(name.ToString(), name + ":{0}");
-			}
+			LLParser.LLParserTests.SetStrings();
 			CSharpSyntaxLanguage language = new CSharpSyntaxLanguage();
 			language.RegisterService<IProjectAssembly>(new CSharpProjectAssembly("Project"));
 			int caret = text.IndexOf('|');

@@ -1,8 +1,6 @@
 using System;
 using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.Text.Languages.CSharp.Implementation;
-using LLParserSR = QuaneniaSoftware.Products.Text.LLParser.SR;
-using LLParserSRName = QuaneniaSoftware.Products.Text.LLParser.SRName;
 
 namespace QuaneniaSoftware.Tests.CSharp {
 
@@ -12,12 +10,7 @@ namespace QuaneniaSoftware.Tests.CSharp {
 	internal static class CSharpTestLanguage {
 
 		private static readonly Lazy<CSharpSyntaxLanguage> language = new Lazy<CSharpSyntaxLanguage>(delegate {
-			// The string tables cannot be loaded on Linux: each message is its key, with its arguments after a colon
-			// (the LL parser's strings only where no other test has set them)
-			foreach (LLParserSRName name in Enum.GetValues(typeof(LLParserSRName))) {
-				if (!LLParserSR.ContainsCustomString(name.ToString()))
-					LLParserSR.SetCustomString(name.ToString(), name + ":{0}");
-			}
+			LLParser.LLParserTests.SetStrings();
 			return new CSharpSyntaxLanguage();
 		});
 

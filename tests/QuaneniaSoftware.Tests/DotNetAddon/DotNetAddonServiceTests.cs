@@ -11,8 +11,6 @@ using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implementation;
 using QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Outlining.Implementation;
 using Xunit;
-using LLParserSR = QuaneniaSoftware.Products.Text.LLParser.SR;
-using LLParserSRName = QuaneniaSoftware.Products.Text.LLParser.SRName;
 
 namespace QuaneniaSoftware.Tests.DotNetAddon {
 
@@ -24,11 +22,7 @@ namespace QuaneniaSoftware.Tests.DotNetAddon {
 	public class DotNetAddonServiceTests {
 
 		private static readonly Lazy<VBSyntaxLanguage> vbLanguage = new Lazy<VBSyntaxLanguage>(delegate {
-			// The string tables cannot be loaded on Linux: each message is its key, with its arguments after a colon
-			foreach (LLParserSRName name in Enum.GetValues(typeof(LLParserSRName))) {
-				if (!LLParserSR.ContainsCustomString(name.ToString()))
-					LLParserSR.SetCustomString(name.ToString(), name + ":{0}");
-			}
+			LLParser.LLParserTests.SetStrings();
 			return new VBSyntaxLanguage();
 		});
 

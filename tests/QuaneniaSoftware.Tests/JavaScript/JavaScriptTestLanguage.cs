@@ -4,8 +4,6 @@ using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.Text.Languages.JavaScript.Implementation;
 using JavaScriptSR = QuaneniaSoftware.Products.Text.Addons.JavaScript.SR;
 using JavaScriptSRName = QuaneniaSoftware.Products.Text.Addons.JavaScript.SRName;
-using LLParserSR = QuaneniaSoftware.Products.Text.LLParser.SR;
-using LLParserSRName = QuaneniaSoftware.Products.Text.LLParser.SRName;
 
 namespace QuaneniaSoftware.Tests.JavaScript {
 
@@ -20,10 +18,7 @@ namespace QuaneniaSoftware.Tests.JavaScript {
 			// (the LL parser's strings only where no other test has set them)
 			foreach (JavaScriptSRName name in Enum.GetValues(typeof(JavaScriptSRName)))
 				JavaScriptSR.SetCustomString(name.ToString(), name + ":{0}");
-			foreach (LLParserSRName name in Enum.GetValues(typeof(LLParserSRName))) {
-				if (!LLParserSR.ContainsCustomString(name.ToString()))
-					LLParserSR.SetCustomString(name.ToString(), name + ":{0}");
-			}
+			LLParser.LLParserTests.SetStrings();
 			return true;
 		});
 

@@ -20,10 +20,18 @@ namespace QuaneniaSoftware.Tests.LLParser {
 	public class LLParserTests {
 
 		static LLParserTests() {
-			// The string table cannot be loaded on Linux: each message is its key, with its first argument after a colon,
-			// as the language tests set them too
-			foreach (SRName name in Enum.GetValues(typeof(SRName)))
-				SR.SetCustomString(name.ToString(), name + ":{0}");
+			SetStrings();
+		}
+
+		/// <summary>
+		/// The string table cannot be loaded on Linux: each message is its key, with its first argument after a colon (only
+		/// where no other test has set it, as the language tests set them too).
+		/// </summary>
+		internal static void SetStrings() {
+			foreach (SRName name in Enum.GetValues(typeof(SRName))) {
+				if (!SR.ContainsCustomString(name.ToString()))
+					SR.SetCustomString(name.ToString(), name + ":{0}");
+			}
 		}
 
 		private static CodeDocument CreateDocument(string text) {

@@ -8,8 +8,6 @@ using QuaneniaSoftware.Text.Languages.Python.Implementation;
 using QuaneniaSoftware.Text.Parsing;
 using QuaneniaSoftware.Text.Parsing.Implementation;
 using Xunit;
-using LLParserSR = QuaneniaSoftware.Products.Text.LLParser.SR;
-using LLParserSRName = QuaneniaSoftware.Products.Text.LLParser.SRName;
 using PythonSR = QuaneniaSoftware.Products.Text.Addons.Python.SR;
 using PythonSRName = QuaneniaSoftware.Products.Text.Addons.Python.SRName;
 
@@ -27,10 +25,7 @@ namespace QuaneniaSoftware.Tests.Python {
 		internal static void SetStrings() {
 			foreach (PythonSRName name in Enum.GetValues(typeof(PythonSRName)))
 				PythonSR.SetCustomString(name.ToString(), name + ":{0}");
-			foreach (LLParserSRName name in Enum.GetValues(typeof(LLParserSRName))) {
-				if (!LLParserSR.ContainsCustomString(name.ToString()))
-					LLParserSR.SetCustomString(name.ToString(), name + ":{0}");
-			}
+			LLParser.LLParserTests.SetStrings();
 		}
 
 		internal static IPythonParseData Parse(PythonVersion version, string text) {

@@ -13,8 +13,6 @@ using QuaneniaSoftware.Text.Parsing.Implementation;
 using QuaneniaSoftware.Text.Parsing.LLParser.Implementation;
 using QuaneniaSoftware.Text.Tagging;
 using Xunit;
-using LLParserSR = QuaneniaSoftware.Products.Text.LLParser.SR;
-using LLParserSRName = QuaneniaSoftware.Products.Text.LLParser.SRName;
 
 namespace QuaneniaSoftware.Tests.VB {
 
@@ -36,11 +34,7 @@ namespace QuaneniaSoftware.Tests.VB {
 		}
 
 		private static IDotNetParseData Parse(string text) {
-			// The string tables cannot be loaded on Linux: each message is its key, with its arguments after a colon
-			foreach (LLParserSRName name in Enum.GetValues(typeof(LLParserSRName))) {
-				if (!LLParserSR.ContainsCustomString(name.ToString()))
-					LLParserSR.SetCustomString(name.ToString(), name + ":{0}");
-			}
+			LLParser.LLParserTests.SetStrings();
 			var document = new CodeDocument();
 			document.SetText(text);
 			var parser = new VBParser();

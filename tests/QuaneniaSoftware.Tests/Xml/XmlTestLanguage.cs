@@ -8,8 +8,6 @@ using QuaneniaSoftware.Text.Parsing.LLParser;
 using QuaneniaSoftware.Tests.Lexing;
 using XmlSR = QuaneniaSoftware.Products.Text.Addons.Xml.SR;
 using XmlSRName = QuaneniaSoftware.Products.Text.Addons.Xml.SRName;
-using LLParserSR = QuaneniaSoftware.Products.Text.LLParser.SR;
-using LLParserSRName = QuaneniaSoftware.Products.Text.LLParser.SRName;
 
 namespace QuaneniaSoftware.Tests.Xml {
 
@@ -35,10 +33,7 @@ namespace QuaneniaSoftware.Tests.Xml {
 			// (the LL parser's strings only where no other test has set them)
 			foreach (XmlSRName name in Enum.GetValues(typeof(XmlSRName)))
 				XmlSR.SetCustomString(name.ToString(), name + ":{0}");
-			foreach (LLParserSRName name in Enum.GetValues(typeof(LLParserSRName))) {
-				if (!LLParserSR.ContainsCustomString(name.ToString()))
-					LLParserSR.SetCustomString(name.ToString(), name + ":{0}");
-			}
+			LLParser.LLParserTests.SetStrings();
 
 			SyntaxLanguage result = new SyntaxLanguage("XML");
 			result.RegisterLexer(new XmlLexer(new XmlLexerTests.NoClassificationTypes()));
