@@ -5,10 +5,9 @@ using QuaneniaSoftware.Text.Languages.Xml;
 using QuaneniaSoftware.Text.Languages.Xml.Implementation;
 using QuaneniaSoftware.Text.Lexing;
 using QuaneniaSoftware.Text.Parsing.LLParser;
+using QuaneniaSoftware.Tests.Lexing;
 using XmlSR = QuaneniaSoftware.Products.Text.Addons.Xml.SR;
 using XmlSRName = QuaneniaSoftware.Products.Text.Addons.Xml.SRName;
-using LLParserSR = QuaneniaSoftware.Products.Text.LLParser.SR;
-using LLParserSRName = QuaneniaSoftware.Products.Text.LLParser.SRName;
 
 namespace QuaneniaSoftware.Tests.Xml {
 
@@ -18,18 +17,6 @@ namespace QuaneniaSoftware.Tests.Xml {
 	/// </summary>
 	internal static class XmlTestLanguage {
 
-		private class NoClassificationTypes : IXmlClassificationTypeProvider {
-			public IClassificationType XmlAttribute { get { return null; } }
-			public IClassificationType XmlAttributeValue { get { return null; } }
-			public IClassificationType XmlCDataSection { get { return null; } }
-			public IClassificationType XmlComment { get { return null; } }
-			public IClassificationType XmlDeclaration { get { return null; } }
-			public IClassificationType XmlDelimiter { get { return null; } }
-			public IClassificationType XmlEntity { get { return null; } }
-			public IClassificationType XmlName { get { return null; } }
-			public IClassificationType XmlProcessingInstruction { get { return null; } }
-		}
-
 		/// <summary>
 		/// The parser of the XML syntax language, with a lexer that has no classification types.
 		/// </summary>
@@ -37,7 +24,7 @@ namespace QuaneniaSoftware.Tests.Xml {
 			public Parser() : base(new XmlGrammar()) {}
 
 			public override ITokenReader CreateTokenReader(ITextBufferReader reader) {
-				return new XmlTokenReader(reader, new XmlLexer(new NoClassificationTypes()));
+				return new XmlTokenReader(reader, new XmlLexer(new XmlLexerTests.NoClassificationTypes()));
 			}
 		}
 
@@ -46,13 +33,10 @@ namespace QuaneniaSoftware.Tests.Xml {
 			// (the LL parser's strings only where no other test has set them)
 			foreach (XmlSRName name in Enum.GetValues(typeof(XmlSRName)))
 				XmlSR.SetCustomString(name.ToString(), name + ":{0}");
-			foreach (LLParserSRName name in Enum.GetValues(typeof(LLParserSRName))) {
-				if (!LLParserSR.ContainsCustomString(name.ToString()))
-					LLParserSR.SetCustomString(name.ToString(), name + ":{0}");
-			}
+			LLParser.LLParserTests.SetStrings();
 
 			SyntaxLanguage result = new SyntaxLanguage("XML");
-			result.RegisterLexer(new XmlLexer(new NoClassificationTypes()));
+			result.RegisterLexer(new XmlLexer(new XmlLexerTests.NoClassificationTypes()));
 			result.RegisterParser(new Parser());
 			return result;
 		});
