@@ -114,5 +114,37 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 			else
 				state.ReportError(level, description);
 		}
+
+		/// <summary>
+		/// Returns the node of the match with the specified label; or <c>null</c>.
+		/// </summary>
+		internal static IAstNode Node(IAstNodeMatchCollection matches, string label) {
+			IAstNodeMatch match = matches.FirstOrDefault(m => m.Label == label);
+			return (match != null ? match.Node : null);
+		}
+
+		internal static TNode Node<TNode>(IAstNodeMatchCollection matches, string label) where TNode : class {
+			return Node(matches, label) as TNode;
+		}
+
+		/// <summary>
+		/// Returns the child nodes of the labeled match (a repetition or a list) that have the specified type.
+		/// </summary>
+		internal static IEnumerable<TNode> Children<TNode>(IAstNodeMatchCollection matches, string label) where TNode : class {
+			IAstNode node = Node(matches, label);
+			if ((node == null) || !node.HasChildren)
+				return new TNode[0];
+			return node.Children.OfType<TNode>().ToList();
+		}
+
+		/// <summary>
+		/// Returns the first item, where it is not <c>null</c>, followed by the rest.
+		/// </summary>
+		internal static IEnumerable<TNode> Prepend<TNode>(TNode first, IEnumerable<TNode> rest) where TNode : class {
+			if (first != null)
+				yield return first;
+			foreach (TNode item in rest)
+				yield return item;
+		}
 	}
 }

@@ -99,25 +99,6 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 
 		#region Matches
 
-		private static IAstNode Node(IAstNodeMatchCollection matches, string label) {
-			IAstNodeMatch match = matches.FirstOrDefault(m => m.Label == label);
-			return (match != null ? match.Node : null);
-		}
-
-		private static TNode Node<TNode>(IAstNodeMatchCollection matches, string label) where TNode : class {
-			return Node(matches, label) as TNode;
-		}
-
-		/// <summary>
-		/// Returns the child nodes of the labeled match (a repetition or a list) that have the specified type.
-		/// </summary>
-		private static IEnumerable<TNode> Children<TNode>(IAstNodeMatchCollection matches, string label) where TNode : class {
-			IAstNode node = Node(matches, label);
-			if ((node == null) || !node.HasChildren)
-				return new TNode[0];
-			return node.Children.OfType<TNode>().ToList();
-		}
-
 		private static string Text(IAstNodeMatchCollection matches, string label) {
 			IAstNode node = Node(matches, label);
 			return (node != null ? node.Value : null);
@@ -130,13 +111,6 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					list.Children.Add(item);
 			}
 			return list;
-		}
-
-		private static IEnumerable<TNode> Prepend<TNode>(TNode first, IEnumerable<TNode> rest) where TNode : class {
-			if (first != null)
-				yield return first;
-			foreach (TNode item in rest)
-				yield return item;
 		}
 
 		private static TNode CloneOffsets<TNode>(TNode node, IAstNode from) where TNode : IAstNode {

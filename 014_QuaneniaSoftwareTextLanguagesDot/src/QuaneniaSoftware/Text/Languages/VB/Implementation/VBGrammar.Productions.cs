@@ -1156,22 +1156,6 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			return new BuildTreeConstructionNode(build);
 		}
 
-		private static IAstNode Node(IAstNodeMatchCollection matches, string label) {
-			IAstNodeMatch match = matches.FirstOrDefault(item => item.Label == label);
-			return (match != null ? match.Node : null);
-		}
-
-		private static T Node<T>(IAstNodeMatchCollection matches, string label) where T : class, IAstNode {
-			return Node(matches, label) as T;
-		}
-
-		private static IEnumerable<T> Children<T>(IAstNodeMatchCollection matches, string label) where T : class, IAstNode {
-			IAstNode node = Node(matches, label);
-			if ((node == null) || (!node.HasChildren))
-				return Enumerable.Empty<T>();
-			return node.Children.OfType<T>().ToList();
-		}
-
 		private static IEnumerable<T> Descendants<T>(IAstNodeMatchCollection matches, string label) where T : class, IAstNode {
 			List<T> result = new List<T>();
 			CollectDescendants(Node(matches, label), result);
@@ -1190,13 +1174,6 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				foreach (IAstNode child in node.Children)
 					CollectDescendants(child, result);
 			}
-		}
-
-		private static IEnumerable<T> Prepend<T>(T first, IEnumerable<T> rest) where T : class {
-			if (first != null)
-				yield return first;
-			foreach (T item in rest)
-				yield return item;
 		}
 
 		/// <summary>
