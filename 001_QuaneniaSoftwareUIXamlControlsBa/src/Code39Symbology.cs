@@ -162,6 +162,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 			ValidationResult result = this.ValidateValue(newValue);
 			if (result != null)
 				throw new ArgumentException(result.ErrorMessage);
+			if (newValue == null) {
+				this.DisplayValue = string.Empty;
+				this.BarData = string.Empty;
+				return;
+			}
 
 			Dictionary<char, EncodingData> encodingTable = CreateEncodingTable();
 			StringBuilder checksumValue = new StringBuilder();
