@@ -115,6 +115,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 			// Invalid input throws before any state changes. An empty string passes, gets padded
 			// to "0", and is encoded as one pair.
 			if (valResult != null) throw new ArgumentException(valResult.ErrorMessage);
+			if (newValue == null) newValue = string.Empty;
 
 			// Only allow an even number of characters
 			if (((newValue.Length + (this.IsChecksumEnabled ? 1 : 0)) % 2) == 1)		// 1 is the number of checksum characters we add
@@ -125,9 +126,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 
 			// Create strings for all instructions
 			string control = GetInstructionChar(LinearBarCodeSymbologyInstruction.Black1).ToString() + GetInstructionChar(LinearBarCodeSymbologyInstruction.White1) + GetInstructionChar(LinearBarCodeSymbologyInstruction.Black1) + GetInstructionChar(LinearBarCodeSymbologyInstruction.White1);
-			// The stop pattern is not symmetric with the start pattern: it begins with two narrow
-			// bars in a row.
-			string controlEnd = GetInstructionChar(LinearBarCodeSymbologyInstruction.Black1).ToString() + GetInstructionChar(LinearBarCodeSymbologyInstruction.Black1) + GetInstructionChar(LinearBarCodeSymbologyInstruction.White1) + GetInstructionChar(LinearBarCodeSymbologyInstruction.Black1);
+			// The stop pattern is not symmetric with the start pattern: it begins with a wide
+			// bar.
+			string controlEnd = GetInstructionChar(LinearBarCodeSymbologyInstruction.Black2).ToString() + GetInstructionChar(LinearBarCodeSymbologyInstruction.White1) + GetInstructionChar(LinearBarCodeSymbologyInstruction.Black1);
 
 			// Convert the data to bytes
 			var barOutput = new byte[newValue.Length + (this.IsChecksumEnabled ? 1 : 0)];
