@@ -313,6 +313,16 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
       return null;
     }
 
+    private static byte[] GetBinaryBytes(string value) {
+      if (value.All(c => c <= 0xFF)) {
+        byte[] bytes = new byte[value.Length];
+        for (int i = 0; i < value.Length; i++)
+          bytes[i] = (byte)value[i];
+        return bytes;
+      }
+      return Encoding.UTF8.GetBytes(value);
+    }
+
     /// <summary>
     /// Creates the data blocks.
     /// </summary>
@@ -420,7 +430,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
       encodedData.Add(new ValueSet<uint, int>(1U << (int)encodingMode, 4));
 
       // Append length info
-      encodedData.Add(new ValueSet<uint, int>((uint)value.Length, QrCodeSymbology.GetCharacterCountIndicatorBitLength(version, encodingMode)));
+      encodedData.Add(new ValueSet<uint, int>((uint)((encodingMode == QrEncodingMode.Binary) ? QrCodeSymbology.GetBinaryBytes(value).Length : value.Length), QrCodeSymbology.GetCharacterCountIndicatorBitLength(version, encodingMode)));
 
       // Append the encoded data
       int bitLength = 0;
@@ -465,10 +475,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
           }
           break;
         case QrEncodingMode.Binary:
-          foreach (char c in value) {
-            // Each UTF-16 char is truncated to its low 8 bits, because the bit packer reads only
-            // bitLength bits.
-            encodedData.Add(new ValueSet<uint, int>((uint)c, 8));
+          foreach (byte b in QrCodeSymbology.GetBinaryBytes(value)) {
+            // Text with only characters up to U+00FF is written one byte per character; other
+            // text is written as UTF-8 bytes.
+            encodedData.Add(new ValueSet<uint, int>(b, 8));
             bitLength += 8;
           }
           break;
@@ -663,14 +673,15 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
     private static QrVersion GetOptimialVersion(string value, QrErrorCorrectionLevel errorCorrectionLevel, QrEncodingMode encodingMode) {
       QrVersion? version = null;
       int dataCapacity;
+      int valueLength = (encodingMode == QrEncodingMode.Binary) ? QrCodeSymbology.GetBinaryBytes(value).Length : value.Length;
       // Each (version, level, mode) key must be present in MaxDataCapacities, or the lookup throws
       // KeyNotFoundException.
       foreach (QrVersion v in Enum.GetValues(typeof(QrVersion)).Cast<QrVersion>()) {
         dataCapacity = MaxDataCapacities[new ValueSet<QrVersion, QrErrorCorrectionLevel?, QrEncodingMode>(v, errorCorrectionLevel, encodingMode)];
         // Versions are tried in enum declaration order, and the first one whose capacity is
-        // strictly greater than the character count wins. A value whose length exactly equals a
-        // version's capacity moves up to the next version.
-        if (value.Length < dataCapacity) {
+        // strictly greater than the character count (byte count in Binary mode) wins. A value whose
+        // length exactly equals a version's capacity moves up to the next version.
+        if (valueLength < dataCapacity) {
           version = v;
           break;
         }
