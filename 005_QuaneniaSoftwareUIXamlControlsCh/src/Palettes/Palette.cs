@@ -365,8 +365,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Palettes {
 				this.kind = value;
 				// Clearing the base colors makes the next read of Colors refill them from the new
 				// kind. Clear also raises CollectionChanged, which clears isDefaultColors and the
-				// derived colors. isDefaultColors stays false until Colors is read again.
+				// derived colors, so isDefaultColors is set back to true right after it.
 				this.baseColors.Clear();
+				this.isDefaultColors = true;
 				this.OnChanged(EventArgs.Empty);
 			}
 		}
