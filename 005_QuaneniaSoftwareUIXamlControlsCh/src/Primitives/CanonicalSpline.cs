@@ -73,7 +73,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
                 pointsSpline.Add(points[0]);
 
             else if (points.Count == 2)
-                AddSegment(pointsSpline, points[0], points[0], points[1], points[1], false);
+                AddFirstSegment(pointsSpline, points[0], points[0], points[1], points[1]);
 
             else {
                 for (int i = 0; i < points.Count; i++) {
