@@ -196,7 +196,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives
 
         private static double GetSumOfAllLengthsAboveZero(IEnumerable<PieSeries> pieSeriesList)
         {
-            return pieSeriesList.Sum(p => p.GetSumOfParentAndChildLengths());
+            return pieSeriesList.Where(p => p.Length > 0).Sum(p => p.GetSumOfParentAndChildLengths());
         }
 
         private static Brush GetTetherBrush(IPieChartPlotInfo plotInfo)
@@ -224,13 +224,12 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives
             double radius   = holeRadius;
             
             // Walks from the last series outward, so each ring starts where the previous one
-            // ended. Walking stops at the first series, counted from the end, whose Length is not
-            // above zero; the series before it in the list are not drawn.
+            // ended. A series whose Length is not above zero is skipped and gets no ring.
             for (int i = pieSeriesList.Count - 1; i >= 0; i -= 1)
             {
                 PieSeries pieSeries = pieSeriesList[i];
                 if (pieSeries.Length <= 0)
-                    break;
+                    continue;
 
                 // The ring width of this series is its share of the total lengths
                 var  pieSliceSpace = pieSeries.GetSumOfParentAndChildLengths() / totals * maxRadius;
