@@ -225,7 +225,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
             this.collisionPolygon.AddRange(this.GetPointsInArc(this.Radius, drawingBounds));
             this.collisionPolygon.Add(this.GetSecondLineStartPoint(drawingBounds));
             this.collisionPolygon.Add(this.GetSecondLineEndPoint(drawingBounds));
-            this.collisionPolygon.AddRange(this.GetPointsInArc(this.HoleRadius, drawingBounds));
+            global::System.Collections.Generic.List<global::Windows.Foundation.Point> holePoints = new global::System.Collections.Generic.List<global::Windows.Foundation.Point>(this.GetPointsInArc(this.HoleRadius, drawingBounds));
+            holePoints.Reverse();
+            this.collisionPolygon.AddRange(holePoints);
         }
         
         private global::Windows.UI.Xaml.Media.LineSegment CreateFirstLineSegment(global::Windows.Foundation.Rect drawingBounds) {
