@@ -297,6 +297,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
 		private void OnTapped(object sender, InputTappedEventArgs e) {
 			// Focus is set before opening so the FocusedPopup state and the return of focus work
 			// from a tap anywhere on the control.
+			if ((!this.HasPopup) || (this.IsEditable) || ((this.IsReadOnly) && (!this.HasPopupButtonWhenReadOnly)))
+				return;
+
 			this.Focus(FocusState.Programmatic);
 			this.OpenPopup();
 		}
@@ -1363,7 +1366,28 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
 		/// <value>The text box.</value>
 		internal EmbeddedTextBox TextBox {
 			get { return this.textBox; }
-			private set { this.textBox = value; }
+			private set {
+				if (this.textBox == value)
+					return;
+
+				if (this.textBox != null) {
+					this.textBox.GotFocus -= this.OnTextBoxGotFocus;
+					this.textBox.LostFocus -= this.OnTextBoxLostFocus;
+					this.textBox.PreviewKeyDown -= this.OnTextBoxPreviewKeyDown;
+					this.textBox.SelectionChanged -= this.OnTextBoxSelectionChanged;
+					this.textBox.TextChanged -= this.OnTextBoxTextChanged;
+				}
+
+				this.textBox = value;
+
+				if (this.textBox != null) {
+					this.textBox.GotFocus += this.OnTextBoxGotFocus;
+					this.textBox.LostFocus += this.OnTextBoxLostFocus;
+					this.textBox.PreviewKeyDown += this.OnTextBoxPreviewKeyDown;
+					this.textBox.SelectionChanged += this.OnTextBoxSelectionChanged;
+					this.textBox.TextChanged += this.OnTextBoxTextChanged;
+				}
+			}
 		}
 
 		/// <summary>
