@@ -162,10 +162,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
 		/// <param name="maximum">The optional maximum value for which to not go higher.</param>
 		/// <returns>The incremented value.</returns>
 		public static CornerRadius IncrementTopLeft(CornerRadius value, double delta, CornerRadius? minimum, CornerRadius? maximum) {
-			// Without a minimum, the top-left lower bound is double.MinValue instead of the 0 that
-			// IncrementBottomLeft uses. The Math.Max below still keeps the corner at zero or
+			// Without a minimum, the top-left lower bound is 0, as in IncrementBottomLeft. The
+			// Math.Max below still keeps the corner at zero or
 			// above.
-			CornerRadius minNew = new CornerRadius(minimum.HasValue ? minimum.Value.TopLeft : double.MinValue, value.TopRight, value.BottomRight, value.BottomLeft);
+			CornerRadius minNew = new CornerRadius(minimum.HasValue ? minimum.Value.TopLeft : 0, value.TopRight, value.BottomRight, value.BottomLeft);
 			CornerRadius maxNew = new CornerRadius(maximum.HasValue ? maximum.Value.TopLeft : double.MaxValue, value.TopRight, value.BottomRight, value.BottomLeft);
 			try {
 				// Example: TopLeft 2 with delta 5 and a maximum TopLeft of 6 gives 7, which Range
@@ -214,8 +214,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
 		/// <param name="maximum">The optional maximum value for which to not go higher.</param>
 		/// <returns>The incremented value.</returns>
 		public static CornerRadius IncrementTopRight(CornerRadius value, double delta, CornerRadius? minimum, CornerRadius? maximum) {
-			// Like IncrementTopLeft, an absent minimum becomes double.MinValue here rather than 0.
-			CornerRadius minNew = new CornerRadius(value.TopLeft, minimum.HasValue ? minimum.Value.TopRight : double.MinValue, value.BottomRight, value.BottomLeft);
+			// Like IncrementTopLeft, an absent minimum becomes 0 here.
+			CornerRadius minNew = new CornerRadius(value.TopLeft, minimum.HasValue ? minimum.Value.TopRight : 0, value.BottomRight, value.BottomLeft);
 			CornerRadius maxNew = new CornerRadius(value.TopLeft, maximum.HasValue ? maximum.Value.TopRight : double.MaxValue, value.BottomRight, value.BottomLeft);
 			try {
 				// Only TopRight changes. The other three corners equal their bounds, so Range
