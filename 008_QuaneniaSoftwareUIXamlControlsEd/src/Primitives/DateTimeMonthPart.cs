@@ -103,7 +103,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives {
 			// twelve-month calendars; an empty name would match at any position with zero length.
 			string[] monthNames = (this.Format == "MMMM") ? culture.DateTimeFormat.MonthNames : culture.DateTimeFormat.AbbreviatedMonthNames;
 			foreach (string monthName in monthNames) {
-				if (text.IsSubstringAt(monthName, startOffset, StringComparison.OrdinalIgnoreCase)) {
+				if ((!String.IsNullOrEmpty(monthName)) && (text.IsSubstringAt(monthName, startOffset, StringComparison.OrdinalIgnoreCase))) {
 					offset = startOffset + monthName.Length;
 					return true;
 				}
