@@ -295,11 +295,12 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors.Primitives
                 int flags = 0;
                 foreach (string component in components)
                 {
-                    // Components that match nothing are skipped rather than failing, so unknown
-                    // text can yield the zero value instead of an error.
+                    // A component that matches nothing fails the conversion, so unknown text is
+                    // reported as an error instead of yielding the zero value.
                     value = EnumHelper.GetValue(enumType, component.Trim());
-                    if (value != null)
-                        flags |= Convert.ToInt32(value);
+                    if (value == null)
+                        return false;
+                    flags |= Convert.ToInt32(value);
                 }
 
                 try
