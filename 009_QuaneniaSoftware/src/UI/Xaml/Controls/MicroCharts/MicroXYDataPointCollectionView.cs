@@ -312,14 +312,13 @@ public sealed class MicroXYDataPointCollectionView : MicroDataPointCollectionVie
 		this.minXDataPoint = null;
 		this.minYDataPoint = null;
 
-		// Enumeration is lazy, so stacking, normalization and mapping all happen inside the loop
-		// below.
+		// Enumeration is lazy, so stacking and normalization happen when the points are
+		// materialized below, and mapping inside the loop.
 		IEnumerable<MicroXYDataPoint> collection = this.CreateFinalCollection();
 		if (collection != null) {
-			// With aggregation on, the points are materialized here so the stored Collection holds
-			// these same objects. Otherwise Collection keeps the lazy iterator, and each later
-			// enumeration creates new points and resolves their stacked values again.
-			if (this.isAggregationEnabled) collection = collection.ToList();
+			// The points are materialized here so the stored Collection holds these same objects,
+			// and later enumerations neither create new points nor resolve stacked values again.
+			collection = collection.ToList();
 
 			Boolean doXNormalize = !this.isHorizontal && this.requiresNormalizedValues;
 			Boolean doYNormalize = this.isHorizontal  && this.requiresNormalizedValues;
@@ -367,14 +366,14 @@ public sealed class MicroXYDataPointCollectionView : MicroDataPointCollectionVie
 					this.minYValueResolved = dataPoint.YValueResolved;
 
 				// Create the XY-mapping
-				if (this.xyMapping != null) {
+				if (this.xyMapping != null && dataPoint.XValue != null) {
 					// When several points share an X value, the later one overwrites the earlier,
 					// so a lookup returns the last match.
 					this.xyMapping[dataPoint.XValue] = dataPoint;
 				}
 
 				// Create the YX-mapping
-				if (this.yxMapping != null) {
+				if (this.yxMapping != null && dataPoint.YValue != null) {
 					this.yxMapping[dataPoint.YValue] = dataPoint;
 				}
 			}
@@ -604,7 +603,7 @@ public sealed class MicroXYDataPointCollectionView : MicroDataPointCollectionVie
 	/// <returns>A <see cref="MicroXYDataPoint"/> or <c>null</c>.</returns>
 	public MicroXYDataPoint GetItemFromXValue(object value) {
 		// This returns null both when no mapping exists and when the value is absent.
-		if (this.xyMapping != null && this.xyMapping.TryGetValue(value, out var result)) return result;
+		if (this.xyMapping != null && value != null && this.xyMapping.TryGetValue(value, out var result)) return result;
 		return null;
 	}
 
@@ -615,7 +614,7 @@ public sealed class MicroXYDataPointCollectionView : MicroDataPointCollectionVie
 	/// <returns>A <see cref="MicroXYDataPoint"/> or <c>null</c>.</returns>
 	public MicroXYDataPoint GetItemFromYValue(object value) {
 		// As with X lookups, the Y mapping exists only for stacking series.
-		if (this.yxMapping != null && this.yxMapping.TryGetValue(value, out var result)) return result;
+		if (this.yxMapping != null && value != null && this.yxMapping.TryGetValue(value, out var result)) return result;
 		return null;
 	}
 }
