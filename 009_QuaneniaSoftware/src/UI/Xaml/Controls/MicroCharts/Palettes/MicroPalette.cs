@@ -388,10 +388,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Palettes {
 
 				this.kind = value;
 				// Clearing raises CollectionChanged, which clears the derived colors, sets
-				// isDefaultColors to false and raises Changed. The next Colors access refills from
-				// the new kind and sets isDefaultColors back to true. Changed is then raised once
-				// more below.
+				// isDefaultColors to false and raises Changed. The flag is set back to true right
+				// after, and the next Colors access refills from the new kind. Changed is then
+				// raised once more below.
 				this.baseColors.Clear();
+				this.isDefaultColors = true;
 				this.OnChanged(EventArgs.Empty);
 			}
 		}
