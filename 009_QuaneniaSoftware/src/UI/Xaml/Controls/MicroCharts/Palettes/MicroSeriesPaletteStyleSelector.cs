@@ -277,8 +277,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Palettes {
 				// Markers take the fill through Background, shapes through Fill.
 				var property = (isForMarker ? Control.BackgroundProperty : Shape.FillProperty);
 				// Unlike stroke, the fill check walks the setters directly and skips null entries;
-				// defaultSetters is assumed non-null whenever defaultStyle is non-null.
-				if ((defaultStyle == null) || (defaultSetters.All(o => (o == null) || (o.Property != property)))) result.Setters.Add(new Setter(property, fill));
+				// setters that could not be read are treated as having no fill setter.
+				if ((defaultStyle == null) || (defaultSetters == null) || (defaultSetters.All(o => (o == null) || (o.Property != property)))) result.Setters.Add(new Setter(property, fill));
 			}
 		
 			// Base the style on the default style so that its settings apply where not overridden
