@@ -64,10 +64,12 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 			}
 			else if (points.Count == 2) {
                 // Repeating each end point makes both tangents follow the single chord.
+                result.Add(points[0]);
                 AddSegment(result, points[0], points[0], points[1], points[1]);
                 return result;
             }
 
+            result.Add(points[0]);
             for (int index = 0; index < points.Count; index++) {
                 // The first and last segments repeat their outer point as the missing neighbour.
                 // No segment starts at the last point, so it is skipped.
