@@ -238,7 +238,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 				Canvas.SetTop(outlier, Math.Round(((Height - outlier.Height)/2)));
 			}
 			else {
-				Canvas.SetTop(outlier, height - Math.Floor(percentage*(height - this.leftMargin - this.rightMargin) - outlier.Height/2 + this.leftMargin));
+				Canvas.SetTop(outlier, height - Math.Floor(percentage*(height - this.leftMargin - this.rightMargin) + outlier.Height/2 + this.leftMargin));
 				Canvas.SetLeft(outlier, Math.Round((Width - outlier.Width)/2));
 			}
 
