@@ -60,8 +60,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 
 				case HorizontalAlignment.Stretch:
 					// Stretch keeps the left edge at X and widens the element to the panel's right
-					// edge. An X beyond the panel width gives a negative width.
-					width = size.Width - x;
+					// edge. An X beyond the panel width gives a width of zero.
+					width = System.Math.Max(0, size.Width - x);
 					break;
 			}
 
@@ -89,7 +89,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 				case VerticalAlignment.Stretch:
 					// Stretch keeps the top edge at Y and extends the element to the panel's
 					// bottom edge.
-					height = size.Height - y;
+					height = System.Math.Max(0, size.Height - y);
 					break;
 			}
 
