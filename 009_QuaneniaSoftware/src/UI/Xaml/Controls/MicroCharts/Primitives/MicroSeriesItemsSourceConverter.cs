@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using Windows.UI.Xaml.Markup;
 
 namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
@@ -17,13 +18,13 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
                 return null;
 
             // Parts that fail to parse are skipped without any error, so "1;x;3" gives [1, 3].
-            // Parsing uses the current culture, so the decimal separator follows the device's
-            // locale.
+            // Parsing uses the invariant culture, so the decimal separator is always a dot
+            // whatever the device's locale.
             var parts = value.Split(new[] { ';' });
             var items = new List<double>();
             foreach (var part in parts) {
                 double dblValue;
-                if (double.TryParse(part, out dblValue)) {
+                if (double.TryParse(part, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dblValue)) {
                     items.Add(dblValue);
                 }
             }
