@@ -48,9 +48,13 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 		private static PropertyInfo GetPropertyInfo(System.Type type, string propertyName) {
 			if (!string.IsNullOrEmpty(propertyName) && (type != null)) {
 				try {
-					// GetDeclaredProperty looks only at the given type itself, so a property that
-					// exists only on a base type is not found.
-					return type.GetTypeInfo().GetDeclaredProperty(propertyName);
+					// GetDeclaredProperty looks only at the given type itself, so each base type
+					// is searched in turn until the property is found.
+					for (var current = type; current != null; current = current.GetTypeInfo().BaseType) {
+						var declared = current.GetTypeInfo().GetDeclaredProperty(propertyName);
+						if (declared != null)
+							return declared;
+					}
 				}
 				catch (AmbiguousMatchException) { }
 			}
@@ -65,8 +69,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 
 	        var localTarget = target;
 	        foreach (var func in getFuncs) {
-	            // The getters run in path order. A null result from one step is passed as the
-	            // target to the next getter.
+	            // The getters run in path order. A null result from one step ends the walk and
+	            // yields null.
+	            if (localTarget == null)
+	                return null;
 	            localTarget = func(localTarget);
 	        }
 
