@@ -352,12 +352,15 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 						navigationOffset = methodDecl.Name.StartOffset.Value;
 					}
 
-					// For an explicit interface implementation the interface name is written in
-					// place of the method name, and type parameters are then not shown.
+					// For an explicit interface implementation the interface name is written
+					// before the method name, and type parameters are then not shown.
 					if (methodDecl.HasImplements && methodDecl.Implements.Any()) {
 						QualifiedName implementsName = methodDecl.Implements.FirstOrDefault();
-						if (implementsName != null)
+						if (implementsName != null) {
 							AppendQualifiedNameMarkup(htmlSnippet, implementsName, false);
+							htmlSnippet.Append(".");
+						}
+						AppendSimpleNameMarkup(htmlSnippet, methodDecl.Name);
 					}
 					else if (methodDecl.HasTypeParameters) {
 						SimpleName name = methodDecl.Name.Clone();
@@ -429,12 +432,15 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 						navigationOffset = propertyDecl.Name.StartOffset.Value;
 					}
 
-					// An explicitly implemented property shows only the interface name, not the
+					// An explicitly implemented property shows the interface name before the
 					// property name.
 					if (propertyDecl.HasImplements && propertyDecl.Implements.Any()) {
 						QualifiedName implementsName = propertyDecl.Implements.FirstOrDefault();
-						if (implementsName != null)
+						if (implementsName != null) {
 							AppendQualifiedNameMarkup(htmlSnippet, implementsName, false);
+							htmlSnippet.Append(".");
+						}
+						AppendSimpleNameMarkup(htmlSnippet, propertyDecl.Name);
 					}
 					else
 						AppendSimpleNameMarkup(htmlSnippet, propertyDecl.Name);
