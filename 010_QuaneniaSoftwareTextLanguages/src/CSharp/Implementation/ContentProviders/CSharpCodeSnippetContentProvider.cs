@@ -60,9 +60,8 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 					result.Append("<br/>");
 
 				result.Append("<span style=\"color: green;\">");
-				// Unlike the prefix and title, the description is appended without escaping, so
-				// any markup in it reaches the popup as HTML.
-				result.Append(this.codeSnippetMetadata.Description);
+				// Like the prefix and title, the description is escaped before it is appended.
+				result.Append(HtmlContentProvider.Escape(this.codeSnippetMetadata.Description));
 				result.Append("</span> ");
 			}
 
