@@ -67,10 +67,10 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 			builder.Append(" ");
 			builder.Append(HtmlContentProvider.Escape(result.Name));
 
-			// This dereferences result.Parameter directly, unlike the null-conditional access
-			// above; the documentation shown is that of the parameter's type when it is a type
+			// This reuses the null-conditional type reference from above; the documentation
+			// shown is that of the parameter's type when it is a type
 			// definition.
-			AppendDocumentationComment(builder, result.Parameter.Type as ITypeDefinition);
+			AppendDocumentationComment(builder, typeRef as ITypeDefinition);
 			return builder.ToString();
 		}
 	}
