@@ -141,7 +141,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				// the fold starts after it, but a line feed is kept so a header ending at a line
 				// break stays whole. If no header offset was found or it is outside the text, the
 				// fold starts at the declaration itself.
-				if ((nullableStartOffset != null) && (nullableStartOffset >= 0) && (nullableStartOffset < reader.Length)) {
+				if ((nullableStartOffset != null) && (nullableStartOffset >= 0) && (reader != null) && (nullableStartOffset < reader.Length)) {
 					char ch = reader.GetSubstring(nullableStartOffset.Value, 1)[0];
 					if ((ch != '\n') && (Char.IsWhiteSpace(ch)))
 						nullableStartOffset++; // Skip a white space character that is not an end-of-line
@@ -192,7 +192,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					if ((lastTypeParameter != null) && (lastTypeParameter.EndOffset != null))
 						nullableStartOffset = lastTypeParameter.EndOffset + 1;
 				}
-				if ((nullableStartOffset != null) && (nullableStartOffset >= 0) && (nullableStartOffset < reader.Length)) {
+				if ((nullableStartOffset != null) && (nullableStartOffset >= 0) && (reader != null) && (nullableStartOffset < reader.Length)) {
 					char ch = reader.GetSubstring(nullableStartOffset.Value, 1)[0];
 					if ((ch != '\n') && (Char.IsWhiteSpace(ch)))
 						nullableStartOffset++; // Skip a white space character that is not an end-of-line
@@ -233,7 +233,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				if (astNode.ReturnType != null)
 					if (astNode.ReturnType.EndOffset != null)
 						nullableStartOffset = astNode.ReturnType.EndOffset;
-				if ((nullableStartOffset != null) && (nullableStartOffset >= 0) && (nullableStartOffset < reader.Length)) {
+				if ((nullableStartOffset != null) && (nullableStartOffset >= 0) && (reader != null) && (nullableStartOffset < reader.Length)) {
 					char ch = reader.GetSubstring(nullableStartOffset.Value, 1)[0];
 					if ((ch != '\n') && (Char.IsWhiteSpace(ch)))
 						nullableStartOffset++; // Skip a white space character that is not an end-of-line
@@ -278,7 +278,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				if (astNode.Type != null)
 					if (astNode.Type.EndOffset != null)
 						nullableStartOffset = astNode.Type.EndOffset;
-				if ((nullableStartOffset != null) && (nullableStartOffset >= 0) && (nullableStartOffset < reader.Length)) {
+				if ((nullableStartOffset != null) && (nullableStartOffset >= 0) && (reader != null) && (nullableStartOffset < reader.Length)) {
 					char ch = reader.GetSubstring(nullableStartOffset.Value, 1)[0];
 					if ((ch != '\n') && (Char.IsWhiteSpace(ch)))
 						nullableStartOffset++; // Skip a white space character that is not an end-of-line
@@ -310,7 +310,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					if ((lastTypeParameter != null) && (lastTypeParameter.EndOffset != null))
 						nullableStartOffset = lastTypeParameter.EndOffset + 1;
 				}
-				if ((nullableStartOffset != null) && (nullableStartOffset >= 0) && (nullableStartOffset < reader.Length)) {
+				if ((nullableStartOffset != null) && (nullableStartOffset >= 0) && (reader != null) && (nullableStartOffset < reader.Length)) {
 					char ch = reader.GetSubstring(nullableStartOffset.Value, 1)[0];
 					if ((ch != '\n') && (Char.IsWhiteSpace(ch)))
 						nullableStartOffset++; // Skip a white space character that is not an end-of-line
