@@ -57,10 +57,10 @@ namespace QuaneniaSoftware.Text.Exporters.Implementation
       startFragment = result.Length;
 
       result.Append(content);
-      endFragment = result.Length;
+      endFragment = startFragment + Encoding.UTF8.GetByteCount(result.ToString(startFragment, result.Length - startFragment));
 
       result.Append(untaggedContentEnd);
-      endHTML = result.Length;
+      endHTML = endFragment + Encoding.UTF8.GetByteCount(untaggedContentEnd);
 
       // Plugin offsets
       result.Replace("<<<<<<<1", string.Format(CultureInfo.InvariantCulture, "{0:D8}", startHTML));
