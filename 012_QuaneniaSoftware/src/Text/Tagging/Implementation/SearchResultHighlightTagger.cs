@@ -140,7 +140,7 @@ namespace QuaneniaSoftware.Text.Tagging.Implementation {
 						// options may have replaced these, and stale results are then dropped.
 						CompatibilityHelper.CheckAccessAndBeginInvoke<Object>(currentView.VisualElement, (o) => {
 							// Make sure the options are still the current so that multiple updates are not applied
-							if ((this.currentSearchOptions != null) && (options.Equals(this.currentSearchOptions))) {
+							if ((this.view != null) && (this.currentSearchOptions != null) && (options.Equals(this.currentSearchOptions))) {
 								if ((resultSet != null) && (resultSet.Results != null))
 									this.UpdateTags(resultSet.Results.ToArray());
 								else
