@@ -38,10 +38,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Adornments.Implementati
 		internal void SetCurrentSnapshot(ITextSnapshot snapshot)
 		{
 			// Adornments created without a range are left as they are. An adornment with a range
-			// is re-based onto each new snapshot using the default tracking modes, not
-			// TrackingModes.
+			// is re-based onto each new snapshot using TrackingModes, or the default tracking
+			// modes when none were given.
 			if (this.SnapshotRange != null)
-				this.SnapshotRange = SnapshotRange.Value.TranslateTo(snapshot, TextRangeTrackingModes.Default);
+				this.SnapshotRange = SnapshotRange.Value.TranslateTo(snapshot, this.TrackingModes ?? TextRangeTrackingModes.Default);
 		}
 
 		#region Properties
