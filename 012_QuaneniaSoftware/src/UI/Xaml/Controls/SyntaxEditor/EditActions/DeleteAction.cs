@@ -100,7 +100,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions {
 					deleteLength = Math.Max(1, Helper.GetVisibleOffset(view, new TextSnapshotOffset(view.CurrentSnapshot, selectionRange.EndOffset), false) - selectionRange.EndOffset);
 
 				// Check for high surrogate
-				if (CompatibilityHelper.IsLowSurrogate(view.CurrentSnapshot[selectionRange.EndOffset + deleteLength]))
+				if ((selectionRange.EndOffset + deleteLength < view.CurrentSnapshot.Length) && CompatibilityHelper.IsLowSurrogate(view.CurrentSnapshot[selectionRange.EndOffset + deleteLength]))
 					deleteLength++;
 
 				// Replace the text
