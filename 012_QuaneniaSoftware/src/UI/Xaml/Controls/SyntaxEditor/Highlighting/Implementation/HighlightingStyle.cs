@@ -166,6 +166,15 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting.Implementa
 			else if (baseStyle.Italic != null)
 				resolvedStyle.Italic = baseStyle.Italic;
 
+			// Handle underlineStyle
+			HighlightingStyle primaryHighlightingStyle = primaryStyle as HighlightingStyle;
+			HighlightingStyle baseHighlightingStyle = baseStyle as HighlightingStyle;
+			if ((primaryHighlightingStyle != null) && (primaryHighlightingStyle.underlineStyle != HighlightingStyleLineStyle.Default))
+				resolvedStyle.underlineStyle = primaryHighlightingStyle.underlineStyle;
+			else if ((baseHighlightingStyle != null) && (baseHighlightingStyle.underlineStyle != HighlightingStyleLineStyle.Default))
+				resolvedStyle.underlineStyle = baseHighlightingStyle.underlineStyle;
+			resolvedStyle.UpdateHasDefaultFormatting();
+
 			// Handle borders
 			if (primaryStyle.BorderStyle == HighlightingStyleLineStyle.Default) {
 				// Borders are taken as one whole set from a single style, never mixed field by
