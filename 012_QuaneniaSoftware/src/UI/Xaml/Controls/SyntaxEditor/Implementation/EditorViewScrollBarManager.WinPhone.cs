@@ -79,7 +79,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation {
 		/// <param name="scrollBarVisibility">The <see cref="ScrollBarVisibility" />.</param>
 		private static Visibility GetResolvedVisibility(ScrollBarVisibility scrollBarVisibility) {
 			switch (scrollBarVisibility) {
-				case ScrollBarVisibility.Auto:
+				case ScrollBarVisibility.Disabled:
 				case ScrollBarVisibility.Hidden:
 					return Visibility.Collapsed;
 				default:
