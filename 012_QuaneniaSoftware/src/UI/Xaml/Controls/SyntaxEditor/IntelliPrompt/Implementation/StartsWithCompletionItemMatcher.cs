@@ -12,10 +12,15 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implement
 	internal class StartsWithCompletionItemMatcher : RegexCompletionItemMatcherBase {
 
 		/// <summary>
-		/// This is the case-sensitive twin of lastRegex. It is rebuilt together with lastRegex
-		/// whenever the text changes.
+		/// This is the case-sensitive twin of lastRegex. It is rebuilt whenever the text it was
+		/// built from changes.
 		/// </summary>
 		private Regex lastCaseSensitiveRegex;
+
+		/// <summary>
+		/// The text that lastCaseSensitiveRegex was built from.
+		/// </summary>
+		private String lastCaseSensitiveText;
 
 		/// <summary>
 		/// Initializes and returns a regex that matches the start of the specified text.
@@ -82,8 +87,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implement
 			if (text != this.lastText) {
 				this.lastText = text;
 				this.lastRegex = this.GetRegex(text);
+			}
+			if (text != this.lastCaseSensitiveText) {
 				// Both regexes are cached per text, so repeated calls with the same typed text
 				// don't rebuild them.
+				this.lastCaseSensitiveText = text;
 				this.lastCaseSensitiveRegex = GetRegex(text, false);
 			}
 			Regex regex = this.lastRegex;
