@@ -818,6 +818,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Outlining.Implementatio
 						result = Math.Max(result, this.CurrentEndOffset);
 						this.RemoveCurrentTreeNode(true);
 						nodeAlreadyMoved = true;
+						nodeWasAccounted = true;
 					}
 				}
 
