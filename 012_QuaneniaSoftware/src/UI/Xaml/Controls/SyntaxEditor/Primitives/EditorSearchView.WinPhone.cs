@@ -77,6 +77,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		
 			// Set default values
 			this.IsTabStop = false;
+			this.SearchOptions = new EditorSearchOptions();
 			// Providers are built here from the default factory value, before any template exists.
 			// They are rebuilt only when the factory property changes.
 			this.DefaultStyleKey = typeof(EditorSearchView);
