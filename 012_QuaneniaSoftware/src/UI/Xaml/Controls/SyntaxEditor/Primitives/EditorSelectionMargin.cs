@@ -29,7 +29,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives
 				this.view = view;
 				this.DefaultStyleKey = typeof(QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives.EditorSelectionMargin);
 				this.IsTabStop = false;
-				this.IsHitTestVisible = false;
+				this.IsHitTestVisible = true;
 				QuaneniaSoftware.Compatibility.CompatibilityHelper.SetCursor(this, QuaneniaSoftware.Products.SyntaxEditor.CustomCursors.ReverseArrow);
 				// Visibility follows the editor's IsSelectionMarginVisible one way. Setting
 				// Visibility locally would replace this binding.
