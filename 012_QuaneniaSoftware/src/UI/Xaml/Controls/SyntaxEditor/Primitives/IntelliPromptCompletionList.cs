@@ -92,8 +92,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 
 		/// <summary>
 		/// Returns true to keep an item. Returns false when the object is not an ICompletionItem,
-		/// when the unmatched-item filter or any active filter excludes it, or when the session has
-		/// no filter collection at all, which hides every item.
+		/// or when the unmatched-item filter or any active filter excludes it.
 		/// </summary>
 		private bool OnFilterItems(object item) {
 			ICompletionItem completionItem = item as ICompletionItem;
@@ -109,7 +108,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			}
 
 			if (session.Filters == null)
-				return false;
+				return true;
 
 			foreach (ICompletionFilter filter in session.Filters) {
 				if (filter.IsActive) if (filter.Filter(session, completionItem)) return false;
