@@ -249,7 +249,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 
 			this.DefaultStyleKey = typeof(EditorLineNumberMargin);
 			this.IsTabStop = false;
-			this.IsHitTestVisible = false;
+			this.IsHitTestVisible = true;
 
 			CompatibilityHelper.SetCursor(this, CustomCursors.ReverseArrow);
 
