@@ -1193,11 +1193,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 			// Sort the items
 			if (sort) {
 				if ((cachedEditorViewMouseInputEvenkSinks != null) && (typeof(TService) == typeof(IEditorViewMouseInputEventSink))) {
-					// Sorted mouse sinks are reused for half a second, and each reuse pushes the
-					// timestamp forward, so a steady stream of pointer events can keep the same
-					// list alive indefinitely.
+					// Sorted mouse sinks are reused for half a second from when they were sorted,
+					// so a steady stream of pointer events still gets a fresh list after that.
 					if (DateTime.Now.Subtract(cachedEditorViewMouseInputEvenkSinkDateTime).TotalSeconds < 0.5) {
-						cachedEditorViewMouseInputEvenkSinkDateTime = DateTime.Now;
 						return (IList<TService>)cachedEditorViewMouseInputEvenkSinks;
 					}
 				}
@@ -2745,7 +2743,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 
 			// If data-bound, resync the document and "Text" data-bound property (push property value to the document)
 			IEditorDocument doc = instance.Document;
-			if (doc != null) {
+			if ((doc != null) && (instance.IsTextDataBindingEnabled)) {
 				// A null Text is treated as empty.
 				string text = (string)e.NewValue ?? string.Empty;
 				// Equal text ends the push here, which stops a resync loop with the document.
