@@ -1032,7 +1032,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.TextFormatting {
 											// A run of consecutive non-tab whitespace is batched
 											// into one geometry of two-by-two dots, so one shape
 											// is drawn per run.
-											for (; i < charCount; i++) {
+											for (; i < charCount; ) {
 												var distanceRange = textLine.GetDistanceRange(textSourceCharacterIndex + i);
 
 												// Prevent the geometry from becoming too large, preventing HW acceleration from occurring below threshold
