@@ -164,6 +164,11 @@ namespace Windows.UI.Xaml.Media.TextFormatting {
 			Int32 indicesCount = this.inlineCharIndices.Count;
 			Double x = 0;
 			String text;
+			if (this.inlineXLocations.Count > 0) {
+				Int32 lastIndex = this.inlineXLocations.Count - 1;
+				TextBlock lastTextBlock = this.CreateMeasureTextBlock(lastIndex, out text);
+				x = this.inlineXLocations[lastIndex] + TextLineTextSpan.GetDistanceFromCharacterHit(lastTextBlock, text ?? String.Empty, (text ?? String.Empty).Length);
+			}
 			// Starts after the inlines that were already measured, so appending inlines doesn't
 			// remeasure earlier ones.
 			for (Int32 i = this.inlineXLocations.Count; i < indicesCount; i++) {
@@ -567,12 +572,12 @@ namespace Windows.UI.Xaml.Media.TextFormatting {
 					Int32 charsToTrim = this.charCount - trimIndex;
 
 					// Each call removes at most the last inline. The loop repeats until the count
-					// is met or the span is empty.
+					// is met, the span is empty, or nothing more can be removed.
 					Int32 charsTrimmed = this.RemoveCharactersFromLastInline(charsToTrim);
 					Int32 totalCharsTrimmed = charsTrimmed;
 					charsToTrim = Math.Max(0, charsToTrim - charsTrimmed);
 
-					while ((this.charCount > 0) && (charsToTrim > 0)) {
+					while ((this.charCount > 0) && (charsToTrim > 0) && (charsTrimmed > 0)) {
 						charsTrimmed = this.RemoveCharactersFromLastInline(charsToTrim);
 						totalCharsTrimmed += charsTrimmed;
 						charsToTrim = Math.Max(0, charsToTrim - charsTrimmed);
