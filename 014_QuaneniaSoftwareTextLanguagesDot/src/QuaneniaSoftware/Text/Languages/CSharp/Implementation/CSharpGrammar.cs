@@ -130,10 +130,9 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					// Only identifiers and contextual keywords can start a named type, so anything
 					// else is rejected before any token is consumed.
 					if (identifierOrContextualKeyword.CanMatch(state)) {
-						// A failed simple name breaks out instead of returning false, so the
-						// suffix loops below still run from wherever the reader stopped.
+						// A failed simple name rejects the type, so no suffix is consumed after it.
 						if (!IsSimpleName(state))
-							break;
+							return false;
 							
 						// Only one alias qualifier is accepted, and it must come before any dotted
 						// parts.
