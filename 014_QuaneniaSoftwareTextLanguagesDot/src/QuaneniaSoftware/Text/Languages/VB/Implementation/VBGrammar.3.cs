@@ -25,7 +25,8 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		#region ValidateInterfaceMemberSpecifier
 		/// <summary>
 		/// Only the most recent match is checked, and nodes that are not a QualifiedName are
-		/// ignored. An error is raised when the last identifier of the name carries type arguments.
+		/// ignored. An error is raised when the name has no member part after the interface name or
+		/// its last identifier carries type arguments.
 		/// </summary>
 		private void ValidateInterfaceMemberSpecifier(IParserState state)
 		{
@@ -37,7 +38,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 				{
 					if (qualifiedName.HasIdentifiers)
 					{
-						if ((qualifiedName.Identifiers.Count() < 1) || qualifiedName.Identifiers.Last().HasTypeArguments)
+						if ((qualifiedName.Identifiers.Count() < 2) || qualifiedName.Identifiers.Last().HasTypeArguments)
 							ReportError(state, ParseErrorLevel.Error, LLParserSR.GetString(LLParserSRName.ParseErrorNonTerminalExpected, SR.GetString(SRName.VBInterfaceMemberSpecifierErrorAlias)), qualifiedName);
 					}
 				}
