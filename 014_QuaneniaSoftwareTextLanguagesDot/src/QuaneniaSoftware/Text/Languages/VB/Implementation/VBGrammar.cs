@@ -694,10 +694,11 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 	          parenthesisCount++;
 	          break;
 	        case VBTokenId.CloseParenthesis:
-	          // Leaves the reader on the matching ')' without consuming it; callers that go on
-	          // scanning see ')' as the next token.
-	          if (--parenthesisCount <= 0)
+	          // Consumes the matching ')'; callers that go on scanning see the token after it.
+	          if (--parenthesisCount <= 0) {
+	            tokenReader.Advance();
 	            return true;
+	          }
 	          break;
 	      }
 	      tokenReader.Advance();
