@@ -23,7 +23,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 		}
 
 		/// <summary>
-		/// Used both to build cache filenames and, prefixed with ".", as the file type filter when
+		/// Used both to build cache filenames and, prefixed with ".", to match cache files when
 		/// pruning.
 		/// </summary>
 		private const string ReflectionFileSuffix = "Reflection.dat";
@@ -290,13 +290,15 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 				try {
 					StorageFolder cacheFolder = await StorageFolder.GetFolderFromPathAsync(this.CachePath);
 					if (cacheFolder != null) {
-						// Query filters by the ".Reflection.dat" file type so other files in the
-						// folder are never deleted.
-						var queryOptions = new Windows.Storage.Search.QueryOptions(Windows.Storage.Search.CommonFileQuery.DefaultQuery, new string[] { "." + ReflectionFileSuffix });
+						// Query filters by the ".dat" file type and names are checked for the
+						// ".Reflection.dat" ending so other files in the folder are never deleted.
+						var queryOptions = new Windows.Storage.Search.QueryOptions(Windows.Storage.Search.CommonFileQuery.DefaultQuery, new string[] { Path.GetExtension(ReflectionFileSuffix) });
 						var fileQuery = cacheFolder.CreateFileQueryWithOptions(queryOptions);
 						IReadOnlyList<StorageFile> files = await fileQuery.GetFilesAsync();
 						if (files != null) {
 							foreach (StorageFile file in files) {
+								if (!file.Name.EndsWith("." + ReflectionFileSuffix, StringComparison.OrdinalIgnoreCase))
+									continue;
 								BasicProperties properties = await file.GetBasicPropertiesAsync();
 								if (properties != null) {
 									DateTime lastModified = properties.DateModified.DateTime;
