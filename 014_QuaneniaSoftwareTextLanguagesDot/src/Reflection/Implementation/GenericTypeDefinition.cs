@@ -14,8 +14,11 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 		public override string Name {
 			get {
 				// The arity suffix follows the runtime form: a type declared as List with one type
-				// parameter reads as "List`1", and one with no type parameters reads as "List`0".
-				return base.Name + "`" + this.TypeParameters.Count;
+				// parameter reads as "List`1", and one with no type parameters reads as "List".
+				int count = this.TypeParameters.Count;
+				if (count == 0)
+					return base.Name;
+				return base.Name + "`" + count;
 			}
 		}
 
