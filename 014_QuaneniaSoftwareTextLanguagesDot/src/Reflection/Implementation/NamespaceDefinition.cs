@@ -44,6 +44,10 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 			// Types, so there is nothing to update here.
 			if (this.extensionMethods == null)
 				return;
+			if (ReferenceEquals(this.extensionMethods, TypeMemberDefinitionCollection.Empty) && (type != null) && type.IsExtension) {
+				this.extensionMethods = new TypeMemberDefinitionCollection();
+				this.extensionMethods.IsReadOnlyCore = true;
+			}
 			
 			if ((type != null) && type.IsExtension) {
 				ITypeMemberDefinitionCollection members = type.Members;
@@ -65,6 +69,10 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 			// once.
 			if (this.standardModules == null)
 				return;
+			if (ReferenceEquals(this.standardModules, TypeDefinitionCollection.Empty) && (type != null) && type.IsStandardModule) {
+				this.standardModules = new TypeDefinitionCollection();
+				this.standardModules.IsReadOnlyCore = true;
+			}
 			
 			if ((type != null) && type.IsStandardModule)
 				this.standardModules.AddInternal(type);
