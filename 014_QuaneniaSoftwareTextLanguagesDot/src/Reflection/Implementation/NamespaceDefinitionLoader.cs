@@ -173,10 +173,10 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 				if (actualTypes != null) {
 					ITypeDefinition existingTypeDef = actualTypes[typeDef.Name, this.isCaseSensitive];
 					if (existingTypeDef != null) {
-						if (existingTypeDef.IsExtension)
-							actualNamespace.UnmergeExtensionMethods(existingTypeDef);
-						if (existingTypeDef.IsStandardModule)
-							actualNamespace.UnmergeStandardModule(existingTypeDef);
+						if (typeDef.IsExtension)
+							actualNamespace.UnmergeExtensionMethods(typeDef);
+						if (typeDef.IsStandardModule)
+							actualNamespace.UnmergeStandardModule(typeDef);
 
 						MergedTypeDefinition mergedTypeDef = existingTypeDef as MergedTypeDefinition;
 						if (mergedTypeDef != null) {
