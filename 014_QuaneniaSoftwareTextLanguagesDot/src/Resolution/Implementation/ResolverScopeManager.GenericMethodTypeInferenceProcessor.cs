@@ -135,7 +135,8 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation
 								// The lambda's return expression is resolved with the delegate's
 								// parameters bound, and the result overwrites any earlier
 								// inference for that type parameter.
-								unconstructedGenericMethodParameters[returnTypeParameter.Name] = scopeManager.ResolverData.Resolver.ResolveToTypeDefinition(scopeManager, constructedAnonFunc.ReturnExpression);
+								string returnTypeParameterName = this.IsCaseSensitive ? returnTypeParameter.Name : returnTypeParameter.Name.ToUpperInvariant();
+								unconstructedGenericMethodParameters[returnTypeParameterName] = scopeManager.ResolverData.Resolver.ResolveToTypeDefinition(scopeManager, constructedAnonFunc.ReturnExpression);
 							}
 						}
 					}
@@ -190,11 +191,15 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation
 													if ((qualifiedName != null) && (qualifiedName.HasIdentifiers) && (qualifiedName.Identifiers.Count == 1))
 													{
 														ISimpleName identifier = qualifiedName.Identifiers[0];
-														// This lookup uses the raw identifier text without
-														// case normalization, so it matches only where the
-														// key has the same case.
-														if ((identifier != null) && (!string.IsNullOrEmpty(identifier.Text)) && (unconstructedGenericMethodParameters.ContainsKey(identifier.Text)))
-															unconstructedGenericMethodParameters[identifier.Text] = argumentTypeArg;
+														// This lookup normalizes the identifier text the same
+														// way as the keys, so it matches regardless of case
+														// when the language is case-insensitive.
+														if ((identifier != null) && (!string.IsNullOrEmpty(identifier.Text)))
+														{
+															string identifierName = this.IsCaseSensitive ? identifier.Text : identifier.Text.ToUpperInvariant();
+															if (unconstructedGenericMethodParameters.ContainsKey(identifierName))
+																unconstructedGenericMethodParameters[identifierName] = argumentTypeArg;
+														}
 													}
 												}
 											}
