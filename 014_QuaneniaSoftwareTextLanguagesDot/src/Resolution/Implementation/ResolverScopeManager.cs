@@ -3135,7 +3135,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation {
 			bool result = false;
 
 			// Cache current rooted state
-			IScopeItem[] cachedScopes = this.currentScopes;
+			IScopeItem[] cachedScopes = (IScopeItem[])this.currentScopes.Clone();
 			IScopeItem[] cachedPendingScopes = pendingScopes;
 			bool cachedIsRooted = this.IsRooted;
 
