@@ -77,9 +77,10 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation
       PythonContext objPythonContext = obj as PythonContext;
       // Equality looks only at the initialization range, so two contexts with different offsets or
       // kinds still compare equal when their ranges match. Two contexts that both have no
-      // initialization range also compare equal, because lifted == on two null nullables yields
-      // true.
-      return ((objPythonContext != null) && (objPythonContext.InitializationSnapshotRange == this.InitializationSnapshotRange));
+      // initialization range compare equal only when their snapshot offsets match.
+      if ((objPythonContext == null) || (objPythonContext.InitializationSnapshotRange != this.InitializationSnapshotRange))
+        return false;
+      return (this.InitializationSnapshotRange.HasValue || this.SnapshotOffset.Equals(objPythonContext.SnapshotOffset));
     }
 
     /// <summary>
@@ -87,8 +88,8 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation
     /// </summary>
     /// <returns>The hash code for this instance.</returns>
     public override int GetHashCode() {
-      // The hash is taken from the snapshot offset, not from the range that Equals compares.
-      return this.SnapshotOffset.GetHashCode();
+      // The hash is taken from the range that Equals compares, or from the snapshot offset when there is no range.
+      return (this.InitializationSnapshotRange.HasValue ? this.InitializationSnapshotRange.Value.GetHashCode() : this.SnapshotOffset.GetHashCode());
     }
 
     /// <summary>
