@@ -216,10 +216,9 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 														indexExpression.Items.Add(sliceItem.LowerBoundExpression);
 												}
 											}
-											// Returning here ends the trailer walk, so any
-											// trailers after a converted subscription are not
-											// chained onto it.
-											return result;
+											// The subscription replaces the running target so
+											// that any later trailers are chained onto it.
+											childExpression = result;
 										}
 									}
 								}
