@@ -201,12 +201,12 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 					return PythonTokenId.SystemIdentifier; // Names wrapped in double underscores get their own token
 			}
 
-			// Return the identifier's token ID if it's lowercase and matches a keyword name
+			// Return the identifier's token ID if it matches a keyword name
 			int keywordTokenId;
-			// Only a name starting with a lowercase ASCII letter is looked up, so a capitalised
-			// name such as "If" is always an identifier. The lookup text runs from the first
+			// Only a name starting with an ASCII letter is looked up. The lookup is case-sensitive,
+			// so a name such as "If" is an identifier. The lookup text runs from the first
 			// character (index is one before the reader offset) to the current offset.
-			if ((ch >= 'a') && (ch <= 'z') && keywords.TryGetValue(reader.GetSubstring(index, reader.Offset - index), out keywordTokenId)) {
+			if ((((ch >= 'a') && (ch <= 'z')) || ((ch >= 'A') && (ch <= 'Z'))) && keywords.TryGetValue(reader.GetSubstring(index, reader.Offset - index), out keywordTokenId)) {
 				switch (keywordTokenId) {
 					case PythonTokenId.KeywordExec:
 						// From Version3 on, "exec" is an ordinary name rather than a keyword.
