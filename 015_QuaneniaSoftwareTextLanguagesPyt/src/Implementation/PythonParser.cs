@@ -102,7 +102,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 		/// <returns>An <see cref="IPythonParseData"/> instance.</returns>
 		public static IPythonParseData ParseExpression(PythonVersion version, string text) {
 			// Create a shared expression parser instance
-			if (expressionParser == null)
+			if ((expressionParser == null) || (expressionParser.Version != version))
 				expressionParser = new PythonExpressionParser(version);
 
 			ITextBufferReader reader = new StringTextBufferReader(text);
