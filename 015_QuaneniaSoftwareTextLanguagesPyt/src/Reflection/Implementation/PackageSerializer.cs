@@ -697,13 +697,17 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 		/// <returns>A deserialized <see cref="ITypeReference"/>.</returns>
 		private static ITypeReference DeserializeTypeReference(BinaryReader reader, SerializationData serializationData) {
 			// A value other than -1 means the reference was itself a type definition in the table.
-			// It is resolved immediately, so it returns whatever the slot holds at this moment.
+			// It is resolved immediately. If the slot is not filled yet, the module and name are
+			// used instead.
 			var typeDefIndex = reader.ReadInt32();
 			var declaringModule = DeserializeModuleReference(reader);
 			var name = serializationData.GetString(reader.ReadString());
 
-			if (typeDefIndex != -1)
-				return serializationData.GetType(typeDefIndex);
+			if (typeDefIndex != -1) {
+				var typeDef = serializationData.GetType(typeDefIndex);
+				if (typeDef != null)
+					return typeDef;
+			}
 
 		    // Built-in references are looked up by name in the built-in type table instead of
 		    // being created anew.
