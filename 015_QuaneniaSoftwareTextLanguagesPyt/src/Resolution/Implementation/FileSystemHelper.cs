@@ -164,7 +164,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation {
 						return true;
 					}
 					else
-						return false;
+						return await FileSystemHelper.FindPackageOrModuleAsync(resolverData, names, nameIndex + 1, alias, await folder.GetParentAsync(), isWithinImportStatement, filterByPublicNames);
 				}
 
 				// See whether the name matches a child package's folder name
