@@ -1288,14 +1288,14 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 							if ((typeSearchResult != null) && (typeSearchResult.Type != null))
 							{
 								// An instance of a type is kept as is; a class itself is replaced
-								// by an instance result of the same type, but the method still
-								// reports false in that case.
+								// by an instance result of the same type.
 								if (typeSearchResult.TypeIsInstance)
 									result = true;
 								else
 								{
 									resolverData.ClearResults();
 									resolverData.AddTypeDefinitionResult(typeSearchResult.Type, null, true);
+									result = true;
 								}
 							}
 							break;
