@@ -63,7 +63,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation
 		/// <filterpriority>2</filterpriority>
 		public override int GetHashCode()
 		{
-			return this.SnapshotOffset.GetHashCode();
+			return this.Type.GetHashCode();
 		}
 
 		/// <summary>
