@@ -42,7 +42,7 @@ namespace QuaneniaSoftware.Tools.Launcher
 				var relativeFilePath = button.Tag as string;
 				// Only http tags are opened as web addresses. Any other tag is joined to the
 				// install folder.
-				if (relativeFilePath.StartsWith("http://", StringComparison.OrdinalIgnoreCase))
+				if (relativeFilePath != null && relativeFilePath.StartsWith("http://", StringComparison.OrdinalIgnoreCase))
 					path = relativeFilePath;
 				else if (!String.IsNullOrEmpty(relativeFilePath))
 				{
