@@ -23,9 +23,9 @@ public partial class JavaScriptGrammar : Grammar  {
 	/// </summary>
 	private IParserErrorResult ErrorBlock(IParserState state) {
 		// Search for the next statement
-		AdvanceToNonTerminals(state, false, true, "Statement");
+		AdvanceToNonTerminals(state, true, true, "Statement");
 		// Inside a block, the search only resumes after a semicolon. It stops at the first
-		// Statement that can start after that point, or at the end of input.
+		// Statement that can start after that point, at the block's closing brace, or at the end of input.
 		return ParserErrorResults.Continue;
 	}
 
