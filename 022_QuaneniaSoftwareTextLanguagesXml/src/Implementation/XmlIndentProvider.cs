@@ -73,6 +73,8 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation
                 else
                     return false;
             }
+            if (reader.IsAtSnapshotEnd)
+                return false;
 
             // Check reverse
             reader.GoToPreviousToken();
@@ -90,7 +92,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation
                     case StartTagEndTokenId:
                         // A '>' token of a start tag, with only whitespace before the break, means
                         // the break sits between a start tag and an end tag.
-                        return true;
+                        return (token.Length == 1);
                     
                     // Whitespace
                     case WhitespaceTokenId:
@@ -139,7 +141,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation
             if (!reader.IsAtTokenStart)
                 reader.GoToCurrentTokenStart();
             
-            // Find the line of the preceding end tag
+            // Find the line of the preceding tag
             int? foundLineIndex = null;
             int extraIndentAmount = 0;
             while (reader.GoToPreviousToken())
@@ -152,9 +154,9 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation
                         // Found the end of a start tag.  Remember whether it opens content.
                         case StartTagEndTokenId:
                             // A plain '>' opens content and adds one tab of indent, while "/>"
-                            // adds none; the last one seen before reaching an end tag wins because
-                            // the scan runs backwards.
+                            // adds none; the scan stops at the nearest one.
                             extraIndentAmount = (token.Length == 1 ? document.TabSize : 0);
+                            foundLineIndex = reader.SnapshotLine.Index;
                             break;
                         
                         // Found part of an end tag.  Break at this line.
