@@ -77,8 +77,11 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Debugging.Implementation
 		/// </remarks>
 		public IToken GetLookAheadToken(int count)
 		{
-			// Wraps the result with no null check, and the proxy constructor throws on null.
-			return new TokenProxy(this.tokenReader.GetLookAheadToken(count));
+			// Null is passed through as null, since the proxy constructor throws on null.
+			var token = this.tokenReader.GetLookAheadToken(count);
+			if (token == null)
+				return null;
+			return new TokenProxy(token);
 		}
 
 		/// <summary>
