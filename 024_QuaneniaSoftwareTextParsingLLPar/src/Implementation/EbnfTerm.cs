@@ -298,7 +298,7 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 				return leftAlternation;
 			}
 			else if ((rightAlternation != null) && (rightAlternation.Productions != null) && (left != null)) {
-				rightAlternation.Productions.Add(left.ToProduction());
+				rightAlternation.Productions.Insert(0, left.ToProduction());
 				return rightAlternation;
 			}
 
