@@ -183,9 +183,6 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 			if (callback == null) throw new ArgumentNullException("callback");
 			if (this.callbacks == null) this.callbacks = new HashSet<ParserCanMatchCallback>();
 			if (!this.callbacks.Contains(callback)) this.callbacks.Add(callback);
-			// Registering a callback drops all token IDs gathered so far; IDs merged in later are
-			// kept.
-			this.tokenIds.Clear();
 		}
 
 	}
