@@ -80,9 +80,8 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 		/// <c>true</c> to stop the parsing; otherwise, <c>false</c> to keep running.
 		/// </returns>
 		private bool DebuggerCheckForBreakpoint(IDebugger debugger, bool isBreakForCanMatch) {
-			// A break happens when the term stack has been popped back to the step level. When a
-			// nonterminal breakpoint matches, the level is set to Int32.MaxValue. Any stack depth
-			// is at most that value, so the next check always breaks.
+			// A break happens when the term stack has been popped back to the step level, or at
+			// once when a nonterminal breakpoint matches.
 			bool isBreakingOn = false;
 
 			debuggerState.IsBreakForCanMatch = isBreakForCanMatch;
@@ -105,6 +104,7 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 										NonTerminalProxy nonTerminalProxy = breakpoint.Symbol as NonTerminalProxy;
 										if ((nonTerminalProxy != null) && (nonTerminalProxy.NonTerminal == term.Symbol)) {
 											debuggerState.BreakTermStackLevel = Int32.MaxValue;
+											isBreakingOn = true;
 											break;
 										}
 									}
