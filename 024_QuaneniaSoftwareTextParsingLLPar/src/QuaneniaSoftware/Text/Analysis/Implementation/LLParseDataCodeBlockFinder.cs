@@ -62,7 +62,7 @@ namespace QuaneniaSoftware.Text.Analysis.Implementation
 							if ((node.StartOffset != null) && (node.EndOffset != null))
 							{
 								// Exclude nodes that don't fully contain the snapshot range.  If the start of both snapshot range and matching node is the same, they are allowed to match from there.
-								if ((node.StartOffset < snapshotRange.StartOffset) || 
+								if (((node.StartOffset < snapshotRange.StartOffset) && (node.EndOffset >= snapshotRange.EndOffset)) || 
 									((node.StartOffset == snapshotRange.StartOffset) && (node.EndOffset > snapshotRange.EndOffset)))
 								{
 									// Allow node to be excluded
