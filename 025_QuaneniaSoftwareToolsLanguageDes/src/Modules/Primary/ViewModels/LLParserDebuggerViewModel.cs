@@ -130,7 +130,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 				this.InputText = this.LanguageProject.ExampleText;
 
 				if ((this.LanguageProject.LLParser != null) && !string.IsNullOrEmpty(this.LanguageProject.LLParser.DebuggerAssemblyPath)) {
-					if (!this.OpenAssembly(this.LanguageProject.LLParser.DebuggerAssemblyPath, this.LanguageProject.LLParser.DebuggerParserTypeName)) {
+					if (!this.OpenAssembly(this.LanguageProject.LLParser.DebuggerAssemblyPath, this.LanguageProject.LLParser.DebuggerParserTypeName) && (this.LanguageProject.LLParser != null)) {
 						// A saved assembly that no longer loads is cleared from the project so it
 						// is not retried on the next open.
 						this.LanguageProject.LLParser.DebuggerAssemblyPath = null;
