@@ -108,6 +108,12 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes
             // ends.
             if (validationResult != null)
                 throw new ArgumentException(validationResult.ErrorMessage);
+            if (newValue == null)
+            {
+                this.DisplayValue = string.Empty;
+                this.BarData = string.Empty;
+                return;
+            }
 
             // The table is rebuilt on every update and is not shared between calls.
             var encodingTable = CreateEncodingTable();

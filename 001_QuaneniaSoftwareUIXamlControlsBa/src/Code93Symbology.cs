@@ -176,6 +176,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 			ValidationResult result = this.ValidateValue(newValue);
 			if (result != null)
 				throw new ArgumentException(result.ErrorMessage);
+			if (newValue == null) {
+				this.DisplayValue = string.Empty;
+				this.BarData = string.Empty;
+				return;
+			}
 
 			Dictionary<char, EncodingData> encodingTable = CreateEncodingTable();
 			StringBuilder checksumValue = new StringBuilder();
@@ -292,8 +297,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 		/// <c>null</c> if the value is valid; otherwise, an error message <see cref="ValidationResult"/>.
 		/// </returns>
 		public override ValidationResult ValidateValue(string value) {
-			// A null value counts as valid here. UpdateBarData then enumerates it, so the base
-			// class must not pass null through.
+			// A null value counts as valid here; UpdateBarData clears the bar data for it.
 			if (value == null)
 				return null;
 			// These are exactly the 43 non-shift data characters in the encoding table. '*' is

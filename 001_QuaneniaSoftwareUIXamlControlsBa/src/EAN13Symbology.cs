@@ -156,6 +156,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 			ValidationResult valResult = this.ValidateValue(newValue);
 			// Invalid input throws before any state changes.
 			if (valResult != null) throw new ArgumentException(valResult.ErrorMessage);
+			if (newValue == null) {
+				this.DisplayValue = string.Empty;
+				this.BarData = string.Empty;
+				return;
+			}
 
 			// Create strings for all instructions
 			string control = GetInstructionChar(LinearBarCodeSymbologyInstruction.Black1).ToString() + GetInstructionChar(LinearBarCodeSymbologyInstruction.White1) + GetInstructionChar(LinearBarCodeSymbologyInstruction.Black1);

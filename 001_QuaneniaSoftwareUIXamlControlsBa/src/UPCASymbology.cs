@@ -127,6 +127,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 			// Invalid input throws here, before BarData or DisplayValue is touched, so the
 			// previous bar pattern stays in place.
 			if (valResult != null) throw new ArgumentException(valResult.ErrorMessage);
+			if (newValue == null) {
+				this.DisplayValue = string.Empty;
+				this.BarData = string.Empty;
+				return;
+			}
 
 			// Create strings for all instructions
 			string control = Convert.ToChar(GetInstructionChar(LinearBarCodeSymbologyInstruction.Black1)).ToString() + GetInstructionChar(LinearBarCodeSymbologyInstruction.White1) + GetInstructionChar(LinearBarCodeSymbologyInstruction.Black1);

@@ -82,6 +82,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 			if (validationResult != null) {
 				throw new ArgumentException(validationResult.ErrorMessage);
 			}
+			if (newValue == null) {
+				this.DisplayValue = string.Empty;
+				this.BarData = string.Empty;
+				return;
+			}
 
 			var barInstruction = LinearBarCodeSymbology.GetInstructionChar(LinearBarCodeSymbologyInstruction.Black1);
 			var controlCharacterSequence = (barInstruction.ToString() +
