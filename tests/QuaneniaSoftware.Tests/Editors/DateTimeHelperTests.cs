@@ -92,6 +92,17 @@ namespace QuaneniaSoftware.Tests.Editors {
 		}
 
 		/// <summary>
+		/// Text that names no month fails the month part, though the culture's name lists end with an empty name.
+		/// </summary>
+		[Theory]
+		[InlineData("MMM")]
+		[InlineData("MMMM")]
+		[InlineData("MM")]
+		public void MonthPartRefusesOtherText(string format) {
+			Assert.False(new DateTimeMonthPart() { Format = format }.TryParseText("Xyz 5", 0, CultureInfo.InvariantCulture, out int offset));
+		}
+
+		/// <summary>
 		/// Spinning the month part steps by one or three months and snaps to the limit.
 		/// </summary>
 		[Theory]

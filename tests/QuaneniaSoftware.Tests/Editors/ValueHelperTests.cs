@@ -171,6 +171,17 @@ namespace QuaneniaSoftware.Tests.Editors {
 			Assert.Equal(expectedRed, request.Value.Value.R);
 		}
 
+		/// <summary>
+		/// Spinning a top corner with no limits steps that corner only, and not below zero.
+		/// </summary>
+		[Fact]
+		public void SpinningTopCornersWithoutLimits() {
+			var radius = new CornerRadius(2, 2, 2, 2);
+
+			Assert.Equal(new CornerRadius(3, 2, 2, 2), CornerRadiusHelper.IncrementTopLeft(radius, 1, null, null));
+			Assert.Equal(new CornerRadius(2, 0, 2, 2), CornerRadiusHelper.IncrementTopRight(radius, -5, null, null));
+		}
+
 		#endregion
 
 		#region Enumerations and identifiers
@@ -191,6 +202,7 @@ namespace QuaneniaSoftware.Tests.Editors {
 		/// </summary>
 		[Theory]
 		[InlineData("left side, top", true, true, Sides.Left | Sides.Top)]
+		[InlineData("left side, bottom", true, false, null)]
 		[InlineData("right", false, true, Sides.Right)]
 		[InlineData("4", false, false, null)]
 		public void EnumTextIsParsed(string text, bool useDisplayAttributes, bool expectedResult, Sides? expected) {
