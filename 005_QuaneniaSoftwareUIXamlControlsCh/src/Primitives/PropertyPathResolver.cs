@@ -51,9 +51,13 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 		private static PropertyInfo GetPropertyInfo(Type type, string propertyName) {
 			if (!string.IsNullOrEmpty(propertyName) && (type != null)) {
 				try {
-					// GetDeclaredProperty looks only at the given type itself, so a property that
-					// exists only on a base type is not found.
-					return type.GetTypeInfo().GetDeclaredProperty(propertyName);
+					// GetDeclaredProperty looks only at the given type itself, so each base type
+					// is searched in turn until the property is found.
+					for (var current = type; current != null; current = current.GetTypeInfo().BaseType) {
+						var declared = current.GetTypeInfo().GetDeclaredProperty(propertyName);
+						if (declared != null)
+							return declared;
+					}
 				}
 				catch (AmbiguousMatchException) { }
 			}
@@ -64,14 +68,17 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 		/// Returns the value at the path for the specified item.
 		/// </summary>
 		/// <param name="target">The item.</param>
-		/// <returns>The value; or <c>null</c> for a <c>null</c> item. A <c>null</c> met along the path is passed on.</returns>
+		/// <returns>The value; or <c>null</c> for a <c>null</c> item. A <c>null</c> met along the path gives <c>null</c>.</returns>
 		public object GetValue(object target) {
 			if (target == null)
 				return null;
 
 			var localTarget = target;
-			foreach (var func in this.getFuncs)
+			foreach (var func in this.getFuncs) {
+				if (localTarget == null)
+					return null;
 				localTarget = func(localTarget);
+			}
 
 			return localTarget;
 		}
