@@ -58,8 +58,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 					break;
 
 				case HorizontalAlignment.Stretch:
-					// Stretch fills the space from X to the panel's right edge.
-					width = size.Width - x;
+					// Stretch fills the space from X to the panel's right edge; an X beyond it
+					// gives a width of zero.
+					width = Math.Max(0, size.Width - x);
 					break;
 			}
 
@@ -79,7 +80,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 					break;
 
 				case VerticalAlignment.Stretch:
-					height = size.Height - y;
+					height = Math.Max(0, size.Height - y);
 					break;
 			}
 
