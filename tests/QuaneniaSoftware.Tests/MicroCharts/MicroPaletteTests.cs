@@ -43,6 +43,20 @@ namespace QuaneniaSoftware.Tests.MicroCharts {
 			Assert.Equal(new[] { red, blue }, palette.BaseColors);
 		}
 
+		/// <summary>
+		/// Setting the kind twice before the colors are read gives the second kind's colors.
+		/// </summary>
+		[Fact]
+		public void SecondKindReplacesTheFirst() {
+			var palette = new MicroPalette();
+
+			palette.Kind = MicroPaletteKind.Autumn;
+			palette.Kind = MicroPaletteKind.Sea;
+
+			Assert.Equal(MicroPaletteKind.Sea, palette.Kind);
+			Assert.Equal(UIColor.FromWebColor("#203968").ToColor(), palette.Colors[0]);
+		}
+
 	}
 
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives;
 using Xunit;
@@ -20,6 +21,22 @@ namespace QuaneniaSoftware.Tests.MicroCharts {
 		[InlineData(null, null)]
 		public void ValueListBecomesNumbers(string text, double[] expected) {
 			Assert.Equal(expected, MicroSeriesItemsSourceConverter.ConvertFromStringInternal(text)?.ToArray());
+		}
+
+		/// <summary>
+		/// A value list written in XAML uses the dot as decimal separator whatever the device's culture.
+		/// </summary>
+		[Fact]
+		public void DecimalPointHoldsUnderAnyCulture() {
+			var culture = CultureInfo.CurrentCulture;
+			try {
+				CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("de-DE");
+
+				Assert.Equal(new[] { 1.5, 2.25 }, MicroSeriesItemsSourceConverter.ConvertFromStringInternal("1.5;2.25").ToArray());
+			}
+			finally {
+				CultureInfo.CurrentCulture = culture;
+			}
 		}
 
 	}
