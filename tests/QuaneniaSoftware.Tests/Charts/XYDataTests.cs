@@ -19,6 +19,10 @@ namespace QuaneniaSoftware.Tests.Charts {
 			public double Amount { get; set; }
 		}
 
+		private class ReturnedSale : Sale {
+			public Sale Original { get; set; }
+		}
+
 		private class FakeSeries : IXYSeries {
 			private static readonly PropertyPathParser parser = new PropertyPathParser();
 
@@ -87,6 +91,18 @@ namespace QuaneniaSoftware.Tests.Charts {
 			Assert.Null(parser.ParsePropertyPath(null, typeof(Sale), true));
 			Assert.Equal(5.0, parser.ParsePropertyPath(null, typeof(double), false).GetValue(5.0));
 			Assert.Equal(typeof(string), parser.ParsePropertyPath("Month", typeof(Sale), false).PropertyType);
+		}
+
+		/// <summary>
+		/// A path reads properties that the items inherit, and a null met part way along it gives null.
+		/// </summary>
+		[Fact]
+		public void PropertyPathsReadInheritedPropertiesAndStopAtNull() {
+			var parser = new PropertyPathParser();
+			var item = new ReturnedSale() { Amount = 4.0 };
+
+			Assert.Equal(4.0, parser.ParsePropertyPath("Amount", typeof(ReturnedSale), false).GetValue(item));
+			Assert.Null(parser.ParsePropertyPath("Original.Amount", typeof(ReturnedSale), false).GetValue(item));
 		}
 
 		/// <summary>
