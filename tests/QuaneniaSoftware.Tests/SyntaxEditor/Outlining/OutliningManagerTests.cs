@@ -167,6 +167,24 @@ namespace QuaneniaSoftware.Tests.SyntaxEditor.Outlining {
 			Assert.Equal(0, manager.RootNode.Count);
 		}
 
+		[Fact]
+		public void DeletionPastTheEndOfANestedManualNodeRemovesItAndShrinksItsParentOnce() {
+			var document = CreateDocument();
+			var manager = document.OutliningManager;
+			document.OutliningMode = OutliningMode.Manual;
+			manager.AddManualNode(new TextSnapshotRange(document.CurrentSnapshot, 2, 18), null);
+			manager.AddManualNode(new TextSnapshotRange(document.CurrentSnapshot, 5, 10), null);
+			manager.AddManualNode(new TextSnapshotRange(document.CurrentSnapshot, 12, 16), null);
+
+			// The deletion starts inside [5,10) and runs past its end, so that node goes
+			document.DeleteText(TextChangeTypes.Delete, 7, 4, null);
+
+			var root = manager.RootNode;
+			Assert.Equal(1, root.Count);
+			Assert.Equal(new TextRange(2, 14), root[0].SnapshotRange.TextRange);
+			Assert.Equal(new[] { new TextRange(8, 12) }, root[0].Select(n => n.SnapshotRange.TextRange).ToArray());
+		}
+
 	}
 
 }
