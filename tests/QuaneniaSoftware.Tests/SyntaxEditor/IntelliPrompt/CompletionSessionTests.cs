@@ -33,6 +33,22 @@ namespace QuaneniaSoftware.Tests.SyntaxEditor.IntelliPrompt {
 		}
 
 		/// <summary>
+		/// Highlighting the typed text in an item does not keep the prefix matcher from matching that same text, by exact case.
+		/// </summary>
+		[Fact]
+		public void PrefixMatcherMatchesTextAlreadyHighlighted() {
+			var session = CreateSession("apple", "Apple", "Banana");
+			session.MatchOptions = CompletionMatchOptions.None;
+			var matcher = session.ItemMatchers.First(m => m.Key == "StartsWith");
+
+			matcher.GetHighlightedTextRanges(session, session.Items[1], "Ap");
+			var selection = matcher.Match(session, session.Items, "Ap", false);
+
+			Assert.NotNull(selection);
+			Assert.Equal("Apple", selection.Item.Text);
+		}
+
+		/// <summary>
 		/// With unmatched items filtered, the list keeps only the items the typed text matches.
 		/// </summary>
 		[Fact]
