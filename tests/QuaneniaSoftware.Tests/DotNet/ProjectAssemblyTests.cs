@@ -1,10 +1,13 @@
 using System.Linq;
+using QuaneniaSoftware.Text.Implementation;
+using QuaneniaSoftware.Text.Languages.DotNet;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet.Reflection;
 using QuaneniaSoftware.Text.Languages.DotNet.Resolution;
 using QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation;
 using QuaneniaSoftware.Text.Languages.VB.Implementation;
+using QuaneniaSoftware.Text.Parsing.Implementation;
 using Xunit;
 
 namespace QuaneniaSoftware.Tests.DotNet {
@@ -24,6 +27,16 @@ namespace QuaneniaSoftware.Tests.DotNet {
 
 		private static IResolverResultSet Resolve(IProjectAssembly projectAssembly, string dottedName) {
 			return projectAssembly.Resolver.Resolve(new ResolverRequest(ResolverTests.Name(dottedName)));
+		}
+
+		private static CompilationUnit ParseSource(string text) {
+			LLParser.LLParserTests.SetStrings();
+			var parser = new VBParser();
+			return Assert.IsType<CompilationUnit>(((IDotNetParseData)parser.Parse(new ParseRequest("test", new StringTextBufferReader(text), parser, null))).Ast);
+		}
+
+		private static string[] ExtensionMethodNames(IProjectAssembly projectAssembly, string namespaceName) {
+			return projectAssembly.Namespaces.Single(n => n.FullName == namespaceName).ExtensionMethods.Select(m => m.Name).OrderBy(n => n).ToArray();
 		}
 
 		[Fact]
@@ -47,6 +60,27 @@ namespace QuaneniaSoftware.Tests.DotNet {
 			Assert.True(projectAssembly.SourceFiles.Remove("File1.vb"));
 			Assert.True(projectAssembly.SourceFiles.Remove("File2.vb"));
 			Assert.Empty(Resolve(projectAssembly, "Sample.Gadget").Results);
+		}
+
+		[Fact]
+		public void ExtensionMethodsJoinAndLeaveWithTheirSourceFile() {
+			const string ModuleText = "Namespace Sample\nModule Helpers\n<Extension()> Public Function {0}(s As String) As String\nReturn s\nEnd Function\nEnd Module\nEnd Namespace\n";
+			var projectAssembly = new VBProjectAssembly("Project");
+			projectAssembly.SourceFiles.Add("Widget.vb", CreateSource("Widget"));
+			projectAssembly.SourceFiles.Add("Gadget.vb", ParseSource("Namespace Other\nClass Gadget\nEnd Class\nEnd Namespace\n"));
+			Assert.Empty(ExtensionMethodNames(projectAssembly, "Sample"));
+			Assert.Empty(ExtensionMethodNames(projectAssembly, "Other"));
+
+			// A module added later joins its own namespace only.
+			projectAssembly.SourceFiles.Add("File1.vb", ParseSource(string.Format(ModuleText, "Twice")));
+			Assert.Equal(new[] { "Twice" }, ExtensionMethodNames(projectAssembly, "Sample"));
+			Assert.Empty(ExtensionMethodNames(projectAssembly, "Other"));
+
+			// The module declared in two files loses only the methods of the removed file.
+			projectAssembly.SourceFiles.Add("File2.vb", ParseSource(string.Format(ModuleText, "Thrice")));
+			Assert.Equal(new[] { "Thrice", "Twice" }, ExtensionMethodNames(projectAssembly, "Sample"));
+			Assert.True(projectAssembly.SourceFiles.Remove("File1.vb"));
+			Assert.Equal(new[] { "Thrice" }, ExtensionMethodNames(projectAssembly, "Sample"));
 		}
 	}
 }
