@@ -105,6 +105,20 @@ namespace QuaneniaSoftware.Tests.Python {
 			Assert.Equal(OperatorKind.Multiplication, Assert.IsType<BinaryOperatorExpression>(minus.RightExpression).Operator);
 		}
 
+		/// <summary>
+		/// Trailers after a subscription are chained onto it.
+		/// </summary>
+		[Fact]
+		public void ParsesTrailersAfterSubscription() {
+			SetStrings();
+			var data = PythonParser.ParseExpression(PythonVersion.Version3, "a[0].b");
+
+			var attribute = Assert.IsType<AttributeReferenceExpression>(data.Ast);
+			Assert.Equal("b", attribute.Name.Text);
+			var subscription = Assert.IsType<SubscriptionExpression>(attribute.TargetExpression);
+			Assert.Equal("a", Assert.IsType<SimpleName>(subscription.TargetExpression).Text);
+		}
+
 	}
 
 }

@@ -77,6 +77,32 @@ namespace QuaneniaSoftware.Tests.Python {
 			Assert.Contains("greet", members.Resolve().Results.Select(r => r.Name));
 		}
 
+		/// <summary>
+		/// In the argument list of a call of a class, the context resolves an instance of that class.
+		/// </summary>
+		[Fact]
+		public void ContextInCallOfClassResolvesItsInstance() {
+			const string text = "class Greeter(object):\n    def __init__(self, name):\n        pass\n\nGreeter(\n";
+			PythonParserTests.SetStrings();
+			var project = new Project(PythonVersion.Version3);
+			var language = new SyntaxLanguage("Python");
+			language.RegisterLexer(new PythonLexer(PythonVersion.Version3));
+			language.RegisterParser(new PythonParser(PythonVersion.Version3));
+			language.RegisterProject(project);
+			var document = new CodeDocument();
+			document.Language = language;
+			document.FileName = "greeting.py";
+			document.SetText(text);
+			project.ActiveModules.Add(document.FileName, (CompilationUnit)((IPythonParseData)document.ParseData).Ast);
+
+			var context = new PythonContextFactory().CreateContext(new TextSnapshotOffset(document.CurrentSnapshot, text.IndexOf("Greeter(\n") + 8), PythonContextKind.ContainingInvocation);
+
+			var result = Assert.Single(context.Resolve().Results);
+			Assert.Equal(ResolverResultKind.Type, result.Kind);
+			Assert.Equal("Greeter", result.Name);
+			Assert.True(result.TypeIsInstance);
+		}
+
 		[Theory]
 		[InlineData(PythonVersion.Version2)]
 		[InlineData(PythonVersion.Version3)]
@@ -116,6 +142,27 @@ namespace QuaneniaSoftware.Tests.Python {
 			Assert.Equal(new[] { "self", "name", "punctuation" }, method.Parameters.Select(p => p.Name));
 			Assert.Equal(module.Variables.Select(v => v.Name), loadedModule.Variables.Select(v => v.Name));
 			Assert.Equal(module.Imports.Count, loadedModule.Imports.Count);
+		}
+
+		/// <summary>
+		/// A built-in base type, written at the end of the package, is kept when the package is read back.
+		/// </summary>
+		[Fact]
+		public void PackageSerializerKeepsBuiltinBaseType() {
+			IProject project;
+			CompilationUnit unit;
+			ResolveLastStatements(out project, out unit, 1);
+			var module = project.Resolver.LoadAndResolveModule(Path.Combine("lib", "greeting.py"), unit, false);
+			var package = new PackageDefinition(PythonVersion.Version3, "lib");
+			package.modules = ModuleDefinitionCollection.Create(new[] { module });
+
+			var serializer = new PackageSerializer();
+			var stream = new MemoryStream();
+			serializer.SaveToStream(package, stream, 1234);
+			var loaded = serializer.LoadFromStream(new MemoryStream(stream.ToArray()));
+
+			var type = Assert.Single(Assert.Single(loaded.Modules).Types);
+			Assert.Equal("object", Assert.Single(type.BaseTypes).Name);
 		}
 
 	}
