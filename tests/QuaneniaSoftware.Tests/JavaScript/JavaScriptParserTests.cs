@@ -104,6 +104,16 @@ namespace QuaneniaSoftware.Tests.JavaScript {
 		}
 
 		/// <summary>
+		/// Recovery from a fault inside a block stops at the block's closing brace, so the declarations after it are kept.
+		/// </summary>
+		[Fact]
+		public void RecoveryInBlockStopsAtItsClosingBrace() {
+			IJavaScriptParseData data = Parse("function f() {\n\tvar = 3\n}\nfunction g() {\n\treturn 1;\n}\n");
+
+			Assert.Equal(new[] { "f", "g" }, ((CompilationUnit)data.Ast).SourceElements.Select(e => ((FunctionDeclaration)e).Name.Text));
+		}
+
+		/// <summary>
 		/// The lexer tells a regular expression from a division by what comes before the slash, and reads numbers,
 		/// strings, comments, keywords and the longest operator.
 		/// </summary>
