@@ -312,9 +312,9 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 				return leftAlternation;
 			}
 			else if ((rightAlternation != null) && (rightAlternation.Productions != null)) {
-				// The left operand is appended after the existing branches, so here it ends up
-				// last rather than first.
-				rightAlternation.Productions.Add(left);
+				// The left operand is inserted before the existing branches, keeping the written
+				// order.
+				rightAlternation.Productions.Insert(0, left);
 
 				return rightAlternation;
 			}
