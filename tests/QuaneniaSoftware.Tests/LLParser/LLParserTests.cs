@@ -118,6 +118,23 @@ namespace QuaneniaSoftware.Tests.LLParser {
 		}
 
 		/// <summary>
+		/// A node that ends inside the range does not contain it: from an operand into the next statement, only the program
+		/// does.
+		/// </summary>
+		[Fact]
+		public void CodeBlockFinderSkipsNodesEndingInsideTheRange() {
+			CodeDocument document = CreateDocument("a = 1 + b;\nc = 3;");
+			CalcParser parser = new CalcParser(new CalcGrammar());
+			ParseRequest request = new ParseRequest("calc", document.CurrentSnapshot.GetReader(0).BufferReader, parser, document);
+			request.Snapshot = document.CurrentSnapshot;
+			document.ParseData = parser.Parse(request);
+
+			TextSnapshotRange found = new LLParseDataCodeBlockFinder().FindContaining(new TextSnapshotRange(document.CurrentSnapshot, 8, 12));
+
+			Assert.Equal(new[] { 0, 17 }, new[] { found.StartOffset, found.EndOffset });
+		}
+
+		/// <summary>
 		/// A grammar that cannot be parsed LL throws when it is compiled: left recursion, two alternatives that start with the
 		/// same terminal, and a quantifier whose maximum is below its minimum.
 		/// </summary>
@@ -190,6 +207,24 @@ namespace QuaneniaSoftware.Tests.LLParser {
 			Assert.Equal("Expression@11", Where(debugger));
 			debugger.Start();
 			Assert.Equal(DebuggerMode.Stopped, debugger.Mode);
+		}
+
+		/// <summary>
+		/// A breakpoint on a non-terminal stops at the reference to it, before any term of its production.
+		/// </summary>
+		[Fact]
+		public void DebuggerBreaksAtTheNonTerminalOfTheBreakpoint() {
+			SyntaxLanguage language = new SyntaxLanguage("Calc");
+			language.RegisterService<IParser>(new CalcParser(new CalcGrammar()));
+			CodeDocument document = CreateDocument("a = 1;");
+			document.Language = language;
+			Debugger debugger = new Debugger();
+			debugger.Attach(document);
+			debugger.State.AddBreakpoint(debugger.State.NonTerminals.Single(n => n.Key == "Expression"));
+
+			debugger.Start();
+
+			Assert.Equal("NonTerminal 'Expression'", debugger.State.TermStack.Peek().ToString());
 		}
 
 	}
