@@ -119,6 +119,23 @@ namespace QuaneniaSoftware.Tests.Python {
 			Assert.Equal("a", Assert.IsType<SimpleName>(subscription.TargetExpression).Text);
 		}
 
+		/// <summary>
+		/// A chain of operators of one level groups from the left however long it is.
+		/// </summary>
+		[Fact]
+		public void GroupsALongChainOfOneLevelFromTheLeft() {
+			SetStrings();
+			var data = PythonParser.ParseExpression(PythonVersion.Version3, "a - b - c - d");
+
+			// ((a - b) - c) - d
+			var outer = Assert.IsType<BinaryOperatorExpression>(data.Ast);
+			Assert.Equal("d", Assert.IsType<SimpleName>(outer.RightExpression).Text);
+			var middle = Assert.IsType<BinaryOperatorExpression>(outer.LeftExpression);
+			Assert.Equal("c", Assert.IsType<SimpleName>(middle.RightExpression).Text);
+			var inner = Assert.IsType<BinaryOperatorExpression>(middle.LeftExpression);
+			Assert.Equal(new[] { "a", "b" }, new[] { inner.LeftExpression, inner.RightExpression }.Select(e => Assert.IsType<SimpleName>(e).Text));
+		}
+
 	}
 
 }
