@@ -224,56 +224,56 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 			// Walks data module positions in the zigzag order: two-column strips from the right
 			// edge, alternating up and down, taking the right column before the left in each row.
 			var goUpward = true;
-			var l = dimensions - 2;
-			var tempL = dimensions;
-			var lIndex = 0;
+			var column = dimensions - 2;
+			var row = dimensions;
+			var rightColumnParity = 0;
 			while (true) {
 				var addPoint = true;
 				
 				if (goUpward) {
-					// lIndex is the parity of the right column in the current strip; it flips to 1
+					// rightColumnParity is the parity of the right column in the current strip; it flips to 1
 					// once the strip crosses the vertical timing column at 6, so pairing stays
 					// consistent.
-					if (l % 2 == lIndex) l--;
+					if (column % 2 == rightColumnParity) column--;
 					else {
-						l++;
-						tempL--;
+						column++;
+						row--;
 					}
 				}
 				else {
-					if (l % 2 == lIndex) l--;
+					if (column % 2 == rightColumnParity) column--;
 					else {
-						l++;
-						tempL++;
+						column++;
+						row++;
 					}
 				}
 
 				// Stepping past the top or bottom edge reverses direction and moves left one
-				// strip; tempL is pulled back onto the edge row.
-				if ((tempL < 0 || tempL >= dimensions)) {
-					tempL += goUpward ? 1 : -1;
+				// strip; row is pulled back onto the edge row.
+				if ((row < 0 || row >= dimensions)) {
+					row += goUpward ? 1 : -1;
 					goUpward = !goUpward;
-					l -= 2;
+					column -= 2;
 				
 					// Column 6 holds the vertical timing pattern, so the strip that would start
 					// there shifts left by one.
-					if (l == 6) {
-						l--;
-						lIndex = 1;
+					if (column == 6) {
+						column--;
+						rightColumnParity = 1;
 					}
 				}
 
 				// These three checks skip the finder patterns, separators and format areas in the
 				// three corners (9x9 top-left, 8-wide at the other two).
-				if (l < 9 && tempL < 9) addPoint = false;
-				if (l < 9 && tempL >= dimensions - 8) addPoint = false;
-				if (l >= dimensions - 8 && tempL < 9) addPoint = false;
-				if (tempL == 6) addPoint = false;
+				if (column < 9 && row < 9) addPoint = false;
+				if (column < 9 && row >= dimensions - 8) addPoint = false;
+				if (column >= dimensions - 8 && row < 9) addPoint = false;
+				if (row == 6) addPoint = false;
 				// Versions above 6 reserve two 6x3 version-information blocks next to the
 				// top-right and bottom-left finders.
 				if ((int)version > 5) {
-					if (l >= dimensions - 7 - 4 && l <= dimensions - 7 - 1 && tempL >= 0 && tempL <= 6) addPoint = false;
-					if (l >= 0 && l <= 6 && tempL >= dimensions - 7 - 4 && tempL <= dimensions - 7 - 1) addPoint = false;
+					if (column >= dimensions - 7 - 4 && column <= dimensions - 7 - 1 && row >= 0 && row <= 6) addPoint = false;
+					if (column >= 0 && column <= 6 && row >= dimensions - 7 - 4 && row <= dimensions - 7 - 1) addPoint = false;
 				}
 				
 				// Same alignment-pattern skip list as the placement loop above; any 5x5 area
@@ -285,7 +285,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 						if (positionIndexX == aptPosSequences - 1 && positionIndexY == 0) continue;
 						var x = AlignmentPatternPositionsTable[versionIndex, positionIndexX].Value;
 						var y = AlignmentPatternPositionsTable[versionIndex, positionIndexY].Value;
-						if (Math.Abs(l - x) <= 2 && Math.Abs(tempL - y) <= 2) {
+						if (Math.Abs(column - x) <= 2 && Math.Abs(row - y) <= 2) {
 							addPoint = false;
 							break;
 						}
@@ -295,8 +295,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 
 				// The check comes after the skip tests so the final step off the left edge is
 				// never recorded.
-				if (l < 0) break;
-				if (addPoint)  points.Add(new ValueSet<int, int>(l, tempL));
+				if (column < 0) break;
+				if (addPoint)  points.Add(new ValueSet<int, int>(column, row));
 			}
 
 			// Codeword bits go most significant first; each lands on all eight grids, XORed with
