@@ -136,7 +136,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 			// Determine symbol version
 			QrVersion version;
 			if (this.Version != null) version = this.Version.Value;
-			else version = QrCodeSymbology.GetOptimialVersion(data, level, encodingMode);
+			else version = QrCodeSymbology.GetOptimalVersion(data, level, encodingMode);
 			
 			// 1) Encode data
 			var bitStream = QrCodeSymbology.EncodeData(data, encodingMode, level, version);

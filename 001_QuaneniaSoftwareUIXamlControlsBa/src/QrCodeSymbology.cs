@@ -670,7 +670,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
     /// <param name="errorCorrectionLevel">The error correction level.</param>
     /// <param name="encodingMode">The encoding mode.</param>
     /// <exception cref="InvalidOperationException">The highest version (40) symbol is overfilled with the specified data.</exception>
-    private static QrVersion GetOptimialVersion(string value, QrErrorCorrectionLevel errorCorrectionLevel, QrEncodingMode encodingMode) {
+    private static QrVersion GetOptimalVersion(string value, QrErrorCorrectionLevel errorCorrectionLevel, QrEncodingMode encodingMode) {
       QrVersion? version = null;
       int dataCapacity;
       int valueLength = (encodingMode == QrEncodingMode.Binary) ? QrCodeSymbology.GetBinaryBytes(value).Length : value.Length;
