@@ -771,11 +771,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
     /// <param name="version">The version.</param>
     private static void PadCodewords(List<byte> codewords, QrErrorCorrectionLevel errorCorrectionLevel, QrVersion version) {
       // The capacity here is counted in bits, not bytes.
-      int datarlength = QrCodeSymbology.MaxDataBits[new ValueSet<QrVersion, QrErrorCorrectionLevel?>(version, errorCorrectionLevel)];
+      int maxBitLength = QrCodeSymbology.MaxDataBits[new ValueSet<QrVersion, QrErrorCorrectionLevel?>(version, errorCorrectionLevel)];
       int totalBitLength = codewords.Count * 8;
       // Integer division drops any leftover bits smaller than one byte. If the codewords already
       // fill or exceed the capacity, the result is zero or negative, and no padding is added.
-      int paddingBytes = ((datarlength - totalBitLength) / 8);
+      int paddingBytes = ((maxBitLength - totalBitLength) / 8);
 
       bool isPad3 = true;
       while (paddingBytes > 0) {
