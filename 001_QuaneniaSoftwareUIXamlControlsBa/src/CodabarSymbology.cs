@@ -209,11 +209,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes
 
 			// These are the only characters allowed between the start and stop characters. A–D
 			// inside the value are rejected even though they are in the encoding table.
-			const string CODABARCHARACTERS = "0123456789-$:/.+";
+			const string allowedChars = "0123456789-$:/.+";
 			// Validate the inner content
 			for (var i = 1; i < (value.Length - 1); i++)
 			{
-				var isValidContentChar = CODABARCHARACTERS.IndexOf(value[i]) != -1;
+				var isValidContentChar = allowedChars.IndexOf(value[i]) != -1;
 				if (!isValidContentChar)
 					return new ValidationResult(string.Format(CultureInfo.CurrentCulture, "The value '{0}' cannot be used with Codabar because the character '{1}' within the content of the value is not able to be encoded by this symbology.", value, value[i]));
 			}
