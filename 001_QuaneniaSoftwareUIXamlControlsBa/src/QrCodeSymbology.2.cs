@@ -159,21 +159,21 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 			// 7) Create base grid barcode data
 			var versionIndex = Versions[version] - 1;
 			// The quiet zone is four modules wide on every side.
-			this.QuietZoneThickness = new Thickness(4 * this.CellSize);
+			this.QuietZoneThickness = new Thickness(QrCodeSymbology.QuietZoneThicknessMultiplier * this.CellSize);
 			// Side length grows by 4 modules per version, e.g. version 1 gives 21 and version 10
 			// gives 57.
-			var dimensions = 17 + 4 * Versions[version];
+			var dimensions = 17 + QrCodeSymbology.VersionStepSize * Versions[version];
 			var baseGridData = new bool[dimensions, dimensions];
 			
 				// Add finder patterns
 				QrCodeSymbology.AddFinderPattern(baseGridData, 0, 0);
 				// Finders go at three corners, with the bottom-right left open; each is 7 modules
-				// wide, hence the dimensions - 7 offset.
-				QrCodeSymbology.AddFinderPattern(baseGridData, dimensions - 7, 0);
-				QrCodeSymbology.AddFinderPattern(baseGridData, 0, dimensions - 7);
+				// wide, hence the dimensions - FinderPatternSize offset.
+				QrCodeSymbology.AddFinderPattern(baseGridData, dimensions - QrCodeSymbology.FinderPatternSize, 0);
+				QrCodeSymbology.AddFinderPattern(baseGridData, 0, dimensions - QrCodeSymbology.FinderPatternSize);
 				
 				// Add timing patterns
-				for (int n = 8; n < dimensions - 7 - 1; n++) {
+				for (int n = 8; n < dimensions - QrCodeSymbology.FinderPatternSize - QrCodeSymbology.SeparatorThickness; n++) {
 					// Timing modules alternate starting dark at index 8 and run between the finder
 					// separators along row and column 6.
 					var set = n % 2 == 0;
@@ -272,8 +272,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 				// Versions above 6 reserve two 6x3 version-information blocks next to the
 				// top-right and bottom-left finders.
 				if ((int)version > 5) {
-					if (column >= dimensions - 7 - 4 && column <= dimensions - 7 - 1 && row >= 0 && row <= 6) addPoint = false;
-					if (column >= 0 && column <= 6 && row >= dimensions - 7 - 4 && row <= dimensions - 7 - 1) addPoint = false;
+					if (column >= dimensions - QrCodeSymbology.FinderPatternSize - 4 && column <= dimensions - QrCodeSymbology.FinderPatternSize - QrCodeSymbology.SeparatorThickness && row >= 0 && row <= 6) addPoint = false;
+					if (column >= 0 && column <= 6 && row >= dimensions - QrCodeSymbology.FinderPatternSize - 4 && row <= dimensions - QrCodeSymbology.FinderPatternSize - QrCodeSymbology.SeparatorThickness) addPoint = false;
 				}
 				
 				// Same alignment-pattern skip list as the placement loop above; any 5x5 area
