@@ -57,7 +57,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 			string[] extendedTable = Code39ExtendedSymbology.CreateExtendedCharacterTable();
 			// This would go out of range for codes of 128 and above, so ValidateValue must reject
 			// them before bar data is built.
-			return extendedTable[(int)ch];
+			return extendedTable[ch];
 		}
 
 		/// <summary>

@@ -30,7 +30,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 			// The table is rebuilt on every call, and this happens twice per character for each
 			// update.
 			string[] extendedTable = Code39ExtendedSymbology.CreateExtendedCharacterTable();
-			string result = extendedTable[(int)ch];
+			string result = extendedTable[ch];
 			// Two-character entries are shift pairs. Their leading '$', '%', '/' or '+' is
 			// replaced by the dedicated shift character, so the pair encodes as a shift and not as
 			// the literal punctuation that Code 39 Extended uses.

@@ -253,7 +253,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
             darkModuleCount++;
         }
       }
-      double darkPercent = ((double)darkModuleCount / (double)(dataSize * dataSize)) * 100;
+      double darkPercent = ((double)darkModuleCount / (dataSize * dataSize)) * 100;
       // The integer cast truncates toward zero, and Abs makes the result symmetric. Example: 43%
       // dark gives (50-43)/5 = 1.4, truncated to 1, for a penalty of 10.
       int ratio = Math.Abs((int)((50 - darkPercent) / 5));
