@@ -55,19 +55,19 @@ namespace QuaneniaSoftware.UI.Xaml.Extensions {
 			var p0 = polygonPoints.Last();	// Start with the last point in the list, which generates the last polygon side
 			foreach (var p1 in polygonPoints) {
 				// Define the left and right points of the polygon side
-				var p0p = p1;
-				var p1p = p0;
-				// p0p is ordered as the left end and p1p as the right end, so the
+				var left = p1;
+				var right = p0;
+				// The ends are ordered with the smaller X in left, so the
 				// cross-multiplication below compares against the edge on a consistent side.
 				if (p1.X > p0.X) {
-					p0p = p0;
-					p1p = p1;
+					left = p0;
+					right = p1;
 				}
 				
 				// Start by testing the X-axis and invert the inPolygon flag if we are on the correct X side
 				if (p1.X < point.X == point.X <= p0.X) {
 					// Check deltaX of point Y component with deltaX of both side points Y components
-					if ((long)((long)point.Y - (long)p0p.Y) * (long)(p1p.X - p0p.X) < (long)((long)p1p.Y - (long)p0p.Y) * (long)(point.X - p0p.X))
+					if ((long)((long)point.Y - (long)left.Y) * (long)(right.X - left.X) < (long)((long)right.Y - (long)left.Y) * (long)(point.X - left.X))
 						inPolygon = !inPolygon;
 				}
 
