@@ -67,7 +67,7 @@ namespace QuaneniaSoftware.UI.Xaml.Extensions {
 				// Start by testing the X-axis and invert the inPolygon flag if we are on the correct X side
 				if (p1.X < point.X == point.X <= p0.X) {
 					// Check deltaX of point Y component with deltaX of both side points Y components
-					if ((long)((long)point.Y - (long)left.Y) * (long)(right.X - left.X) < (long)((long)right.Y - (long)left.Y) * (long)(point.X - left.X))
+					if (((long)point.Y - (long)left.Y) * (long)(right.X - left.X) < ((long)right.Y - (long)left.Y) * (long)(point.X - left.X))
 						inPolygon = !inPolygon;
 				}
 
