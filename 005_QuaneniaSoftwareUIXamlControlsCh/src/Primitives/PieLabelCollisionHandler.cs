@@ -113,10 +113,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 				double newLabelTop = label.Top + labelSize.Height + 1;
 
 				var collidingLabels = GetCollidingLabels(label, sortedLabels);
-				foreach (var collidinLabel in collidingLabels) {
-					var labelSize2 = GetMeasuredSize(collidinLabel);
-					collidinLabel.Top = newLabelTop;
-					newLabelTop = collidinLabel.Top + labelSize2.Height + 1;
+				foreach (var collidingLabel in collidingLabels) {
+					var collidingLabelSize = GetMeasuredSize(collidingLabel);
+					collidingLabel.Top = newLabelTop;
+					newLabelTop = collidingLabel.Top + collidingLabelSize.Height + 1;
 				}
 			}
 		}
