@@ -248,11 +248,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Palettes {
 					for (int colorCounter = 0; colorCounter < this.baseColors.Count; colorCounter++) {
 						var color = UIColor.FromColor(this.baseColors[colorCounter]);
 						if (counter > 0) {
-							var flag = (color.W3CBrightness > 178);
+							var isBright = (color.W3CBrightness > 178);
 							// Bright colors (W3C brightness above 178) take -10 and then -25, so
 							// both of their shades are darker. All other colors take -16 and then
 							// +29, one darker shade and one lighter shade.
-							var amount = ((flag ? decrementAmounts[counter - 1] : incrementAmounts[counter - 1]));
+							var amount = ((isBright ? decrementAmounts[counter - 1] : incrementAmounts[counter - 1]));
 							// A negative amount scales lightness down by that percent, for example
 							// 0.8 with -10 gives 0.72. A positive amount moves lightness that
 							// percent of the way toward 1, for example 0.4 with +29 gives 0.4 +
