@@ -52,14 +52,14 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 			var left = position - (tsize.Width / 2);
 			var ticksOffset = 0d;
 			if (AxisPlotter.AreMajorTicksVisible)
-				ticksOffset = 10;
+				ticksOffset = MajorTickSize;
 			// This is 10 pixels for major ticks plus a 3 pixel gap. At the near edge, top is 13
 			// with ticks and 3 without. At the far edge with plot height 50 and label height 12,
 			// it is 50 - 10 - 3 - 12 = 25.
-			var ticksAndLabelOffset = ticksOffset + 3;
+			var ticksAndLabelOffset = ticksOffset + LabelMargin;
 			var top = ticksAndLabelOffset;
 			if (AxisPlotter.Position == AxisPosition.FarEdge)
-				top = (plotSize.Height - ticksOffset) - 3 - tsize.Height;
+				top = (plotSize.Height - ticksOffset) - LabelMargin - tsize.Height;
 			return new Point(left, top);
 		}
 		#endregion
@@ -77,10 +77,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 			// The right edge of a rotated label sits at the tick, and its vertical center is at 13
 			// (10 tick plus 3 gap). The 10 is used here whether or not ticks are visible.
 			var left = position - tsize.Width;
-			var ticks = 10;
+			var ticks = MajorTickSize;
 			var output = 13d - (tsize.Height / 2);
 			if (AxisPlotter.Position == AxisPosition.FarEdge)
-				output = (plotSize.Height - ticks) - 3 - tsize.Height / 2;
+				output = (plotSize.Height - ticks) - LabelMargin - tsize.Height / 2;
 			return new Point(left, output);
 		}
 		#endregion
@@ -143,7 +143,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 
 			// If ticks are visible, add the length of the tick content
 			if (AreAnyTicksVisible(availableSize))
-				height += 10;
+				height += MajorTickSize;
 
 			// If the labels are visible, add the height of all labels
 			if (AxisPlotter.AreLabelsVisible) {
@@ -153,7 +153,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 				height += labelHeight;
 				// The 3 pixel gap is added only when some label has height.
 				if (labelHeight > 0)
-					height += 3;
+					height += LabelMargin;
 			}
 
 			// Add the padding to the height
