@@ -57,7 +57,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 		private IXYAxisPlotter CreateXAxisPlotter(XYSeriesBase series, Type xType) {
 			IXYAxisPlotter axis;
 			// Null data points pass a null count to the factory rather than throwing.
-			long? dataPointCount = series.DataPoints == null ? (long?)null : series.DataPoints.DataPointCountBeforeSlotting;
+			long? dataPointCount = series.DataPoints == null ? null : series.DataPoints.DataPointCountBeforeSlotting;
 			if (series.XAxis != null) {
 				// One plotter per explicit axis, so several series bound to the same axis share
 				// its plotter.
@@ -85,7 +85,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives {
 		/// the result is checked against percentage stacking.
 		/// </summary>
 		private IXYAxisPlotter CreateYAxisPlotter(XYSeriesBase series, Type yType) {
-			long? dataPointCount = series.DataPoints == null ? (long?)null : series.DataPoints.DataPointCountBeforeSlotting;
+			long? dataPointCount = series.DataPoints == null ? null : series.DataPoints.DataPointCountBeforeSlotting;
 			IXYAxisPlotter axis;
 			if (series.YAxis != null) {
 				if (!this.cachedAxisToPlotterMapping.TryGetValue(series.YAxis, out axis)) {

@@ -207,7 +207,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Charts.Primitives
       }
 
       Double divisorAsDouble = Convert.ToDouble(right, System.Globalization.CultureInfo.InvariantCulture);
-      return (divisorAsDouble == 0d) ? (Double)0 : (Convert.ToDouble(left, System.Globalization.CultureInfo.InvariantCulture) / divisorAsDouble);
+      return (divisorAsDouble == 0d) ? 0d : (Convert.ToDouble(left, System.Globalization.CultureInfo.InvariantCulture) / divisorAsDouble);
     }
 
     /// <summary>
