@@ -158,28 +158,28 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.Editors {
 		/// <param name="items">The items to bind to.</param>
 		/// <param name="selector">The function to determine the grouping display text for an item.</param>
 		protected static IEnumerable<JumpListGrouping<TItem>> CreateCharacterJumpListGroupings<TItem>(IEnumerable<TItem> items, Func<TItem, string> selector) {
-			var cgs = new CharacterGroupings();
+			var characterGroupings = new CharacterGroupings();
 			// Only labels with at least one character become groups, so every group key is
 			// non-empty.
-			var glabels = cgs.Where(cg => (cg.Label.Count() >= 1)).Select(cg => cg.Label);
+			var labels = characterGroupings.Where(grouping => (grouping.Label.Count() >= 1)).Select(grouping => grouping.Label);
 			// Maps each label returned by Lookup to the key shown in the jump list. Most labels
 			// map to themselves; only "..." is renamed below.
-			var gmap2 = glabels.ToDictionary(l => l, l => l);
+			var groupKeyByLabel = labels.ToDictionary(l => l, l => l);
 			// The "..." catch-all group is shown as a globe instead, but items that Lookup places
 			// there still land in it through this map.
-			if (gmap2.ContainsKey("..."))
-				gmap2["..."] = "🌐";
+			if (groupKeyByLabel.ContainsKey("..."))
+				groupKeyByLabel["..."] = "🌐";
 			// Builds one group for every label, so letters with no items still appear as empty
 			// groups in the zoomed-out grid. Groups keep the order CharacterGroupings gives them.
-			var groups = gmap2.Select(k => new JumpListGrouping<TItem>(k.Value)).ToDictionary(g => g.Key, g => g);
+			var groups = groupKeyByLabel.Select(k => new JumpListGrouping<TItem>(k.Value)).ToDictionary(g => g.Key, g => g);
 			// Items are sorted before they are added, so each group's list is already in display
 			// order.
-			var list = items.OrderBy(item => selector(item));
-			foreach (var item in list) {
+			var sortedItems = items.OrderBy(item => selector(item));
+			foreach (var item in sortedItems) {
 				var display = selector(item);
-				// Finds the group twice: Lookup gives the language's label for the text, and gmap2
+				// Finds the group twice: Lookup gives the language's label for the text, and groupKeyByLabel
 				// turns that label into the group key.
-				groups[gmap2[cgs.Lookup(display)]].Add(item);
+				groups[groupKeyByLabel[characterGroupings.Lookup(display)]].Add(item);
 			}
 			return groups.Select(g => g.Value);
 		}
