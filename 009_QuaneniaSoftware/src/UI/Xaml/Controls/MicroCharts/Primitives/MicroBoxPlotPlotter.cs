@@ -98,12 +98,12 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 
 			//   Calculate quartiles - lower
 			if (this.values.Count() > 2) {
-				// The cast binds before the division, so (Int32)(middleleft - 1)/2 is integer
-				// division. For n=8: middleleft=3.5, Q1 averages values[1] and values[2], Q3
+				// The cast binds before the division, so (Int32)(medianPosition - 1)/2 is integer
+				// division. For n=8: medianPosition=3.5, Q1 averages values[1] and values[2], Q3
 				// averages values[5] and values[6]. For n=7: Q1=values[1], Q3=values[5].
-				Double middleleft = this.values.GetUpperBound(0)/2d;
-				this.lowerQuartileValue = (this.values[(Int32)(middleleft - 1)/2] + this.values[(Int32)Math.Ceiling((middleleft - 1)/2f)])/2;
-				this.upperQuartileValue = (this.values[(Int32)(((middleleft + 1)/2f) + middleleft)] + this.values[(Int32)Math.Ceiling(((middleleft + 1)/2f) + middleleft)])/2;
+				Double medianPosition = this.values.GetUpperBound(0)/2d;
+				this.lowerQuartileValue = (this.values[(Int32)(medianPosition - 1)/2] + this.values[(Int32)Math.Ceiling((medianPosition - 1)/2f)])/2;
+				this.upperQuartileValue = (this.values[(Int32)(((medianPosition + 1)/2f) + medianPosition)] + this.values[(Int32)Math.Ceiling(((medianPosition + 1)/2f) + medianPosition)])/2;
 			}
 			else {
 				//  edge cases
