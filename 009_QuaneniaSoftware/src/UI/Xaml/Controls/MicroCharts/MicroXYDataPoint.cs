@@ -8,7 +8,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts
     /// </summary>
     public class MicroXYDataPoint : MicroDataPointBase
     {
-        #region Prperties
+        #region Properties
 
         /// <summary>
         /// Gets the associated parent data point that is part of a stack.

@@ -14,7 +14,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives
 
         #endregion
 
-        #region Prperties
+        #region Properties
 
         /// <summary>
         /// Gets the index in the parent series.
