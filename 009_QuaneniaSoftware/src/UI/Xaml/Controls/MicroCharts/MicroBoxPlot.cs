@@ -164,7 +164,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts {
 		/// </summary>
         /// <value>The identifier for the <see cref="IqrMultiplier"/> dependency property.</value>
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Naming", "CA1704:IdentifiersShouldBeSpelledCorrectly", MessageId = "Iqr")]
-		public static readonly DependencyProperty IqrMultiplierProperty = DependencyPropertyEx.Register("IqrMultiplier", typeof(double), typeof(MicroBoxPlot), new FrameworkPropertyMetadata((double)1.5, OnChartPropertyValueChanged));
+		public static readonly DependencyProperty IqrMultiplierProperty = DependencyPropertyEx.Register("IqrMultiplier", typeof(double), typeof(MicroBoxPlot), new FrameworkPropertyMetadata(1.5, OnChartPropertyValueChanged));
 
 		/// <summary>
 		/// Gets or sets the interquartile range outlier multiplier.

@@ -23,7 +23,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts {
 		/// <summary>Identifies the ComparativeMeasureAscent dependency property.</summary>
 		public static readonly DependencyProperty ComparativeMeasureAscentProperty = DependencyPropertyEx.Register("ComparativeMeasureAscent", typeof(Unit), typeof(MicroBulletGraph), new FrameworkPropertyMetadata(Unit.Percentage(66.7), OnChartPropertyValueChanged));
 		/// <summary>Identifies the ComparativeMeasureBrush dependency property.</summary>
-		public static readonly DependencyProperty ComparativeMeasureBrushProperty = DependencyPropertyEx.Register("ComparativeMeasureBrush", typeof(Brush), typeof(MicroBulletGraph), new FrameworkPropertyMetadata((PropertyChangedCallback)null));
+		public static readonly DependencyProperty ComparativeMeasureBrushProperty = DependencyPropertyEx.Register("ComparativeMeasureBrush", typeof(Brush), typeof(MicroBulletGraph), new FrameworkPropertyMetadata(null));
 		/// <summary>Identifies the ComparativeMeasureExtent dependency property.</summary>
 		public static readonly DependencyProperty ComparativeMeasureExtentProperty = DependencyPropertyEx.Register("ComparativeMeasureExtent", typeof(Unit), typeof(MicroBulletGraph), new FrameworkPropertyMetadata(Unit.Pixel(2), OnChartPropertyValueChanged));
 		/// <summary>Identifies the ComparativeMeasureValue dependency property.</summary>
@@ -31,7 +31,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts {
 		/// <summary>Identifies the FeaturedMeasureAscent dependency property.</summary>
 		public static readonly DependencyProperty FeaturedMeasureAscentProperty = DependencyPropertyEx.Register("FeaturedMeasureAscent", typeof(Unit), typeof(MicroBulletGraph), new FrameworkPropertyMetadata(Unit.Percentage(33.3), OnChartPropertyValueChanged));
 		/// <summary>Identifies the FeaturedMeasureBrush dependency property.</summary>
-		public static readonly DependencyProperty FeaturedMeasureBrushProperty = DependencyPropertyEx.Register("FeaturedMeasureBrush", typeof(Brush), typeof(MicroBulletGraph), new FrameworkPropertyMetadata((PropertyChangedCallback)null));
+		public static readonly DependencyProperty FeaturedMeasureBrushProperty = DependencyPropertyEx.Register("FeaturedMeasureBrush", typeof(Brush), typeof(MicroBulletGraph), new FrameworkPropertyMetadata(null));
 		/// <summary>Identifies the FeaturedMeasureValue dependency property.</summary>
 		public static readonly DependencyProperty FeaturedMeasureValueProperty = DependencyPropertyEx.Register("FeaturedMeasureValue", typeof(double), typeof(MicroBulletGraph), new FrameworkPropertyMetadata(0d, OnChartPropertyValueChanged));
 		/// <summary>Identifies the LegendStringFormat dependency property.</summary>
@@ -43,7 +43,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts {
 		/// <summary>Identifies the Orientation dependency property.</summary>
 		public static readonly DependencyProperty OrientationProperty = DependencyPropertyEx.Register("Orientation", typeof(Orientation), typeof(MicroBulletGraph), new FrameworkPropertyMetadata(Orientation.Horizontal, OnChartPropertyValueChanged));
 		/// <summary>Identifies the ProjectedMeasureBrush dependency property.</summary>
-		public static readonly DependencyProperty ProjectedMeasureBrushProperty = DependencyPropertyEx.Register("ProjectedMeasureBrush", typeof(Brush), typeof(MicroBulletGraph), new FrameworkPropertyMetadata((PropertyChangedCallback)null));
+		public static readonly DependencyProperty ProjectedMeasureBrushProperty = DependencyPropertyEx.Register("ProjectedMeasureBrush", typeof(Brush), typeof(MicroBulletGraph), new FrameworkPropertyMetadata(null));
 		/// <summary>Identifies the ProjectedMeasureValue dependency property.</summary>
 		public static readonly DependencyProperty ProjectedMeasureValueProperty = DependencyPropertyEx.Register("ProjectedMeasureValue", typeof(double), typeof(MicroBulletGraph), new FrameworkPropertyMetadata(Double.NaN, OnChartPropertyValueChanged));
 		/// <summary>Identifies the ThemeBaseColor dependency property.</summary>

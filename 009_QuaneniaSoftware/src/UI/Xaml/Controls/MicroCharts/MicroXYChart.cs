@@ -29,7 +29,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts
 		/// <summary>
 		/// Identifies the <see cref="AxisBaselineStyle"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty AxisBaselineStyleProperty = DependencyPropertyEx.Register(nameof(AxisBaselineStyle), typeof(Style), typeof(MicroXYChart), new FrameworkPropertyMetadata((PropertyChangedCallback)null));
+		public static readonly DependencyProperty AxisBaselineStyleProperty = DependencyPropertyEx.Register(nameof(AxisBaselineStyle), typeof(Style), typeof(MicroXYChart), new FrameworkPropertyMetadata(null));
 
 		/// <summary>
 		/// Identifies the <see cref="AxisBaselineValue"/> dependency property.

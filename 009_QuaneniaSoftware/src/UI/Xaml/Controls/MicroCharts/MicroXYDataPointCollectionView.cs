@@ -217,7 +217,7 @@ public sealed class MicroXYDataPointCollectionView : MicroDataPointCollectionVie
 						if (this.xPathResolver != null || this.yPathResolver != null) {
 							foreach (var point in group) {
 								if (this.xPathResolver != null) {
-									var val = (object)this.xPathResolver.GetValue(point.Value);
+									var val = this.xPathResolver.GetValue(point.Value);
 									switch (xAggregation) {
 										// The running count feeds the incremental average, which
 										// expects it to include the new value. It advances only in
@@ -232,7 +232,7 @@ public sealed class MicroXYDataPointCollectionView : MicroDataPointCollectionVie
 									}
 								}
 								if (this.yPathResolver != null) {
-									var val = (object)this.yPathResolver.GetValue(point.Value);
+									var val = this.yPathResolver.GetValue(point.Value);
 									switch (yAggregation) {
 										case MicroAggregationKind.Average: yIndex++; yValue = DataTypeHelper.Average(yValue, yIndex, val); break;
 										case MicroAggregationKind.Maximum: if (yValue == null || DataTypeHelper.Compare(val, yValue) > 0) yValue = val; break;

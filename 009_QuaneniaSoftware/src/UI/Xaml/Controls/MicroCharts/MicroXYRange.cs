@@ -27,7 +27,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts {
 		/// Identifies the <see cref="Orientation"/> dependency property.
 		/// </summary>
 		public static readonly DependencyProperty OrientationProperty =
-			DependencyPropertyEx.Register("Orientation", typeof(Orientation), typeof(MicroXYRange), new FrameworkPropertyMetadata((Orientation)Orientation.Horizontal, OnRangePropertyValueChanged));
+			DependencyPropertyEx.Register("Orientation", typeof(Orientation), typeof(MicroXYRange), new FrameworkPropertyMetadata(Orientation.Horizontal, OnRangePropertyValueChanged));
 
 		private MicroXYChart chart;
 
@@ -70,7 +70,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts {
 		/// Gets or sets the maximum value.
 		/// </summary>
 		public object Maximum {
-			get { return (object)this.GetValue(MaximumProperty); }
+			get { return this.GetValue(MaximumProperty); }
 			set { this.SetValue(MaximumProperty, value); }
 		}
 
@@ -78,7 +78,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts {
 		/// Gets or sets the minimum value.
 		/// </summary>
 		public object Minimum {
-			get { return (object)this.GetValue(MinimumProperty); }
+			get { return this.GetValue(MinimumProperty); }
 			set { this.SetValue(MinimumProperty, value); }
 		}
 
@@ -87,7 +87,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts {
 		/// </summary>
 		public Orientation Orientation {
 			get { return (Orientation)this.GetValue(OrientationProperty); }
-			set { this.SetValue(OrientationProperty, (Orientation)value); }
+			set { this.SetValue(OrientationProperty, value); }
 		}
 
 		/// <summary>

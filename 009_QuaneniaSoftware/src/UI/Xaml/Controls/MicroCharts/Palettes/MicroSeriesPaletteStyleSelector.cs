@@ -528,7 +528,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Palettes {
 				// The index comes from BaseColors.Count, not from the length of paletteDatas, so
 				// it assumes the built palette data holds at least as many entries as there are
 				// base colors.
-				if (seriesCount < palette.BaseColors.Count) paletteIndex = (int)(((double)iLoopIndex / (double)(Math.Max(1, seriesCount - 1))) * (Math.Max(1, palette.BaseColors.Count - 1)));
+				if (seriesCount < palette.BaseColors.Count) paletteIndex = (int)(((double)iLoopIndex / Math.Max(1, seriesCount - 1)) * (Math.Max(1, palette.BaseColors.Count - 1)));
 			}
 			return paletteDatas[paletteIndex];
 		}

@@ -54,7 +54,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 			else if (average is double) {
 				if (newValue is double) {
 					double doubleAvg = (double)average;
-					return (doubleAvg + (((double)newValue - doubleAvg) / (double)count));
+					return (doubleAvg + (((double)newValue - doubleAvg) / count));
 				}
 				else
 					return average;
@@ -62,7 +62,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 			else if (average is decimal) {
 				if (newValue is decimal) {
 					decimal decimalAvg = (decimal)average;
-					return (decimalAvg + (((decimal)newValue - decimalAvg) / (decimal)count));
+					return (decimalAvg + (((decimal)newValue - decimalAvg) / count));
 				}
 				else
 					return average;

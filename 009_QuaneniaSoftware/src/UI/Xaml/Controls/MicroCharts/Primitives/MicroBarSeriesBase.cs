@@ -168,9 +168,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 			var kinds = this.BarStyleKinds;
 			var barStyle = this.BarStyle;
 			if (selector != null) barStyle = selector.SelectAreaStyle(this, barStyle);
-			var highStyle = this.ResolveStyle(kinds, MicroBarSeriesStyleKinds.High, this.BarHighStyle, (selector != null ? selector.SelectAreaHighStyle : (Func<MicroSeriesBase, Style, Style>)null), barStyle);
-			var lowStyle = this.ResolveStyle(kinds, MicroBarSeriesStyleKinds.Low, this.BarLowStyle, (selector != null ? selector.SelectAreaLowStyle : (Func<MicroSeriesBase, Style, Style>)null), barStyle);
-			var negativeStyle = this.ResolveStyle(kinds, MicroBarSeriesStyleKinds.Negative, this.BarNegativeStyle, (selector != null ? selector.SelectAreaNegativeStyle : (Func<MicroSeriesBase, Style, Style>)null), barStyle);
+			var highStyle = this.ResolveStyle(kinds, MicroBarSeriesStyleKinds.High, this.BarHighStyle, (selector != null ? selector.SelectAreaHighStyle : null), barStyle);
+			var lowStyle = this.ResolveStyle(kinds, MicroBarSeriesStyleKinds.Low, this.BarLowStyle, (selector != null ? selector.SelectAreaLowStyle : null), barStyle);
+			var negativeStyle = this.ResolveStyle(kinds, MicroBarSeriesStyleKinds.Negative, this.BarNegativeStyle, (selector != null ? selector.SelectAreaNegativeStyle : null), barStyle);
 			object maximum = (isHorizontal ? dataPoints.MaxYValue : dataPoints.MaxXValue);
 			object minimum = (isHorizontal ? dataPoints.MinYValue : dataPoints.MinXValue);
 			object baselineValue = valueAxis.Baseline;

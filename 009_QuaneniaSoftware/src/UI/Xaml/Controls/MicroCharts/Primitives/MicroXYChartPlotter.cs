@@ -380,7 +380,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 					Text = String.Format(CultureInfo.CurrentCulture, series.LegendStringFormat ?? "{1}", nearestDataPoint.XValue, nearestDataPoint.YValue, series.Description)
 				};
 				// Without a template the legend text is shown on its own.
-				legendPanel.Children.Add(new ContentControl() { Content = (series.LegendItemTemplate != null ? (object)legendItem : legendItem.Text), ContentTemplate = series.LegendItemTemplate });
+				legendPanel.Children.Add(new ContentControl() { Content = (series.LegendItemTemplate != null ? legendItem : legendItem.Text), ContentTemplate = series.LegendItemTemplate });
 			}
 
 			if (legendPanel.Children.Count > 0)

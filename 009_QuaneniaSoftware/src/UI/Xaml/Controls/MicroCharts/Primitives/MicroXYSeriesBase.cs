@@ -19,7 +19,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 		/// <summary>
 		/// Identifies the <see cref="Description"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty DescriptionProperty = DependencyPropertyEx.Register("Description", typeof(string), typeof(MicroXYSeriesBase), new FrameworkPropertyMetadata((PropertyChangedCallback)null));
+		public static readonly DependencyProperty DescriptionProperty = DependencyPropertyEx.Register("Description", typeof(string), typeof(MicroXYSeriesBase), new FrameworkPropertyMetadata(null));
 
 		/// <summary>
 		/// Identifies the <see cref="IsAggregationEnabled"/> dependency property.
@@ -29,17 +29,17 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.MicroCharts.Primitives {
 		/// <summary>
 		/// Identifies the <see cref="LegendItemTemplate"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty LegendItemTemplateProperty = DependencyPropertyEx.Register("LegendItemTemplate", typeof(DataTemplate), typeof(MicroXYSeriesBase), new FrameworkPropertyMetadata((PropertyChangedCallback)null));
+		public static readonly DependencyProperty LegendItemTemplateProperty = DependencyPropertyEx.Register("LegendItemTemplate", typeof(DataTemplate), typeof(MicroXYSeriesBase), new FrameworkPropertyMetadata(null));
 
 		/// <summary>
 		/// Identifies the <see cref="LegendMarkerStyle"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty LegendMarkerStyleProperty = DependencyPropertyEx.Register("LegendMarkerStyle", typeof(Style), typeof(MicroXYSeriesBase), new FrameworkPropertyMetadata((PropertyChangedCallback)null));
+		public static readonly DependencyProperty LegendMarkerStyleProperty = DependencyPropertyEx.Register("LegendMarkerStyle", typeof(Style), typeof(MicroXYSeriesBase), new FrameworkPropertyMetadata(null));
 
 		/// <summary>
 		/// Identifies the <see cref="LegendStringFormat"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty LegendStringFormatProperty = DependencyPropertyEx.Register("LegendStringFormat", typeof(string), typeof(MicroXYSeriesBase), new FrameworkPropertyMetadata((PropertyChangedCallback)null));
+		public static readonly DependencyProperty LegendStringFormatProperty = DependencyPropertyEx.Register("LegendStringFormat", typeof(string), typeof(MicroXYSeriesBase), new FrameworkPropertyMetadata(null));
 
 		/// <summary>
 		/// Identifies the <see cref="MarkerFirstStyle"/> dependency property.
