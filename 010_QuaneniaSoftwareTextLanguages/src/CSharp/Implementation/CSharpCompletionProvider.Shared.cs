@@ -99,16 +99,16 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 
 			// Only continue within a documentation comment
 			IToken token = reader.Token;
-			// A token in lexical state 10001 is taken to mean the caret is inside a documentation
+			// A token in the DocumentationComment lexical state is taken to mean the caret is inside a documentation
 			// comment; anything else yields no items.
-			if ((token == null) || (token.LexicalStateId != 10001))
+			if ((token == null) || (token.LexicalStateId != CSharpLexicalStateId.DocumentationComment))
 				return;
 
 			bool includeLessThan = true;
-			// Mid-token on a 10018 token, items are offered only when the caret sits one character
+			// Mid-token on a documentation comment tag token, items are offered only when the caret sits one character
 			// past the token start between two '<' characters; the typed '<' is then already
 			// present, so items omit it.
-			if ((token.Id == 10018) && (!reader.IsAtTokenStart)) {
+			if ((token.Id == CSharpTokenId.DocumentationCommentTag) && (!reader.IsAtTokenStart)) {
 				if ((token.StartOffset != reader.Offset - 1) || (reader.PeekCharacterReverse() != '<') || (reader.PeekCharacter() != '<'))
 					return;
 				includeLessThan = false;
@@ -127,9 +127,9 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			// that has no matching end tag before the caret.
 			token = reader.ReadTokenReverse();
 
-			// If the token just before the caret is a 10018 token that does not end in '<' or '>',
+			// If the token just before the caret is a documentation comment tag token that does not end in '<' or '>',
 			// the caret is inside a tag name or attribute and no items are offered.
-			if ((token != null) && (token.Id == 10018)) {
+			if ((token != null) && (token.Id == CSharpTokenId.DocumentationCommentTag)) {
 				switch (reader.Snapshot.GetSubstring(token.EndOffset - 1, 1)) {
 					case "<":
 					case ">":
@@ -141,7 +141,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 
 			while(token != null) {
 				switch(token.Id) {
-					case 10018:
+					case CSharpTokenId.DocumentationCommentTag:
 						// Once an unmatched start tag is found, later tags are skipped but the
 						// walk continues until a token outside the accepted set ends it.
 						if (String.IsNullOrEmpty(lastUnmatchedStartElement)) {
@@ -166,10 +166,10 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 							}
 						}
 						break;
-					case 10000:
-					case 10001:
-					case 10017:
-					case 10019:
+					case CSharpTokenId.WhiteSpace:
+					case CSharpTokenId.LineTerminator:
+					case CSharpTokenId.DocumentationCommentDelimiter:
+					case CSharpTokenId.DocumentationCommentText:
 						break;
 					// Any token kind not listed means the walk has left the comment, so scanning
 					// stops there.
@@ -189,17 +189,17 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			reader.ReadToken();
 			token = reader.ReadToken();
 			isFinished = false;
-			// Collects the comment text forward from there to the end of the comment; tokens 10000
-			// and 10017 are left out of the text but do not end the scan.
+			// Collects the comment text forward from there to the end of the comment; whitespace
+			// and delimiter tokens are left out of the text but do not end the scan.
 			while (token != null) {
 				switch (token.Id) {
-					case 10001:
-					case 10018:
-					case 10019:
+					case CSharpTokenId.LineTerminator:
+					case CSharpTokenId.DocumentationCommentTag:
+					case CSharpTokenId.DocumentationCommentText:
 						xmlDocText.Append(reader.Snapshot.GetSubstring(token.TextRange));
 						break;
-					case 10000:
-					case 10017:
+					case CSharpTokenId.WhiteSpace:
+					case CSharpTokenId.DocumentationCommentDelimiter:
 						break;
 					default:
 						isFinished = true;
@@ -580,9 +580,9 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					case ".":
 						var textSnapshotReader = editor.ActiveView.GetReader();
 						IToken token = textSnapshotReader.Token;
-						// A '.' opens completion only in lexical state 10000, so dots typed in
+						// A '.' opens completion only in the Normal lexical state, so dots typed in
 						// comments or strings do not.
-						if ((token != null) && (token.LexicalStateId == 10000)) {
+						if ((token != null) && (token.LexicalStateId == CSharpLexicalStateId.Normal)) {
 							// Trigger a session since '.' was typed
 							this.RequestSession(editor.ActiveView, false);
 						}
@@ -593,8 +593,8 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 						// it.
 						reader.ReadCharacterReverse();
 						token = reader.Token;
-						// A '<' opens completion only when it belongs to a 10018 token.
-						if ((token != null) && (token.Id == 10018)) {
+						// A '<' opens completion only when it belongs to a documentation comment tag token.
+						if ((token != null) && (token.Id == CSharpTokenId.DocumentationCommentTag)) {
 							// Trigger a session since '<' was typed
 							this.RequestSession(editor.ActiveView, false);
 						}
@@ -771,69 +771,69 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 
 			// Check for start of Simple LINQ query
 			IToken token = textSnapshotReader.ReadTokenReverse();
-			if ((token != null) && (token.Id == 10026)) {
+			if ((token != null) && (token.Id == CSharpTokenId.From)) {
 				// Found "from", continue until contextually safe token or not
 				token = textSnapshotReader.ReadTokenReverse();
-				// Walks back from "from", skipping tokens 10000, 10001, 10015 and 10016, until a
+				// Walks back from "from", skipping whitespace, line terminators and comments, until a
 				// token decides the result.
 				while (token != null) {
 					switch (token.Id) {
-						case 10000:
-						case 10001:
-						case 10015:
-						case 10016:
+						case CSharpTokenId.WhiteSpace:
+						case CSharpTokenId.LineTerminator:
+						case CSharpTokenId.EndOfLineComment:
+						case CSharpTokenId.MultiLineComment:
 							break;
-						case 10006:
-						case 10028:
-						case 10033:
-						case 10038:
-						case 10042:
-						case 10048:
-						case 10053:
-						case 10060:
-						case 10064:
-						case 10068:
-						case 10071:
-						case 10080:
-						case 10085:
-						case 10091:
-						case 10100:
-						case 10109:
-						case 10111:
-						case 10114:
-						case 10118:
-						case 10119:
-						case 10122:
-						case 10127:
-						case 10128:
-						case 10130:
-						case 10131:
-						case 10132:
-						case 10133:
-						case 10134:
-						case 10135:
-						case 10136:
-						case 10137:
-						case 10139:
-						case 10140:
-						case 10141:
-						case 10142:
-						case 10143:
-						case 10144:
-						case 10145:
-						case 10146:
-						case 10147:
-						case 10148:
-						case 10149:
-						case 10150:
-						case 10151:
-						case 10152:
-						case 10153:
-						case 10154:
-						case 10155:
-						case 10156:
-						case 10157:
-						case 10159:
+						case CSharpTokenId.OpenParenthesis:
+						case CSharpTokenId.Await:
+						case CSharpTokenId.By:
+						case CSharpTokenId.Case:
+						case CSharpTokenId.EqualsKeyword:
+						case CSharpTokenId.Group:
+						case CSharpTokenId.In:
+						case CSharpTokenId.On:
+						case CSharpTokenId.Orderby:
+						case CSharpTokenId.Out:
+						case CSharpTokenId.Ref:
+						case CSharpTokenId.Return:
+						case CSharpTokenId.Select:
+						case CSharpTokenId.Throw:
+						case CSharpTokenId.Where:
+						case CSharpTokenId.OpenSquareBracket:
+						case CSharpTokenId.Comma:
+						case CSharpTokenId.Colon:
+						case CSharpTokenId.Question:
+						case CSharpTokenId.Lambda:
+						case CSharpTokenId.Assignment:
+						case CSharpTokenId.Addition:
+						case CSharpTokenId.Subtraction:
+						case CSharpTokenId.Multiplication:
+						case CSharpTokenId.Division:
+						case CSharpTokenId.Modulus:
+						case CSharpTokenId.BitwiseAnd:
+						case CSharpTokenId.BitwiseOr:
+						case CSharpTokenId.ExclusiveOr:
+						case CSharpTokenId.LessThan:
+						case CSharpTokenId.NullCoalescing:
+						case CSharpTokenId.ConditionalAnd:
+						case CSharpTokenId.ConditionalOr:
+						case CSharpTokenId.Equality:
+						case CSharpTokenId.Inequality:
+						case CSharpTokenId.LessThanEqual:
+						case CSharpTokenId.GreaterThanEqual:
+						case CSharpTokenId.AdditionAssignment:
+						case CSharpTokenId.SubtractionAssignment:
+						case CSharpTokenId.MultiplicationAssignment:
+						case CSharpTokenId.DivisionAssignment:
+						case CSharpTokenId.ModulusAssignment:
+						case CSharpTokenId.AndAssignment:
+						case CSharpTokenId.OrAssignment:
+						case CSharpTokenId.ExclusiveOrAssignment:
+						case CSharpTokenId.LeftShift:
+						case CSharpTokenId.LeftShiftAssignment:
+						case CSharpTokenId.RightShiftAssignment:
+						case CSharpTokenId.GreaterThan:
+						case CSharpTokenId.Negation:
+						case CSharpTokenId.OnesComplement:
 							// One of the listed tokens before "from" lets completion open, but
 							// only when the context at the caret has a location.
 							var context = this.CreateContext(view);

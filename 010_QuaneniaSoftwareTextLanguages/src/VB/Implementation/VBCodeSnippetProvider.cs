@@ -26,18 +26,18 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						IToken token = reader.Token;
 						if (token != null) 
 							switch (token.Id) {
-								case 11017:
-								case 11018:
-								case 11019:
-								case 11020:
-								case 11021:
-								case 11022:
-								case 11023:
-								case 11024:
-								case 11026:
-								case 11027:
-								case 11028:
-								case 11029:
+								case VBTokenId.SingleLineComment:
+								case VBTokenId.RemComment:
+								case VBTokenId.DocumentationCommentDelimiter:
+								case VBTokenId.DocumentationCommentTag:
+								case VBTokenId.DocumentationCommentText:
+								case VBTokenId.StringLiteral:
+								case VBTokenId.CharacterLiteral:
+								case VBTokenId.DateLiteral:
+								case VBTokenId.IntegerLiteral:
+								case VBTokenId.LongLiteral:
+								case VBTokenId.SingleLiteral:
+								case VBTokenId.DoubleLiteral:
 									// Ranges that end in one of these token ids are rejected by
 									// returning Deleted instead of a shortcut.
 									return TextSnapshotRange.Deleted;

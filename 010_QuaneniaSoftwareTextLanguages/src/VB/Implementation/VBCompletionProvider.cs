@@ -107,12 +107,12 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			// Get a reader
 			var reader = view.GetReader();
 			var token = reader.Token;
-			// Documentation items are only built when the caret token is in lexical state 11003.
-			if ((token == null) || (token.LexicalStateId != 11003))
+			// Documentation items are only built when the caret token is in the DocumentationComment lexical state.
+			if ((token == null) || (token.LexicalStateId != VBLexicalStateId.DocumentationComment))
 				return;
 			
 			var showMemberItems = true;
-			if ((token.Id == 11020) && (!reader.IsAtTokenStart)) {
+			if ((token.Id == VBTokenId.DocumentationCommentTag) && (!reader.IsAtTokenStart)) {
 				// A tag token reached mid-token is accepted only when it began one character
 				// before the caret with a '<' on each side. Any other position inside such a token
 				// ends without items. In the accepted case member items are left out.
@@ -130,7 +130,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			// The token just before the caret, if it has the tag id, must end in '<' or '>'.
 			// Otherwise the caret is inside a tag and no items are offered.
 			token = reader.ReadTokenReverse();
-			if ((token != null) && (token.Id == 11020)) {
+			if ((token != null) && (token.Id == VBTokenId.DocumentationCommentTag)) {
 				var tokenChar = reader.Snapshot.GetSubstring(token.EndOffset - 1, 1);
 				if ((tokenChar != "<") && (tokenChar != ">"))
 					return;
@@ -142,7 +142,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			// the walk pushes "b", pops it at "<b>", and then sets endTagName to "a".
 			while (token != null) {
 				switch (token.Id) {
-					case 11020:
+					case VBTokenId.DocumentationCommentTag:
 						if (string.IsNullOrEmpty(endTagName)) {
 							var tagData = new DocumentationCommentAutoCompleterBase.DocTagData(completer, reader.TokenText);
 							switch (tagData.Kind) {
@@ -158,12 +158,12 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 							}
 						}
 						break;
-					// Ids 11000, 11001, 11019 and 11021 are passed over. Any other id ends the
-					// backward walk.
-					case 11000:
-					case 11001:
-					case 11019:
-					case 11021:
+					// Whitespace, line terminators, delimiters and comment text are passed over. Any
+					// other id ends the backward walk.
+					case VBTokenId.Whitespace:
+					case VBTokenId.LineTerminator:
+					case VBTokenId.DocumentationCommentDelimiter:
+					case VBTokenId.DocumentationCommentText:
 						break;
 					default:
 						shouldStop = true;
@@ -177,20 +177,20 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 
 			// Get the full comment text
 			var textBuilder = new System.Text.StringBuilder();
-			// The first read steps forward past one token before text is collected. Only ids
-			// 11001, 11020 and 11021 add text, while 11000 and 11019 are skipped.
+			// The first read steps forward past one token before text is collected. Only line
+			// terminators, tags and comment text add text, while whitespace and delimiters are skipped.
 			reader.ReadToken();
 			token = reader.ReadToken();
 			shouldStop = false;
 			while (token != null) {
 				switch (token.Id) {
-					case 11001:
-					case 11020:
-					case 11021:
+					case VBTokenId.LineTerminator:
+					case VBTokenId.DocumentationCommentTag:
+					case VBTokenId.DocumentationCommentText:
 						textBuilder.Append(reader.Snapshot.GetSubstring(token.TextRange));
 						break;
-					case 11000:
-					case 11019:
+					case VBTokenId.Whitespace:
+					case VBTokenId.DocumentationCommentDelimiter:
 						break;
 					default:
 						shouldStop = true;
@@ -698,9 +698,9 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 		private static bool IsInInstanceConstructor(IDotNetContext context) {
 			if (context != null) {
 				var containingAstNode = context.ContainingAstNode;
-				// The item counts as inside an instance constructor only when the node has id
-				// 10026 and its parent is a constructor without the Static modifier.
-				if ((containingAstNode != null) && (containingAstNode.Id == 10026)) {
+				// The item counts as inside an instance constructor only when the node is a
+				// constructor body and its parent is a constructor without the Static modifier.
+				if ((containingAstNode != null) && (containingAstNode.Id == DotNetAstNodeId.ConstructorBody)) {
 					var declaration = containingAstNode.Parent as ConstructorDeclaration;
 					if ((declaration != null) && ((declaration.Modifiers & Modifiers.Static) != Modifiers.Static))
 						return true;
@@ -744,10 +744,10 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					var reader = editor.ActiveView.GetReader();
 					var token = reader.Token;
 					if (token != null) {
-						// A typed '.' opens a session only in lexical states 11000 or 11001.
+						// A typed '.' opens a session only in the Default or ImportsStatement lexical state.
 						switch (token.LexicalStateId) {
-							case 11000:
-							case 11001:
+							case VBLexicalStateId.Default:
+							case VBLexicalStateId.ImportsStatement:
 								this.RequestSession(editor.ActiveView, false);
 								break;
 						}
@@ -759,7 +759,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					// This steps back over the typed '<' so the token is the one holding it.
 					reader.ReadCharacterReverse();
 					var token = reader.Token;
-					if ((token != null) && (token.Id == 11020))
+					if ((token != null) && (token.Id == VBTokenId.DocumentationCommentTag))
 						this.RequestSession(editor.ActiveView, false);
 					break;
 				}
@@ -937,85 +937,85 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			if ((this.CanShowOnTypedWordStart) && (view != null)) {
 				var reader = view.GetReader();
 				if (reader != null) {
-					// A popup opens on a word start only when the previous token has id 11031. Ids
-					// 11000, 11017 and 11018 before it are skipped. The first other token decides
+					// A popup opens on a word start only when the previous token is an identifier.
+					// Whitespace and comments before it are skipped. The first other token decides
 					// the result, and reaching the document start gives false.
 					var token = reader.ReadTokenReverse();
-					if ((token != null) && (token.Id == 11031)) {
+					if ((token != null) && (token.Id == VBTokenId.Identifier)) {
 						for (token = reader.ReadTokenReverse(); token != null; token = reader.ReadTokenReverse()) {
 							switch (token.Id) {
-								case 11000:
-								case 11017:
-								case 11018:
+								case VBTokenId.Whitespace:
+								case VBTokenId.SingleLineComment:
+								case VBTokenId.RemComment:
 									continue;
-								case 11001:
-								case 11003:
-								case 11012:
-								case 11036:
-								case 11052:
-								case 11053:
-								case 11054:
-								case 11056:
-								case 11057:
-								case 11059:
-								case 11060:
-								case 11061:
-								case 11066:
-								case 11067:
-								case 11099:
-								case 11101:
-								case 11105:
-								case 11106:
-								case 11111:
-								case 11121:
-								case 11123:
-								case 11124:
-								case 11132:
-								case 11136:
-								case 11144:
-								case 11145:
-								case 11146:
-								case 11156:
-								case 11157:
-								case 11169:
-								case 11171:
-								case 11173:
-								case 11175:
-								case 11187:
-								case 11189:
-								case 11190:
-								case 11194:
-								case 11197:
-								case 11202:
-								case 11203:
-								case 11205:
-								case 11208:
-								case 11209:
-								case 11210:
-								case 11211:
-								case 11212:
-								case 11213:
-								case 11214:
-								case 11215:
-								case 11216:
-								case 11217:
-								case 11218:
-								case 11219:
-								case 11220:
-								case 11221:
-								case 11222:
-								case 11223:
-								case 11224:
-								case 11225:
-								case 11226:
-								case 11227:
-								case 11228:
-								case 11229:
-								case 11230:
-								case 11231:
+								case VBTokenId.LineTerminator:
+								case VBTokenId.OpenParenthesis:
+								case VBTokenId.ColonEquals:
+								case VBTokenId.Comma:
+								case VBTokenId.Take:
+								case VBTokenId.Where:
+								case VBTokenId.XmlEmbeddedExpressionStart:
+								case VBTokenId.AddHandler:
+								case VBTokenId.AddressOf:
+								case VBTokenId.And:
+								case VBTokenId.AndAlso:
+								case VBTokenId.As:
+								case VBTokenId.Call:
+								case VBTokenId.Case:
+								case VBTokenId.Each:
+								case VBTokenId.ElseIf:
+								case VBTokenId.Erase:
+								case VBTokenId.Error:
+								case VBTokenId.For:
+								case VBTokenId.If:
+								case VBTokenId.Imports:
+								case VBTokenId.In:
+								case VBTokenId.Like:
+								case VBTokenId.Mod:
+								case VBTokenId.New:
+								case VBTokenId.Next:
+								case VBTokenId.Not:
+								case VBTokenId.Or:
+								case VBTokenId.OrElse:
+								case VBTokenId.ReDim:
+								case VBTokenId.RemoveHandler:
+								case VBTokenId.Return:
+								case VBTokenId.Select:
+								case VBTokenId.SyncLock:
+								case VBTokenId.Throw:
+								case VBTokenId.To:
+								case VBTokenId.TypeOf:
+								case VBTokenId.Until:
+								case VBTokenId.When:
+								case VBTokenId.While:
+								case VBTokenId.With:
+								case VBTokenId.Xor:
+								case VBTokenId.Addition:
+								case VBTokenId.Subtraction:
+								case VBTokenId.Multiplication:
+								case VBTokenId.FloatingPointDivision:
+								case VBTokenId.IntegerDivision:
+								case VBTokenId.Exponentiation:
+								case VBTokenId.LessThan:
+								case VBTokenId.GreaterThan:
+								case VBTokenId.Equality:
+								case VBTokenId.Inequality:
+								case VBTokenId.LessThanOrEqual:
+								case VBTokenId.GreaterThanOrEqual:
+								case VBTokenId.Concatenation:
+								case VBTokenId.LeftShift:
+								case VBTokenId.RightShift:
+								case VBTokenId.AdditionAssignment:
+								case VBTokenId.SubtractionAssignment:
+								case VBTokenId.MultiplicationAssignment:
+								case VBTokenId.FloatingPointDivisionAssignment:
+								case VBTokenId.IntegerDivisionAssignment:
+								case VBTokenId.ExponentiationAssignment:
+								case VBTokenId.ConcatenationAssignment:
+								case VBTokenId.LeftShiftAssignment:
 								// For the listed preceding tokens, the popup also needs a context
 								// with a known location.
-								case 11232: {
+								case VBTokenId.RightShiftAssignment: {
 									var context = this.CreateContext(view);
 									return ((context != null) && (context.Location != null));
 								}
