@@ -5,7 +5,6 @@ using System.Linq;
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Lexing;
 using QuaneniaSoftware.Text.Parsing;
-using STextRange = QuaneniaSoftware.Text.TextRange;
 using DotNetAstImpl = QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
 using DotNetAstNodeId = QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.DotNetAstNodeId;
 using DotNetFormatterBase = QuaneniaSoftware.Text.Languages.DotNet.Implementation.DotNetTextFormatterBase;
@@ -157,7 +156,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 		/// <param name="secondTokenId">The ID of the second token.</param>
 		[SuppressMessage("Microsoft.Globalization", "CA1303:Do not pass literals as localized parameters", MessageId = "QuaneniaSoftware.Text.Languages.DotNet.Implementation.DotNetTextFormatterBase.ReplaceIfDifferent(QuaneniaSoftware.Text.ITextChange,QuaneniaSoftware.Text.TextRange,System.String)")]
 		[SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
-		private static void AdjustWhitespaceBetweenTokens(ITextChange change, STextRange textRange, int firstTokenId, int secondTokenId) {
+		private static void AdjustWhitespaceBetweenTokens(ITextChange change, TextRange textRange, int firstTokenId, int secondTokenId) {
 			string whitespace = string.Empty;
 
 			if (CSharpTokenId.IsKeywordClassificationType(firstTokenId)) {
@@ -490,16 +489,16 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 
 			// Ensure whitespace is correct
 			if (data.IsFirstNonWhitespaceTokenOnLine) {
-				DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, true, new STextRange(data.FirstWhitespaceOffset ?? data.LineStartOffset ?? token.StartOffset, token.StartOffset), data.IndentLevel);
+				DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, true, new TextRange(data.FirstWhitespaceOffset ?? data.LineStartOffset ?? token.StartOffset, token.StartOffset), data.IndentLevel);
 			} else if (token.StartOffset > 0) {
 				// When a '}' follows other code on its line, it is moved to its own line and then
 				// indented.
 				if (data.FirstWhitespaceOffset != null) {
-					data.Change.ReplaceText(new STextRange(data.FirstWhitespaceOffset.Value, token.StartOffset), "\n");
+					data.Change.ReplaceText(new TextRange(data.FirstWhitespaceOffset.Value, token.StartOffset), "\n");
 				} else {
 					data.Change.InsertText(token.StartOffset, "\n");
 				}
-				DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, true, new STextRange(token.StartOffset), data.IndentLevel);
+				DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, true, new TextRange(token.StartOffset), data.IndentLevel);
 			}
 
 			// Reset state for token processing
@@ -534,7 +533,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 
 			// Ensure whitespace is correct
 			if (data.IsFirstNonWhitespaceTokenOnLine)
-				DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, true, new STextRange(data.FirstWhitespaceOffset ?? data.LineStartOffset ?? token.StartOffset, token.StartOffset), data.IndentLevel);
+				DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, true, new TextRange(data.FirstWhitespaceOffset ?? data.LineStartOffset ?? token.StartOffset, token.StartOffset), data.IndentLevel);
 
 			// Reset state for token processing
 			data.FirstWhitespaceOffset = null;
@@ -564,7 +563,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			if (addAnchorLine) {
 				// Get rid of whitespace on empty lines
 				if (data.FirstWhitespaceOffset != null) {
-					data.Change.DeleteText(new STextRange(data.FirstWhitespaceOffset.Value, token.StartOffset));
+					data.Change.DeleteText(new TextRange(data.FirstWhitespaceOffset.Value, token.StartOffset));
 					data.FirstWhitespaceOffset = null;
 				}
 			}
@@ -590,18 +589,18 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					// count is 3 and the brace is on line 10, the range starts at line 8 and the
 					// blank lines 8 and 9 are removed; line 0 is the lowest it can go.
 					int startOffset = data.RequestedSnapshotRange.Snapshot.Lines[Math.Max(0, token.StartPosition.Line - (data.OpenCurlyBraceAnchorLineCount - 1))].StartOffset;
-					DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, true, new STextRange(startOffset, token.StartOffset), data.IndentLevel);
+					DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, true, new TextRange(startOffset, token.StartOffset), data.IndentLevel);
 				} else {
 					if (data.IsFirstNonWhitespaceTokenOnLine) {
-						DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, true, new STextRange(data.FirstWhitespaceOffset ?? data.LineStartOffset ?? token.StartOffset, token.StartOffset), data.IndentLevel);
+						DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, true, new TextRange(data.FirstWhitespaceOffset ?? data.LineStartOffset ?? token.StartOffset, token.StartOffset), data.IndentLevel);
 					} else {
 						if (token.StartOffset > 0) {
 							if (data.FirstWhitespaceOffset != null) {
-								data.Change.ReplaceText(new STextRange(data.FirstWhitespaceOffset.Value, token.StartOffset), "\n");
+								data.Change.ReplaceText(new TextRange(data.FirstWhitespaceOffset.Value, token.StartOffset), "\n");
 							} else {
 								data.Change.InsertText(token.StartOffset, "\n");
 							}
-							DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, true, new STextRange(token.StartOffset), data.IndentLevel);
+							DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, true, new TextRange(token.StartOffset), data.IndentLevel);
 						}
 					}
 				}
@@ -612,13 +611,13 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					// replaces it. If the count is 2 and the brace is on line 10, the brace is
 					// pulled back onto the end of line 8.
 					int endOffset = data.RequestedSnapshotRange.Snapshot.Lines[Math.Max(0, token.StartPosition.Line - data.OpenCurlyBraceAnchorLineCount)].EndOffset;
-					data.Change.ReplaceText(new STextRange(endOffset, token.StartOffset), " ");
+					data.Change.ReplaceText(new TextRange(endOffset, token.StartOffset), " ");
 				} else {
 					if (data.IsFirstNonWhitespaceTokenOnLine) {
-						DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, true, new STextRange(data.FirstWhitespaceOffset ?? data.LineStartOffset ?? token.StartOffset, token.StartOffset), data.IndentLevel);
+						DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, true, new TextRange(data.FirstWhitespaceOffset ?? data.LineStartOffset ?? token.StartOffset, token.StartOffset), data.IndentLevel);
 					} else if (token.StartOffset > 0) {
 						if (data.FirstWhitespaceOffset != null) {
-							DotNetFormatterBase.ReplaceIfDifferent(data.Change, new STextRange(data.FirstWhitespaceOffset.Value, token.StartOffset), " ");
+							DotNetFormatterBase.ReplaceIfDifferent(data.Change, new TextRange(data.FirstWhitespaceOffset.Value, token.StartOffset), " ");
 						} else {
 							data.Change.InsertText(token.StartOffset, " ");
 						}
@@ -681,7 +680,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			// Forced newline
 			if (data.LastSignificantTokenIdOnLine == CSharpTokenId.OpenCurlyBracket) {
 				if (data.FirstWhitespaceOffset != null) {
-					data.Change.ReplaceText(new STextRange(data.FirstWhitespaceOffset.Value, token.StartOffset), "\n");
+					data.Change.ReplaceText(new TextRange(data.FirstWhitespaceOffset.Value, token.StartOffset), "\n");
 				} else {
 					data.Change.InsertText(token.StartOffset, "\n");
 				}
@@ -695,7 +694,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			if (data.IsFirstNonWhitespaceTokenOnLine) {
 				if (CSharpTokenId.IsPreprocessorKeywordClassificationType(token.Id)) {
 					// Preprocessor directives always start at column 0, whatever the nesting.
-					DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, true, new STextRange(data.FirstWhitespaceOffset ?? data.LineStartOffset ?? token.StartOffset, token.StartOffset), 0);
+					DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, true, new TextRange(data.FirstWhitespaceOffset ?? data.LineStartOffset ?? token.StartOffset, token.StartOffset), 0);
 				} else {
 					int modifier = 0;
 					// A brace-less body of if, else, do, for, foreach, while, lock, using or fixed
@@ -705,12 +704,12 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 						data.RequiresLeadingWhitespaceAdjustment = true;
 						modifier++;
 					}
-					DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, data.RequiresLeadingWhitespaceAdjustment, new STextRange(data.FirstWhitespaceOffset ?? data.LineStartOffset ?? token.StartOffset, token.StartOffset), data.IndentLevel + modifier);
+					DotNetFormatterBase.NormalizeLeadingWhitespace(data.Change, data.RequiresLeadingWhitespaceAdjustment, new TextRange(data.FirstWhitespaceOffset ?? data.LineStartOffset ?? token.StartOffset, token.StartOffset), data.IndentLevel + modifier);
 				}
 			} else {
 				// Whitespace between tokens
 				if (data.LastSignificantTokenIdOnLine != null)
-					AdjustWhitespaceBetweenTokens(data.Change, new STextRange(data.FirstWhitespaceOffset ?? token.StartOffset, token.StartOffset), data.LastSignificantTokenIdOnLine.Value, token.Id);
+					AdjustWhitespaceBetweenTokens(data.Change, new TextRange(data.FirstWhitespaceOffset ?? token.StartOffset, token.StartOffset), data.LastSignificantTokenIdOnLine.Value, token.Id);
 			}
 
 			// Add an indentation level for a switch option whose statements are not enclosed in curly braces

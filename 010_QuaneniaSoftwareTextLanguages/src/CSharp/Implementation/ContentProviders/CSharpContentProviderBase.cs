@@ -167,10 +167,10 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 
 						// A copy of the options is made so that clearing the highlight flag for
 						// the current parameter does not affect the parameters that follow.
-						TypeReferenceDisplayOptions typeRefDisplayOptions2 = typeRefDisplayOptions;
+						TypeReferenceDisplayOptions parameterTypeDisplayOptions = typeRefDisplayOptions;
 						if (!useSimpleFormat)
-							typeRefDisplayOptions2 &= ~TypeReferenceDisplayOptions.CanHighlightTypeNames;
-						CSharpContentProviderBase.AppendTypeReference(htmlSnippet, param.Type, typeRefDisplayOptions2, defaultTypeNameMarkup);
+							parameterTypeDisplayOptions &= ~TypeReferenceDisplayOptions.CanHighlightTypeNames;
+						CSharpContentProviderBase.AppendTypeReference(htmlSnippet, param.Type, parameterTypeDisplayOptions, defaultTypeNameMarkup);
 
 						// A missing parameter name is shown as "??" so that the "Type name" shape is kept.
 						htmlSnippet.Append(" ");

@@ -193,10 +193,10 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation.ContentProviders {
 							htmlSnippet.Append("</span>");
 						// A copy of the options is made so that clearing the highlight flag for
 						// the current parameter does not affect the parameters that follow.
-						TypeReferenceDisplayOptions typeRefDisplayOptions2 = typeRefDisplayOptions;
+						TypeReferenceDisplayOptions parameterTypeDisplayOptions = typeRefDisplayOptions;
 						if (!useSimpleFormat)
-							typeRefDisplayOptions2 &= ~TypeReferenceDisplayOptions.CanHighlightTypeNames;
-						VBContentProviderBase.AppendTypeReference(htmlSnippet, param.Type, typeRefDisplayOptions2, defaultTypeNameMarkup);
+							parameterTypeDisplayOptions &= ~TypeReferenceDisplayOptions.CanHighlightTypeNames;
+						VBContentProviderBase.AppendTypeReference(htmlSnippet, param.Type, parameterTypeDisplayOptions, defaultTypeNameMarkup);
 
 						if ((currentParameterIndex != null) && (currentParameterIndex == index))
 							htmlSnippet.Append("</b>");
