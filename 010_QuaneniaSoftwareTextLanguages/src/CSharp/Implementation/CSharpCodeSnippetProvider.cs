@@ -40,17 +40,17 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation
 						if (token != null) {
 							// Don't show for keyword tokens
 							switch (token.Id) {
-								case (int)CSharpTokenId.Abstract:
-								case (int)CSharpTokenId.As:
-								case (int)CSharpTokenId.Base:
-								case (int)CSharpTokenId.Bool:
-								case (int)CSharpTokenId.Break:
-								case (int)CSharpTokenId.Byte:
-								case (int)CSharpTokenId.Case:
-								case (int)CSharpTokenId.Catch:
-								case (int)CSharpTokenId.Char:
-								case (int)CSharpTokenId.Checked:
-								case (int)CSharpTokenId.Class:
+								case CSharpTokenId.Abstract:
+								case CSharpTokenId.As:
+								case CSharpTokenId.Base:
+								case CSharpTokenId.Bool:
+								case CSharpTokenId.Break:
+								case CSharpTokenId.Byte:
+								case CSharpTokenId.Case:
+								case CSharpTokenId.Catch:
+								case CSharpTokenId.Char:
+								case CSharpTokenId.Checked:
+								case CSharpTokenId.Class:
 									// Returning the deleted range instead of the base result means
 									// no shortcut is offered right after these keywords.
 									return TextSnapshotRange.Deleted;

@@ -184,7 +184,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			// Every case writes the icon resource key, closes the img tag, then the signature;
 			// kinds not listed return null so they are left out of the navigation list.
 			switch (memberDecl.Id) {
-				case (int)DotNetAstNodeId.ConstructorDeclaration:
+				case DotNetAstNodeId.ConstructorDeclaration:
 					htmlSnippet.Append("Method");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -203,7 +203,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					htmlSnippet.Append(")");
 					break;
 
-				case (int)DotNetAstNodeId.EnumerationMemberDeclaration:
+				case DotNetAstNodeId.EnumerationMemberDeclaration:
 					htmlSnippet.Append("EnumerationItem");
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
 					EnumerationMemberDeclaration enumMemberDecl = memberDecl as EnumerationMemberDeclaration;
@@ -215,7 +215,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					AppendSimpleNameMarkup(htmlSnippet, enumMemberDecl.Name);
 					break;
 
-				case (int)DotNetAstNodeId.EventDeclaration:
+				case DotNetAstNodeId.EventDeclaration:
 					htmlSnippet.Append("Event");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -251,7 +251,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					}
 					break;
 
-				case (int)DotNetAstNodeId.FieldDeclaration:
+				case DotNetAstNodeId.FieldDeclaration:
 					// The field shows the constant icon when any of its declarators is constant,
 					// not only when all are.
 					bool isConst = (memberDecl is FieldDeclaration) && ((FieldDeclaration)memberDecl).HasDeclarators && ((FieldDeclaration)memberDecl).Declarators.Any(d => (d != null) && (d.Kind == VariableDeclaratorKind.Constant));
@@ -279,7 +279,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					}
 					break;
 
-				case (int)DotNetAstNodeId.InterfaceEventDeclaration:
+				case DotNetAstNodeId.InterfaceEventDeclaration:
 					htmlSnippet.Append("Event");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -291,7 +291,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					AppendSimpleNameMarkup(htmlSnippet, interfaceEventDecl.Name);
 					break;
 
-				case (int)DotNetAstNodeId.InterfaceMethodDeclaration:
+				case DotNetAstNodeId.InterfaceMethodDeclaration:
 					htmlSnippet.Append("Method");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -319,7 +319,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					htmlSnippet.Append(")");
 					break;
 
-				case (int)DotNetAstNodeId.InterfacePropertyDeclaration:
+				case DotNetAstNodeId.InterfacePropertyDeclaration:
 					htmlSnippet.Append("Property");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -342,7 +342,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					htmlSnippet.Append("]");
 					break;
 
-				case (int)DotNetAstNodeId.MethodDeclaration:
+				case DotNetAstNodeId.MethodDeclaration:
 					htmlSnippet.Append("Method");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -379,7 +379,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					htmlSnippet.Append(")");
 					break;
 
-				case (int)DotNetAstNodeId.OperatorDeclaration:
+				case DotNetAstNodeId.OperatorDeclaration:
 					htmlSnippet.Append("Operator");
 					// Operators get no modifier image key, and the operator keyword is written
 					// before the cast so it appears even if the cast fails.
@@ -422,7 +422,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 					htmlSnippet.Append(")");
 					break;
 
-				case (int)DotNetAstNodeId.PropertyDeclaration:
+				case DotNetAstNodeId.PropertyDeclaration:
 					htmlSnippet.Append("Property");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -492,19 +492,19 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			// A type kind not listed here writes no icon name, leaving only the modifier key in
 			// the resource reference.
 			switch (typeDecl.Id) {
-				case (int)DotNetAstNodeId.ClassDeclaration:
+				case DotNetAstNodeId.ClassDeclaration:
 					htmlSnippet.Append("Class");
 					break;
-				case (int)DotNetAstNodeId.DelegateDeclaration:
+				case DotNetAstNodeId.DelegateDeclaration:
 					htmlSnippet.Append("Delegate");
 					break;
-				case (int)DotNetAstNodeId.EnumerationDeclaration:
+				case DotNetAstNodeId.EnumerationDeclaration:
 					htmlSnippet.Append("Enumeration");
 					break;
-				case (int)DotNetAstNodeId.InterfaceDeclaration:
+				case DotNetAstNodeId.InterfaceDeclaration:
 					htmlSnippet.Append("Interface");
 					break;
-				case (int)DotNetAstNodeId.StructureDeclaration:
+				case DotNetAstNodeId.StructureDeclaration:
 					htmlSnippet.Append("Structure");
 					break;
 			}

@@ -25,15 +25,15 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 				if (astNode != null) {
 					switch (astNode.Id) {
 						// Ignore declarations
-						case (int)DotNetAstNodeId.ClassDeclaration:
-						case (int)DotNetAstNodeId.ConstructorDeclaration:
-						case (int)DotNetAstNodeId.EventDeclaration:
-						case (int)DotNetAstNodeId.FieldDeclaration:
-						case (int)DotNetAstNodeId.InterfaceDeclaration:
-						case (int)DotNetAstNodeId.MethodDeclaration:
-						case (int)DotNetAstNodeId.OperatorDeclaration:
-						case (int)DotNetAstNodeId.PropertyDeclaration:
-						case (int)DotNetAstNodeId.StructureDeclaration:
+						case DotNetAstNodeId.ClassDeclaration:
+						case DotNetAstNodeId.ConstructorDeclaration:
+						case DotNetAstNodeId.EventDeclaration:
+						case DotNetAstNodeId.FieldDeclaration:
+						case DotNetAstNodeId.InterfaceDeclaration:
+						case DotNetAstNodeId.MethodDeclaration:
+						case DotNetAstNodeId.OperatorDeclaration:
+						case DotNetAstNodeId.PropertyDeclaration:
+						case DotNetAstNodeId.StructureDeclaration:
 							// Declaration nodes are skipped so only code inside them is treated as
 							// a block.
 							return false;
@@ -43,7 +43,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 									// Nodes that are parts of a qualified name are skipped (the
 									// .NET AST has no separate declaration-name nodes; a
 									// destructor is a method declaration).
-									case (int)DotNetAstNodeId.QualifiedName:
+									case DotNetAstNodeId.QualifiedName:
 										return false;
 								}
 							}

@@ -167,8 +167,8 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation
 			// offered only for method and property declarations.
 			if ((contextKind == DocumentationCommentContextKind.Root) && (autoCompleteData != null) && (autoCompleteData.HasReturnType) && (autoCompleteData.TargetAstNode != null) && (!comment.Contains("<returns"))) {
 				switch (autoCompleteData.TargetAstNode.Id) {
-					case (int)DotNetAstNodeId.MethodDeclaration:
-					case (int)DotNetAstNodeId.PropertyDeclaration:
+					case DotNetAstNodeId.MethodDeclaration:
+					case DotNetAstNodeId.PropertyDeclaration:
 						completionItems["returns"] = new CompletionItem("returns", imageSourceProvider, null, startText + "returns", null);
 						break;
 				}
@@ -201,9 +201,9 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation
 			// return type can get both returns and value.
 			if ((contextKind == DocumentationCommentContextKind.Root) && (autoCompleteData != null) && (autoCompleteData.HasReturnType) && (autoCompleteData.TargetAstNode != null) && (!comment.Contains("<value"))) {
 				switch (autoCompleteData.TargetAstNode.Id) {
-					case (int)DotNetAstNodeId.EventDeclaration:
-					case (int)DotNetAstNodeId.FieldDeclaration:
-					case (int)DotNetAstNodeId.PropertyDeclaration:
+					case DotNetAstNodeId.EventDeclaration:
+					case DotNetAstNodeId.FieldDeclaration:
+					case DotNetAstNodeId.PropertyDeclaration:
 						completionItems["value"] = new CompletionItem("value", imageSourceProvider, null, startText + "value", null);
 						break;
 				}

@@ -163,7 +163,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			// suffix; each case must close the tag before adding the signature text.
 			StringBuilder htmlSnippet = new StringBuilder("<img src=\"resource:");
 			switch (memberDecl.Id) {
-				case (int)DotNetAstNodeId.ConstructorDeclaration:
+				case DotNetAstNodeId.ConstructorDeclaration:
 					htmlSnippet.Append("Method");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -177,7 +177,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						htmlSnippet.Append(")");
 					}
 					break;
-				case (int)DotNetAstNodeId.EnumerationMemberDeclaration:
+				case DotNetAstNodeId.EnumerationMemberDeclaration:
 					htmlSnippet.Append("EnumerationItem");
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
 					EnumerationMemberDeclaration enumerationMemberDecl = memberDecl as EnumerationMemberDeclaration;
@@ -186,7 +186,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						AppendSimpleNameMarkup(htmlSnippet, enumerationMemberDecl.Name);
 					}
 					break;
-				case (int)DotNetAstNodeId.EventDeclaration:
+				case DotNetAstNodeId.EventDeclaration:
 					htmlSnippet.Append("Event");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -209,7 +209,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						}
 					}
 					break;
-				case (int)DotNetAstNodeId.FieldDeclaration:
+				case DotNetAstNodeId.FieldDeclaration:
 					FieldDeclaration fieldDeclaration = memberDecl as FieldDeclaration;
 					// Any constant declarator makes the whole declaration use the Constant icon,
 					// because one icon is shown for all its names.
@@ -233,7 +233,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						}
 					}
 					break;
-				case (int)DotNetAstNodeId.InterfaceMethodDeclaration:
+				case DotNetAstNodeId.InterfaceMethodDeclaration:
 					htmlSnippet.Append("Method");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -259,7 +259,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						htmlSnippet.Append(")");
 					}
 					break;
-				case (int)DotNetAstNodeId.InterfaceEventDeclaration:
+				case DotNetAstNodeId.InterfaceEventDeclaration:
 					htmlSnippet.Append("Event");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -269,7 +269,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						AppendSimpleNameMarkup(htmlSnippet, interfaceEventDeclaration.Name);
 					}
 					break;
-				case (int)DotNetAstNodeId.InterfacePropertyDeclaration:
+				case DotNetAstNodeId.InterfacePropertyDeclaration:
 					htmlSnippet.Append("Property");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -286,7 +286,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						}
 					}
 					break;
-				case (int)DotNetAstNodeId.MethodDeclaration:
+				case DotNetAstNodeId.MethodDeclaration:
 					htmlSnippet.Append("Method");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -309,7 +309,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 						htmlSnippet.Append(")");
 					}
 					break;
-				case (int)DotNetAstNodeId.PropertyDeclaration:
+				case DotNetAstNodeId.PropertyDeclaration:
 					htmlSnippet.Append("Property");
 					htmlSnippet.Append(GetModifierImageKey(memberDecl.Modifiers));
 					htmlSnippet.Append("\" align=\"absbottom\" /> ");
@@ -365,19 +365,19 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			// Unknown type kinds add no icon key, so the resource name is just the modifier
 			// suffix.
 			switch (typeDecl.Id) {
-				case (int)DotNetAstNodeId.ClassDeclaration:
+				case DotNetAstNodeId.ClassDeclaration:
 					htmlSnippet.Append("Class");
 					break;
-				case (int)DotNetAstNodeId.DelegateDeclaration:
+				case DotNetAstNodeId.DelegateDeclaration:
 					htmlSnippet.Append("Delegate");
 					break;
-				case (int)DotNetAstNodeId.EnumerationDeclaration:
+				case DotNetAstNodeId.EnumerationDeclaration:
 					htmlSnippet.Append("Enumeration");
 					break;
-				case (int)DotNetAstNodeId.InterfaceDeclaration:
+				case DotNetAstNodeId.InterfaceDeclaration:
 					htmlSnippet.Append("Interface");
 					break;
-				case (int)DotNetAstNodeId.StructureDeclaration:
+				case DotNetAstNodeId.StructureDeclaration:
 					htmlSnippet.Append("Structure");
 					break;
 			}

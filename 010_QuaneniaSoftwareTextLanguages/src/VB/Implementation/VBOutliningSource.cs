@@ -392,7 +392,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				foreach (PreprocessorDirective astNode in parseData.PreprocessorDirectives) {
 					// Only region directives become regions; other preprocessor directives are
 					// ignored.
-					if ((astNode != null) && (astNode.Id == (int)DotNetAstNodeId.RegionPreprocessorDirective))
+					if ((astNode != null) && (astNode.Id == DotNetAstNodeId.RegionPreprocessorDirective))
 						this.AddNode(astNode as RegionPreprocessorDirective);
 				}
 			}
@@ -414,91 +414,91 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			// so nested members are reached. Any node kind not listed returns, so the walk never
 			// enters statements or expressions.
 			switch (astNode.Id) {
-				case (int)DotNetAstNodeId.AccessorDeclaration: {
+				case DotNetAstNodeId.AccessorDeclaration: {
 					AccessorDeclaration accessorDeclaration = astNode as AccessorDeclaration;
 					if (accessorDeclaration != null)
 						this.AddNode(accessorDeclaration);
 					return;
 				}
 
-				case (int)DotNetAstNodeId.ClassDeclaration: {
+				case DotNetAstNodeId.ClassDeclaration: {
 					ClassDeclaration classDeclaration = astNode as ClassDeclaration;
 					if (classDeclaration != null)
 						this.AddNode(reader, classDeclaration);
 					break;
 				}
 
-				case (int)DotNetAstNodeId.ConstructorDeclaration: {
+				case DotNetAstNodeId.ConstructorDeclaration: {
 					ConstructorDeclaration constructorDeclaration = astNode as ConstructorDeclaration;
 					if (constructorDeclaration != null)
 						this.AddNode(constructorDeclaration);
 					break;
 				}
 
-				case (int)DotNetAstNodeId.DocumentationComment: {
+				case DotNetAstNodeId.DocumentationComment: {
 					DocumentationComment documentationComment = astNode as DocumentationComment;
 					if (documentationComment != null)
 						this.AddNode(documentationComment);
 					return;
 				}
 
-				case (int)DotNetAstNodeId.EnumerationDeclaration: {
+				case DotNetAstNodeId.EnumerationDeclaration: {
 					EnumerationDeclaration enumerationDeclaration = astNode as EnumerationDeclaration;
 					if (enumerationDeclaration != null)
 						this.AddNode(enumerationDeclaration);
 					break;
 				}
 
-				case (int)DotNetAstNodeId.EventDeclaration: {
+				case DotNetAstNodeId.EventDeclaration: {
 					EventDeclaration eventDeclaration = astNode as EventDeclaration;
 					if (eventDeclaration != null)
 						this.AddNode(eventDeclaration);
 					break;
 				}
 
-				case (int)DotNetAstNodeId.InterfaceDeclaration: {
+				case DotNetAstNodeId.InterfaceDeclaration: {
 					InterfaceDeclaration interfaceDeclaration = astNode as InterfaceDeclaration;
 					if (interfaceDeclaration != null)
 						this.AddNode(reader, interfaceDeclaration);
 					break;
 				}
 
-				case (int)DotNetAstNodeId.MethodDeclaration: {
+				case DotNetAstNodeId.MethodDeclaration: {
 					MethodDeclaration methodDeclaration = astNode as MethodDeclaration;
 					if (methodDeclaration != null)
 						this.AddNode(reader, methodDeclaration);
 					break;
 				}
 
-				case (int)DotNetAstNodeId.NamespaceDeclaration: {
+				case DotNetAstNodeId.NamespaceDeclaration: {
 					NamespaceDeclaration namespaceDeclaration = astNode as NamespaceDeclaration;
 					if (namespaceDeclaration != null)
 						this.AddNode(namespaceDeclaration);
 					break;
 				}
 
-				case (int)DotNetAstNodeId.OperatorDeclaration: {
+				case DotNetAstNodeId.OperatorDeclaration: {
 					OperatorDeclaration operatorDeclaration = astNode as OperatorDeclaration;
 					if (operatorDeclaration != null)
 						this.AddNode(operatorDeclaration);
 					break;
 				}
 
-				case (int)DotNetAstNodeId.PropertyDeclaration: {
+				case DotNetAstNodeId.PropertyDeclaration: {
 					PropertyDeclaration propertyDeclaration = astNode as PropertyDeclaration;
 					if (propertyDeclaration != null)
 						this.AddNode(reader, propertyDeclaration);
 					break;
 				}
 
-				case (int)DotNetAstNodeId.StructureDeclaration: {
+				case DotNetAstNodeId.StructureDeclaration: {
 					StructureDeclaration structureDeclaration = astNode as StructureDeclaration;
 					if (structureDeclaration != null)
 						this.AddNode(reader, structureDeclaration);
 					break;
 				}
 
-				case (int)DotNetAstNodeId.UsingDirectiveSection: {
+				case DotNetAstNodeId.UsingDirectiveSection: {
 					UsingDirectiveSection usingDirectiveSection = astNode as UsingDirectiveSection;
 					if (usingDirectiveSection != null)
 						this.AddNode(reader, usingDirectiveSection);
@@ -507,19 +507,19 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 
 				// Containers that get no region themselves still break, so their children are
 				// visited.
-				case (int)DotNetAstNodeId.ClassBody:
-				case (int)DotNetAstNodeId.DelegateDeclaration:
-				case (int)DotNetAstNodeId.EnumerationBody:
-				case (int)DotNetAstNodeId.EnumerationMemberDeclaration:
-				case (int)DotNetAstNodeId.EventBody:
-				case (int)DotNetAstNodeId.FieldDeclaration:
-				case (int)DotNetAstNodeId.InterfaceBody:
-				case (int)DotNetAstNodeId.InterfaceEventDeclaration:
-				case (int)DotNetAstNodeId.InterfaceMethodDeclaration:
-				case (int)DotNetAstNodeId.InterfacePropertyDeclaration:
-				case (int)DotNetAstNodeId.NamespaceBody:
-				case (int)DotNetAstNodeId.PropertyBody:
-				case (int)DotNetAstNodeId.StructureBody:
+				case DotNetAstNodeId.ClassBody:
+				case DotNetAstNodeId.DelegateDeclaration:
+				case DotNetAstNodeId.EnumerationBody:
+				case DotNetAstNodeId.EnumerationMemberDeclaration:
+				case DotNetAstNodeId.EventBody:
+				case DotNetAstNodeId.FieldDeclaration:
+				case DotNetAstNodeId.InterfaceBody:
+				case DotNetAstNodeId.InterfaceEventDeclaration:
+				case DotNetAstNodeId.InterfaceMethodDeclaration:
+				case DotNetAstNodeId.InterfacePropertyDeclaration:
+				case DotNetAstNodeId.NamespaceBody:
+				case DotNetAstNodeId.PropertyBody:
+				case DotNetAstNodeId.StructureBody:
 					break;
 
 				default:

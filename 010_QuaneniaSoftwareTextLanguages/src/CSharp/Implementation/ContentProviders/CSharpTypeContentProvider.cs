@@ -126,7 +126,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 					// Unfortunately, type parameters on methods have no clue about their kind. The best we can do is
 					// to show a generic argument as we don't have a better way, in general, to know if it's a value
 					// type constraint
-					AppendIcon(result, GetCommonImageKey((ITypeReference) typeParameter));
+					AppendIcon(result, GetCommonImageKey(typeParameter));
 					// Keeps the icon separated from the parameter name that follows.
 					result.Append(" ");
 				}
@@ -172,7 +172,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation.ContentProviders
 				}
 
 				if (this.includeImage) {
-					AppendIcon(result, GetCommonImageKey((ITypeReference) typeDef));
+					AppendIcon(result, GetCommonImageKey(typeDef));
 					result.Append(" ");
 				}
 
