@@ -628,8 +628,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 		private UniversalTimer universalTimer;
 		private EditorViewHost viewHost;
 		private static string defaultFontFamilyName;
-		private DateTime cachedEditorViewMouseInputEvenkSinkDateTime;
-		private IList<IEditorViewMouseInputEventSink> cachedEditorViewMouseInputEvenkSinks;
+		private DateTime cachedEditorViewMouseInputEventSinkDateTime;
+		private IList<IEditorViewMouseInputEventSink> cachedEditorViewMouseInputEventSinks;
 		internal static QuaneniaSoftware.Products.AssemblyLicenseType? licenseType;
 		[SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields")]
 		private UniversalTimer.TickHandler universalTimerCaretHandler;
@@ -1192,16 +1192,16 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 
 			// Sort the items
 			if (sort) {
-				if ((cachedEditorViewMouseInputEvenkSinks != null) && (typeof(TService) == typeof(IEditorViewMouseInputEventSink))) {
+				if ((cachedEditorViewMouseInputEventSinks != null) && (typeof(TService) == typeof(IEditorViewMouseInputEventSink))) {
 					// Sorted mouse sinks are reused for half a second from when they were sorted,
 					// so a steady stream of pointer events still gets a fresh list after that.
-					if (DateTime.Now.Subtract(cachedEditorViewMouseInputEvenkSinkDateTime).TotalSeconds < 0.5) {
-						return (IList<TService>)cachedEditorViewMouseInputEvenkSinks;
+					if (DateTime.Now.Subtract(cachedEditorViewMouseInputEventSinkDateTime).TotalSeconds < 0.5) {
+						return (IList<TService>)cachedEditorViewMouseInputEventSinks;
 					}
 				}
 				// Dropping the cache before sorting means a sort that throws leaves no stale list
 				// behind.
-				cachedEditorViewMouseInputEvenkSinks = null;
+				cachedEditorViewMouseInputEventSinks = null;
 
 				services = OrderableHelper.Sort(
 					services, 
@@ -1255,8 +1255,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 				// Only the mouse-sink list is cached; every other service type is rebuilt on each
 				// call.
 				if (typeof(TService) == typeof(IEditorViewMouseInputEventSink)) {
-					cachedEditorViewMouseInputEvenkSinkDateTime = DateTime.Now;
-					cachedEditorViewMouseInputEvenkSinks = (IList<IEditorViewMouseInputEventSink>)services;
+					cachedEditorViewMouseInputEventSinkDateTime = DateTime.Now;
+					cachedEditorViewMouseInputEventSinks = (IList<IEditorViewMouseInputEventSink>)services;
 				}
 			}
 
@@ -2457,7 +2457,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 		/// <param name="e">The event arguments.</param>
 		private void OnDocumentLanguageChanged(object sender, QuaneniaSoftware.Text.SyntaxLanguageChangedEventArgs e) {
 			// The cached mouse sinks came from the old language's services, so they are dropped.
-			this.cachedEditorViewMouseInputEvenkSinks = null;
+			this.cachedEditorViewMouseInputEventSinks = null;
 
 			// Notify text view lifecycle services of the view detach
 			if (e.OldLanguage != null) {
@@ -2529,7 +2529,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 				instance.IntelliPrompt.CloseAllSessions();
 
 			// Cached sinks may belong to the old document's language.
-			instance.cachedEditorViewMouseInputEvenkSinks = null;
+			instance.cachedEditorViewMouseInputEventSinks = null;
 
 			if (oldDocument != null) {
 
@@ -2589,25 +2589,25 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 				instance.ProcessPossibleDocumentIsReadOnlyChange(newDocument);
 
 				// Attach event handlers
-				instance.documentIsModifiedChangedWeakEventListener = new WeakEventListener<SyntaxEditor, EventArgs>(instance, (instance2, source, eventArgs) => instance2.OnDocumentIsModifiedChanged(source, eventArgs), weakEventListener => newDocument.IsModifiedChanged -= weakEventListener.OnEvent);
+				instance.documentIsModifiedChangedWeakEventListener = new WeakEventListener<SyntaxEditor, EventArgs>(instance, (editor, source, eventArgs) => editor.OnDocumentIsModifiedChanged(source, eventArgs), weakEventListener => newDocument.IsModifiedChanged -= weakEventListener.OnEvent);
 				newDocument.IsModifiedChanged += instance.documentIsModifiedChangedWeakEventListener.OnEvent;
 
-				instance.documentIsReadOnlyChangedWeakEventListener = new WeakEventListener<SyntaxEditor, EventArgs>(instance, (instance2, source, eventArgs) => instance2.OnDocumentIsReadOnlyChanged(source, eventArgs), weakEventListener => newDocument.IsReadOnlyChanged -= weakEventListener.OnEvent);
+				instance.documentIsReadOnlyChangedWeakEventListener = new WeakEventListener<SyntaxEditor, EventArgs>(instance, (editor, source, eventArgs) => editor.OnDocumentIsReadOnlyChanged(source, eventArgs), weakEventListener => newDocument.IsReadOnlyChanged -= weakEventListener.OnEvent);
 				newDocument.IsReadOnlyChanged += instance.documentIsReadOnlyChangedWeakEventListener.OnEvent;
 
-				instance.documentLanguageChangedWeakEventListener = new WeakEventListener<SyntaxEditor, QuaneniaSoftware.Text.SyntaxLanguageChangedEventArgs>(instance, (instance2, source, eventArgs) => instance2.OnDocumentLanguageChanged(source, eventArgs), weakEventListener => newDocument.LanguageChanged -= weakEventListener.OnEvent);
+				instance.documentLanguageChangedWeakEventListener = new WeakEventListener<SyntaxEditor, QuaneniaSoftware.Text.SyntaxLanguageChangedEventArgs>(instance, (editor, source, eventArgs) => editor.OnDocumentLanguageChanged(source, eventArgs), weakEventListener => newDocument.LanguageChanged -= weakEventListener.OnEvent);
 				newDocument.LanguageChanged += instance.documentLanguageChangedWeakEventListener.OnEvent;
 
-				instance.documentParseDataChangedWeakEventListener = new WeakEventListener<SyntaxEditor, EventArgs>(instance, (instance2, source, eventArgs) => instance2.OnDocumentParseDataChanged(source, eventArgs), weakEventListener => newDocument.ParseDataChanged -= weakEventListener.OnEvent);
+				instance.documentParseDataChangedWeakEventListener = new WeakEventListener<SyntaxEditor, EventArgs>(instance, (editor, source, eventArgs) => editor.OnDocumentParseDataChanged(source, eventArgs), weakEventListener => newDocument.ParseDataChanged -= weakEventListener.OnEvent);
 				newDocument.ParseDataChanged += instance.documentParseDataChangedWeakEventListener.OnEvent;
 
-				instance.documentTabSizeChangedWeakEventListener = new WeakEventListener<SyntaxEditor, EventArgs>(instance, (instance2, source, eventArgs) => instance2.OnGenericInvalidateViews(source, eventArgs), weakEventListener => newDocument.TabSizeChanged -= weakEventListener.OnEvent);
+				instance.documentTabSizeChangedWeakEventListener = new WeakEventListener<SyntaxEditor, EventArgs>(instance, (editor, source, eventArgs) => editor.OnGenericInvalidateViews(source, eventArgs), weakEventListener => newDocument.TabSizeChanged -= weakEventListener.OnEvent);
 				newDocument.TabSizeChanged += instance.documentTabSizeChangedWeakEventListener.OnEvent;
 
-				instance.documentTextChangedWeakEventListener = new WeakEventListener<SyntaxEditor, QuaneniaSoftware.Text.TextSnapshotChangedEventArgs>(instance, (instance2, source, eventArgs) => instance2.OnDocumentTextChanged(source, eventArgs), weakEventListener => newDocument.RemoveTextChangedEventHandler(weakEventListener.OnEvent));
+				instance.documentTextChangedWeakEventListener = new WeakEventListener<SyntaxEditor, QuaneniaSoftware.Text.TextSnapshotChangedEventArgs>(instance, (editor, source, eventArgs) => editor.OnDocumentTextChanged(source, eventArgs), weakEventListener => newDocument.RemoveTextChangedEventHandler(weakEventListener.OnEvent));
 				newDocument.AddTextChangedEventHandler(instance.documentTextChangedWeakEventListener.OnEvent);
 
-				instance.documentTextChangingWeakEventListener = new WeakEventListener<SyntaxEditor, QuaneniaSoftware.Text.TextSnapshotChangingEventArgs>(instance, (instance2, source, eventArgs) => instance2.OnDocumentTextChanging(source, eventArgs), weakEventListener => newDocument.RemoveTextChangingEventHandler(weakEventListener.OnEvent));
+				instance.documentTextChangingWeakEventListener = new WeakEventListener<SyntaxEditor, QuaneniaSoftware.Text.TextSnapshotChangingEventArgs>(instance, (editor, source, eventArgs) => editor.OnDocumentTextChanging(source, eventArgs), weakEventListener => newDocument.RemoveTextChangingEventHandler(weakEventListener.OnEvent));
 				newDocument.AddTextChangingEventHandler(instance.documentTextChangingWeakEventListener.OnEvent);
 
 			}

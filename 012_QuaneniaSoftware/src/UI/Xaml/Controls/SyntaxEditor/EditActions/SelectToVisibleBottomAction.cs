@@ -31,10 +31,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions {
 
 			// The preferred horizontal location keeps the column as the selection jumps
 			// vertically.
-			double preferredHorizLocation = view.Selection.PreferredHorizontalLocation;
+			double preferredHorizontalLocation = view.Selection.PreferredHorizontalLocation;
 			// Takes the last fully visible line, not a partly cut-off one.
 			IEditorViewLine viewLine = view.VisibleViewLines[view.VisibleViewLines.FullyVisibleCount - 1];
-			TextPosition position = viewLine.LocationToPosition(preferredHorizLocation, LocationToPositionAlgorithm.BestFit);
+			TextPosition position = viewLine.LocationToPosition(preferredHorizontalLocation, LocationToPositionAlgorithm.BestFit);
 
 			view.Selection.SelectRange(new TextPositionRange(view.Selection.StartPosition, position), view.Selection.Mode);
 		}

@@ -28,10 +28,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions {
 				return;
 			}
 
-			double preferredHorizLocation = view.Selection.PreferredHorizontalLocation;
+			double preferredHorizontalLocation = view.Selection.PreferredHorizontalLocation;
 			// Takes the first line in the visible list even if it is only partly visible.
 			IEditorViewLine viewLine = view.VisibleViewLines[0];
-			TextPosition position = viewLine.LocationToPosition(preferredHorizLocation, LocationToPositionAlgorithm.BestFit);
+			TextPosition position = viewLine.LocationToPosition(preferredHorizontalLocation, LocationToPositionAlgorithm.BestFit);
 
 			view.Selection.SelectRange(new TextPositionRange(view.Selection.StartPosition, position), view.Selection.Mode);
 		}

@@ -75,9 +75,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation {
 		public void RaiseCanExecuteChanged() {
 			// The handler is copied to a local first, so a subscriber removed between the check
 			// and the call cannot cause a null invocation.
-			var temp1 = this.CanExecuteChanged;
-			if (temp1 != null)
-				temp1(this, EventArgs.Empty);
+			var handler = this.CanExecuteChanged;
+			if (handler != null)
+				handler(this, EventArgs.Empty);
 		}
 
 		/// <summary>

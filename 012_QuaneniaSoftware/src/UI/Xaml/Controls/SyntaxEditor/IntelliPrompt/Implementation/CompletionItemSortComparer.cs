@@ -20,10 +20,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implement
         /// </summary>
         public virtual int Compare(ICompletionItem x, ICompletionItem y)
         {
-            bool flag = (this.Session.MatchOptions & CompletionMatchOptions.TargetsDisplayText) == CompletionMatchOptions.TargetsDisplayText;
-            string text = (x == null) ? null : ((!flag) ? (x.AutoCompletePreText ?? x.Text) : (x.Text ?? x.AutoCompletePreText));
-            string text2 = (y == null) ? null : ((!flag) ? (y.AutoCompletePreText ?? y.Text) : (y.Text ?? y.AutoCompletePreText));
-            return string.Compare(text, text2, StringComparison.OrdinalIgnoreCase);
+            bool targetsDisplayText = (this.Session.MatchOptions & CompletionMatchOptions.TargetsDisplayText) == CompletionMatchOptions.TargetsDisplayText;
+            string xText = (x == null) ? null : ((!targetsDisplayText) ? (x.AutoCompletePreText ?? x.Text) : (x.Text ?? x.AutoCompletePreText));
+            string yText = (y == null) ? null : ((!targetsDisplayText) ? (y.AutoCompletePreText ?? y.Text) : (y.Text ?? y.AutoCompletePreText));
+            return string.Compare(xText, yText, StringComparison.OrdinalIgnoreCase);
         }
         public ICompletionSession Session
         {

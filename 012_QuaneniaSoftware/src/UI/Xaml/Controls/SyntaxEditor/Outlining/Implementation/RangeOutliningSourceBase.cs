@@ -81,20 +81,20 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Outlining.Implementatio
 			});
 
 			// Walk the nodes with a stack of unclosed ones; ends are emitted before the next start at or past them
-			List<NodeAction> result2 = new List<NodeAction>();
+			List<NodeAction> actions = new List<NodeAction>();
 			List<NodeEntry> stack = new List<NodeEntry>();
 			foreach (NodeEntry node in sortedNodes) {
 				while ((stack.Count > 0) && (stack[stack.Count - 1].EndOffset >= 0) && (stack[stack.Count - 1].EndOffset <= node.StartOffset)) {
 					NodeEntry closed = stack[stack.Count - 1];
 					stack.RemoveAt(stack.Count - 1);
-					result2.Add(new NodeAction() { Action = OutliningNodeAction.End, Offset = closed.EndOffset, Definition = closed.Definition });
+					actions.Add(new NodeAction() { Action = OutliningNodeAction.End, Offset = closed.EndOffset, Definition = closed.Definition });
 				}
 
 				// A node that would end past its parent's end does not nest; it is dropped
 				if ((stack.Count > 0) && (stack[stack.Count - 1].EndOffset >= 0) && ((node.EndOffset < 0) || (node.EndOffset > stack[stack.Count - 1].EndOffset)))
 					continue;
 
-				result2.Add(new NodeAction() { Action = OutliningNodeAction.Start, Offset = node.StartOffset, Definition = node.Definition });
+				actions.Add(new NodeAction() { Action = OutliningNodeAction.Start, Offset = node.StartOffset, Definition = node.Definition });
 				stack.Add(node);
 			}
 			while (stack.Count > 0) {
@@ -102,11 +102,11 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Outlining.Implementatio
 				stack.RemoveAt(stack.Count - 1);
 				// Open nodes stay open: they have no end action
 				if (closed.EndOffset >= 0)
-					result2.Add(new NodeAction() { Action = OutliningNodeAction.End, Offset = closed.EndOffset, Definition = closed.Definition });
+					actions.Add(new NodeAction() { Action = OutliningNodeAction.End, Offset = closed.EndOffset, Definition = closed.Definition });
 			}
 
-			this.actions = result2;
-			return result2;
+			this.actions = actions;
+			return actions;
 		}
 
 		/// <summary>
