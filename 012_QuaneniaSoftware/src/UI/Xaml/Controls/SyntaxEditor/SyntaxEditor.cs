@@ -695,7 +695,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 			typeof(Brush),
 			typeof(SyntaxEditor),
 			new FrameworkPropertyMetadata(
-				(Brush)null,
+				null,
 				OnInvalidateViewsForPropertyChanged
 			)
 		);
@@ -734,7 +734,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 			typeof(Brush),
 			typeof(SyntaxEditor),
 			new FrameworkPropertyMetadata(
-				(Brush)null,
+				null,
 				OnInvalidateViewsForPropertyChanged
 			)
 		);
@@ -837,7 +837,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 			typeof(Brush),
 			typeof(SyntaxEditor),
 			new FrameworkPropertyMetadata(
-				(Brush)null,
+				null,
 				OnInvalidateViewsForPropertyChanged
 			)
 		);
@@ -876,7 +876,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 			typeof(Brush),
 			typeof(SyntaxEditor),
 			new FrameworkPropertyMetadata(
-				(Brush)null,
+				null,
 				OnInvalidateViewsForPropertyChanged
 			)
 		);
@@ -889,7 +889,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 			typeof(Brush),
 			typeof(SyntaxEditor),
 			new FrameworkPropertyMetadata(
-				(Brush)null,
+				null,
 				OnInvalidateViewsForPropertyChanged
 			)
 		);
@@ -954,7 +954,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 			typeof(Brush),
 			typeof(SyntaxEditor),
 			new FrameworkPropertyMetadata(
-				(Brush)null,
+				null,
 				OnInvalidateViewsForPropertyChanged
 			)
 		);
@@ -967,7 +967,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 			typeof(Brush),
 			typeof(SyntaxEditor),
 			new FrameworkPropertyMetadata(
-				(Brush)null,
+				null,
 				OnInvalidateViewsForPropertyChanged
 			)
 		);
@@ -980,7 +980,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 			typeof(Brush),
 			typeof(SyntaxEditor),
 			new FrameworkPropertyMetadata(
-				(Brush)null,
+				null,
 				OnInvalidateViewsForPropertyChanged
 			)
 		);
@@ -1007,7 +1007,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 			typeof(Brush),
 			typeof(SyntaxEditor),
 			new FrameworkPropertyMetadata(
-				(Brush)null,
+				null,
 				OnInvalidateViewsForPropertyChanged
 			)
 		);
@@ -1020,7 +1020,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 			typeof(Brush),
 			typeof(SyntaxEditor),
 			new FrameworkPropertyMetadata(
-				(Brush)null,
+				null,
 				OnInvalidateViewsForPropertyChanged
 			)
 		);
@@ -1033,7 +1033,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 			typeof(Brush),
 			typeof(SyntaxEditor),
 			new FrameworkPropertyMetadata(
-				(Brush)null,
+				null,
 				OnInvalidateViewsForPropertyChanged
 			)
 		);
@@ -2091,7 +2091,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 				return (bool)this.GetValue(IsWordWrapEnabledProperty);
 			}
 			private set {
-				DependencyPropertyEx.SetValue(this, SyntaxEditor.IsWordWrapEnabledPropertyKey, (object)value);
+				DependencyPropertyEx.SetValue(this, SyntaxEditor.IsWordWrapEnabledPropertyKey, value);
 			}
 		}
 
@@ -2107,7 +2107,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor {
 				return (bool)this.GetValue(IsWordWrapGlyphMarginVisibleProperty);
 			}
 			private set {
-				DependencyPropertyEx.SetValue(this, SyntaxEditor.IsWordWrapGlyphMarginVisiblePropertyKey, (object)value);
+				DependencyPropertyEx.SetValue(this, SyntaxEditor.IsWordWrapGlyphMarginVisiblePropertyKey, value);
 			}
 		}
 

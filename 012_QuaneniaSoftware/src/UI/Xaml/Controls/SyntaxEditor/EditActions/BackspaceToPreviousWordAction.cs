@@ -63,7 +63,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions {
 						TextSnapshotOffset snapshotOffset = new TextSnapshotOffset(view.CurrentSnapshot, relativeOffset);
 
 						// Find the previous word start
-						IWordBreakFinder wordBreakFinder = ((ICodeDocument) view.SyntaxEditor.Document).Language.GetWordBreakFinder();
+						IWordBreakFinder wordBreakFinder = view.SyntaxEditor.Document.Language.GetWordBreakFinder();
 						// A language without its own finder falls back to the default word rules.
 						if (wordBreakFinder == null)
 							wordBreakFinder = new DefaultWordBreakFinder();

@@ -19,7 +19,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions
 		{
 			if (view == null) throw new ArgumentNullException("view");
 			// Only the document's read-only flag decides availability.
-			return !((view.SyntaxEditor.Document as Text.ITextDocument).IsReadOnly);
+			return !(view.SyntaxEditor.Document.IsReadOnly);
 		}
 
 		/// <summary>

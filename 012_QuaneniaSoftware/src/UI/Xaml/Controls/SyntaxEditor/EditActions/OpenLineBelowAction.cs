@@ -18,7 +18,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions
 		public override bool CanExecute(IEditorView view)
 		{
 			if (view == null) throw new ArgumentNullException("view");
-			return !((view.SyntaxEditor.Document as Text.ITextDocument).IsReadOnly);
+			return !(view.SyntaxEditor.Document.IsReadOnly);
 		}
 
 		/// <summary>

@@ -23,9 +23,9 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions
 			if (view == null) throw new ArgumentNullException("view");
 			// Enabled only for an editable document that has a language and at least one code
 			// snippet provider.
-			if (!(view.SyntaxEditor.Document as Text.ITextDocument).IsReadOnly)
+			if (!view.SyntaxEditor.Document.IsReadOnly)
 			{
-				Text.ISyntaxLanguage language = (view.SyntaxEditor.Document as Text.ICodeDocument).Language;
+				Text.ISyntaxLanguage language = view.SyntaxEditor.Document.Language;
 				if (language != null)
 				{
 					IList<ICodeSnippetProvider> providers = view.SyntaxEditor.GetServices<ICodeSnippetProvider>(false);
@@ -48,7 +48,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions
 
 			// Execute does not recheck read-only state or the provider count. Without a language
 			// it does nothing, not even activating the view.
-			Text.ISyntaxLanguage language = (view.SyntaxEditor.Document as Text.ICodeDocument).Language;
+			Text.ISyntaxLanguage language = view.SyntaxEditor.Document.Language;
 			if (language != null)
 			{
 				// Activate the view

@@ -23,7 +23,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions
 			if (view == null) throw new ArgumentNullException("view");
 			// No read-only check here, so parameter info stays available on a read-only document
 			// as long as a language is set.
-			Text.ISyntaxLanguage language = (view.SyntaxEditor.Document as Text.ICodeDocument).Language;
+			Text.ISyntaxLanguage language = view.SyntaxEditor.Document.Language;
 			if (language != null)
 			{
 				IList<IParameterInfoProvider> providers = view.SyntaxEditor.GetServices<IParameterInfoProvider>(false);
@@ -44,7 +44,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions
 			if (view == null) throw new ArgumentNullException("view");
 
 			// Without a language, Execute does nothing, not even activating the view.
-			Text.ISyntaxLanguage language = (view.SyntaxEditor.Document as Text.ICodeDocument).Language;
+			Text.ISyntaxLanguage language = view.SyntaxEditor.Document.Language;
 			if (language != null)
 			{
 				// Activate the view

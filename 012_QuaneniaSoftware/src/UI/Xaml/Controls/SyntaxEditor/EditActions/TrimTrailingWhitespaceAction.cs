@@ -22,7 +22,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.EditActions
 			if (view == null) throw new ArgumentNullException("view");
 
 			// Only allow the action if the document can be edited
-			return !((view.SyntaxEditor.Document as Text.ITextDocument).IsReadOnly);
+			return !(view.SyntaxEditor.Document.IsReadOnly);
 		}
 
 		/// <summary>

@@ -102,7 +102,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation {
 		public IEditorViewLine NextLine {
 			// Steps one visible line forward through the view; the view decides what happens past
 			// the last line.
-			get { return this.View.GetViewLine((IEditorViewLine)this, 1); }
+			get { return this.View.GetViewLine(this, 1); }
 		}
 
 		/// <summary>
@@ -112,7 +112,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation {
 		public IEditorViewLine PreviousLine {
 			// Steps one visible line back through the view; the view decides what happens before
 			// the first line.
-			get { return this.View.GetViewLine((IEditorViewLine)this, -1); }
+			get { return this.View.GetViewLine(this, -1); }
 		}
 
 		/// <summary>
@@ -125,7 +125,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation {
 				// The tab size is kept at least 1 to avoid division by zero. Integer division
 				// rounds partial indents down; for example, indent column 6 with tab size 4 gives
 				// level 1.
-				var tabSize = Math.Max(1, ((ITextDocument)this.View.SyntaxEditor.Document).TabSize);
+				var tabSize = Math.Max(1, this.View.SyntaxEditor.Document.TabSize);
 				return (this.IndentAmount / tabSize);
 			}
 			set {

@@ -52,8 +52,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation {
 			IEditorViewLine firstLine = view.GetViewLine(firstPosition);
 			IEditorViewLine lastLine = view.GetViewLine(lastPosition);
 
-			TextBounds firstBounds = ((ITextViewLine)firstLine).GetCharacterBounds(firstPosition);
-			TextBounds lastBounds = ((ITextViewLine)lastLine).GetCharacterBounds(lastPosition);
+			TextBounds firstBounds = firstLine.GetCharacterBounds(firstPosition);
+			TextBounds lastBounds = lastLine.GetCharacterBounds(lastPosition);
 			// The block's columns run from the first character's x to the last character's x.
 			// Right-to-left characters use their right edge. Normalize orders Min and Max for
 			// either direction.
@@ -69,7 +69,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation {
 				// Each line maps the same pixel columns back to positions with BestFit. This keeps
 				// the box a straight vertical column even when character widths differ.
 				TextPositionRange positionRangeToUse = new TextPositionRange(viewLine.LocationToPosition(horizontalRangeForExtremeLines.Min, LocationToPositionAlgorithm.BestFit, true), viewLine.LocationToPosition(horizontalRangeForExtremeLines.Max, LocationToPositionAlgorithm.BestFit, true));
-				IList<TextBounds> viewLineBoundsToAdd = ((ITextViewLine)viewLine).GetTextBounds(positionRangeToUse);
+				IList<TextBounds> viewLineBoundsToAdd = viewLine.GetTextBounds(positionRangeToUse);
 				if (viewLineBoundsToAdd.Count > 0) {
 					viewLineBoundsList.Add(viewLineBoundsToAdd);
 
@@ -128,23 +128,23 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation {
 			// Loop through all lines
 			foreach (IEditorViewLine viewLine in lines) {
 				if (textRange.IntersectsWith(viewLine.TextRange)) {
-					IList<TextBounds> viewLineBoundsToAdd = ((ITextViewLine)viewLine).GetTextBounds(textRange);
+					IList<TextBounds> viewLineBoundsToAdd = viewLine.GetTextBounds(textRange);
 					if (viewLineBoundsToAdd.Count > 0) {
 						if (fillWidth) {
 							TextBounds bounds1 = viewLineBoundsToAdd[0];
 							// With fillWidth, a range that began on an earlier line moves its left
 							// edge to -1. This pushes the shape's left side just outside the view.
-							if ((bounds1.Left == 0) && (textRange.StartOffset < ((ITextViewLine)viewLine).StartOffset)) {
+							if ((bounds1.Left == 0) && (textRange.StartOffset < viewLine.StartOffset)) {
 								bounds1 = new TextBounds(-1, bounds1.Top, bounds1.Width + 1, bounds1.Height, bounds1.FlowDirection);
 								viewLineBoundsToAdd[0] = bounds1;
 							}
 							// A range continuing past this line is stretched to the fixed right x
 							// of 10000. A single block is widened. Otherwise a block starting at
 							// the line end is appended.
-							if (textRange.EndOffset > ((ITextViewLine)viewLine).EndOffset) {
+							if (textRange.EndOffset > viewLine.EndOffset) {
 								if (viewLineBoundsToAdd.Count == 1) viewLineBoundsToAdd[0] = new TextBounds(bounds1.Left, bounds1.Top, 10000 - bounds1.Left, bounds1.Height, bounds1.FlowDirection);
 								else {
-									TextBounds bounds2 = ((ITextViewLine)viewLine).GetCharacterBounds(((ITextViewLine)viewLine).EndOffset);
+									TextBounds bounds2 = viewLine.GetCharacterBounds(viewLine.EndOffset);
 									viewLineBoundsToAdd.Add(new TextBounds(bounds2.Left, bounds2.Top, 10000 - bounds2.Left, bounds2.Height, bounds2.FlowDirection));
 								}
 							}

@@ -452,7 +452,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation {
 				// The undo history is consulted only while modification marks are shown; otherwise
 				// the result is None.
 				if (this.view.SyntaxEditor.AreLineModificationMarksVisible)
-					return ((ITextDocument)this.view.SyntaxEditor.Document).UndoHistory.GetChangeTypeForLineRange(this.StartPosition.Line, this.EndPosition.Line);
+					return this.view.SyntaxEditor.Document.UndoHistory.GetChangeTypeForLineRange(this.StartPosition.Line, this.EndPosition.Line);
 				return SavePointChangeType.None;
 			}
 		}
@@ -505,7 +505,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Implementation {
 			get { return this.view.CurrentSnapshot.GetSubstring(this.TextRange, LineTerminator.None); }
 			// Only TextRange is replaced, so the line terminator is left in place.
 			set {
-				((ITextDocument)this.view.SyntaxEditor.Document).ReplaceText(TextChangeTypes.TextReplacement, this.TextRange, value);
+				this.view.SyntaxEditor.Document.ReplaceText(TextChangeTypes.TextReplacement, this.TextRange, value);
 			}
 		}
 

@@ -42,7 +42,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			this.IsTabStop = false;
 			BindingOperations.SetBinding(this, VisibilityProperty, CompatibilityHelper.CreateBinding(view.SyntaxEditor, "IsIndicatorMarginVisible", BindingMode.OneWay, new BooleanToVisibilityConverter()));
 
-			tagAggregator = ((ITextView)view).CreateTagAggregator<IIndicatorTag>();
+			tagAggregator = view.CreateTagAggregator<IIndicatorTag>();
 			tagAggregator.TagsChanged += this.OnTagAggregatorTagsChanged;
 			view.MarginsDestroyed += this.OnViewMarginsDestroyed;
 			view.TextAreaLayout += this.OnViewTextAreaLayout;

@@ -188,7 +188,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			// Before the template is applied there is no toolbar part. OnApplyTemplate applies the
 			// current value later.
 			if (editorSearchView.modeToolBar != null) 
-				(editorSearchView.modeToolBar as Control).Visibility = ((bool)e.NewValue ? Visibility.Visible : Visibility.Collapsed);
+				editorSearchView.modeToolBar.Visibility = ((bool)e.NewValue ? Visibility.Visible : Visibility.Collapsed);
 		}
 
 		/// <summary>
@@ -518,7 +518,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			// part is absent. A value set before the template is applied only takes effect at this
 			// point.
 			if (this.modeToolBar != null) 
-				(this.modeToolBar as Control).Visibility = (this.IsModeToolBarVisible ? Visibility.Visible : Visibility.Collapsed);
+				this.modeToolBar.Visibility = (this.IsModeToolBarVisible ? Visibility.Visible : Visibility.Collapsed);
 			this.replaceAllButton = base.GetTemplateChild(EditorSearchView.ReplaceAllButtonPartName) as Button;
 			if (replaceAllButton != null) {
 				replaceAllButton.Click += new RoutedEventHandler(OnReplaceAllButtonClick);

@@ -121,7 +121,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			this.zoomPanel.RegisterPropertyChangedCallback(UIElement.RenderTransformProperty, (sender, property) => this.InvalidateLayoutCore());
 			this.textArea.Children.Add(this.zoomPanel);
 			this.textArea.Clip = new RectangleGeometry();
-			this.textArea.SizeChanged += (sender, e) => ((RectangleGeometry)this.textArea.Clip).Rect = new Rect(0, 0, e.NewSize.Width, e.NewSize.Height);
+			this.textArea.SizeChanged += (sender, e) => this.textArea.Clip.Rect = new Rect(0, 0, e.NewSize.Width, e.NewSize.Height);
 			this.Content = root;
 
 			// The scroll bars beside and below the text area, each in a container the manager shows or hides
@@ -508,7 +508,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 
 			List<IEditorViewMargin> created = new List<IEditorViewMargin>();
 			IEditorViewMarginFactoryCollection factories = this.SyntaxEditor.ViewMarginFactories;
-			IEnumerable<IEditorViewMarginFactory> factoryList = (factories != null ? (IEnumerable<IEditorViewMarginFactory>)factories : new IEditorViewMarginFactory[] { new DefaultEditorViewMarginFactory() });
+			IEnumerable<IEditorViewMarginFactory> factoryList = (factories != null ? factories : new IEditorViewMarginFactory[] { new DefaultEditorViewMarginFactory() });
 			foreach (IEditorViewMarginFactory factory in factoryList) {
 				IEditorViewMarginCollection factoryMargins = factory.CreateMargins(this);
 				if (factoryMargins != null)

@@ -127,8 +127,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 			// Gives keyboard focus back to the editor view so selecting a row does not leave focus
 			// in the list.
 			if (CompatibilityHelper.IsKeyboardFocusWithin(this)) {
-				if (((IIntelliPromptSession)Session).View != null)
-					((IIntelliPromptSession)Session).View.Activate();
+				if (Session.View != null)
+					Session.View.Activate();
 			}
 
 			// Selection set while the template is being attached raises no SelectedItemChanged.
@@ -145,7 +145,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Primitives {
 		/// <param name="e">The <see cref="SizeChangedEventArgs"/> instance containing the event data.</param>
 		[SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
 		private void OnItemListBoxSizeChanged(object sender, SizeChangedEventArgs e) {
-			((IIntelliPromptSession)Session).Reposition();
+			Session.Reposition();
 		}
 
 		/// <summary>

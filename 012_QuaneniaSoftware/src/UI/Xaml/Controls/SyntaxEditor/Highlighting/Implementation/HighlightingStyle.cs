@@ -248,7 +248,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Highlighting.Implementa
 				return baseColor;
 			else if (primaryColor.A > 0) {
 				// Mix the colors in an additive fashion; primaryColor is the alpha value that would blend with a backdrop that has the specified baseColor value
-				double alphaAmount = (double)primaryColor.A / (double)255;
+				double alphaAmount = (double)primaryColor.A / 255;
 				// The base's visible weight is (1 - primary alpha) x base alpha. For a primary
 				// A=128 over an opaque base: 127/255 x 1 ≈ 0.498.
 				double baseAlphaAmount = ((double)(255 - primaryColor.A) / 255) * ((double)baseColor.A / 255);

@@ -56,13 +56,13 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implement
 			// A context is possible only for a hit on the margin keyed "Indicator" over a view
 			// line. Every other hit gives null.
 			if (hitTestResult.Type == HitTestResultType.ViewMargin) {
-				if (((IKeyedObject)hitTestResult.ViewMargin).Key == "Indicator")
+				if (hitTestResult.ViewMargin.Key == "Indicator")
 					if ((hitTestResult.View != null) && (hitTestResult.ViewLine != null)) {
 						// Check mouse location for indicator
-						ITagAggregator<IIndicatorTag> tagAggregator = ((ITextView)hitTestResult.View).CreateTagAggregator<IIndicatorTag>();
+						ITagAggregator<IIndicatorTag> tagAggregator = hitTestResult.View.CreateTagAggregator<IIndicatorTag>();
 						if (tagAggregator != null) {
 							// Tags are collected only for the hit line's snapshot range.
-							IEnumerable<TagSnapshotRange<IIndicatorTag>> tagRanges = tagAggregator.GetTags(new NormalizedTextSnapshotRangeCollection(new TextSnapshotRange[] { ((ITextViewLine)hitTestResult.ViewLine).SnapshotRange }), null);
+							IEnumerable<TagSnapshotRange<IIndicatorTag>> tagRanges = tagAggregator.GetTags(new NormalizedTextSnapshotRangeCollection(new TextSnapshotRange[] { hitTestResult.ViewLine.SnapshotRange }), null);
 							if (tagRanges != null) {
 								foreach (TagSnapshotRange<IIndicatorTag> tagRange in tagRanges) {
 									if ((tagRange != null) && (tagRange.Tag != null) && (tagRange.Tag.ContentProvider != null)) {
@@ -121,7 +121,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implement
 						IEditorViewLine viewLine = view.GetViewLine(indicatorTagContext.TagRange.SnapshotRange.StartOffset);
 						if (indicatorMargin != null && viewLine != null) {
 							// Line bounds are View Committed Coordinates (the scroll position included in coordinates)
-							Rect rect = ((ITextView)view).TransformFromTextArea(viewLine.Bounds);
+							Rect rect = view.TransformFromTextArea(viewLine.Bounds);
 							rect.X = 0;
 							rect.Y -= 2;
 							rect.Width = indicatorMargin.VisualElement.RenderSize.Width;
@@ -175,7 +175,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implement
 			/// A hash code for the current <see cref="T:System.Object"/>.
 			/// </returns>
 			public override int GetHashCode() {
-				return ((object)this.TagRange).GetHashCode();
+				return this.TagRange.GetHashCode();
 			}
 		}
 

@@ -181,7 +181,7 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.IntelliPrompt.Implement
         throw new ArgumentNullException("e");
       // Recorded before processing so that a later hover hit-tests the latest pointer position.
       // The cast throws if SyntaxEditor is not a UIElement.
-      lastMouseLocation = e.GetCurrentPoint((UIElement)view.SyntaxEditor).Position;
+      lastMouseLocation = e.GetCurrentPoint(view.SyntaxEditor).Position;
           
       ProcessOnMouseMove(view, e);
     }
