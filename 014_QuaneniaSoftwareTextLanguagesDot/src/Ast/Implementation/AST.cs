@@ -24,7 +24,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
     {
       get
       {
-        return 10018;
+        return DotNetAstNodeId.CatchClause;
       }
     }
     
@@ -118,7 +118,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
     {
       get
       {
-        return 10019;
+        return DotNetAstNodeId.CheckedExpression;
       }
     }
     
@@ -168,7 +168,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
     {
       get
       {
-        return 10020;
+        return DotNetAstNodeId.CheckedStatement;
       }
     }
     
@@ -218,7 +218,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
     {
       get
       {
-        return 10021;
+        return DotNetAstNodeId.ClassBody;
       }
     }
     
@@ -295,7 +295,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
     {
       get
       {
-        return 10023;
+        return DotNetAstNodeId.CompilationUnit;
       }
     }
     
@@ -373,7 +373,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
     {
       get
       {
-        return 10024;
+        return DotNetAstNodeId.CompilationUnitOption;
       }
     }
     
@@ -429,7 +429,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
     {
       get
       {
-        return 10025;
+        return DotNetAstNodeId.ConditionalExpression;
       }
     }
     
@@ -523,7 +523,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
     {
       get
       {
-        return 10026;
+        return DotNetAstNodeId.ConstructorBody;
       }
     }
     
@@ -600,7 +600,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
     {
       get
       {
-        return 10028;
+        return DotNetAstNodeId.ContinueStatement;
       }
     }
     
@@ -638,7 +638,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
     {
       get
       {
-        return 10029;
+        return DotNetAstNodeId.DefaultValueExpression;
       }
     }
     
@@ -690,7 +690,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
     {
       get
       {
-        return 10031;
+        return DotNetAstNodeId.DistinctQueryOperator;
       }
     }
   }
@@ -712,7 +712,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
     {
       get
       {
-        return 10032;
+        return DotNetAstNodeId.DocumentationComment;
       }
     }
     
@@ -751,7 +751,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
     {
       get
       {
-        return 10033;
+        return DotNetAstNodeId.DoStatement;
       }
     }
     

@@ -18,7 +18,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 		/// </summary>
 		/// <value>The unique identifier of the <see cref="IAstNode"/>.</value>
 		public override int Id {
-			get { return 10002; }
+			get { return DotNetAstNodeId.AddressOfExpression; }
 		}
 
 		/// <summary>

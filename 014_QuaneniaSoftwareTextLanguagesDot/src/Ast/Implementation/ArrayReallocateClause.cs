@@ -17,7 +17,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		{
 			get
 			{
-				return 10007;
+				return DotNetAstNodeId.ArrayReallocateClause;
 			}
 		}
 		public IList<Expression> Arguments

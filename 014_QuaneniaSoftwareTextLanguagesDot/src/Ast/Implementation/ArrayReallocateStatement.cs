@@ -16,7 +16,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		{
 			get
 			{
-				return 10008;
+				return DotNetAstNodeId.ArrayReallocateStatement;
 			}
 		}
 		public IList<ArrayReallocateClause> Clauses

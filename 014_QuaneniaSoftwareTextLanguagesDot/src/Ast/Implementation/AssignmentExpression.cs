@@ -16,7 +16,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		{
 			get
 			{
-				return 10009;
+				return DotNetAstNodeId.AssignmentExpression;
 			}
 		}
 		public Expression LeftExpression

@@ -17,7 +17,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		{
 			get
 			{
-				return 10010;
+				return DotNetAstNodeId.Attribute;
 			}
 		}
 		public IList<AttributeArgument> Arguments

@@ -15,7 +15,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		{
 			get
 			{
-				return 10011;
+				return DotNetAstNodeId.AttributeArgument;
 			}
 		}
 		public Expression Expression

@@ -15,7 +15,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		{
 			get
 			{
-				return 10012;
+				return DotNetAstNodeId.AttributeSection;
 			}
 		}
 		public IList<Attribute> Attributes

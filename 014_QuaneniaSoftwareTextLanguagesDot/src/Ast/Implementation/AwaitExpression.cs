@@ -14,7 +14,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		{
 			get
 			{
-				return 10013;
+				return DotNetAstNodeId.AwaitExpression;
 			}
 		}
 		public Expression ChildExpression

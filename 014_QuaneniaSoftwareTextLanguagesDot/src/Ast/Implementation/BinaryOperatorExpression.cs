@@ -16,7 +16,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		{
 			get
 			{
-				return 10014;
+				return DotNetAstNodeId.BinaryOperatorExpression;
 			}
 		}
 		public Expression LeftExpression

@@ -15,7 +15,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		{
 			get
 			{
-				return 10015;
+				return DotNetAstNodeId.BlockStatement;
 			}
 		}
 		public IList<Statement> ChildStatements

@@ -10,7 +10,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		{
 			get
 			{
-				return 10016;
+				return DotNetAstNodeId.BreakStatement;
 			}
 		}
 	}

@@ -16,7 +16,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		{
 			get
 			{
-				return 10017;
+				return DotNetAstNodeId.CastExpression;
 			}
 		}
 		public Expression ChildExpression

@@ -77,7 +77,7 @@ using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
 
 		/// <summary>Gets the id, which uniquely identifies the node type.</summary>
 		/// <value>An <see cref="System.Int32" /> indicating the node type id.</value>
-		public override int Id { get { return 10022; } }
+		public override int Id { get { return DotNetAstNodeId.ClassDeclaration; } }
 		
 		/// <summary>Gets the sequence of base types.</summary>
 		/// <value>The sequence of <see cref="Ast.QualifiedName" />'s.</value>

@@ -39,7 +39,7 @@ using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
 		
 		/// <summary>Gets the id, which uniquely identifies the node type.</summary>
 		/// <value>An <see cref="System.Int32" /> indicating the node type id.</value>
-		public override int Id { get { return 10027; } }
+		public override int Id { get { return DotNetAstNodeId.ConstructorDeclaration; } }
 		
 		/// <summary>Gets or sets the body.</summary>
 		/// <value>The <see cref="Ast.ConstructorBody" />.</value>

@@ -30,7 +30,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         
 		public override int Id { 
 			get {
-				return 10092;
+				return DotNetAstNodeId.RangeVariableDeclaration;
 			}
 		}
         
@@ -81,7 +81,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         
 		public override int Id { 
 			get {
-				return 10093;
+				return DotNetAstNodeId.RangeVariableDeclarator;
 			}
 		}
         
@@ -140,7 +140,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         
 		public override int Id { 
 			get {
-				return 10094;
+				return DotNetAstNodeId.RegionPreprocessorDirective;
 			}
 		}
     }
@@ -161,7 +161,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         
 		public override int Id { 
 			get {
-				return 10095;
+				return DotNetAstNodeId.ReturnStatement;
 			}
 		}
         
@@ -202,7 +202,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         
 		public override int Id { 
 			get {
-				return 10096;
+				return DotNetAstNodeId.ReturnTypeDeclaration;
 			}
 		}
         
@@ -262,7 +262,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         
 		public override int Id { 
 			get {
-				return 10097;
+				return DotNetAstNodeId.ReturnTypeExpression;
 			}
 		}
         
@@ -302,7 +302,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         
 		public override int Id { 
 			get {
-				return 10098;
+				return DotNetAstNodeId.SelectQueryOperator;
 			}
 		}
         
@@ -343,7 +343,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         
 		public override int Id { 
 			get {
-				return 10099;
+				return DotNetAstNodeId.SimpleName;
 			}
 		}
         
@@ -514,7 +514,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         
 		public override int Id { 
 			get {
-				return 10100;
+				return DotNetAstNodeId.SizeOfExpression;
 			}
 		}
         
@@ -554,7 +554,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         
 		public override int Id { 
 			get {
-				return 10101;
+				return DotNetAstNodeId.SkipQueryOperator;
 			}
 		}
         
@@ -594,7 +594,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         
 		public override int Id { 
 			get {
-				return 10102;
+				return DotNetAstNodeId.SkipWhileQueryOperator;
 			}
 		}
         
@@ -635,7 +635,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         
 		public override int Id { 
 			get {
-				return 10103;
+				return DotNetAstNodeId.StackAllocationInitializer;
 			}
 		}
         
@@ -683,7 +683,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         
 		public override int Id { 
 			get {
-				return 10105;
+				return DotNetAstNodeId.StopStatement;
 			}
 		}
     }
@@ -704,7 +704,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         
 		public override int Id { 
 			get {
-				return 10106;
+				return DotNetAstNodeId.StructureBody;
 			}
 		}
         

@@ -24,7 +24,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 		/// <remarks>The IDs of all available node types are stored in the
 		/// <see cref="DotNetAstNodeIds"/> class.</remarks>
 		public override int Id {
-			get { return 10034; }
+			get { return DotNetAstNodeId.ElseIfSection; }
 		}
 		
 		/// <summary>

@@ -103,7 +103,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
   /// Gets a unique language-specific node ID for the node.
 		/// </summary>
 		public override System.Int32 Id { get {
-			return 10042;
+			return DotNetAstNodeId.Expression;
 		}}
 		
 	}

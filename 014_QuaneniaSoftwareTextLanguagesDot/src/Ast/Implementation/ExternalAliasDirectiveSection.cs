@@ -21,7 +21,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
     public override int Id {
       // Fixed per node type and distinct among the types shown, so callers can tell node kinds
       // apart by this value.
-      get { return 10045; }
+      get { return DotNetAstNodeId.ExternalAliasDirectiveSection; }
     }
     
     /// <summary>

@@ -22,7 +22,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
     public override int Id {
       // Fixed per node type and distinct among the types shown, so node kinds can be told apart by
       // this value.
-      get { return 10048; }
+      get { return DotNetAstNodeId.FixedSizeBufferDeclarator; }
     }
     
     /// <summary>

@@ -23,7 +23,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
     /// <value>An <see cref="Int32"/> value.</value>
     public override int Id {
       // Fixed per node type and distinct among the types shown.
-      get { return 10051; }
+      get { return DotNetAstNodeId.ForStatement; }
     }
     
     /// <summary>

@@ -17,7 +17,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 
 		public override int Id {
 			get {
-				return 10055;
+				return DotNetAstNodeId.IfStatement;
 			}
 		}
 

@@ -9,7 +9,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 
 		public override int Id {
 			get {
-				return 10057;
+				return DotNetAstNodeId.InstanceExpression;
 			}
 		}
 	}

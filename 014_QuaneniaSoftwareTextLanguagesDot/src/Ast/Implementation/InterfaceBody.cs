@@ -14,7 +14,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 
 		public override int Id {
 			get {
-				return 10059;
+				return DotNetAstNodeId.InterfaceBody;
 			}
 		}
 

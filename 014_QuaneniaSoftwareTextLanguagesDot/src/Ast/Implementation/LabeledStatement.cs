@@ -19,7 +19,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         /// <value>The ID of this AST node.</value>
         public override int Id {
             get {
-                return 10068;
+                return DotNetAstNodeId.LabeledStatement;
             }
         }
         

@@ -18,7 +18,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 		/// <summary>Gets the numeric identifier associated with this node type.</summary>
 		public override int Id {
 			get {
-				return 10077;
+				return DotNetAstNodeId.NamespaceBody;
 			}
 		}
 

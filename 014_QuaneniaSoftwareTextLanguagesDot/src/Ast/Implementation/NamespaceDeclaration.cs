@@ -19,7 +19,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 		/// <summary>Gets the numeric identifier associated with this node type.</summary>
 		public override int Id {
 			get {
-				return 10078;
+				return DotNetAstNodeId.NamespaceDeclaration;
 			}
 		}
 

@@ -18,7 +18,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 
         public override int Id {
             get {
-                return 10079;
+                return DotNetAstNodeId.ObjectCreationExpression;
             }
         }
 

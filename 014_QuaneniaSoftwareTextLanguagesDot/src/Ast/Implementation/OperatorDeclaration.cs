@@ -19,7 +19,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 
         public override int Id {
             get {
-                return 10081;
+                return DotNetAstNodeId.OperatorDeclaration;
             }
         }
 

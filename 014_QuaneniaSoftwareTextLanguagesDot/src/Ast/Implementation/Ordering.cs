@@ -16,7 +16,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 
         public override int Id {
             get {
-                return 10083;
+                return DotNetAstNodeId.Ordering;
             }
         }
 

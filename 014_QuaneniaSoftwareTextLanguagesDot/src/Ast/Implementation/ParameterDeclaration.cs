@@ -21,7 +21,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 
         public override int Id {
             get {
-                return 10084;
+                return DotNetAstNodeId.ParameterDeclaration;
             }
         }
 

@@ -15,7 +15,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 
         public override int Id {
             get {
-                return 10085;
+                return DotNetAstNodeId.ParenthesizedExpression;
             }
         }
 

@@ -12,7 +12,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 
         public override int Id {
             get {
-                return 10086;
+                return DotNetAstNodeId.PreprocessorDirective;
             }
         }
       #endregion

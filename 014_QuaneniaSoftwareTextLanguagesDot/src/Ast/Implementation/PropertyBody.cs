@@ -14,7 +14,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         /// The unique identifier for this type of AST node.
         /// </value>
         public override int Id { get {
-            return 10087;    
+            return DotNetAstNodeId.PropertyBody;    
         }}
 
         /// <summary>

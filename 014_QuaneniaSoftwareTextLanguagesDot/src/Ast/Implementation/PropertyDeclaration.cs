@@ -20,7 +20,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
         /// The unique identifier for this type of AST node.
         /// </value>
         public override int Id { get {
-            return 10088;    
+            return DotNetAstNodeId.PropertyDeclaration;    
         }}
 
         /// <summary>

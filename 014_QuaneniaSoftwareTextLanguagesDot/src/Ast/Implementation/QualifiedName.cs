@@ -32,7 +32,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 		/// </value>
 		public override int Id {
 			get {
-				return 10089;
+				return DotNetAstNodeId.QualifiedName;
 			}
 		}
 	

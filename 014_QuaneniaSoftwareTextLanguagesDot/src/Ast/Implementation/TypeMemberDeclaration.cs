@@ -33,7 +33,7 @@ using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
 
 		/// <summary>Gets the id, which uniquely identifies the node type.</summary>
 		/// <value>An <see cref="System.Int32" /> indicating the node type id.</value>
-		public override int Id { get { return 10116; } }
+		public override int Id { get { return DotNetAstNodeId.TypeMemberDeclaration; } }
 		
 		/// <summary>Gets the sequence of attribute sections.</summary>
 		/// <value>The sequence of <see cref="Ast.AttributeSection" />'s.</value>

@@ -25,7 +25,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		{
 			get
 			{
-				return 10135; 
+				return DotNetAstNodeId.XmlNamespaceExpression; 
 			}
 		}
 
