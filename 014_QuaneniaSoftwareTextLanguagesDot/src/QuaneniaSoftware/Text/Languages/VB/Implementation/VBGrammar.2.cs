@@ -110,131 +110,131 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
         }
         
         private IParserErrorResult ErrorBlockAddHandler(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11056, true, new string[] { "Statement" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.AddHandler, true, new string[] { "Statement" });
             return ParserErrorResults.Continue;
         }
 
         private IParserErrorResult ErrorBlockDo(IParserState state) {
-            AdvanceToNonTerminals(state, 11134, null, true, new string[] { "Statement" });
+            AdvanceToNonTerminals(state, VBTokenId.Loop, null, true, new string[] { "Statement" });
             return ParserErrorResults.Continue;
         }
 
         private IParserErrorResult ErrorBlockClass(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11077, false, new string[] { "ClassMemberDeclaration" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.Class, false, new string[] { "ClassMemberDeclaration" });
             return ParserErrorResults.Continue;
         }
         
         private IParserErrorResult ErrorBlockEnum(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11104, false, new string[] { "EnumMemberDeclaration" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.Enum, false, new string[] { "EnumMemberDeclaration" });
             return ParserErrorResults.Continue;
         }
         
         private IParserErrorResult ErrorBlockEvent(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11107, false, new string[] { "EventAccessorDeclaration" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.Event, false, new string[] { "EventAccessorDeclaration" });
             return ParserErrorResults.Continue;
         }
         
         private IParserErrorResult ErrorBlockFor(IParserState state) {
-            AdvanceToNonTerminals(state, 11145, null, true, new string[] { "Statement" });
+            AdvanceToNonTerminals(state, VBTokenId.Next, null, true, new string[] { "Statement" });
             return ParserErrorResults.Continue;
         }
         
         private IParserErrorResult ErrorBlockFunction(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11113, true, new string[] { "Statement" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.Function, true, new string[] { "Statement" });
             return ParserErrorResults.Continue;
         }
 
         private IParserErrorResult ErrorBlockGet(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11114, true, new string[] { "Statement" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.Get, true, new string[] { "Statement" });
             return ParserErrorResults.Continue;
         }
         
         private IParserErrorResult ErrorBlockIf(IParserState state) {
             // Inside If blocks, ElseIf is also a place to resume, so one bad statement does not
             // lose the rest of the branches.
-            AdvanceToNonTerminals(state, 11102, 11121, true, new string[] { "Statement", "ElseIfStatement" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.If, true, new string[] { "Statement", "ElseIfStatement" });
             return ParserErrorResults.Continue;
         }
         
         private IParserErrorResult ErrorBlockInterface(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11127, false, new string[] { "InterfaceMemberDeclaration" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.Interface, false, new string[] { "InterfaceMemberDeclaration" });
             return ParserErrorResults.Continue;
         }
 
         private IParserErrorResult ErrorBlockModule(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11137, false, new string[] { "ModuleMemberDeclaration" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.Module, false, new string[] { "ModuleMemberDeclaration" });
             return ParserErrorResults.Continue;
         }
         
         private IParserErrorResult ErrorBlockNamespace(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11142, false, new string[] { "NamespaceDeclaration", "TypeDeclaration" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.Namespace, false, new string[] { "NamespaceDeclaration", "TypeDeclaration" });
             return ParserErrorResults.Continue;
         }
 
         private IParserErrorResult ErrorBlockOperator(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11153, true, new string[] { "Statement" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.Operator, true, new string[] { "Statement" });
             return ParserErrorResults.Continue;
         }
         
         private IParserErrorResult ErrorBlockProperty(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11164, false, new string[] { "PropertyAccessorDeclaration" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.Property, false, new string[] { "PropertyAccessorDeclaration" });
             return ParserErrorResults.Continue;
         }
         
         private IParserErrorResult ErrorBlockRaiseEvent(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11167, true, new string[] { "Statement" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.RaiseEvent, true, new string[] { "Statement" });
             return ParserErrorResults.Continue;
         }
         
         private IParserErrorResult ErrorBlockRemoveHandler(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11171, true, new string[] { "Statement" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.RemoveHandler, true, new string[] { "Statement" });
             return ParserErrorResults.Continue;
         }
 
         private IParserErrorResult ErrorBlockSelect(IParserState state) {
             // Inside Select blocks, parsing can also resume at the next Case statement.
-            AdvanceToNonTerminals(state, 11102, 11175, true, new string[] { "Statement", "CaseStatement" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.Select, true, new string[] { "Statement", "CaseStatement" });
             return ParserErrorResults.Continue;
         }
         
         private IParserErrorResult ErrorBlockSet(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11176, true, new string[] { "Statement" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.Set, true, new string[] { "Statement" });
             return ParserErrorResults.Continue;
         }
         
         private IParserErrorResult ErrorBlockStruct(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11185, false, new string[] { "StructMemberDeclaration" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.Structure, false, new string[] { "StructMemberDeclaration" });
             return ParserErrorResults.Continue;
         }
         
         private IParserErrorResult ErrorBlockSub(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11186, true, new string[] { "Statement" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.Sub, true, new string[] { "Statement" });
             return ParserErrorResults.Continue;
         }
 
         private IParserErrorResult ErrorBlockSyncLock(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11187, true, new string[] { "Statement" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.SyncLock, true, new string[] { "Statement" });
             return ParserErrorResults.Continue;
         }
         
         private IParserErrorResult ErrorBlockTry(IParserState state) {
             // Inside Try blocks, parsing can also resume at a Catch or Finally clause.
-            AdvanceToNonTerminals(state, 11102, 11192, true, new string[] { "Statement", "CatchStatement", "FinallyStatement" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.Try, true, new string[] { "Statement", "CatchStatement", "FinallyStatement" });
             return ParserErrorResults.Continue;
         }
         
         private IParserErrorResult ErrorBlockUsing(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11199, true, new string[] { "Statement" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.Using, true, new string[] { "Statement" });
             return ParserErrorResults.Continue;
         }
         
         private IParserErrorResult ErrorBlockWhile(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11203, true, new string[] { "Statement" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.While, true, new string[] { "Statement" });
             return ParserErrorResults.Continue;
         }
 
         private IParserErrorResult ErrorBlockWith(IParserState state) {
-            AdvanceToNonTerminals(state, 11102, 11205, true, new string[] { "Statement" });
+            AdvanceToNonTerminals(state, VBTokenId.End, VBTokenId.With, true, new string[] { "Statement" });
             return ParserErrorResults.Continue;
         }
 
@@ -263,26 +263,26 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
                     // cast, so an id whose node is of another type gets nothing.
                     switch (match.Node.Id) {
 
-                        case 10022:
-                        case 10030:
-                        case 10037:
-                        case 10060:
-                        case 10107:
+                        case DotNetAstNodeId.ClassDeclaration:
+                        case DotNetAstNodeId.DelegateDeclaration:
+                        case DotNetAstNodeId.EnumerationDeclaration:
+                        case DotNetAstNodeId.InterfaceDeclaration:
+                        case DotNetAstNodeId.StructureDeclaration:
                             if (match.Node is TypeDeclaration typeDeclaration) 
                                 typeDeclaration.DocumentationComment = documentationComment;
                             break;
 
-                        case 10027:
-                        case 10038:
-                        case 10040:
-                        case 10046:
-                        case 10047:
-                        case 10061:
-                        case 10063:
-                        case 10064:
-                        case 10076:
-                        case 10081:
-                        case 10088:
+                        case DotNetAstNodeId.ConstructorDeclaration:
+                        case DotNetAstNodeId.EnumerationMemberDeclaration:
+                        case DotNetAstNodeId.EventDeclaration:
+                        case DotNetAstNodeId.FieldDeclaration:
+                        case DotNetAstNodeId.FixedSizeBufferDeclaration:
+                        case DotNetAstNodeId.InterfaceEventDeclaration:
+                        case DotNetAstNodeId.InterfaceMethodDeclaration:
+                        case DotNetAstNodeId.InterfacePropertyDeclaration:
+                        case DotNetAstNodeId.MethodDeclaration:
+                        case DotNetAstNodeId.OperatorDeclaration:
+                        case DotNetAstNodeId.PropertyDeclaration:
                             if (match.Node is TypeMemberDeclaration typeMemberDeclaration) 
                                 typeMemberDeclaration.DocumentationComment = documentationComment;
                             break;
@@ -397,7 +397,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
                                 // A global attribute also counts as passing the Imports stage, so
                                 // a later Imports statement is reported. The error range covers
                                 // only the opening "<".
-                                case 10012:
+                                case DotNetAstNodeId.AttributeSection:
                                     hasImports = true;
                                     hasAttributes = true;
                                     if (hasDeclarations) {
@@ -408,12 +408,12 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
                                 
                                 // A declaration closes every earlier stage, so any later Option,
                                 // Imports or attribute node is reported.
-                                case 10022:
-                                case 10030:
-                                case 10037:
-                                case 10060:
-                                case 10078:
-                                case 10107:
+                                case DotNetAstNodeId.ClassDeclaration:
+                                case DotNetAstNodeId.DelegateDeclaration:
+                                case DotNetAstNodeId.EnumerationDeclaration:
+                                case DotNetAstNodeId.InterfaceDeclaration:
+                                case DotNetAstNodeId.NamespaceDeclaration:
+                                case DotNetAstNodeId.StructureDeclaration:
                                     hasImports = true;
                                     hasAttributes = true;
                                     hasDeclarations = true;
@@ -422,7 +422,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
                                 // An Option statement sets no flag. It is reported if any Imports
                                 // statement, attribute or declaration came before it. The error
                                 // range covers the width of "Option".
-                                case 10024:
+                                case DotNetAstNodeId.CompilationUnitOption:
                                     if (hasImports) {
                                         var position = state.TokenReader.OffsetToPosition(node.StartOffset!.Value);
                                         state.ReportError(new ParseError(ParseErrorLevel.Error, SR.GetString(SRName.VBParseErrorOptionStatementOrder), new TextPositionRange(position.Line, position.Character, position.Line, position.Character + "Option".Length)) );
@@ -432,7 +432,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
                                 // An Imports statement marks only the Imports stage. It is
                                 // reported if an attribute or a declaration came before it,
                                 // because both of those set hasAttributes.
-                                case 10127:
+                                case DotNetAstNodeId.UsingDirectiveSection:
                                     hasImports = true;
                                     if (hasAttributes) {
                                         var position = state.TokenReader.OffsetToPosition(node.StartOffset!.Value);

@@ -140,7 +140,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 						// switch and is reported as invalid.
 						switch (declMatch.Node.Id)
 						{
-							case 10022:
+							case DotNetAstNodeId.ClassDeclaration:
 								switch (nd.Value)
 								{
 									case "Assembly":
@@ -155,9 +155,9 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								}
 								break;
 
-							case 10030:
-							case 10037:
-							case 10060:
+							case DotNetAstNodeId.DelegateDeclaration:
+							case DotNetAstNodeId.EnumerationDeclaration:
+							case DotNetAstNodeId.InterfaceDeclaration:
 								switch (nd.Value)
 								{
 									case "Assembly":
@@ -169,7 +169,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								}
 								break;
 
-							case 10107:
+							case DotNetAstNodeId.StructureDeclaration:
 								switch (nd.Value)
 								{
 									case "Assembly":
@@ -182,7 +182,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								}
 								break;
 
-							case 10027:
+							case DotNetAstNodeId.ConstructorDeclaration:
 								switch (nd.Value)
 								{
 									case "Assembly":
@@ -194,7 +194,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								}
 								break;
 
-							case 10040:
+							case DotNetAstNodeId.EventDeclaration:
 								switch (nd.Value)
 								{
 									case "Assembly":
@@ -207,7 +207,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								}
 								break;
 
-							case 10046:
+							case DotNetAstNodeId.FieldDeclaration:
 								switch (nd.Value)
 								{
 									case "Assembly":
@@ -222,7 +222,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								}
 								break;
 
-							case 10061:
+							case DotNetAstNodeId.InterfaceEventDeclaration:
 								switch (nd.Value)
 								{
 									case "New":
@@ -230,7 +230,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								}
 								break;
 
-							case 10063:
+							case DotNetAstNodeId.InterfaceMethodDeclaration:
 								switch (nd.Value)
 								{
 									case "Overloads":
@@ -239,7 +239,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								}
 								break;
 
-							case 10064:
+							case DotNetAstNodeId.InterfacePropertyDeclaration:
 								switch (nd.Value)
 								{
 									case "Default":
@@ -252,7 +252,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								break;
 
 							// Method Declaration
-							case 10076:
+							case DotNetAstNodeId.MethodDeclaration:
 								switch (nd.Value)
 								{
 									case "Assembly":
@@ -295,7 +295,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								}
 								break;
 
-							case 10081:
+							case DotNetAstNodeId.OperatorDeclaration:
 								switch (nd.Value)
 								{
 									case "Narrowing":
@@ -309,7 +309,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								break;
 
 							// Property Declaration
-							case 10088:
+							case DotNetAstNodeId.PropertyDeclaration:
 								switch (nd.Value)
 								{
 									case "Assembly":
@@ -415,7 +415,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 							if (blockStack.Count == 0)
 								return true;
 						}
-						else if (state.TokenReader.LookAheadToken.Id == 11102)
+						else if (state.TokenReader.LookAheadToken.Id == VBTokenId.End)
 						{
 							// The expected first token was seen but the second did not match.
 							// These two advances consume that pair, and the Advance at the bottom
@@ -429,47 +429,47 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 						// Determine if a begin block was encountered
 						switch (state.TokenReader.LookAheadToken.Id)
 						{
-							case 11056:
-							case 11077:
-							case 11104:
-							case 11107:
-							case 11113:
-							case 11114:
-							case 11121:
-							case 11127:
-							case 11137:
-							case 11142:
-							case 11153:
-							case 11164:
-							case 11167:
-							case 11171:
-							case 11175:
-							case 11176:
-							case 11185:
-							case 11186:
-							case 11187:
-							case 11192:
-							case 11199:
-							case 11203:
-							case 11205:
-								// A nested block is pushed as the pair {11102, opening token ID}.
-								// It closes only when 11102 is followed by the same ID that opened
+							case VBTokenId.AddHandler:
+							case VBTokenId.Class:
+							case VBTokenId.Enum:
+							case VBTokenId.Event:
+							case VBTokenId.Function:
+							case VBTokenId.Get:
+							case VBTokenId.If:
+							case VBTokenId.Interface:
+							case VBTokenId.Module:
+							case VBTokenId.Namespace:
+							case VBTokenId.Operator:
+							case VBTokenId.Property:
+							case VBTokenId.RaiseEvent:
+							case VBTokenId.RemoveHandler:
+							case VBTokenId.Select:
+							case VBTokenId.Set:
+							case VBTokenId.Structure:
+							case VBTokenId.Sub:
+							case VBTokenId.SyncLock:
+							case VBTokenId.Try:
+							case VBTokenId.Using:
+							case VBTokenId.While:
+							case VBTokenId.With:
+								// A nested block is pushed as the pair {End, opening token ID}.
+								// It closes only when End is followed by the same ID that opened
 								// it.
-								blockStack.Insert(0, new[] { 11102, state.TokenReader.LookAheadToken.Id });
+								blockStack.Insert(0, new[] { VBTokenId.End, state.TokenReader.LookAheadToken.Id });
 								break;
 
 							// Return to the parent level
-							case 11102:
+							case VBTokenId.End:
 								// endBlockTokenId1 is never null here, because blockStack is only
 								// created when it has a value. Returning true leaves this token
 								// unread for the caller.
-								if (endBlockTokenId1.Value == 11102)
+								if (endBlockTokenId1.Value == VBTokenId.End)
 									return true;
 								break;
 
-							case 11001:
-							case 11011:
-								// Once 11001 or 11011 is seen, keyword matching stays enabled for
+							case VBTokenId.LineTerminator:
+							case VBTokenId.Colon:
+								// Once LineTerminator or Colon is seen, keyword matching stays enabled for
 								// the rest of the scan. The flag never turns back on.
 								requiresStatementTerminator = false;
 								break;
@@ -512,9 +512,9 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		private bool CanMatch_BitwiseOperator(IParserState state)
 		{
 			// This is a two-token lookahead: an identifier or contextual keyword, followed
-			// directly by 11217.
+			// directly by Equality.
 			return
-				(identifierOrContextualKeyword.CanMatch(state) && (state.TokenReader.GetLookAheadToken(2).Id == 11217));
+				(identifierOrContextualKeyword.CanMatch(state) && (state.TokenReader.GetLookAheadToken(2).Id == VBTokenId.Equality));
 		}
 		#endregion // CanMatch_BitwiseOperator
 
@@ -522,9 +522,9 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a ColonEntry rule can be matched.</summary>
 		private bool CanMatch_ColonEntry(IParserState state)
 		{
-			// The identifier may also be a keyword, as long as 11012 follows it.
+			// The identifier may also be a keyword, as long as ColonEquals follows it.
 			return
-				(identifierOrKeyword.CanMatch(state) && (state.TokenReader.GetLookAheadToken(2).Id == 11012));
+				(identifierOrKeyword.CanMatch(state) && (state.TokenReader.GetLookAheadToken(2).Id == VBTokenId.ColonEquals));
 		}
 		#endregion // CanMatch_ColonEntry
 		
@@ -535,7 +535,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 			// The lookahead tests below delegate to CanMatchIfNotEnd with a flag and a list of
 			// token IDs. Its meaning is defined there, and these methods only choose the
 			// arguments.
-			return CanMatchIfNotEnd(state, true, 11102);
+			return CanMatchIfNotEnd(state, true, VBTokenId.End);
 		}
 		#endregion // CanMatch_ConditionalExpression
 		
@@ -543,7 +543,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a ConditionalStatement rule can be matched.</summary>
 		private bool CanMatch_ConditionalStatement(IParserState state)
 		{
-			return CanMatchIfNotEnd(state, true, 11102, 11101, 11100);
+			return CanMatchIfNotEnd(state, true, VBTokenId.End, VBTokenId.ElseIf, VBTokenId.Else);
 		}
 		#endregion // CanMatch_ConditionalStatement
 		
@@ -551,10 +551,10 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a DeclareInitializer rule can be matched.</summary>
 		private static bool CanMatch_DeclareInitializer(IParserState state)
 		{
-			// This matches when 11067 comes next, unless 11100 directly follows it.
+			// This matches when Case comes next, unless Else directly follows it.
 			return
-				(state.TokenReader.LookAheadToken.Id == 11067) &&
-				(state.TokenReader.GetLookAheadToken(2).Id != 11100);
+				(state.TokenReader.LookAheadToken.Id == VBTokenId.Case) &&
+				(state.TokenReader.GetLookAheadToken(2).Id != VBTokenId.Else);
 		}
 		#endregion // CanMatch_DeclareInitializer
 
@@ -562,7 +562,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a ThenStatement rule can be matched.</summary>
 		private bool CanMatch_ThenStatement(IParserState state)
 		{
-			return CanMatchIfNotEnd(state, true, 11102, 11067);
+			return CanMatchIfNotEnd(state, true, VBTokenId.End, VBTokenId.Case);
 		}
 		#endregion // CanMatch_ThenStatement
 
@@ -570,7 +570,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a IndexingExpressionOf rule can be matched.</summary>
 		private bool CanMatch_IndexingExpressionOf(IParserState state)
 		{
-			return CanMatchIfNotEnd(state, false, 11102);
+			return CanMatchIfNotEnd(state, false, VBTokenId.End);
 		}
 		#endregion // CanMatch_IndexingExpressionOf
 
@@ -579,14 +579,14 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		private static bool CanMatch_OptionStatement(IParserState state)
 		{
 			// AreNext requires these two token IDs in exactly this order at the current position.
-			return state.TokenReader.AreNext(11186, 11144);
+			return state.TokenReader.AreNext(VBTokenId.Sub, VBTokenId.New);
 		}
 		#endregion // CanMatch_OptionStatement
 
 		#region CanMatch_RegionStart
 		private static bool CanMatch_RegionStart(IParserState state)
 		{
-			return state.TokenReader.AreNext(11037, 11107);
+			return state.TokenReader.AreNext(VBTokenId.Aggregate, VBTokenId.Event);
 		}
 		#endregion
 
@@ -594,7 +594,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a Initializer rule can be matched.</summary>
 		private bool CanMatch_Initializer(IParserState state)
 		{
-			return CanMatchIfNotEnd(state, false, 11102);
+			return CanMatchIfNotEnd(state, false, VBTokenId.End);
 		}
 		#endregion // CanMatch_Initializer
 
@@ -602,7 +602,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a LinqForGroup rule can be matched.</summary>
 		private bool CanMatch_LinqForGroup(IParserState state)
 		{
-			return CanMatchIfNotEnd(state, true, 11134);
+			return CanMatchIfNotEnd(state, true, VBTokenId.Loop);
 		}
 		#endregion // CanMatch_LinqForGroup
 
@@ -610,9 +610,9 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a ReturnStatement rule can be matched.</summary>
 		private static bool CanMatch_ReturnStatement(IParserState state)
 		{
-			// Token 11101 alone is enough. Otherwise, 11100 must be followed immediately by 11121.
-			if (state.TokenReader.LookAheadToken.Id != 11101)
-				return state.TokenReader.AreNext(11100, 11121);
+			// Token ElseIf alone is enough. Otherwise, Else must be followed immediately by If.
+			if (state.TokenReader.LookAheadToken.Id != VBTokenId.ElseIf)
+				return state.TokenReader.AreNext(VBTokenId.Else, VBTokenId.If);
 
 			return true;
 		}
@@ -621,21 +621,21 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		#region CanMatch_SelectEnd
 		private static bool CanMatch_SelectEnd(IParserState state)
 		{
-			return CanMatchEnd(state, 11113);
+			return CanMatchEnd(state, VBTokenId.Function);
 		}
 		#endregion
 
 		#region CanMatch_SubEnd
 		private static bool CanMatch_SubEnd(IParserState state)
 		{
-			return CanMatchEnd(state, 11164);
+			return CanMatchEnd(state, VBTokenId.Property);
 		}
 		#endregion
 
 		#region CanMatch_TryEnd
 		private static bool CanMatch_TryEnd(IParserState state)
 		{
-			return CanMatchEnd(state, 11186);
+			return CanMatchEnd(state, VBTokenId.Sub);
 		}
 		#endregion
 
@@ -643,7 +643,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a InvocationExpressionOf rule can be matched.</summary>
 		private bool CanMatch_InvocationExpressionOf(IParserState state)
 		{
-			return CanMatchIfNotEnd(state, false, 11102);
+			return CanMatchIfNotEnd(state, false, VBTokenId.End);
 		}
 		#endregion // CanMatch_InvocationExpressionOf
 
@@ -651,7 +651,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a LinqFromInClause rule can be matched.</summary>
 		private bool CanMatch_LinqFromInClause(IParserState state)
 		{
-			return CanMatchIfNotEnd(state, true, 11145);
+			return CanMatchIfNotEnd(state, true, VBTokenId.Next);
 		}
 		#endregion // CanMatch_LinqFromInClause
 
@@ -659,9 +659,9 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a OverridesModifier rule can be matched.</summary>
 		private static bool CanMatch_OverridesModifier(IParserState state)
 		{
-			// This matches 11117 only when the next token is not 11010. That lets the same keyword
-			// start another construct when 11010 follows.
-			return (state.TokenReader.LookAheadToken.Id == 11117) && (state.TokenReader.GetLookAheadToken(2).Id != 11010);
+			// This matches Global only when the next token is not Dot. That lets the same keyword
+			// start another construct when Dot follows.
+			return (state.TokenReader.LookAheadToken.Id == VBTokenId.Global) && (state.TokenReader.GetLookAheadToken(2).Id != VBTokenId.Dot);
 		}
 		#endregion // CanMatch_OverridesModifier
 		
@@ -669,9 +669,9 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a ParameterDeclarationInitializer rule can be matched.</summary>
 		private static bool CanMatch_ParameterDeclarationInitializer(IParserState state)
 		{
-			// This matches on any lookahead except 11036, so it also matches at the end of the
+			// This matches on any lookahead except Comma, so it also matches at the end of the
 			// input.
-			return (state.TokenReader.LookAheadToken.Id != 11036);
+			return (state.TokenReader.LookAheadToken.Id != VBTokenId.Comma);
 		}
 		#endregion // CanMatch_ParameterDeclarationInitializer
 
@@ -679,7 +679,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a ValueStatement rule can be matched.</summary>
 		private static bool CanMatch_ValueStatement(IParserState state)
 		{
-			return state.TokenReader.AreNext(11042, 11048);
+			return state.TokenReader.AreNext(VBTokenId.Equals, VBTokenId.Key);
 		}
 		#endregion // CanMatch_ValueStatement
 
@@ -687,7 +687,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a OperatorStatement rule can be matched.</summary>
 		private bool CanMatch_OperatorStatement(IParserState state)
 		{
-			return CanMatchIfNotEnd(state, false, 11102);
+			return CanMatchIfNotEnd(state, false, VBTokenId.End);
 		}
 		#endregion // CanMatch_OperatorStatement
 
@@ -703,7 +703,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a TypeMemberIdentifier rule can be matched.</summary>
 		private static bool CanMatch_TypeMemberIdentifier(IParserState state)
 		{
-			return state.TokenReader.AreNext(11049, 11003);
+			return state.TokenReader.AreNext(VBTokenId.NameOf, VBTokenId.OpenParenthesis);
 		}
 		#endregion // CanMatch_TypeMemberIdentifier
 
@@ -711,7 +711,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a XMLEmbeddedExpressionArgument rule can be matched.</summary>
 		private bool CanMatch_XMLEmbeddedExpressionArgument(IParserState state)
 		{
-			return CanMatchIfNotEnd(state, false, 11102);
+			return CanMatchIfNotEnd(state, false, VBTokenId.End);
 		}
 		#endregion // CanMatch_XMLEmbeddedExpressionArgument
 		
@@ -719,7 +719,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a XMLElement rule can be matched.</summary>
 		private bool CanMatch_XMLElement(IParserState state)
 		{
-			return CanMatchIfNotEnd(state, false, 11102);
+			return CanMatchIfNotEnd(state, false, VBTokenId.End);
 		}
 		#endregion // CanMatch_XMLElement
 
@@ -727,9 +727,9 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a ExpressionStatement rule can be matched.</summary>
 		private static bool CanMatch_ExpressionStatement(IParserState state)
 		{
-			// Token 11029 alone is enough. Otherwise, 11001 must be followed by 11029.
-			if (state.TokenReader.LookAheadToken.Id != 11029)
-				return state.TokenReader.AreNext(11001, 11029);
+			// Token DoubleLiteral alone is enough. Otherwise, LineTerminator must be followed by DoubleLiteral.
+			if (state.TokenReader.LookAheadToken.Id != VBTokenId.DoubleLiteral)
+				return state.TokenReader.AreNext(VBTokenId.LineTerminator, VBTokenId.DoubleLiteral);
 
 			return true;
 		}
@@ -739,10 +739,10 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a ReDimStatementArgumentList rule can be matched.</summary>
 		private static bool CanMatch_ReDimStatementArgumentList(IParserState state)
 		{
-			// Both the token ID and its text are checked, so only a 11031 token whose text is
+			// Both the token ID and its text are checked, so only an Identifier token whose text is
 			// "Preserve", in any case, qualifies.
 			return
-				(state.TokenReader.LookAheadToken.Id == 11031) &&
+				(state.TokenReader.LookAheadToken.Id == VBTokenId.Identifier) &&
 				(state.TokenReader.GetTokenText(state.TokenReader.LookAheadToken).ToUpperInvariant() == "PRESERVE");
 		}
 		#endregion // CanMatch_ReDimStatementArgumentList
@@ -751,7 +751,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a PropertyStatement rule can be matched.</summary>
 		private bool CanMatch_PropertyStatement(IParserState state)
 		{
-			return CanMatchIfNotEnd(state, false, 11102);
+			return CanMatchIfNotEnd(state, false, VBTokenId.End);
 		}
 		#endregion // CanMatch_PropertyStatement
 
@@ -759,21 +759,21 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		/// <summary>Determines whether a UsingStatement rule can be matched.</summary>
 		private bool CanMatch_UsingStatement(IParserState state)
 		{
-			return CanMatchIfNotEnd(state, true, 11102, 11068, 11110);
+			return CanMatchIfNotEnd(state, true, VBTokenId.End, VBTokenId.Catch, VBTokenId.Finally);
 		}
 		#endregion // CanMatch_UsingStatement
 
 		#region CanMatch_IfThenStart
 		private static bool CanMatch_IfThenStart(IParserState state)
 		{
-			return state.TokenReader.AreNext(11003, 11151);
+			return state.TokenReader.AreNext(VBTokenId.OpenParenthesis, VBTokenId.Of);
 		}
 		#endregion
 
 		#region CanMatch_WhileEnd
 		private static bool CanMatch_WhileEnd(IParserState state)
 		{
-			return state.TokenReader.AreNext(11003, 11151);
+			return state.TokenReader.AreNext(VBTokenId.OpenParenthesis, VBTokenId.Of);
 		}
 		#endregion
 
@@ -782,7 +782,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 		private bool CanMatch_ItemInitializerEntry(IParserState state)
 		{
 			return
-				(identifierOrKeyword.CanMatch(state) && (state.TokenReader.GetLookAheadToken(2).Id == 11012));
+				(identifierOrKeyword.CanMatch(state) && (state.TokenReader.GetLookAheadToken(2).Id == VBTokenId.ColonEquals));
 		}
 		#endregion // CanMatch_ItemInitializerEntry
 
