@@ -30,7 +30,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		/// <value>The identifier for this AST node type.</value>
 		public override Int32 Id {
 			get {
-				return 10107;
+				return DotNetAstNodeId.StructureDeclaration;
 			}
 		}
 		#endregion
@@ -161,7 +161,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		/// <value>The identifier for this AST node type.</value>
 		public override Int32 Id {
 			get {
-				return 10108;
+				return DotNetAstNodeId.SwitchSection;
 			}
 		}
 		#endregion
@@ -263,7 +263,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		/// <value>The identifier for this AST node type.</value>
 		public override Int32 Id {
 			get {
-				return 10109;
+				return DotNetAstNodeId.SwitchStatement;
 			}
 		}
 		#endregion
@@ -351,7 +351,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		/// <value>The identifier for this AST node type.</value>
 		public override Int32 Id {
 			get {
-				return 10110;
+				return DotNetAstNodeId.TakeQueryOperator;
 			}
 		}
 		#endregion
@@ -409,7 +409,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		/// <value>The identifier for this AST node type.</value>
 		public override Int32 Id {
 			get {
-				return 10111;
+				return DotNetAstNodeId.TakeWhileQueryOperator;
 			}
 		}
 		#endregion
@@ -467,7 +467,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		/// <value>The identifier for this AST node type.</value>
 		public override Int32 Id {
 			get {
-				return 10112;
+				return DotNetAstNodeId.ThrowStatement;
 			}
 		}
 		#endregion
@@ -526,7 +526,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		/// <value>The identifier for this AST node type.</value>
 		public override Int32 Id {
 			get {
-				return 10113;
+				return DotNetAstNodeId.TryCastExpression;
 			}
 		}
 		#endregion
@@ -603,7 +603,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		/// <value>The identifier for this AST node type.</value>
 		public override Int32 Id {
 			get {
-				return 10114;
+				return DotNetAstNodeId.TryStatement;
 			}
 		}
 		#endregion
@@ -708,7 +708,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
 		/// <value>The identifier for this AST node type.</value>
 		public override Int32 Id {
 			get {
-				return 10117;
+				return DotNetAstNodeId.TypeOfExpression;
 			}
 		}
 		#endregion

@@ -28,7 +28,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 		/// </value>
 		public override Int32 Id { 
 			get {
-				return  10118;
+				return  DotNetAstNodeId.TypeParameter;
 			}
 		}
 		

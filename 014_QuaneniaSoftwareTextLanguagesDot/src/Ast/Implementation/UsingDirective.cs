@@ -24,7 +24,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 		/// </value>
 		public override Int32 Id { 
 			get {
-				return  10126;
+				return  DotNetAstNodeId.UsingDirective;
 			}
 		}
 		

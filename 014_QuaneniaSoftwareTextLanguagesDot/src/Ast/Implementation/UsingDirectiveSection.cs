@@ -22,7 +22,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 		/// </value>
 		public override Int32 Id { 
 			get {
-				return  10127;
+				return  DotNetAstNodeId.UsingDirectiveSection;
 			}
 		}
 		

@@ -25,7 +25,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 		/// </value>
 		public override Int32 Id { 
 			get {
-				return  10130;
+				return  DotNetAstNodeId.VariableDeclarator;
 			}
 		}
 		

@@ -23,7 +23,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 		/// </value>
 		public override Int32 Id { 
 			get {
-				return  10132;
+				return  DotNetAstNodeId.WhileStatement;
 			}
 		}
 		

@@ -19,7 +19,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 		/// </value>
 		public override Int32 Id { 
 			get {
-				return  10134;
+				return  DotNetAstNodeId.WithTargetExpression;
 			}
 		}
 	}
