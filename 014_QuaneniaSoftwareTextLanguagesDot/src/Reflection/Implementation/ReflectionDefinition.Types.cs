@@ -12,8 +12,8 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 		/// <summary>
 		/// Compared with IAstNode.Id to pick out expression and return statements before casting.
 		/// </summary>
-		private const int ExpressionStatementNodeId = 10043;
-		private const int ReturnStatementNodeId = 10095;
+		private const int ExpressionStatementNodeId = DotNetAstNodeId.ExpressionStatement;
+		private const int ReturnStatementNodeId = DotNetAstNodeId.ReturnStatement;
 		private TypeMemberDefinitionCollection members;
 		private Expression returnExpression;
 
