@@ -10,24 +10,24 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 		/// Passes only when both operands are StringConcatenation binary expressions. The check
 		/// itself is done by BinaryOperatorKindCheck.
 		/// </summary>
-		private static bool ws(QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n1, QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n2) { return BinaryOperatorKindCheck(n1, n2, QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.StringConcatenation); }
+		private static bool CheckStringConcatenationOperator(QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n1, QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n2) { return BinaryOperatorKindCheck(n1, n2, QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.StringConcatenation); }
 		/// <summary>
-		/// Same check as ws, but for ConditionalAnd.
+		/// Same check as CheckStringConcatenationOperator, but for ConditionalAnd.
 		/// </summary>
-		private static bool wt(QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n1, QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n2) { return BinaryOperatorKindCheck(n1, n2, QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.ConditionalAnd); }
+		private static bool CheckConditionalAndOperator(QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n1, QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n2) { return BinaryOperatorKindCheck(n1, n2, QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.ConditionalAnd); }
 		/// <summary>
-		/// Same check as ws, but for ConditionalOr.
+		/// Same check as CheckStringConcatenationOperator, but for ConditionalOr.
 		/// </summary>
-		private static bool wu(QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n1, QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n2) { return BinaryOperatorKindCheck(n1, n2, QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.ConditionalOr); }
+		private static bool CheckConditionalOrOperator(QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n1, QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n2) { return BinaryOperatorKindCheck(n1, n2, QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.ConditionalOr); }
 		/// <summary>
-		/// Same check as ws, but for ExclusiveOr.
+		/// Same check as CheckStringConcatenationOperator, but for ExclusiveOr.
 		/// </summary>
-		private static bool wv(QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n1, QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n2) { return BinaryOperatorKindCheck(n1, n2, QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.ExclusiveOr); }
+		private static bool CheckExclusiveOrOperator(QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n1, QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n2) { return BinaryOperatorKindCheck(n1, n2, QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.ExclusiveOr); }
 		/// <summary>
 		/// Either LeftShift or RightShift is accepted here, so a mix of the two shift kinds can
 		/// pass as one kind.
 		/// </summary>
-		private static bool ww(QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n1, QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n2) { return BinaryOperatorKindCheck(n1, n2, QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.LeftShift, QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.RightShift); }
+		private static bool CheckShiftOperators(QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n1, QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation.BinaryOperatorExpression n2) { return BinaryOperatorKindCheck(n1, n2, QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.LeftShift, QuaneniaSoftware.Text.Languages.DotNet.Ast.OperatorKind.RightShift); }
 
 		// Special Tree Construction Nodes
 
