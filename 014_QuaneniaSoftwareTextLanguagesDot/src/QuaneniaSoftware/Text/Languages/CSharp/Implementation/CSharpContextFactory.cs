@@ -515,7 +515,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 		/// </summary>
 		private static bool ScanBackwardOverTypeArgumentList(ITextSnapshotReader reader) {
 			IToken token = reader.Token;
-			int angleBrackCount = 0;
+			int angleBracketCount = 0;
 			int bracketCount = 0;
 
 			reader.GoToPreviousToken((t) => IsSignificantToken(t));
@@ -525,10 +525,10 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			while ((token != null) && (!reader.IsAtSnapshotStart)) {
 				switch (token.Id) {
 					case CSharpTokenId.GreaterThan:
-						angleBrackCount++;
+						angleBracketCount++;
 						break;
 					case CSharpTokenId.LessThan:
-						if (--angleBrackCount >= 0)
+						if (--angleBracketCount >= 0)
 							break;
 						reader.GoToPreviousToken((t) => IsSignificantToken(t));
 						return true;
@@ -566,7 +566,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 		/// </summary>
 		private static bool ScanForwardOverTypeArgumentList(ITextSnapshotReader reader) {
 			IToken token = reader.Token;
-			int angleBrackCount = 0;
+			int angleBracketCount = 0;
 			int bracketCount = 0;
 
 			reader.GoToNextToken((t) => IsSignificantToken(t));
@@ -576,12 +576,12 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			while ((token != null) && (!reader.IsAtSnapshotEnd)) {
 				switch (token.Id) {
 					case CSharpTokenId.GreaterThan:
-						if (--angleBrackCount >= 0)
+						if (--angleBracketCount >= 0)
 							break;
 						reader.GoToNextToken((t) => IsSignificantToken(t));
 						return true;
 					case CSharpTokenId.LessThan:
-						angleBrackCount++;
+						angleBracketCount++;
 						break;
 					case CSharpTokenId.CloseSquareBracket:
 						if (--bracketCount >= 0)
@@ -1218,19 +1218,19 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 			// Build the literal string from the source snapshot
 			string text = reader.Snapshot.GetSubstring(new TextRange(expressionStartOffset, expressionEndOffset)).Trim();
 			{
-				string text2 = text;
+				string closedText = text;
 				// When the argument list could not be closed, the text ends at the last complete
 				// argument and is patched so it parses. "Foo(a," becomes "Foo(a,null)", "Foo(a"
 				// becomes "Foo(a)" and "Foo(" becomes "Foo()".
 				if (trailingText == "()") {
-					if (text2.EndsWith(",", StringComparison.Ordinal))
-						text2 += "null)";
-					else if (!text2.EndsWith(")", StringComparison.Ordinal))
-						text2 += ")";
+					if (closedText.EndsWith(",", StringComparison.Ordinal))
+						closedText += "null)";
+					else if (!closedText.EndsWith(")", StringComparison.Ordinal))
+						closedText += ")";
 				}
 
 				// Try to parse the text
-				Expression expression = ParseExpression(text2);
+				Expression expression = ParseExpression(closedText);
 				// If the patched call still fails to parse, everything from the opening
 				// parenthesis on is replaced by "()", so "Foo(a b" is retried as "Foo()".
 				if ((expression == null) && argumentListOffset.HasValue && !String.IsNullOrEmpty(trailingText)) {

@@ -1324,8 +1324,8 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 			// Remove surrounding whitespace
 			string parserText = reader.Snapshot.GetSubstring(new TextRange(startOffset, expressionEndOffset)).Trim();
 			// parserText stays as the trimmed source because the retry below cuts it at the
-			// argument list start; only parserText2 gets closing text appended.
-			string parserText2 = parserText;
+			// argument list start; only closedParserText gets closing text appended.
+			string closedParserText = parserText;
 			
 			// Close incomplete argument lists
 			if (nullReplacement == "()")
@@ -1334,13 +1334,13 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 				// text stops just after the '(' or after the last top-level comma. "Foo(a, b"
 				// arrives here as "Foo(a," and becomes "Foo(a,Nothing)"; "Foo(x" arrives as "Foo("
 				// and becomes "Foo()".
-				if (parserText2.EndsWith(",", StringComparison.Ordinal))
-					parserText2 = parserText2 + @"Nothing)";
-				else if (!parserText2.EndsWith(")", StringComparison.Ordinal))
-					parserText2 = parserText2 + ")";
+				if (closedParserText.EndsWith(",", StringComparison.Ordinal))
+					closedParserText = closedParserText + @"Nothing)";
+				else if (!closedParserText.EndsWith(")", StringComparison.Ordinal))
+					closedParserText = closedParserText + ")";
 			}
 			
-			Expression expression = ParseExpression(parserText2);
+			Expression expression = ParseExpression(closedParserText);
 
 			// Try again with an empty argument list if parsing failed
 			if ((expression == null) && (argumentListStartOffset.HasValue) && (!string.IsNullOrEmpty(nullReplacement)))

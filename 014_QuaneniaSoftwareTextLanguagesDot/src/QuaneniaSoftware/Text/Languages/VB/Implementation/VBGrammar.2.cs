@@ -40,11 +40,11 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
                 # endregion
                 # region TypeMemberDeclaration
 
-                else if (match.Node is TypeMemberDeclaration tmd) {
+                else if (match.Node is TypeMemberDeclaration typeMemberDeclaration) {
 
                     // Enum and interface members keep their modifiers unchanged, with no default
                     // access and no Static.
-                    switch (tmd.Kind) {
+                    switch (typeMemberDeclaration.Kind) {
                         case TypeMemberDeclarationKind.EnumerationMember:
                         case TypeMemberDeclarationKind.InterfaceEvent:
                         case TypeMemberDeclarationKind.InterfaceMethod:
@@ -54,7 +54,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
                         // Other constructors fall through to the access defaulting below.
                         case TypeMemberDeclarationKind.Constructor:
                             const Modifiers staticModifiers = Modifiers.Static;
-                            if ((tmd.Modifiers & staticModifiers) == staticModifiers)
+                            if ((typeMemberDeclaration.Modifiers & staticModifiers) == staticModifiers)
                                 return;
                             break;
                         // Only the default branch adds Static, so constructors in a module never
@@ -62,19 +62,19 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
                         default:
                             // Treat all declarations as static members in a module
                             if (declaringTypeIsModule) {
-                                tmd.Modifiers |= Modifiers.Static;
+                                typeMemberDeclaration.Modifiers |= Modifiers.Static;
                             }
                             break;
                     }
 
-                    if ((tmd.Modifiers & Modifiers.AccessMask) == 0) {
+                    if ((typeMemberDeclaration.Modifiers & Modifiers.AccessMask) == 0) {
                         // Fields default to Private except inside a Structure. Structure fields
                         // and all other members default to Public. A null declaringTypeKind counts
                         // as not a structure, so a field there becomes Private.
-                        if ((tmd.Kind == TypeMemberDeclarationKind.Field) && ((declaringTypeKind == null) || (declaringTypeKind.Value != TypeDeclarationKind.Structure)))
-                            tmd.Modifiers |= Modifiers.Private;
+                        if ((typeMemberDeclaration.Kind == TypeMemberDeclarationKind.Field) && ((declaringTypeKind == null) || (declaringTypeKind.Value != TypeDeclarationKind.Structure)))
+                            typeMemberDeclaration.Modifiers |= Modifiers.Private;
                         else
-                            tmd.Modifiers |= Modifiers.Public;
+                            typeMemberDeclaration.Modifiers |= Modifiers.Public;
                     }
                 }
 

@@ -132,7 +132,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 				var declMatch = state.AstNodeBuilder.Matches.LastOrDefault(m => (m.Label == "decl"));
 				if ((declMatch != null) && (declMatch.Node != null))
 				{
-					foreach (var nd in modifiersMatch.Node.Children)
+					foreach (var modifierNode in modifiersMatch.Node.Children)
 					{
 						// Each modifier is checked against the set allowed for the declaration's
 						// node ID. An allowed modifier uses continue to skip the error report. Any
@@ -141,7 +141,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 						switch (declMatch.Node.Id)
 						{
 							case DotNetAstNodeId.ClassDeclaration:
-								switch (nd.Value)
+								switch (modifierNode.Value)
 								{
 									case "Assembly":
 									case "Abstract":
@@ -158,7 +158,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 							case DotNetAstNodeId.DelegateDeclaration:
 							case DotNetAstNodeId.EnumerationDeclaration:
 							case DotNetAstNodeId.InterfaceDeclaration:
-								switch (nd.Value)
+								switch (modifierNode.Value)
 								{
 									case "Assembly":
 									case "Private":
@@ -170,7 +170,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								break;
 
 							case DotNetAstNodeId.StructureDeclaration:
-								switch (nd.Value)
+								switch (modifierNode.Value)
 								{
 									case "Assembly":
 									case "Partial":
@@ -183,7 +183,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								break;
 
 							case DotNetAstNodeId.ConstructorDeclaration:
-								switch (nd.Value)
+								switch (modifierNode.Value)
 								{
 									case "Assembly":
 									case "Private":
@@ -195,7 +195,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								break;
 
 							case DotNetAstNodeId.EventDeclaration:
-								switch (nd.Value)
+								switch (modifierNode.Value)
 								{
 									case "Assembly":
 									case "Private":
@@ -208,7 +208,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								break;
 
 							case DotNetAstNodeId.FieldDeclaration:
-								switch (nd.Value)
+								switch (modifierNode.Value)
 								{
 									case "Assembly":
 									case "Private":
@@ -223,7 +223,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								break;
 
 							case DotNetAstNodeId.InterfaceEventDeclaration:
-								switch (nd.Value)
+								switch (modifierNode.Value)
 								{
 									case "New":
 										continue;
@@ -231,7 +231,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								break;
 
 							case DotNetAstNodeId.InterfaceMethodDeclaration:
-								switch (nd.Value)
+								switch (modifierNode.Value)
 								{
 									case "Overloads":
 									case "New":
@@ -240,7 +240,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								break;
 
 							case DotNetAstNodeId.InterfacePropertyDeclaration:
-								switch (nd.Value)
+								switch (modifierNode.Value)
 								{
 									case "Default":
 									case "New":
@@ -253,7 +253,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 
 							// Method Declaration
 							case DotNetAstNodeId.MethodDeclaration:
-								switch (nd.Value)
+								switch (modifierNode.Value)
 								{
 									case "Assembly":
 									case "Overloads":
@@ -296,7 +296,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 								break;
 
 							case DotNetAstNodeId.OperatorDeclaration:
-								switch (nd.Value)
+								switch (modifierNode.Value)
 								{
 									case "Narrowing":
 									case "Overloads":
@@ -310,7 +310,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 
 							// Property Declaration
 							case DotNetAstNodeId.PropertyDeclaration:
-								switch (nd.Value)
+								switch (modifierNode.Value)
 								{
 									case "Assembly":
 									case "Final":
@@ -347,8 +347,8 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 						}
 
 						// The modifier is invalid
-						if (nd.StartOffset != null && nd.EndOffset != null)
-							ReportError(state, ParseErrorLevel.Error, SR.GetString(SRName.VBParseErrorModifierInvalid, VBHelper.GetKeywordForModifier(nd.Value, declMatch.Node is TypeDeclaration)), nd);
+						if (modifierNode.StartOffset != null && modifierNode.EndOffset != null)
+							ReportError(state, ParseErrorLevel.Error, SR.GetString(SRName.VBParseErrorModifierInvalid, VBHelper.GetKeywordForModifier(modifierNode.Value, declMatch.Node is TypeDeclaration)), modifierNode);
 					}
 				}
 			}
@@ -390,7 +390,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 			}
 
 			// Cache the set
-			var nts = GetNonTerminals(state, keywords);
+			var nonTerminals = GetNonTerminals(state, keywords);
 
 			// Advance to the next keyword
 			while (!state.TokenReader.IsAtEnd)
@@ -483,9 +483,9 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation
 					// Non-terminals are tried in the order the keywords were passed, and the first
 					// that can match wins. The reader is not advanced, so the caller parses
 					// starting at that token.
-					for (var i = 0; i < nts.Length; i++)
+					for (var i = 0; i < nonTerminals.Length; i++)
 					{
-						if (nts[i].CanMatch(state))
+						if (nonTerminals[i].CanMatch(state))
 							return true;
 					}
 				}
