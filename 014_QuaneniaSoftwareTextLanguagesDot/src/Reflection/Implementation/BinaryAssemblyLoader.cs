@@ -314,9 +314,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 				// assembly resolve to definitions rather than references. Initialization only
 				// reads that dictionary and adds to typeReferenceMappings; adding to
 				// typeDefinitionMappings inside this loop would break the enumeration.
-				foreach (KeyValuePair<Type, TypeDefinition> kv in this.typeDefinitionMappings) {
-					KeyValuePair<Type, TypeDefinition> mapping = kv;
-
+				foreach (KeyValuePair<Type, TypeDefinition> mapping in this.typeDefinitionMappings) {
 					TypeInfo mappingTypeInfo = mapping.Key.GetTypeInfo();
 
 					if ((mappingTypeInfo.IsGenericType) && (mappingTypeInfo.IsGenericTypeDefinition)) {

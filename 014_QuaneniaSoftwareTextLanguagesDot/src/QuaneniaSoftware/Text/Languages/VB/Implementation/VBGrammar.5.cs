@@ -214,11 +214,10 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					if (objectCreationExpression != null) {
 						if (objectCreationExpression.HasArguments) {
 							foreach (Argument argument in objectCreationExpression.Arguments) {
-								Argument argument2 = argument;
 								// Arguments without an expression are dropped, so the clause can
 								// hold fewer arguments than were written.
-								if ((argument2 != null) && (argument2.Expression != null)) {
-									result.Arguments.Add(argument2.Expression);
+								if ((argument != null) && (argument.Expression != null)) {
+									result.Arguments.Add(argument.Expression);
 								}
 							}
 						}
