@@ -36,14 +36,14 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Implementation {
 			// Inner node for global::System. Kind Global roots the name at the global namespace,
 			// so a user type or namespace named System can't capture it.
 			var systemAccess = Ast<MemberAccess>()
-				.SetProperty(e => e.Kind, (object)MemberAccessKind.Global)
-				.SetProperty(e => e.Name, Ast<SimpleName>().SetProperty(n => n.Text, (object)"System"));
+				.SetProperty(e => e.Kind, MemberAccessKind.Global)
+				.SetProperty(e => e.Name, Ast<SimpleName>().SetProperty(n => n.Text, "System"));
 
 			// The global::System node becomes the target, so the result is global::System plus the
 			// type name. For example, "Int32" gives global::System.Int32.
 			return Ast<MemberAccess>()
 				.SetProperty(e => e.TargetExpression, systemAccess)
-				.SetProperty(e => e.Name, Ast<SimpleName>().SetProperty(n => n.Text, (object)typeName));
+				.SetProperty(e => e.Name, Ast<SimpleName>().SetProperty(n => n.Text, typeName));
 		}
 
 		/// <summary>

@@ -349,7 +349,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 				};
 
 				// Inform type parameters
-				foreach (TypeParameter typeParameter in (TypeParameterCollection)typeParameters)
+				foreach (TypeParameter typeParameter in typeParameters)
 					typeParameter.declaringMember = methodDef;
 			}
 			else {
@@ -538,7 +538,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 
 			// Reconnect type parameters
 			if (null != typeParameters)
-				foreach (TypeParameter typeParameter in (TypeParameterCollection)typeParameters)
+				foreach (TypeParameter typeParameter in typeParameters)
 					typeParameter.declaringType = typeDef;
 
 			var genericTypeDef = typeDef as GenericTypeDefinition;
@@ -550,7 +550,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 
 			// Reconnect members
 			if (null != typeDef.members) {
-				foreach (TypeMemberDefinitionBase member in (TypeMemberDefinitionCollection)typeDef.members)
+				foreach (TypeMemberDefinitionBase member in typeDef.members)
 					member.declaringType = typeDef;
 			}
 
@@ -558,7 +558,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 
 			// Reconnect nested types
 			if (null != typeDef.nestedTypes) {
-				foreach (TypeDefinition nestedType in (TypeDefinitionCollection)typeDef.nestedTypes)
+				foreach (TypeDefinition nestedType in typeDef.nestedTypes)
 					nestedType.declaringType = typeDef;
 			}
 		}

@@ -66,7 +66,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 				newFlags = this.flags;
 			}
 			else {
-				typeDefs = this.partialTypeDefs as IEnumerable<ITypeDefinition>;
+				typeDefs = this.partialTypeDefs;
 				newFlags = Flags.None;
 			}
 			

@@ -916,7 +916,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation {
 				ITypeDefinition nestedTypeDef = typeDef.NestedTypes[simpleName.GetTypeName(), isCaseSensitive];
 				// A nested type found on the type itself ends the search even when it is not
 				// accessible, so a base type's nested type of the same name is not reached.
-				if (nestedTypeDef != null) return (this.IsAccessible(typeDef, nestedTypeDef) ? nestedTypeDef : (ITypeDefinition)null);
+				if (nestedTypeDef != null) return (this.IsAccessible(typeDef, nestedTypeDef) ? nestedTypeDef : null);
 
 				if (typeDef != null) {
 
@@ -925,7 +925,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Resolution.Implementation {
 					if (typeDefs != null) {
 						foreach (ITypeDefinition baseTypeDef in typeDefs) {
 							nestedTypeDef = baseTypeDef.NestedTypes[simpleName.GetTypeName(), isCaseSensitive];
-							if (nestedTypeDef != null) return (this.IsAccessible(typeDef, nestedTypeDef) ? nestedTypeDef : (ITypeDefinition)null);
+							if (nestedTypeDef != null) return (this.IsAccessible(typeDef, nestedTypeDef) ? nestedTypeDef : null);
 						}
 					}
 				}

@@ -1275,7 +1275,7 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 			EbnfTerm term = null;
 			foreach (int id in ids) {
 				EbnfTerm item = this.T(id).ToTerm();
-				term = (term == null ? item : (EbnfTerm)(term | item));
+				term = (term == null ? item : (term | item));
 			}
 			// The node of the matched token, with its text as value
 			nonTerminal.Production = term > Build(m => FirstToken(m));
