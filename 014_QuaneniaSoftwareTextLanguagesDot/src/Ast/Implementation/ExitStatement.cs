@@ -17,7 +17,7 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation {
 		/// </summary>
 		/// <value>The ID that is unique to the class of node.</value>
 		/// <remarks>The IDs of all available node types are stored in the
-		/// <see cref="DotNetAstNodeIds"/> class.</remarks>
+		/// <see cref="DotNetAstNodeId"/> class.</remarks>
 		public override int Id {
 			get { return DotNetAstNodeId.ExitStatement; }
 		}
