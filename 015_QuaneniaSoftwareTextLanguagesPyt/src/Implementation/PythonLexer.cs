@@ -183,8 +183,8 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 			// Read the identifier
 			int index = reader.Offset - 1;
 			while (!reader.IsAtEnd) {
-				char ch2 = reader.Read();
-				if (!IsIdentifierPartCharacter(ch2)) {
+				char identifierChar = reader.Read();
+				if (!IsIdentifierPartCharacter(identifierChar)) {
 					reader.ReadReverse();
 					break;
 				}
@@ -264,8 +264,8 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 						break;
 					case '0': case '1': case '2': case '3': case '4': case '5': case '6': case '7': case 'O':
 						// Octal number - Allow without O in Python 2
-						bool isValidUpperOwithoutZero = ((nextChar == 'O') || (this.Version == PythonVersion.Version2));
-						if (isValidUpperOwithoutZero) {
+						bool isOctalLiteral = ((nextChar == 'O') || (this.Version == PythonVersion.Version2));
+						if (isOctalLiteral) {
 							// In Version2 this consumes the first octal digit itself. Otherwise it
 							// consumes the 'O'.
 							reader.Read(); // Move past the O or continue processing the number

@@ -35,18 +35,18 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
     private IDictionary<String, IPackageReference> GetOrCreateNamesDictionary() {
       // The lookup is built once on first use and then reused; it is not rebuilt when items
       // change, so it relies on the collection being read-only by then.
-      IDictionary<String, IPackageReference> nemo = this.names;
-      if (nemo == null) {
-        nemo = new Dictionary<String, IPackageReference>();
+      IDictionary<String, IPackageReference> names = this.names;
+      if (names == null) {
+        names = new Dictionary<String, IPackageReference>();
         foreach (IPackageReference package in this) {
           // Packages without a name cannot be found by name; when names repeat, the later item
           // wins.
           if (package.Name != null)
-            nemo[package.Name] = package;
+            names[package.Name] = package;
         }
-        this.names = nemo;
+        this.names = names;
       }
-      return nemo;
+      return names;
     }
 
     /// <summary>Gets or sets whether the list is read-only.</summary>
@@ -68,11 +68,11 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
         if (name == null)
           throw new ArgumentNullException("name");
 
-        IDictionary<String, IPackageReference> nemo = this.GetOrCreateNamesDictionary();
-        IPackageReference nemid;
+        IDictionary<String, IPackageReference> names = this.GetOrCreateNamesDictionary();
+        IPackageReference package;
         // An unknown name returns null rather than throwing; only a null name throws.
-        if (nemo.TryGetValue(name, out nemid))
-          return nemid;
+        if (names.TryGetValue(name, out package))
+          return package;
         return null;
       }
     }

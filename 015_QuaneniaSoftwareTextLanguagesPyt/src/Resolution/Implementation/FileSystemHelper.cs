@@ -344,10 +344,10 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation {
 			// Evaluate built-in modules
 			var additionalModuleNames = Builtins.GetAdditionalModuleNames(project.Version);
 			if (additionalModuleNames != null) {
-				foreach (var additionaModuleName in additionalModuleNames) {
+				foreach (var additionalModuleName in additionalModuleNames) {
 					// Built-in module names are always added. They don't depend on the file
 					// system.
-					resolverData.AddModuleReferenceResult(new BuiltinModuleReference(additionaModuleName), null, true, false);
+					resolverData.AddModuleReferenceResult(new BuiltinModuleReference(additionalModuleName), null, true, false);
 					returnValue = true;
 				}
 			}

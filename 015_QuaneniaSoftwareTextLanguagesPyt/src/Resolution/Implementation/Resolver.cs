@@ -8,7 +8,7 @@ using QuaneniaSoftware.Text.Languages.Python.Ast.Implementation;
 using QuaneniaSoftware.Text.Languages.Python.Implementation;
 using QuaneniaSoftware.Text.Languages.Python.Reflection;
 using QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation;
-using ParserIntellisense = QuaneniaSoftware.Text.Parsing;
+using Parsing = QuaneniaSoftware.Text.Parsing;
 
 namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 {
@@ -67,7 +67,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 			return false;
 		}
 
-		private bool CollectBoundNamesInAstClassDefinition(ResolverData resolverData, ClassDeclaration classDeclAstNode, ParserIntellisense.IAstNode sourceAstNode, string targetName)
+		private bool CollectBoundNamesInAstClassDefinition(ResolverData resolverData, ClassDeclaration classDeclAstNode, Parsing.IAstNode sourceAstNode, string targetName)
 		{
 			bool result = false;
 			if (classDeclAstNode != null)
@@ -111,7 +111,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 				bool allowForwardFunctionSearch = false;
 				// The parent of the request expression is used rather than the expression itself
 				// so the expression's own binding is not taken as a definition of itself.
-				ParserIntellisense.IAstNode node = ((request.Expression != null) ? request.Expression.Parent : null);
+				Parsing.IAstNode node = ((request.Expression != null) ? request.Expression.Parent : null);
 				if (node == null)
 					node = ((request.Context != null) ? request.Context.ContainingAstNode : null);
 
@@ -122,7 +122,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 					if (contextOffset == null)
 						contextOffset = ((request.Context != null) && (request.Context.TargetSnapshotOffset != null) ? request.Context.TargetSnapshotOffset.Value.Offset : (int?)null);
 
-					ParserIntellisense.IAstNode sourceNode = null;
+					Parsing.IAstNode sourceNode = null;
 					while (node != null)
 					{
 						switch (node.Id)
@@ -233,7 +233,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 			return result;
 		}
 
-		private bool CollectBoundNamesInAstFunctionDefinition(ResolverData resolverData, FunctionDeclaration functionDeclAstNode, ParserIntellisense.IAstNode sourceAstNode, string targetName, bool includeParameters)
+		private bool CollectBoundNamesInAstFunctionDefinition(ResolverData resolverData, FunctionDeclaration functionDeclAstNode, Parsing.IAstNode sourceAstNode, string targetName, bool includeParameters)
 		{
 			bool result = false;
 			if (functionDeclAstNode != null)
@@ -344,7 +344,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 			return result;
 		}
 
-		private bool CollectBoundNamesInAstStatements(ResolverData resolverData, IList<Statement> statementAstNodes, ParserIntellisense.IAstNode sourceAstNode, int? contextOffset, string targetName, bool allowForwardFunctionSearch)
+		private bool CollectBoundNamesInAstStatements(ResolverData resolverData, IList<Statement> statementAstNodes, Parsing.IAstNode sourceAstNode, int? contextOffset, string targetName, bool allowForwardFunctionSearch)
 		{
 			bool result = false;
 			if (statementAstNodes != null)
@@ -1340,7 +1340,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 		}
 
 		[SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
-		private IReflectionDefinition FindMatchingDefinition(ResolverData resolverData, ParserIntellisense.IAstNode astNode)
+		private IReflectionDefinition FindMatchingDefinition(ResolverData resolverData, Parsing.IAstNode astNode)
 		{
 			// Matching is done against the already loaded module for this path, or the module
 			// currently being loaded, so the same definition object is reused instead of a new one
@@ -1364,7 +1364,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 
 							case PythonAstNodeId.BlockStatement:
 								// Only blocks that are the bodies of classes or functions are allowed
-								ParserIntellisense.IAstNode parentNode = astNode.Parent;
+								Parsing.IAstNode parentNode = astNode.Parent;
 								// A block that is not the body of a class or function, such as the
 								// body of an if, makes the declaration unreachable by this path.
 								if ((parentNode == null) || ((parentNode.Id != PythonAstNodeId.ClassDeclaration) && (parentNode.Id != PythonAstNodeId.FunctionDeclaration)))
@@ -1551,7 +1551,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 			if ((simpleName != null) && !String.IsNullOrEmpty(simpleName.Text))
 			{
 				// Find the containing function and check its parameters
-				for (ParserIntellisense.IAstNode node = simpleName.Parent; node != null; node = node.Parent)
+				for (Parsing.IAstNode node = simpleName.Parent; node != null; node = node.Parent)
 				{
 					switch (node.Id)
 					{
