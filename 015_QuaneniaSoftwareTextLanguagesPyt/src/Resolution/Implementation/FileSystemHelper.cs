@@ -279,8 +279,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation {
 				else {
 					// Without resolver data nothing is cached, so the folder is queried again on
 					// every call.
-					StorageFolder f = folder;
-					var fileQueryResult = f.CreateFileQueryWithOptions(new QueryOptions(CommonFileQuery.DefaultQuery, new string[] { ".py" }) { FolderDepth = Windows.Storage.Search.FolderDepth.Shallow });
+					var fileQueryResult = folder.CreateFileQueryWithOptions(new QueryOptions(CommonFileQuery.DefaultQuery, new string[] { ".py" }) { FolderDepth = Windows.Storage.Search.FolderDepth.Shallow });
 					var files = await fileQueryResult.GetFilesAsync();
 					return files.Any(file => file.Name == "__init__.py");
 				}
