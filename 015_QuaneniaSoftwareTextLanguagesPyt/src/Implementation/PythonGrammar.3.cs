@@ -183,10 +183,10 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 										foreach (var sliceItem in sliceExpression.Items) {
 											// An item whose first colon is present and whose lower
 											// bound is a real expression marks a true slice, so no
-											// subscription conversion happens. A lower bound with
-											// Id 14020 does not count, so such an item still
+											// subscription conversion happens. A lower bound that is
+											// an Ellipsis does not count, so such an item still
 											// allows conversion.
-											if ((sliceItem != null) && (sliceItem.HasFirstColon) && (sliceItem.LowerBoundExpression != null) && (sliceItem.LowerBoundExpression.Id != 14020)) {
+											if ((sliceItem != null) && (sliceItem.HasFirstColon) && (sliceItem.LowerBoundExpression != null) && (sliceItem.LowerBoundExpression.Id != PythonAstNodeId.Ellipsis)) {
 												isSingleIndex = false;
 												break;
 											}

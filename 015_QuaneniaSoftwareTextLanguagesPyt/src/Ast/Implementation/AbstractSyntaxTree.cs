@@ -16,7 +16,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		/// <remarks>This integer value can be used in optimized switch statement using the <see cref="IAstNode.Id"/> property to get the id without requiring a type cast.</remarks>
 		public override int Id {
 			get {
-				return 14022;
+				return PythonAstNodeId.Expression;
 			}
 		}
 	}
@@ -84,7 +84,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		/// <remarks>This integer value can be used in optimized switch statement using the <see cref="IAstNode.Id"/> property to get the id without requiring a type cast.</remarks>
 		public override int Id {
 			get {
-				return 14007;
+				return PythonAstNodeId.BoundName;
 			}
 		}
 		
@@ -127,7 +127,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		/// <remarks>This integer value can be used in optimized switch statement using the <see cref="IAstNode.Id"/> property to get the id without requiring a type cast.</remarks>
 		public override int Id {
 			get {
-				return 14049;
+				return PythonAstNodeId.Statement;
 			}
 		}
 	}
@@ -148,7 +148,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		/// <remarks>This integer value can be used in optimized switch statement using the <see cref="IAstNode.Id"/> property to get the id without requiring a type cast.</remarks>
 		public override int Id {
 			get {
-				return 14017;
+				return PythonAstNodeId.DeclarationBase;
 			}
 		}
 		
@@ -226,7 +226,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 			get {
 				// Detect if function declared directly inside of class declaration body
 				BlockStatement block = this.Parent as BlockStatement;
-				if ((block != null) && (block.Parent != null) && (block.Parent.Id == 14009))
+				if ((block != null) && (block.Parent != null) && (block.Parent.Id == PythonAstNodeId.ClassDeclaration))
 					return block.Parent as ClassDeclaration;
 
 				// Not a method
@@ -285,7 +285,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		/// <remarks>This integer value can be used in optimized switch statement using the <see cref="IAstNode.Id"/> property to get the id without requiring a type cast.</remarks>
 		public override int Id {
 			get {
-				return 14026;
+				return PythonAstNodeId.FunctionDeclaration;
 			}
 		}
 		
@@ -349,7 +349,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		/// <remarks>This integer value can be used in optimized switch statement using the <see cref="IAstNode.Id"/> property to get the id without requiring a type cast.</remarks>
 		public override int Id {
 			get {
-				return 14001;
+				return PythonAstNodeId.Argument;
 			}
 		}
 		
@@ -415,7 +415,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		/// <remarks>This integer value can be used in optimized switch statement using the <see cref="IAstNode.Id"/> property to get the id without requiring a type cast.</remarks>
 		public override int Id {
 			get {
-				return 14002;
+				return PythonAstNodeId.AssertStatement;
 			}
 		}
 		
@@ -469,7 +469,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		/// <remarks>This integer value can be used in optimized switch statement using the <see cref="IAstNode.Id"/> property to get the id without requiring a type cast.</remarks>
 		public override int Id {
 			get {
-				return 14003;
+				return PythonAstNodeId.AssignmentStatement;
 			}
 		}
 		
@@ -535,7 +535,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		/// <remarks>This integer value can be used in optimized switch statement using the <see cref="IAstNode.Id"/> property to get the id without requiring a type cast.</remarks>
 		public override int Id {
 			get {
-				return 14004;
+				return PythonAstNodeId.AttributeReferenceExpression;
 			}
 		}
 		
@@ -589,7 +589,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		/// <remarks>This integer value can be used in optimized switch statement using the <see cref="IAstNode.Id"/> property to get the id without requiring a type cast.</remarks>
 		public override int Id {
 			get {
-				return 14005;
+				return PythonAstNodeId.BinaryOperatorExpression;
 			}
 		}
 		
@@ -654,7 +654,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		/// <remarks>This integer value can be used in optimized switch statement using the <see cref="IAstNode.Id"/> property to get the id without requiring a type cast.</remarks>
 		public override int Id {
 			get {
-				return 14006;
+				return PythonAstNodeId.BlockStatement;
 			}
 		}
 		
@@ -700,7 +700,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		/// <remarks>This integer value can be used in optimized switch statement using the <see cref="IAstNode.Id"/> property to get the id without requiring a type cast.</remarks>
 		public override int Id {
 			get {
-				return 14008;
+				return PythonAstNodeId.BreakStatement;
 			}
 		}
 	}
@@ -719,7 +719,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		/// <remarks>This integer value can be used in optimized switch statement using the <see cref="IAstNode.Id"/> property to get the id without requiring a type cast.</remarks>
 		public override int Id {
 			get {
-				return 14009;
+				return PythonAstNodeId.ClassDeclaration;
 			}
 		}
 		

@@ -11,7 +11,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		private System.Collections.Generic.IList<SliceItem> itemsValue;
 		private Expression targetExpressionValue;
 		/// <summary>ID: 14046.</summary>
-		public override int Id { get { return 14046; } }
+		public override int Id { get { return PythonAstNodeId.SliceExpression; } }
 
 		/// <summary>Gets the collection of slice item list.</summary>
 		public System.Collections.Generic.IList<SliceItem> Items {
@@ -65,7 +65,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		private Expression strideExpressionValue;
 		private Expression upperBoundExpressionValue;
 		/// <summary>ID: 14047.</summary>
-		public override int Id { get { return 14047; } }
+		public override int Id { get { return PythonAstNodeId.SliceItem; } }
 
 		/// <summary>Gets or sets if the slice item has the first colon.</summary>
 		public bool HasFirstColon {
@@ -122,7 +122,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 
 		private Expression childExpressionValue;
 		/// <summary>ID: 14048.</summary>
-		public override int Id { get { return 14048; } }
+		public override int Id { get { return PythonAstNodeId.StarExpression; } }
 
 		/// <summary>Gets or sets the child expression.</summary>
 		public Expression ChildExpression {
@@ -153,7 +153,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 
 		private Expression childExpressionValue;
 		/// <summary>ID: 14050.</summary>
-		public override int Id { get { return 14050; } }
+		public override int Id { get { return PythonAstNodeId.StringConversionExpression; } }
 
 		/// <summary>Gets or sets the child expression.</summary>
 		public Expression ChildExpression {
@@ -185,7 +185,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		private Expression indexExpressionValue;
 		private Expression targetExpressionValue;
 		/// <summary>ID: 14051.</summary>
-		public override int Id { get { return 14051; } }
+		public override int Id { get { return PythonAstNodeId.SubscriptionExpression; } }
 
 		/// <summary>Gets or sets the index expression.</summary>
 		public Expression IndexExpression {
@@ -226,7 +226,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		private Statement executedStatementValue;
 		private Statement finallyStatementValue;
 		/// <summary>ID: 14052.</summary>
-		public override int Id { get { return 14052; } }
+		public override int Id { get { return PythonAstNodeId.TryStatement; } }
 
 		/// <summary>Gets or sets the else Statement.</summary>
 		public Statement ElseStatement {
@@ -292,7 +292,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		private Statement statementValue;
 		private Expression targetExpressionValue;
 		/// <summary>ID: 14053.</summary>
-		public override int Id { get { return 14053; } }
+		public override int Id { get { return PythonAstNodeId.TryStatementExceptClause; } }
 
 		/// <summary>Gets or sets the condition expression.</summary>
 		public Expression ConditionExpression {
@@ -337,7 +337,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 
 		private System.Collections.Generic.IList<Expression> itemsValue;
 		/// <summary>ID: 14054.</summary>
-		public override int Id { get { return 14054; } }
+		public override int Id { get { return PythonAstNodeId.TupleExpression; } }
 
 		/// <summary>Gets the collection of expression list.</summary>
 		public System.Collections.Generic.IList<Expression> Items {
@@ -381,7 +381,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		private Expression childExpressionValue;
 		private OperatorKind operatorValue;
 		/// <summary>ID: 14055.</summary>
-		public override int Id { get { return 14055; } }
+		public override int Id { get { return PythonAstNodeId.UnaryOperatorExpression; } }
 
 		/// <summary>Gets or sets the child expression.</summary>
 		public Expression ChildExpression {
@@ -420,7 +420,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		private Statement elseStatementValue;
 		private Statement loopStatementValue;
 		/// <summary>ID: 14056.</summary>
-		public override int Id { get { return 14056; } }
+		public override int Id { get { return PythonAstNodeId.WhileStatement; } }
 
 		/// <summary>Gets or sets the condition expression.</summary>
 		public Expression ConditionExpression {
@@ -467,7 +467,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		private Expression contextExpressionValue;
 		private Expression targetExpressionValue;
 		/// <summary>ID: 14057.</summary>
-		public override int Id { get { return 14057; } }
+		public override int Id { get { return PythonAstNodeId.WithStatement; } }
 
 		/// <summary>Gets or sets the child Statement.</summary>
 		public Statement ChildStatement {
@@ -513,7 +513,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		private Expression childExpressionValue;
 		private bool useSubiteratorValue;
 		/// <summary>ID: 14058.</summary>
-		public override int Id { get { return 14058; } }
+		public override int Id { get { return PythonAstNodeId.YieldExpression; } }
 
 		/// <summary>Gets or sets the preceding child expression.</summary>
 		public Expression ChildExpression {

@@ -5,7 +5,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 	[GeneratedCodeAttribute("LanguageDesigner", "14.2.610.0")]
 	public class CompilationUnit : QuaneniaSoftware.Text.Parsing.Implementation.AstNodeBase {
 		private System.Collections.Generic.IList<Statement> statementsValue;
-		public override int Id { get { return 14000; } }
+		public override int Id { get { return PythonAstNodeId.CompilationUnit; } }
 		public System.Collections.Generic.IList<Statement> Statements {
 			get {
 				if (statementsValue == null)
@@ -38,7 +38,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 	[GeneratedCodeAttribute("LanguageDesigner", "14.2.610.0")]
 	public class ComprehensionClauseBase : QuaneniaSoftware.Text.Parsing.Implementation.AstNodeBase {
 		private ComprehensionClauseBase nextClauseValue;
-		public override int Id { get { return 14010; } }
+		public override int Id { get { return PythonAstNodeId.ComprehensionClauseBase; } }
 		public ComprehensionClauseBase NextClause {
 			get { return nextClauseValue; }
 			set { nextClauseValue = value; }
@@ -58,7 +58,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 	public class ComprehensionExpression : Expression {
 		private Expression childExpressionValue;
 		private ComprehensionClauseBase clauseValue;
-		public override int Id { get { return 14011; } }
+		public override int Id { get { return PythonAstNodeId.ComprehensionExpression; } }
 		public Expression ChildExpression {
 			get { return childExpressionValue; }
 			set { childExpressionValue = value; }
@@ -85,7 +85,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 	public class ComprehensionFor : ComprehensionClauseBase {
 		private Expression elementExpressionValue;
 		private Expression enumerableExpressionValue;
-		public override int Id { get { return 14012; } }
+		public override int Id { get { return PythonAstNodeId.ComprehensionFor; } }
 		public Expression ElementExpression {
 			get { return elementExpressionValue; }
 			set { elementExpressionValue = value; }
@@ -111,7 +111,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 	[GeneratedCodeAttribute("LanguageDesigner", "14.2.610.0")]
 	public class ComprehensionIf : ComprehensionClauseBase {
 		private Expression conditionExpressionValue;
-		public override int Id { get { return 14013; } }
+		public override int Id { get { return PythonAstNodeId.ComprehensionIf; } }
 		public Expression ConditionExpression {
 			get { return conditionExpressionValue; }
 			set { conditionExpressionValue = value; }
@@ -132,7 +132,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		private Expression conditionExpressionValue;
 		private Expression falseExpressionValue;
 		private Expression trueExpressionValue;
-		public override int Id { get { return 14014; } }
+		public override int Id { get { return PythonAstNodeId.ConditionalExpression; } }
 		public Expression ConditionExpression {
 			get { return conditionExpressionValue; }
 			set { conditionExpressionValue = value; }
@@ -164,14 +164,14 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 	
 	[GeneratedCodeAttribute("LanguageDesigner", "14.2.610.0")]
 	public class ContinueStatement : Statement {
-		public override int Id { get { return 14015; } }
+		public override int Id { get { return PythonAstNodeId.ContinueStatement; } }
 	}
 	
 	[GeneratedCodeAttribute("LanguageDesigner", "14.2.610.0")]
 	public class Decorator : QuaneniaSoftware.Text.Parsing.Implementation.AstNodeBase {
 		private System.Collections.Generic.IList<Argument> argumentsValue;
 		private SimpleName nameValue;
-		public override int Id { get { return 14016; } }
+		public override int Id { get { return PythonAstNodeId.Decorator; } }
 		public System.Collections.Generic.IList<Argument> Arguments {
 			get {
 				if (argumentsValue == null)
@@ -211,7 +211,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 	[GeneratedCodeAttribute("LanguageDesigner", "14.2.610.0")]
 	public class DeleteStatement : Statement {
 		private Expression expressionValue;
-		public override int Id { get { return 14018; } }
+		public override int Id { get { return PythonAstNodeId.DeleteStatement; } }
 		public Expression Expression {
 			get { return expressionValue; }
 			set { expressionValue = value; }
@@ -230,7 +230,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 	[GeneratedCodeAttribute("LanguageDesigner", "14.2.610.0")]
 	public class DictionaryExpression : Expression {
 		private System.Collections.Generic.IList<Expression> itemsValue;
-		public override int Id { get { return 14019; } }
+		public override int Id { get { return PythonAstNodeId.DictionaryExpression; } }
 		public System.Collections.Generic.IList<Expression> Items {
 			get {
 				if (itemsValue == null)
@@ -262,7 +262,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 	
 	[GeneratedCodeAttribute("LanguageDesigner", "14.2.610.0")]
 	public class Ellipsis : Expression {
-		public override int Id { get { return 14020; } }
+		public override int Id { get { return PythonAstNodeId.Ellipsis; } }
 	}
 	
 	[GeneratedCodeAttribute("LanguageDesigner", "14.2.610.0")]
@@ -270,7 +270,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		private Expression codeExpressionValue;
 		private Expression globalsExpressionValue;
 		private Expression localsExpressionValue;
-		public override int Id { get { return 14021; } }
+		public override int Id { get { return PythonAstNodeId.ExecuteStatement; } }
 		public Expression CodeExpression {
 			get { return codeExpressionValue; }
 			set { codeExpressionValue = value; }
@@ -303,7 +303,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 	[GeneratedCodeAttribute("LanguageDesigner", "14.2.610.0")]
 	public class ExpressionStatement : Statement {
 		private Expression expressionValue;
-		public override int Id { get { return 14023; } }
+		public override int Id { get { return PythonAstNodeId.ExpressionStatement; } }
 		public Expression Expression {
 			get { return expressionValue; }
 			set { expressionValue = value; }
@@ -325,7 +325,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 		private Statement elseStatementValue;
 		private Expression enumerableExpressionValue;
 		private Statement loopStatementValue;
-		public override int Id { get { return 14024; } }
+		public override int Id { get { return PythonAstNodeId.ForStatement; } }
 		public Expression ElementExpression {
 			get { return elementExpressionValue; }
 			set { elementExpressionValue = value; }
@@ -366,7 +366,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 	public class FromImportStatement : Statement {
 		private System.Collections.Generic.IList<BoundName> identifiersValue;
 		private BoundName moduleNameValue;
-		public override int Id { get { return 14025; } }
+		public override int Id { get { return PythonAstNodeId.FromImportStatement; } }
 		public System.Collections.Generic.IList<BoundName> Identifiers {
 			get {
 				if (identifiersValue == null)
@@ -406,7 +406,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation {
 	[GeneratedCodeAttribute("LanguageDesigner", "14.2.610.0")]
 	public class GeneratorExpression : Expression {
 		private Expression childExpressionValue;
-		public override int Id { get { return 14027; } }
+		public override int Id { get { return PythonAstNodeId.GeneratorExpression; } }
 		public Expression ChildExpression {
 			get { return childExpressionValue; }
 			set { childExpressionValue = value; }

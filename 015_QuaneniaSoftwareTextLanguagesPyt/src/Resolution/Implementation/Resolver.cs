@@ -1106,10 +1106,10 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 					// The reader moves backwards over tokens by numeric id to find the import
 					// keyword and then the preceding from keyword; the text between them is taken
 					// as the module name.
-					if (reader.GoToPreviousTokenWithId(new int[] { 14080, 14001 }))
+					if (reader.GoToPreviousTokenWithId(new int[] { PythonTokenId.KeywordImport, PythonTokenId.LineTerminator }))
 					{
 						int importOffset = reader.Offset;
-						if (reader.GoToPreviousTokenWithId(new int[] { 14077, 14001 }))
+						if (reader.GoToPreviousTokenWithId(new int[] { PythonTokenId.KeywordFrom, PythonTokenId.LineTerminator }))
 						{
 							int fromEndOffset = reader.Token.EndOffset;
 							// If the from keyword ends at or after the import offset there is no
