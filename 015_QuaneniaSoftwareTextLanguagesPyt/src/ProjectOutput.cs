@@ -21,7 +21,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)PythonAstNodeId.GlobalStatement; } }
+			public override Int32 Id { get { return PythonAstNodeId.GlobalStatement; } }
 
 			/// <summary>
 			/// Gets the list of child names.
@@ -71,7 +71,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)PythonAstNodeId.IfStatement; } }
+			public override Int32 Id { get { return PythonAstNodeId.IfStatement; } }
 
 			/// <summary>
 			/// Gets the list of child conditions.
@@ -133,7 +133,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)PythonAstNodeId.IfStatementCondition; } }
+			public override Int32 Id { get { return PythonAstNodeId.IfStatementCondition; } }
 
 			/// <summary>
 			/// Gets or sets the <see cref="IfStatementCondition"/> <c>ConditionExpression</c>.
@@ -184,7 +184,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)PythonAstNodeId.ImportStatement; } }
+			public override Int32 Id { get { return PythonAstNodeId.ImportStatement; } }
 
 			/// <summary>
 			/// Gets the list of child module names.
@@ -234,7 +234,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)PythonAstNodeId.InvocationExpression; } }
+			public override Int32 Id { get { return PythonAstNodeId.InvocationExpression; } }
 
 			/// <summary>
 			/// Gets the list of child arguments.
@@ -296,7 +296,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)PythonAstNodeId.KeyValueExpression; } }
+			public override Int32 Id { get { return PythonAstNodeId.KeyValueExpression; } }
 
 			/// <summary>
 			/// Gets or sets the <see cref="KeyValueExpression"/> <c>KeyExpression</c>.
@@ -348,7 +348,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)PythonAstNodeId.LambdaExpression; } }
+			public override Int32 Id { get { return PythonAstNodeId.LambdaExpression; } }
 
 			/// <summary>
 			/// Gets or sets the <see cref="LambdaExpression"/> <c>ChildExpression</c>.
@@ -409,7 +409,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)PythonAstNodeId.ListExpression; } }
+			public override Int32 Id { get { return PythonAstNodeId.ListExpression; } }
 
 			/// <summary>
 			/// Gets the list of child item expressions.
@@ -459,7 +459,7 @@ namespace QuaneniaSoftware.Text.Languages.Python {
 			/// <summary>
 			/// Gets the unique Id of this ast node type.
 			/// </summary>
-			public override Int32 Id { get { return (Int32)PythonAstNodeId.LiteralExpression; } }
+			public override Int32 Id { get { return PythonAstNodeId.LiteralExpression; } }
 
 			/// <summary>
 			/// Gets or sets the <see cref="LiteralExpression"/> <c>Kind</c>.

@@ -28,11 +28,11 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 			// the body are not visited.
 			var lastMatch = state.AstNodeBuilder.Matches.LastOrDefault(m => (m.Label == "body"));
 			if (lastMatch != null) {
-				if ((lastMatch.Node != null) && (lastMatch.Node.Id == (int)PythonAstNodeId.BlockStatement)) {
+				if ((lastMatch.Node != null) && (lastMatch.Node.Id == PythonAstNodeId.BlockStatement)) {
 					var blockStatement = lastMatch.Node as BlockStatement;
 					if ((blockStatement != null) && blockStatement.HasChildStatements) {
 						foreach (Statement statement in blockStatement.ChildStatements) {
-							if ((statement != null) && (statement.Id == (int)PythonAstNodeId.FunctionDeclaration)) {
+							if ((statement != null) && (statement.Id == PythonAstNodeId.FunctionDeclaration)) {
 								var funcDecl = statement as FunctionDeclaration;
 								// Only methods with no parameters at all are flagged. Static
 								// methods are exempt because they need neither self nor cls.
@@ -91,14 +91,14 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 		/// Called when a missing colon is detected in a function declaration.
 		/// </summary>
 		private IParserErrorResult ErrorFuncDefColon(IParserState state) {
-			return ErrorAdvanceTo(state, (int)PythonTokenId.Colon, (int)PythonTokenId.LineTerminator);
+			return ErrorAdvanceTo(state, PythonTokenId.Colon, PythonTokenId.LineTerminator);
 		}
 
 		/// <summary>
 		/// Called when a missing open parenthesis is detected in a function declaration.
 		/// </summary>
 		private IParserErrorResult ErrorFuncDefOpenParenthesis(IParserState state) {
-			return ErrorAdvanceTo(state, (int)PythonTokenId.OpenParenthesis, (int)PythonTokenId.CloseParenthesis, (int)PythonTokenId.Colon, (int)PythonTokenId.LineTerminator);
+			return ErrorAdvanceTo(state, PythonTokenId.OpenParenthesis, PythonTokenId.CloseParenthesis, PythonTokenId.Colon, PythonTokenId.LineTerminator);
 		}
 
 		/// <summary>
@@ -122,7 +122,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 			if ((token != null) && (state.Snapshot != null)) {
 				bool foundError = false;
 				switch (token.Id) {
-					case (int)PythonTokenId.LiteralDoubleQuoteLongString:
+					case PythonTokenId.LiteralDoubleQuoteLongString:
 						// A triple-quoted literal must be at least 6 characters long, the three
 						// opening quotes plus three closing quotes. Otherwise the closing quote is
 						// reported missing, because the three-character tail overlaps the opening
@@ -130,17 +130,17 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 						foundError = ((token.Length < 6) || (state.Snapshot.GetSubstring(token.EndOffset - 3, 3) != "\"\"\""));
 						break;
 
-					case (int)PythonTokenId.LiteralDoubleQuoteString:
+					case PythonTokenId.LiteralDoubleQuoteString:
 						// A short literal needs at least 2 characters, so that a lone opening
 						// quote does not count as its own closing quote.
 						foundError = ((token.Length < 2) || (state.Snapshot.GetSubstring(token.EndOffset - 1, 1) != "\""));
 						break;
 
-					case (int)PythonTokenId.LiteralSingleQuoteLongString:
+					case PythonTokenId.LiteralSingleQuoteLongString:
 						foundError = ((token.Length < 6) || (state.Snapshot.GetSubstring(token.EndOffset - 3, 3) != "'''"));
 						break;
 
-					case (int)PythonTokenId.LiteralSingleQuoteString:
+					case PythonTokenId.LiteralSingleQuoteString:
 						foundError = ((token.Length < 2) || (state.Snapshot.GetSubstring(token.EndOffset - 1, 1) != "'"));
 						break;
 				}
@@ -217,7 +217,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 		#region ComparisonOperator logic
 
 		private static bool IsIsNotOperatorNext(IParserState state) {
-			return state.TokenReader.AreNext((int)PythonTokenId.KeywordIs, (int)PythonTokenId.KeywordNot);
+			return state.TokenReader.AreNext(PythonTokenId.KeywordIs, PythonTokenId.KeywordNot);
 		}
 
 		#endregion
@@ -226,7 +226,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 		#region Ellipsis logic
 
 		private static bool IsEllipsisNext(IParserState state) {
-			return state.TokenReader.AreNext((int)PythonTokenId.Dot, (int)PythonTokenId.Dot, (int)PythonTokenId.Dot);
+			return state.TokenReader.AreNext(PythonTokenId.Dot, PythonTokenId.Dot, PythonTokenId.Dot);
 		}
 
 		#endregion
@@ -238,7 +238,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 
 			// A keyword followed by "=" also counts as a named argument, so that the argument
 			// still parses as named when its name is a keyword.
-			return (state.TokenReader.AreNext((int)PythonTokenId.Identifier, (int)PythonTokenId.OperatorAssignment) || (PythonTokenId.IsKeywordClassificationType(state.TokenReader.LookAheadToken.Id) && (state.TokenReader.GetLookAheadToken(2).Id == PythonTokenId.OperatorAssignment)));
+			return (state.TokenReader.AreNext(PythonTokenId.Identifier, PythonTokenId.OperatorAssignment) || (PythonTokenId.IsKeywordClassificationType(state.TokenReader.LookAheadToken.Id) && (state.TokenReader.GetLookAheadToken(2).Id == PythonTokenId.OperatorAssignment)));
 		}
 
 		#endregion
@@ -248,7 +248,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 
 		private static bool IsMetaclassArgumentNext(IParserState state) {
 			return (
-				state.TokenReader.AreNext((int)PythonTokenId.Identifier, (int)PythonTokenId.OperatorAssignment)
+				state.TokenReader.AreNext(PythonTokenId.Identifier, PythonTokenId.OperatorAssignment)
 				&& (state.TokenReader.GetTokenText(state.TokenReader.LookAheadToken) == "metaclass")
 			);
 		}
@@ -260,7 +260,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 
 		private static bool IsParenthesizedYieldNext(IParserState state) {
 
-			return state.TokenReader.AreNext((int)PythonTokenId.OpenParenthesis, (int)PythonTokenId.KeywordYield);
+			return state.TokenReader.AreNext(PythonTokenId.OpenParenthesis, PythonTokenId.KeywordYield);
 		}
 
 		#endregion

@@ -52,7 +52,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 				// compilation unit, falls through to null instead of throwing.
 				IPythonParseData parseData = parseRequest.Parser.Parse(parseRequest) as IPythonParseData;
 				if (parseData != null) {
-					CompilationUnit compilationUnit = ((ILLParseData)parseData).Ast as CompilationUnit;
+					CompilationUnit compilationUnit = parseData.Ast as CompilationUnit;
 					if (compilationUnit != null) {
 						// Resolve the module
 						IModuleDefinition moduleDefinition = resolver.LoadAndResolveModule(moduleRef.Path, compilationUnit, false);

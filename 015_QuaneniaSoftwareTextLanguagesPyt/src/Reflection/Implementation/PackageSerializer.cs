@@ -823,7 +823,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 					SerializeAliasedText(writer, aliasedText);
 			}
 			else
-				writer.Write((int)0);
+				writer.Write(0);
 		}
 
 		/// <summary>
@@ -879,7 +879,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 					SerializeFieldDefinition(writer, serializationData, fieldDef);
 			}
 			else
-				writer.Write((int)0);
+				writer.Write(0);
 		}
 
 		/// <summary>
@@ -914,7 +914,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 					SerializeFunctionDefinition(writer, serializationData, functionDef);
 			}
 			else
-				writer.Write((int)0);
+				writer.Write(0);
 		}
 
 		/// <summary>
@@ -942,7 +942,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 					SerializeImportDefinition(writer, importDef);
 			}
 			else
-				writer.Write((int)0);
+				writer.Write(0);
 		}
 
 		/// <summary>
@@ -984,7 +984,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 					SerializeModuleDefinition(writer, serializationData, moduleDef);
 			}
 			else
-				writer.Write((int)0);
+				writer.Write(0);
 		}
 
 		/// <summary>
@@ -1029,7 +1029,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 					SerializePackageReference(writer, packageRef);
 			}
 			else
-				writer.Write((int)0);
+				writer.Write(0);
 		}
 
 		/// <summary>
@@ -1070,7 +1070,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 					SerializeParameterDefinition(writer, serializationData, parameterDef);
 			}
 			else
-				writer.Write((int)0);
+				writer.Write(0);
 		}
 
 		/// <summary>
@@ -1088,7 +1088,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 					writer.Write(@string);
 			}
 			else
-				writer.Write((int)-1);
+				writer.Write(-1);
 		}
 
 		/// <summary>
@@ -1137,7 +1137,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 					SerializeTypeDefinition(writer, serializationData, typeDef);
 			}
 			else
-				writer.Write((int)0);
+				writer.Write(0);
 		}
 
 		/// <summary>
@@ -1170,7 +1170,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 					SerializeTypeReference(writer, serializationData, typeRef);
 			}
 			else
-				writer.Write((int)0);
+				writer.Write(0);
 		}
 
 		/// <summary>
@@ -1201,7 +1201,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation {
 					SerializeVariableDefinition(writer, serializationData, variableDef);
 			}
 			else
-				writer.Write((int)0);
+				writer.Write(0);
 		}
 
 		/// <summary>

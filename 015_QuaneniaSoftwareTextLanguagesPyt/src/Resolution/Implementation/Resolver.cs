@@ -120,7 +120,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation
 					// Compute the context offset
 					int? contextOffset = ((request.Expression != null) ? request.Expression.StartOffset : null);
 					if (contextOffset == null)
-						contextOffset = ((request.Context != null) && (request.Context.TargetSnapshotOffset != null) ? request.Context.TargetSnapshotOffset.Value.Offset : (int?)null);
+						contextOffset = ((request.Context != null) && (request.Context.TargetSnapshotOffset != null) ? request.Context.TargetSnapshotOffset.Value.Offset : null);
 
 					Parsing.IAstNode sourceNode = null;
 					while (node != null)

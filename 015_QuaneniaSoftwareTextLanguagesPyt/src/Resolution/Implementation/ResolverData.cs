@@ -92,7 +92,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation {
 					var snapshot = snapshotOffset.Snapshot;
 					if (snapshot != null) {
 						var file = snapshot.Document as ICodeDocument;
-						if (file != null) path = ((ITextDocument)file).FileName;
+						if (file != null) path = file.FileName;
 					}
 				}
 			}
