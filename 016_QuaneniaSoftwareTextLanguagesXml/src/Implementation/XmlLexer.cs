@@ -46,7 +46,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 			DynamicLexicalPatternGroup group = null;
 
 			state = (DynamicLexicalState)lexicalStates["Default"];
-			state.DefaultTokenId = 12000;
+			state.DefaultTokenId = XmlTokenId.Default;
 			state.DefaultTokenKey = "Default";
 			state.ChildLexicalStates.Add(lexicalStates["EndTag"]);
 			state.ChildLexicalStates.Add(lexicalStates["Comment"]);
@@ -57,32 +57,32 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 			state.ChildLexicalStates.Add(lexicalStates["StartTag"]);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.RegularExpression, "Entity", classificationTypeProvider.XmlEntity);
-			group.TokenId = 12001;
+			group.TokenId = XmlTokenId.Entity;
 			group.Patterns.Add(new DynamicLexicalPattern(@"& \#? {Word}+ ;?"));
 			state.LexicalPatternGroups.Add(group);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.RegularExpression, "Identifier", null);
-			group.TokenId = 12002;
+			group.TokenId = XmlTokenId.Identifier;
 			group.Patterns.Add(new DynamicLexicalPattern(@"{Alpha}({Word})*"));
 			state.LexicalPatternGroups.Add(group);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.RegularExpression, "Whitespace", null);
-			group.TokenId = 12003;
+			group.TokenId = XmlTokenId.Whitespace;
 			group.Patterns.Add(new DynamicLexicalPattern(@"{LineTerminatorWhitespace}+"));
 			state.LexicalPatternGroups.Add(group);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Explicit, "InvalidEndTagStartDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12004;
+			group.TokenId = XmlTokenId.EndTagStartDelimiter;
 			group.Patterns.Add(new DynamicLexicalPattern(@"</"));
 			state.LexicalPatternGroups.Add(group);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Explicit, "InvalidStartTagStartDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12005;
+			group.TokenId = XmlTokenId.StartTagStartDelimiter;
 			group.Patterns.Add(new DynamicLexicalPattern(@"<"));
 			state.LexicalPatternGroups.Add(group);
 
 			state = (DynamicLexicalState)lexicalStates["StartTag"];
-			state.DefaultTokenId = 12006;
+			state.DefaultTokenId = XmlTokenId.StartTagText;
 			state.DefaultTokenKey = "StartTagText";
 			state.ChildLexicalStates.Add(lexicalStates["StartTagAttributeDoubleQuoteValue"]);
 			state.ChildLexicalStates.Add(lexicalStates["StartTagAttributeSingleQuoteValue"]);
@@ -91,13 +91,13 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 			state.LexicalScopes.Add(scope);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Explicit, "StartTagStartDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12007;
+			group.TokenId = XmlTokenId.StartTagStart;
 			group.LookAheadPattern = @"{NameStartChar}";
 			group.Patterns.Add(new DynamicLexicalPattern(@"<"));
 			scope.StartLexicalPatternGroup = group;
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.RegularExpression, "StartTagEndDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12008;
+			group.TokenId = XmlTokenId.StartTagEnd;
 			group.Patterns.Add(new DynamicLexicalPattern(@"/? >"));
 			scope.EndLexicalPatternGroup = group;
 
@@ -106,24 +106,24 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 			state.LexicalPatternGroups.Add(group);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.RegularExpression, "StartTagName", classificationTypeProvider.XmlName);
-			group.TokenId = 12009;
+			group.TokenId = XmlTokenId.StartTagName;
 			group.LookBehindPattern = @"\<";
 			group.Patterns.Add(new DynamicLexicalPattern(@"{Name}+"));
 			state.LexicalPatternGroups.Add(group);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.RegularExpression, "StartTagAttributeName", classificationTypeProvider.XmlAttribute);
-			group.TokenId = 12010;
+			group.TokenId = XmlTokenId.StartTagAttributeName;
 			group.Patterns.Add(new DynamicLexicalPattern(@"{Name}+"));
 			state.LexicalPatternGroups.Add(group);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.RegularExpression, "StartTagNextTagStartDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12011;
+			group.TokenId = XmlTokenId.StartTagNextTagStartDelimiter;
 			group.Patterns.Add(new DynamicLexicalPattern(@"< /?"));
 			state.LexicalPatternGroups.Add(group);
 
 			state = (DynamicLexicalState)lexicalStates["StartTagAttributeDoubleQuoteValue"];
 			state.DefaultClassificationType = classificationTypeProvider.XmlAttributeValue;
-			state.DefaultTokenId = 12012;
+			state.DefaultTokenId = XmlTokenId.StartTagAttributeValueText;
 			state.DefaultTokenKey = "StartTagAttributeValueText";
 
 			scope = new DynamicLexicalScope();
@@ -131,12 +131,12 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 			state.LexicalScopes.Add(scope);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.RegularExpression, "StartTagAttributeValueStartDelimiter", null);
-			group.TokenId = 12013;
+			group.TokenId = XmlTokenId.StartTagAttributeValueStart;
 			group.Patterns.Add(new DynamicLexicalPattern(@"= {LineTerminatorWhitespace}* \"""));
 			scope.StartLexicalPatternGroup = group;
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.RegularExpression, "StartTagAttributeValueEndDelimiter", null);
-			group.TokenId = 12014;
+			group.TokenId = XmlTokenId.StartTagAttributeValueEnd;
 			group.Patterns.Add(new DynamicLexicalPattern(@"\"""));
 			scope.EndLexicalPatternGroup = group;
 
@@ -146,7 +146,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 
 			state = (DynamicLexicalState)lexicalStates["StartTagAttributeSingleQuoteValue"];
 			state.DefaultClassificationType = classificationTypeProvider.XmlAttributeValue;
-			state.DefaultTokenId = 12012;
+			state.DefaultTokenId = XmlTokenId.StartTagAttributeValueText;
 			state.DefaultTokenKey = "StartTagAttributeValueText";
 
 			scope = new DynamicLexicalScope();
@@ -154,12 +154,12 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 			state.LexicalScopes.Add(scope);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.RegularExpression, "StartTagAttributeValueStartDelimiter", null);
-			group.TokenId = 12013;
+			group.TokenId = XmlTokenId.StartTagAttributeValueStart;
 			group.Patterns.Add(new DynamicLexicalPattern(@"= {LineTerminatorWhitespace}* \'"));
 			scope.StartLexicalPatternGroup = group;
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.RegularExpression, "StartTagAttributeValueEndDelimiter", null);
-			group.TokenId = 12014;
+			group.TokenId = XmlTokenId.StartTagAttributeValueEnd;
 			group.Patterns.Add(new DynamicLexicalPattern(@"\'"));
 			scope.EndLexicalPatternGroup = group;
 
@@ -169,20 +169,20 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 
 			state = (DynamicLexicalState)lexicalStates["EndTag"];
 			state.DefaultClassificationType = classificationTypeProvider.XmlName;
-			state.DefaultTokenId = 12015;
+			state.DefaultTokenId = XmlTokenId.EndTagText;
 			state.DefaultTokenKey = "EndTagText";
 
 			scope = new DynamicLexicalScope();
 			state.LexicalScopes.Add(scope);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Explicit, "EndTagStartDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12016;
+			group.TokenId = XmlTokenId.EndTagStart;
 			group.LookAheadPattern = @"{NameStartChar}";
 			group.Patterns.Add(new DynamicLexicalPattern(@"</"));
 			scope.StartLexicalPatternGroup = group;
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.RegularExpression, "EndTagEndDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12017;
+			group.TokenId = XmlTokenId.EndTagEnd;
 			group.Patterns.Add(new DynamicLexicalPattern(@"[\s\n>]"));
 			scope.EndLexicalPatternGroup = group;
 
@@ -192,19 +192,19 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 
 			state = (DynamicLexicalState)lexicalStates["Comment"];
 			state.DefaultClassificationType = classificationTypeProvider.XmlComment;
-			state.DefaultTokenId = 12018;
+			state.DefaultTokenId = XmlTokenId.CommentText;
 			state.DefaultTokenKey = "CommentText";
 
 			scope = new DynamicLexicalScope();
 			state.LexicalScopes.Add(scope);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Explicit, "CommentStartDelimiter", null);
-			group.TokenId = 12019;
+			group.TokenId = XmlTokenId.CommentStart;
 			group.Patterns.Add(new DynamicLexicalPattern(@"<!--"));
 			scope.StartLexicalPatternGroup = group;
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Explicit, "CommentEndDelimiter", null);
-			group.TokenId = 12020;
+			group.TokenId = XmlTokenId.CommentEnd;
 			group.Patterns.Add(new DynamicLexicalPattern(@"-->"));
 			scope.EndLexicalPatternGroup = group;
 
@@ -214,19 +214,19 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 
 			state = (DynamicLexicalState)lexicalStates["ProcessingInstruction"];
 			state.DefaultClassificationType = classificationTypeProvider.XmlProcessingInstruction;
-			state.DefaultTokenId = 12021;
+			state.DefaultTokenId = XmlTokenId.ProcessingInstructionText;
 			state.DefaultTokenKey = "ProcessingInstructionText";
 
 			scope = new DynamicLexicalScope();
 			state.LexicalScopes.Add(scope);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Explicit, "ProcessingInstructionStartDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12022;
+			group.TokenId = XmlTokenId.ProcessingInstructionStart;
 			group.Patterns.Add(new DynamicLexicalPattern(@"<?"));
 			scope.StartLexicalPatternGroup = group;
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Explicit, "ProcessingInstructionEndDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12023;
+			group.TokenId = XmlTokenId.ProcessingInstructionEnd;
 			group.Patterns.Add(new DynamicLexicalPattern(@"?>"));
 			scope.EndLexicalPatternGroup = group;
 
@@ -236,19 +236,19 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 
 			state = (DynamicLexicalState)lexicalStates["Declaration"];
 			state.DefaultClassificationType = classificationTypeProvider.XmlDeclaration;
-			state.DefaultTokenId = 12024;
+			state.DefaultTokenId = XmlTokenId.DeclarationText;
 			state.DefaultTokenKey = "DeclarationText";
 
 			scope = new DynamicLexicalScope();
 			state.LexicalScopes.Add(scope);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Explicit, "DeclarationStartDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12025;
+			group.TokenId = XmlTokenId.DeclarationStart;
 			group.Patterns.Add(new DynamicLexicalPattern(@"<!"));
 			scope.StartLexicalPatternGroup = group;
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Explicit, "DeclarationEndDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12026;
+			group.TokenId = XmlTokenId.DeclarationEnd;
 			group.Patterns.Add(new DynamicLexicalPattern(@">"));
 			scope.EndLexicalPatternGroup = group;
 
@@ -258,19 +258,19 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 
 			state = (DynamicLexicalState)lexicalStates["CDataSection"];
 			state.DefaultClassificationType = classificationTypeProvider.XmlCDataSection;
-			state.DefaultTokenId = 12027;
+			state.DefaultTokenId = XmlTokenId.CDataText;
 			state.DefaultTokenKey = "CDataSectionText";
 
 			scope = new DynamicLexicalScope();
 			state.LexicalScopes.Add(scope);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Explicit, "CDataSectionStartDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12028;
+			group.TokenId = XmlTokenId.CDataStart;
 			group.Patterns.Add(new DynamicLexicalPattern(@"<![CDATA["));
 			scope.StartLexicalPatternGroup = group;
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Explicit, "CDataSectionEndDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12029;
+			group.TokenId = XmlTokenId.CDataEnd;
 			group.Patterns.Add(new DynamicLexicalPattern(@"]]>"));
 			scope.EndLexicalPatternGroup = group;
 
@@ -280,7 +280,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 
 			state = (DynamicLexicalState)lexicalStates["DocTypeDeclaration"];
 			state.DefaultClassificationType = classificationTypeProvider.XmlDeclaration;
-			state.DefaultTokenId = 12024;
+			state.DefaultTokenId = XmlTokenId.DeclarationText;
 			state.DefaultTokenKey = "DeclarationText";
 			state.ChildLexicalStates.Add(lexicalStates["DocTypeDeclarationInternalSubset"]);
 
@@ -288,13 +288,13 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 			state.LexicalScopes.Add(scope);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Explicit, "DocTypeDeclarationStartDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12030;
+			group.TokenId = XmlTokenId.DocTypeDeclarationStart;
 			group.LookAheadPattern = @"DOCTYPE";
 			group.Patterns.Add(new DynamicLexicalPattern(@"<!"));
 			scope.StartLexicalPatternGroup = group;
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Explicit, "DocTypeDeclarationEndDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12031;
+			group.TokenId = XmlTokenId.DocTypeDeclarationEnd;
 			group.Patterns.Add(new DynamicLexicalPattern(@">"));
 			scope.EndLexicalPatternGroup = group;
 
@@ -303,7 +303,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 			state.LexicalPatternGroups.Add(group);
 
 			state = (DynamicLexicalState)lexicalStates["DocTypeDeclarationInternalSubset"];
-			state.DefaultTokenId = 12032;
+			state.DefaultTokenId = XmlTokenId.DocTypeDeclarationInternalSubsetText;
 			state.DefaultTokenKey = "DocTypeDeclarationInternalSubsetText";
 			state.ChildLexicalStates.Add(lexicalStates["Comment"]);
 			state.ChildLexicalStates.Add(lexicalStates["Declaration"]);
@@ -314,12 +314,12 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 			state.LexicalScopes.Add(scope);
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Explicit, "DocTypeDeclarationInternalSubsetStartDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12033;
+			group.TokenId = XmlTokenId.DocTypeDeclarationInternalSubsetStart;
 			group.Patterns.Add(new DynamicLexicalPattern(@"["));
 			scope.StartLexicalPatternGroup = group;
 
 			group = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Explicit, "DocTypeDeclarationInternalSubsetEndDelimiter", classificationTypeProvider.XmlDelimiter);
-			group.TokenId = 12034;
+			group.TokenId = XmlTokenId.DocTypeDeclarationInternalSubsetEnd;
 			group.Patterns.Add(new DynamicLexicalPattern(@"]"));
 			scope.EndLexicalPatternGroup = group;
 
