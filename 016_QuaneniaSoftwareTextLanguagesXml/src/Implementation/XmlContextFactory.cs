@@ -108,16 +108,16 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
 
       // Walking backward, each end tag name pushes onto the stack and each start tag end pops a
       // matching name. An unmatched start tag is an ancestor of the cursor.
-      while ((maximumTokenSearchCount-- > 0) && (reader.GoToPreviousTokenWithId((int)XmlTokenId.EndTagText, (int)XmlTokenId.StartTagEnd))) {
+      while ((maximumTokenSearchCount-- > 0) && (reader.GoToPreviousTokenWithId(XmlTokenId.EndTagText, XmlTokenId.StartTagEnd))) {
         var token = reader.Token;
         if (token != null) {
           switch (reader.Token.Id) {
-            case (int)XmlTokenId.StartTagEnd:
+            case XmlTokenId.StartTagEnd:
               // When a self-closing tag end is found, skip back to the start of that tag
               if (token.Length == 2) {
                 // Moves to that tag's '<' so its attributes and name are not scanned as an
                 // ancestor.
-                reader.GoToPreviousTokenWithId((int)XmlTokenId.StartTagStart);
+                reader.GoToPreviousTokenWithId(XmlTokenId.StartTagStart);
                 continue;
               }
 
@@ -137,7 +137,7 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
                 tokensToProcess.Insert(0, elementContext);
               break;
 
-            case (int)XmlTokenId.EndTagText:
+            case XmlTokenId.EndTagText:
               // Add each end tag name to a stack (walking backward gives the end tag first)
               // so that end tags can be matched with their start tags
               stack.Push(reader.TokenText.Trim());
@@ -245,10 +245,10 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
     /// document order.
     /// </summary>
     private static XmlElementIntermediateContext ScanElement(ITextSnapshotReader reader) {
-      var tokenIdList = new[] { (int)XmlTokenId.StartTagAttributeName, (int)XmlTokenId.StartTagName, (int)XmlTokenId.StartTagStart };
+      var tokenIdList = new[] { XmlTokenId.StartTagAttributeName, XmlTokenId.StartTagName, XmlTokenId.StartTagStart };
       var result = new XmlElementIntermediateContext();
       while (reader.GoToPreviousTokenWithId(tokenIdList)) {
-        if (reader.Token.Id != (int)XmlTokenId.StartTagAttributeName)
+        if (reader.Token.Id != XmlTokenId.StartTagAttributeName)
           break;
 
         var attributeName = reader.TokenText.Trim();
@@ -265,8 +265,8 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
           try {
             // If another Name or the tag end comes before a value token, no declaration is
             // recorded.
-            reader.GoToNextTokenWithId((int)XmlTokenId.StartTagAttributeName, (int)XmlTokenId.StartTagAttributeValueText, (int)XmlTokenId.StartTagEnd);
-            attributeValue = (reader.Token.Id == (int)XmlTokenId.StartTagAttributeValueText ? reader.TokenText.Trim() : null);
+            reader.GoToNextTokenWithId(XmlTokenId.StartTagAttributeName, XmlTokenId.StartTagAttributeValueText, XmlTokenId.StartTagEnd);
+            attributeValue = (reader.Token.Id == XmlTokenId.StartTagAttributeValueText ? reader.TokenText.Trim() : null);
           }
           finally {
             // Position the reader back at the attribute location
@@ -280,10 +280,10 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
       }
 
       switch (reader.Token.Id) {
-        case (int)XmlTokenId.StartTagName:
+        case XmlTokenId.StartTagName:
           result.StartTagNameSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
           // Leaves the reader on '<' so a following backward search starts before this tag.
-          reader.GoToPreviousTokenWithId((int)XmlTokenId.StartTagStart);
+          reader.GoToPreviousTokenWithId(XmlTokenId.StartTagStart);
           break;
         default:
           // Without an element name the range is empty at the end of the last token reached.
@@ -313,30 +313,30 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
       if (reader.Token != null) {
         switch (reader.Token.Id) {
           case -1:
-          case (int)XmlTokenId.CommentText:
-          case (int)XmlTokenId.Default:
-          case (int)XmlTokenId.Identifier:
-          case (int)XmlTokenId.Whitespace:
-          case (int)XmlTokenId.Entity:
-          case (int)XmlTokenId.EndTagStartDelimiter:
-          case (int)XmlTokenId.EndTagStart:
-          case (int)XmlTokenId.StartTagStartDelimiter:
-          case (int)XmlTokenId.StartTagStart:
+          case XmlTokenId.CommentText:
+          case XmlTokenId.Default:
+          case XmlTokenId.Identifier:
+          case XmlTokenId.Whitespace:
+          case XmlTokenId.Entity:
+          case XmlTokenId.EndTagStartDelimiter:
+          case XmlTokenId.EndTagStart:
+          case XmlTokenId.StartTagStartDelimiter:
+          case XmlTokenId.StartTagStart:
             context.Type = XmlContextType.Default;
             // Inside a content token the whole token becomes the range.
-            if (((reader.Token.Id == (int)XmlTokenId.Default) || (reader.Token.Id == (int)XmlTokenId.Identifier)) && (!reader.IsAtTokenStart))
+            if (((reader.Token.Id == XmlTokenId.Default) || (reader.Token.Id == XmlTokenId.Identifier)) && (!reader.IsAtTokenStart))
               context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
             else if (reader.IsAtTokenStart) {
               var previousToken = reader.PeekTokenReverse();
               // Right after "<", a start tag name is being typed. The range runs from after "<" to
               // the cursor, and the reader is left on StartTagBegin so CreateContext skips
               // scanning an element.
-              if ((previousToken != null) && (previousToken.Id == (int)XmlTokenId.StartTagStartDelimiter)) {
+              if ((previousToken != null) && (previousToken.Id == XmlTokenId.StartTagStartDelimiter)) {
                 context.Type = XmlContextType.StartTagName;
                 context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, new TextRange(previousToken.EndOffset, (int)context.SnapshotOffset));
                 reader.ReadTokenReverse();
               }
-              else if ((previousToken != null) && (previousToken.Id == (int)XmlTokenId.EndTagStartDelimiter)) {
+              else if ((previousToken != null) && (previousToken.Id == XmlTokenId.EndTagStartDelimiter)) {
                 context.Type = XmlContextType.EndTagName;
                 context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, new TextRange(previousToken.EndOffset, (int)context.SnapshotOffset));
                 reader.ReadTokenReverse();
@@ -347,51 +347,51 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
             else
               context.InitializationSnapshotRange = new TextSnapshotRange(context.SnapshotOffset);
             break;
-          case (int)XmlTokenId.EndTagText:
+          case XmlTokenId.EndTagText:
             context.Type = XmlContextType.EndTagName;
             context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
             break;
-          case (int)XmlTokenId.EndTagEnd:
+          case XmlTokenId.EndTagEnd:
             // When at the start of the end tag's closing delimiter (e.g. </Element^>), use the preceding end tag name
             if (reader.IsAtTokenStart) {
               reader.ReadTokenReverse();
-              if ((reader.Token != null) && (reader.Token.Id == (int)XmlTokenId.EndTagText)) {
+              if ((reader.Token != null) && (reader.Token.Id == XmlTokenId.EndTagText)) {
                 context.Type = XmlContextType.EndTagName;
                 context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
               }
             }
             break;
-          case (int)XmlTokenId.StartTagName:
+          case XmlTokenId.StartTagName:
             context.Type = XmlContextType.StartTagName;
             context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
             break;
-          case (int)XmlTokenId.StartTagAttributeName:
+          case XmlTokenId.StartTagAttributeName:
             context.Type = XmlContextType.StartTagAttributeName;
             context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
             targetAttribute = new XmlAttributeIntermediateContext() { NameSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange) };
             break;
-          case (int)XmlTokenId.StartTagAttributeValueStart:
+          case XmlTokenId.StartTagAttributeValueStart:
             if (reader.IsAtTokenStart) {
               // When ^= move to previous and check
               reader.ReadTokenReverse();
-              if ((reader.Token != null) && (reader.Token.Id == (int)XmlTokenId.StartTagAttributeName)) {
+              if ((reader.Token != null) && (reader.Token.Id == XmlTokenId.StartTagAttributeName)) {
                 context.Type = XmlContextType.StartTagAttributeName;
                 context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
                 targetAttribute = new XmlAttributeIntermediateContext() { NameSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange) };
               }
             }
             break;
-          case (int)XmlTokenId.StartTagAttributeValueText:
-          case (int)XmlTokenId.StartTagAttributeValueEnd:
+          case XmlTokenId.StartTagAttributeValueText:
+          case XmlTokenId.StartTagAttributeValueEnd:
             // At the closing quote (="ab^"), the value text is the token before it; a value with no
             // text (="^") gets an empty range at the closing quote.
-            if (reader.Token.Id == (int)XmlTokenId.StartTagAttributeValueEnd) {
+            if (reader.Token.Id == XmlTokenId.StartTagAttributeValueEnd) {
               context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.StartOffset);
-              if (reader.PeekTokenReverse().Id == (int)XmlTokenId.StartTagAttributeValueText)
+              if (reader.PeekTokenReverse().Id == XmlTokenId.StartTagAttributeValueText)
                 reader.GoToPreviousToken();
             }
 
-            if (reader.Token.Id == (int)XmlTokenId.StartTagAttributeValueText) {
+            if (reader.Token.Id == XmlTokenId.StartTagAttributeValueText) {
               reader.GoToCurrentTokenStart();
               // Clipped to the end of the current line so an unterminated value does not stretch
               // across later lines.
@@ -401,46 +401,46 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
             // Steps back two tokens, plus one whitespace token, expecting the attribute name. If
             // no Name is found, the type becomes StartTagOther.
             if (reader.GoToPreviousToken() && reader.GoToPreviousToken()) {
-              if (reader.Token.Id == (int)XmlTokenId.StartTagText)
+              if (reader.Token.Id == XmlTokenId.StartTagText)
                 reader.GoToPreviousToken();
 
-              if (reader.Token.Id == (int)XmlTokenId.StartTagAttributeName)
+              if (reader.Token.Id == XmlTokenId.StartTagAttributeName)
                 targetAttribute = new XmlAttributeIntermediateContext() { NameSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange) };
             }
 
             context.Type = (targetAttribute == null ? XmlContextType.StartTagOther : XmlContextType.StartTagAttributeValue);
             break;
-          case (int)XmlTokenId.StartTagText:
-          case (int)XmlTokenId.StartTagEnd:
+          case XmlTokenId.StartTagText:
+          case XmlTokenId.StartTagEnd:
             // Determine whether an attribute name may be entered at this position
             var validState = true;
             // At the start of whitespace that does not follow an attribute name, such as "<a ^",
             // no attribute name is offered.
-            if ((reader.Token.Id == (int)XmlTokenId.StartTagText) && (reader.IsAtTokenStart) && (reader.PeekTokenReverse().Id != (int)XmlTokenId.StartTagAttributeName))
+            if ((reader.Token.Id == XmlTokenId.StartTagText) && (reader.IsAtTokenStart) && (reader.PeekTokenReverse().Id != XmlTokenId.StartTagAttributeName))
               validState = false;
-            else if (reader.Token.Id == (int)XmlTokenId.StartTagEnd) {
+            else if (reader.Token.Id == XmlTokenId.StartTagEnd) {
               // Before the tag end, an attribute name fits only after whitespace or another
               // attribute name.
               var tagTokenId = reader.PeekTokenReverse().Id;
-              if ((tagTokenId != (int)XmlTokenId.StartTagText) && (tagTokenId != (int)XmlTokenId.StartTagAttributeName))
+              if ((tagTokenId != XmlTokenId.StartTagText) && (tagTokenId != XmlTokenId.StartTagAttributeName))
                 validState = false;
             }
 
             // Move to the previous token
             reader.GoToPreviousToken();
 
-            if (reader.Token.Id == (int)XmlTokenId.StartTagStart) {
+            if (reader.Token.Id == XmlTokenId.StartTagStart) {
               context.Type = XmlContextType.StartTagName;
               context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.EndOffset, context.SnapshotOffset.Offset);
             }
-            else if ((reader.Token.Id == (int)XmlTokenId.StartTagName) && (context.SnapshotOffset.Offset == reader.Token.EndOffset)) {
+            else if ((reader.Token.Id == XmlTokenId.StartTagName) && (context.SnapshotOffset.Offset == reader.Token.EndOffset)) {
               // The offset is immediately after the element name
               context.Type = XmlContextType.StartTagName;
               context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
             }
             else if (validState) {
               context.Type = XmlContextType.StartTagAttributeName;
-              if (reader.Token.Id == (int)XmlTokenId.StartTagAttributeName) {
+              if (reader.Token.Id == XmlTokenId.StartTagAttributeName) {
                 context.InitializationSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange);
                 targetAttribute = new XmlAttributeIntermediateContext() { NameSnapshotRange = new TextSnapshotRange(reader.Snapshot, reader.Token.TextRange) };
               }
@@ -496,11 +496,11 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation {
           if (reader.Token != null) {
             // When the reader rests on "<", the tag has no name yet, so there is no target
             // element. Otherwise it moves to the tag end so ScanElement sees every attribute.
-            if (reader.Token.Id == (int)XmlTokenId.StartTagStartDelimiter) {
+            if (reader.Token.Id == XmlTokenId.StartTagStartDelimiter) {
               break;
             }
-            else if (reader.Token.Id != (int)XmlTokenId.StartTagEnd)
-              reader.GoToNextTokenWithId((int)XmlTokenId.StartTagEnd, (int)XmlTokenId.StartTagNextTagStartDelimiter);
+            else if (reader.Token.Id != XmlTokenId.StartTagEnd)
+              reader.GoToNextTokenWithId(XmlTokenId.StartTagEnd, XmlTokenId.StartTagNextTagStartDelimiter);
           }
           targetElement = ScanElement(reader);
           break;
