@@ -121,14 +121,14 @@ public class JavaScriptOutliningSource:RangeOutliningSourceBase
       {
       // These ids are matched together with a type check; a node whose type does not match adds
       // nothing but its children are still visited.
-      case 13017:
+      case JavaScriptAstNodeId.FunctionDeclaration:
         FunctionDeclaration functionDeclaration=astNode as FunctionDeclaration;
         if(functionDeclaration!=null)
         {
           AddNode(reader,functionDeclaration);
         }
         break;
-      case 13018:
+      case JavaScriptAstNodeId.FunctionExpression:
         FunctionExpression functionExpression=astNode as FunctionExpression;
         if(functionExpression!=null)
         {

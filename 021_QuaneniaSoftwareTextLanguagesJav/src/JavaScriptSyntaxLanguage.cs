@@ -55,12 +55,12 @@ public class JavaScriptSyntaxLanguage:SyntaxLanguage,ITextViewLifecycleEventSink
       // nothing.
       this.RegisterStructureMatcher(new StructureMatcher
       {
-        CloseCurlyBraceTokenId=new int?(13004),
-        CloseParenthesisTokenId=new int?(13008),
-        CloseSquareBraceTokenId=new int?(13006),
-        OpenCurlyBraceTokenId=new int?(13003),
-        OpenParenthesisTokenId=new int?(13007),
-        OpenSquareBraceTokenId=new int?(13005)
+        CloseCurlyBraceTokenId=new int?(JavaScriptTokenId.CloseCurlyBrace),
+        CloseParenthesisTokenId=new int?(JavaScriptTokenId.CloseParenthesis),
+        CloseSquareBraceTokenId=new int?(JavaScriptTokenId.CloseSquareBrace),
+        OpenCurlyBraceTokenId=new int?(JavaScriptTokenId.OpenCurlyBrace),
+        OpenParenthesisTokenId=new int?(JavaScriptTokenId.OpenParenthesis),
+        OpenSquareBraceTokenId=new int?(JavaScriptTokenId.OpenSquareBrace)
       });
       base.RegisterService<TextViewTaggerProvider<DelimiterHighlightTagger>>(new TextViewTaggerProvider<DelimiterHighlightTagger>(typeof(DelimiterHighlightTagger)));
       // The double-quote id here equals the id the outlining source treats as a function
@@ -68,11 +68,11 @@ public class JavaScriptSyntaxLanguage:SyntaxLanguage,ITextViewLifecycleEventSink
       this.RegisterDelimiterAutoCompleter(new DelimiterAutoCompleter
       {
         CanCompleteSingleQuotes=true,
-        OpenCurlyBraceTokenId=new int?(13003),
-        OpenDoubleQuoteTokenId=new int?(13018),
-        OpenParenthesisTokenId=new int?(13007),
-        OpenSingleQuoteTokenId=new int?(13022),
-        OpenSquareBraceTokenId=new int?(13005)
+        OpenCurlyBraceTokenId=new int?(JavaScriptTokenId.OpenCurlyBrace),
+        OpenDoubleQuoteTokenId=new int?(JavaScriptTokenId.LiteralDoubleQuoteString),
+        OpenParenthesisTokenId=new int?(JavaScriptTokenId.OpenParenthesis),
+        OpenSingleQuoteTokenId=new int?(JavaScriptTokenId.LiteralSingleQuoteString),
+        OpenSquareBraceTokenId=new int?(JavaScriptTokenId.OpenSquareBrace)
       });
     }
 

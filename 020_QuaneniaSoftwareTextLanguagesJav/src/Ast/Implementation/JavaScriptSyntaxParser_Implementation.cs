@@ -19,7 +19,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 		/// <summary>Gets the ID of current AST node.</summary>
 		/// <value>The ID of current AST node.</value>
 		public override int Id {
-			get { return 13036; }
+			get { return JavaScriptAstNodeId.SwitchStatement; }
 		}
 		#endregion
 
@@ -74,7 +74,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 		/// <summary>Gets the ID of current AST node.</summary>
 		/// <value>The ID of current AST node.</value>
 		public override int Id {
-			get { return 13037; }
+			get { return JavaScriptAstNodeId.ThrowStatement; }
 		}
 		#endregion
 
@@ -120,7 +120,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 		/// <summary>Gets the ID of current AST node.</summary>
 		/// <value>The ID of current AST node.</value>
 		public override int Id {
-			get { return 13038; }
+			get { return JavaScriptAstNodeId.TryStatement; }
 		}
 		#endregion
 
@@ -192,7 +192,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 		/// <summary>Gets the ID of current AST node.</summary>
 		/// <value>The ID of current AST node.</value>
 		public override int Id {
-			get { return 13039; }
+			get { return JavaScriptAstNodeId.UnaryOperatorExpression; }
 		}
 		#endregion
 
@@ -244,7 +244,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 		/// <summary>Gets the ID of current AST node.</summary>
 		/// <value>The ID of current AST node.</value>
 		public override int Id {
-			get { return 13040; }
+			get { return JavaScriptAstNodeId.VariableDeclaration; }
 		}
 		#endregion
 
@@ -296,7 +296,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 		/// <summary>Gets the ID of current AST node.</summary>
 		/// <value>The ID of current AST node.</value>
 		public override int Id {
-			get { return 13041; }
+			get { return JavaScriptAstNodeId.VariableDeclarationExpression; }
 		}
 		#endregion
 
@@ -347,7 +347,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 		/// <summary>Gets the ID of current AST node.</summary>
 		/// <value>The ID of current AST node.</value>
 		public override int Id {
-			get { return 13042; }
+			get { return JavaScriptAstNodeId.VariableStatement; }
 		}
 		#endregion
 
@@ -399,7 +399,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 		/// <summary>Gets the ID of current AST node.</summary>
 		/// <value>The ID of current AST node.</value>
 		public override int Id {
-			get { return 13043; }
+			get { return JavaScriptAstNodeId.WhileStatement; }
 		}
 		#endregion
 
@@ -452,7 +452,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 		/// <summary>Gets the ID of current AST node.</summary>
 		/// <value>The ID of current AST node.</value>
 		public override int Id {
-			get { return 13044; }
+			get { return JavaScriptAstNodeId.WithStatement; }
 		}
 		#endregion
 

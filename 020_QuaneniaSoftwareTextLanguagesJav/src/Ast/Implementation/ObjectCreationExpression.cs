@@ -15,7 +15,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 		// Properties
 		public override int Id {
 			get {
-				return 13025;
+				return JavaScriptAstNodeId.ObjectCreationExpression;
 			}
 		}
 		public IList<Argument> Arguments {

@@ -13,7 +13,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 		// Properties
 		public override int Id {
 			get {
-				return 13027;
+				return JavaScriptAstNodeId.ParameterDeclaration;
 			}
 		}
 		public SimpleName Name {

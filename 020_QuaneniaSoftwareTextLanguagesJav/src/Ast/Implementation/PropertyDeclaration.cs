@@ -16,7 +16,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 		// Properties
 		public override int Id {
 			get {
-				return 13029;
+				return JavaScriptAstNodeId.PropertyDeclaration;
 			}
 		}
 		public FunctionBody Body {

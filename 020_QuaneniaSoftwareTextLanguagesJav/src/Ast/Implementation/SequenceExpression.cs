@@ -13,7 +13,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 		// Properties
 		public override int Id {
 			get {
-				return 13031;
+				return JavaScriptAstNodeId.SequenceExpression;
 			}
 		}
 		public IList<Expression> ChildExpressions {

@@ -12,7 +12,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 		// Properties
 		public override int Id {
 			get {
-				return 13032;
+				return JavaScriptAstNodeId.SimpleName;
 			}
 		}
 		public string Text {

@@ -14,7 +14,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Ast.Implementation {
 		// Properties
 		public override int Id {
 			get {
-				return 13035;
+				return JavaScriptAstNodeId.SwitchSection;
 			}
 		}
 		public IList<Expression> Labels {
