@@ -53,7 +53,7 @@ public partial class JavaScriptGrammar : Grammar  {
 			switch (lookaheadReader.LookAheadToken.Id) {
 				// Ignore the error if it's an end-of-file or close curly brace
 				case -1:	// the token reader's end-of-input token
-				case (int)JavaScriptTokenId.CloseCurlyBrace:
+				case JavaScriptTokenId.CloseCurlyBrace:
 					return ParserErrorResults.Ignore;
 			}
 
@@ -61,7 +61,7 @@ public partial class JavaScriptGrammar : Grammar  {
 			// only the lookahead rules above apply.
 			if (lookaheadReader.Token != null) {
 				// Ignore if the current (insignificant) token ends on a close curly brace
-				if (lookaheadReader.Token.Id == (int)JavaScriptTokenId.CloseCurlyBrace)
+				if (lookaheadReader.Token.Id == JavaScriptTokenId.CloseCurlyBrace)
 					return ParserErrorResults.Ignore;
 
 				// Ignore if the current (insignificant) token ends on a different line than the lookahead token
@@ -172,10 +172,10 @@ public partial class JavaScriptGrammar : Grammar  {
 			// Account for closing a nested block?
 			if (stopOnClosingCurlyBrace) {
 				switch (state.TokenReader.LookAheadToken.Id) {
-					case (int)JavaScriptTokenId.OpenCurlyBrace:
+					case JavaScriptTokenId.OpenCurlyBrace:
 						curlyBraceLevel++;
 						break;
-					case (int)JavaScriptTokenId.CloseCurlyBrace:
+					case JavaScriptTokenId.CloseCurlyBrace:
 						// The level starts at 1, so the first close brace without a matching open
 						// brace ends the search and returns true without consuming it. For
 						// example, in "{ } }" the first brace raises the level to 2, the next
@@ -191,7 +191,7 @@ public partial class JavaScriptGrammar : Grammar  {
 				// Matching is blocked until a semicolon has been seen. The flag is a local copy,
 				// so once it is cleared it stays cleared for the rest of this search, and the
 				// semicolon token itself may already match.
-				if (state.TokenReader.LookAheadToken.Id == (int)JavaScriptTokenId.SemiColon)
+				if (state.TokenReader.LookAheadToken.Id == JavaScriptTokenId.SemiColon)
 					requiresStatementTerminator = false;
 			}
 
@@ -349,7 +349,7 @@ public partial class JavaScriptGrammar : Grammar  {
 		}
 	}
 	private static bool IsOpenCurlyBraceNext(IParserState state) {
-		return state.TokenReader.AreNext((int)JavaScriptTokenId.OpenCurlyBrace);
+		return state.TokenReader.AreNext(JavaScriptTokenId.OpenCurlyBrace);
 	}
 
 	/// <summary>
@@ -357,11 +357,11 @@ public partial class JavaScriptGrammar : Grammar  {
 	/// so "get" used alone as a name is not taken as an accessor.
 	/// </summary>
 	private static bool IsGetAccessorNext(IParserState state) {
-		return state.TokenReader.AreNext((int)JavaScriptTokenId.Identifier, (int)JavaScriptTokenId.Identifier) && (state.TokenReader.GetTokenText(state.TokenReader.LookAheadToken) == "get");
+		return state.TokenReader.AreNext(JavaScriptTokenId.Identifier, JavaScriptTokenId.Identifier) && (state.TokenReader.GetTokenText(state.TokenReader.LookAheadToken) == "get");
 	}
 
 	private static bool IsIdentifierColonNext(IParserState state) {
-		return state.TokenReader.AreNext((int)JavaScriptTokenId.Identifier, (int)JavaScriptTokenId.Colon);
+		return state.TokenReader.AreNext(JavaScriptTokenId.Identifier, JavaScriptTokenId.Colon);
 	}
 
 	/// <summary>
@@ -369,7 +369,7 @@ public partial class JavaScriptGrammar : Grammar  {
 	/// including end of input.
 	/// </summary>
 	private static bool IsNotCloseCurlyBraceNext(IParserState state) {
-		return !state.TokenReader.AreNext((int)JavaScriptTokenId.CloseCurlyBrace);
+		return !state.TokenReader.AreNext(JavaScriptTokenId.CloseCurlyBrace);
 	}
 
 	/// <summary>

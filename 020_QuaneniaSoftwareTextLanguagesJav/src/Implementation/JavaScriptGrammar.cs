@@ -46,8 +46,8 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation
 
             if ((tokenReader != null) && (tokenReader.LookAheadToken != null)) {
                 switch (tokenReader.LookAheadToken.Id) {
-                    case ((int) (JavaScriptTokenId.OperatorIncrement)):
-                    case ((int) (JavaScriptTokenId.OperatorDecrement)):
+                    case JavaScriptTokenId.OperatorIncrement:
+                    case JavaScriptTokenId.OperatorDecrement:
                         return ((tokenReader.Token != null) && (tokenReader.Token.EndPosition.Line == tokenReader.LookAheadToken.StartPosition.Line));
                 }
             }
@@ -68,13 +68,13 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation
 
             // Unlike the other callbacks, this one does not check the reader or the lookahead
             // token for null.
-            if (tokenReader.LookAheadToken.Id == (int) JavaScriptTokenId.Identifier && tokenReader.GetTokenText(tokenReader.LookAheadToken) == accessor) {
+            if (tokenReader.LookAheadToken.Id == JavaScriptTokenId.Identifier && tokenReader.GetTokenText(tokenReader.LookAheadToken) == accessor) {
                 // Push saves the reader position and Pop in the finally block restores it, so
                 // peeking one token further consumes nothing, even if an exception is thrown.
                 tokenReader.Push();
                 try {
                     tokenReader.Advance();
-                    return tokenReader.LookAheadToken.Id != (int) JavaScriptTokenId.Colon;
+                    return tokenReader.LookAheadToken.Id != JavaScriptTokenId.Colon;
                 }
                 finally {
                     tokenReader.Pop();
@@ -148,7 +148,7 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation
         {
             ITokenReader tokenReader = state.TokenReader;
 
-            if ((tokenReader != null) && (tokenReader.LookAheadToken != null) && (tokenReader.LookAheadToken.Id == (int) JavaScriptTokenId.Identifier)) {
+            if ((tokenReader != null) && (tokenReader.LookAheadToken != null) && (tokenReader.LookAheadToken.Id == JavaScriptTokenId.Identifier)) {
                 return (tokenReader.Token != null) && (tokenReader.Token.EndPosition.Line == tokenReader.LookAheadToken.StartPosition.Line);
             }
 
