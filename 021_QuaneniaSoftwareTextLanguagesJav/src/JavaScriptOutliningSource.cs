@@ -138,9 +138,9 @@ public class JavaScriptOutliningSource:RangeOutliningSourceBase
       }
       if(astNode.HasChildren)
       {
-        foreach(IAstNode astNode2 in astNode.Children)
+        foreach(IAstNode childNode in astNode.Children)
         {
-          AddNodesRecursive(reader,astNode2);
+          AddNodesRecursive(reader,childNode);
         }
       }
     }

@@ -38,11 +38,11 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation
                     
                     // Check against the element name without angle brackets
                     //
-                    var element1Range = TextRange.FromSpan(astNodeSnapshotRange.StartOffset + 1, (elementNode.Name != null ? elementNode.Name.Length : 0));
+                    var nameRange = TextRange.FromSpan(astNodeSnapshotRange.StartOffset + 1, (elementNode.Name != null ? elementNode.Name.Length : 0));
                     // A search range equal to the name range is not returned again, so the
                     // selection widens to the attributes or to the base result.
-                    if ((element1Range.Contains(searchRangeInAstNodeSnapshot)) && (searchRangeInAstNodeSnapshot.TextRange != element1Range))
-                        return new TextSnapshotRange(astNodeSnapshotRange.Snapshot, element1Range);
+                    if ((nameRange.Contains(searchRangeInAstNodeSnapshot)) && (searchRangeInAstNodeSnapshot.TextRange != nameRange))
+                        return new TextSnapshotRange(astNodeSnapshotRange.Snapshot, nameRange);
 
                     // Check against all attributes
                     //
@@ -55,9 +55,9 @@ namespace QuaneniaSoftware.Text.Languages.Xml.Implementation
                             // The span runs from the first attribute's start to the last
                             // attribute's end and is normalized in case those offsets are
                             // reversed.
-                            var elementRange2 = new TextRange(firstAttribute.StartOffset.Value, lastAttribute.EndOffset.Value).NormalizedTextRange;
-                            if ((elementRange2.Contains(searchRangeInAstNodeSnapshot)) && (searchRangeInAstNodeSnapshot.TextRange != elementRange2))
-                                return new TextSnapshotRange(astNodeSnapshotRange.Snapshot, elementRange2);
+                            var attributesRange = new TextRange(firstAttribute.StartOffset.Value, lastAttribute.EndOffset.Value).NormalizedTextRange;
+                            if ((attributesRange.Contains(searchRangeInAstNodeSnapshot)) && (searchRangeInAstNodeSnapshot.TextRange != attributesRange))
+                                return new TextSnapshotRange(astNodeSnapshotRange.Snapshot, attributesRange);
                         }
                     }
                 }
