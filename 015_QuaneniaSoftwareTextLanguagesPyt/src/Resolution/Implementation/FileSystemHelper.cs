@@ -279,8 +279,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation {
 				else {
 					// Without resolver data nothing is cached, so the folder is queried again on
 					// every call.
-					StorageFolder f = folder;
-					var fileQueryResult = f.CreateFileQueryWithOptions(new QueryOptions(CommonFileQuery.DefaultQuery, new string[] { ".py" }) { FolderDepth = Windows.Storage.Search.FolderDepth.Shallow });
+					var fileQueryResult = folder.CreateFileQueryWithOptions(new QueryOptions(CommonFileQuery.DefaultQuery, new string[] { ".py" }) { FolderDepth = Windows.Storage.Search.FolderDepth.Shallow });
 					var files = await fileQueryResult.GetFilesAsync();
 					return files.Any(file => file.Name == "__init__.py");
 				}
@@ -344,10 +343,10 @@ namespace QuaneniaSoftware.Text.Languages.Python.Resolution.Implementation {
 			// Evaluate built-in modules
 			var additionalModuleNames = Builtins.GetAdditionalModuleNames(project.Version);
 			if (additionalModuleNames != null) {
-				foreach (var additionaModuleName in additionalModuleNames) {
+				foreach (var additionalModuleName in additionalModuleNames) {
 					// Built-in module names are always added. They don't depend on the file
 					// system.
-					resolverData.AddModuleReferenceResult(new BuiltinModuleReference(additionaModuleName), null, true, false);
+					resolverData.AddModuleReferenceResult(new BuiltinModuleReference(additionalModuleName), null, true, false);
 					returnValue = true;
 				}
 			}
