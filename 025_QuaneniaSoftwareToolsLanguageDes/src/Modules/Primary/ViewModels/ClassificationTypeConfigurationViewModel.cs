@@ -79,8 +79,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 						// contiguous run.
 						this.LanguageProject.ClassificationTypes.Insert(currentIndex++, type);
 						// Only the first added type passes false; later ones pass true.
-						bool	selecteForEditing = (count > 0);
-						this.ClassificationTypes.SelectWrappedItem(type, selecteForEditing);
+						bool	selectForEditing = (count > 0);
+						this.ClassificationTypes.SelectWrappedItem(type, selectForEditing);
 						count++;
 					}
 

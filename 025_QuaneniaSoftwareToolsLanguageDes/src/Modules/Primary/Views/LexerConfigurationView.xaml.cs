@@ -128,22 +128,22 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 					if (!string.IsNullOrEmpty(item) && (item.Trim().Length > 0))
 					{
 						// Create the new item
-						ItemType od = createItem(item.Trim());
+						ItemType newItem = createItem(item.Trim());
 
 						// Check if we have a new unique key
-						if (!char.IsLetter(od.Key[0]) || (char.ToLower(od.Key[0]) == char.ToUpper(od.Key[0])))
+						if (!char.IsLetter(newItem.Key[0]) || (char.ToLower(newItem.Key[0]) == char.ToUpper(newItem.Key[0])))
 						{
-							sb.AppendFormat("The key '{0}' must start with a letter that has a distinct upper and lowercase variation.\r\n", od.Key);
+							sb.AppendFormat("The key '{0}' must start with a letter that has a distinct upper and lowercase variation.\r\n", newItem.Key);
 							continue;
 						}
-						else if (collection.ContainsKeyedObject(od.Key))
+						else if (collection.ContainsKeyedObject(newItem.Key))
 						{
-							sb.AppendFormat("The key '{0}' is already declared.\r\n", od.Key);
+							sb.AppendFormat("The key '{0}' is already declared.\r\n", newItem.Key);
 							continue;
 						}
 
 						// Add the new item
-						collection.Insert(lb.SelectedIndex + 1, od);
+						collection.Insert(lb.SelectedIndex + 1, newItem);
 						lb.SelectedIndex += 1;
 						count++;
 					}
@@ -826,8 +826,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 						OnGenericCollectionMove(dlScopes.LexicalScopes, true);
 						break;
 					case 6: // Dynamic Lexical Pattern Groups
-						var dlPgs = (DynamicLexicalState)selTreeItem.DataContext;
-						OnGenericCollectionMove(dlPgs.LexicalPatternGroups, true);
+						var lexicalState = (DynamicLexicalState)selTreeItem.DataContext;
+						OnGenericCollectionMove(lexicalState.LexicalPatternGroups, true);
 						break;
 					case 2: // Dynamic Lexical States
 						var dlStates = (DynamicLexer)selTreeItem.DataContext;
@@ -870,8 +870,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 						OnGenericCollectionMove(dlScopes.LexicalScopes, false);
 						break;
 					case 6: // Dynamic Lexical Pattern Groups
-						var dlPgs = (DynamicLexicalState)selTreeItem.DataContext;
-						OnGenericCollectionMove(dlPgs.LexicalPatternGroups, false);
+						var lexicalState = (DynamicLexicalState)selTreeItem.DataContext;
+						OnGenericCollectionMove(lexicalState.LexicalPatternGroups, false);
 						break;
 					case 2: // Dynamic Lexical States
 						var dlStates = (DynamicLexer)selTreeItem.DataContext;
@@ -914,8 +914,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 						OnGenericCollectionRemove(dlScopes.LexicalScopes, "dynamic lexical scope");
 						break;
 					case 6: // Dynamic Lexical Pattern Groups
-						var dlPgs = (DynamicLexicalState)selTreeItem.DataContext;
-						OnGenericCollectionRemove(dlPgs.LexicalPatternGroups, "dynamic lexical pattern group");
+						var lexicalState = (DynamicLexicalState)selTreeItem.DataContext;
+						OnGenericCollectionRemove(lexicalState.LexicalPatternGroups, "dynamic lexical pattern group");
 						break;
 					case 2: // Dynamic Lexical States
 						var dlStates = (DynamicLexer)selTreeItem.DataContext;
@@ -970,24 +970,24 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 				foreach (var item in control.Items)
 				{
 					// Make sure it's a TreeItem
-					var li = item as TreeItem;
+					var treeItem = item as TreeItem;
 					// A null Data matches any tree item with the right context id. A non-null Data
 					// must be the same instance as the item's DataContext, which picks one state
 					// among several sibling nodes that share id 3.
-					if ((li != null) && (li.ContextId == contextNode.Value.Id) && ((contextNode.Value.Data == null) || (li.DataContext == contextNode.Value.Data)))
+					if ((treeItem != null) && (treeItem.ContextId == contextNode.Value.Id) && ((contextNode.Value.Data == null) || (treeItem.DataContext == contextNode.Value.Data)))
 					{
-						var ti = (TreeViewItem)control.ItemContainerGenerator.ContainerFromItem(item);
+						var treeViewItem = (TreeViewItem)control.ItemContainerGenerator.ContainerFromItem(item);
 						if (contextNode.Next != null)
 						{
 							// This isn't the last item in the tree so recurse
-							ti.IsExpanded = true;
-							this.SelectTreeViewItem(ti, contextNode.Next);
+							treeViewItem.IsExpanded = true;
+							this.SelectTreeViewItem(treeViewItem, contextNode.Next);
 						}
 						else
 						{
 							// Select the item
-							ti.IsSelected = true;
-							ti.BringIntoView();
+							treeViewItem.IsSelected = true;
+							treeViewItem.BringIntoView();
 						}
 						// Only the first matching item is followed. If no item matches, nothing is
 						// selected and no error is raised.
@@ -1084,11 +1084,11 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 			}
 
 			// Select the tree item
-			LinkedList<TreeItemContext> tl = new LinkedList<TreeItemContext>();
-			tl.AddLast(new TreeItemContext() { Id = 0 });
+			LinkedList<TreeItemContext> contextPath = new LinkedList<TreeItemContext>();
+			contextPath.AddLast(new TreeItemContext() { Id = 0 });
 			// The lexer root is selected, possibly deferred, so that the tree and the wizard page
 			// match the new lexer.
-			this.SelectTreeViewItem(treeView, tl.First);
+			this.SelectTreeViewItem(treeView, contextPath.First);
 
 			// Select a lexer type
 			lexerTypeRadioButtonList.SelectedIndex = index;
@@ -1101,9 +1101,9 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 			switch (error.Code)
 			{
 				case "LEX001": // No declared lexer states
-					LinkedList<TreeItemContext> tl = new LinkedList<TreeItemContext>();
-					tl.AddLast(new TreeItemContext() { Id = 0 });	// Lexer
-					SelectTreeViewItem(treeView, tl.First);
+					LinkedList<TreeItemContext> contextPath = new LinkedList<TreeItemContext>();
+					contextPath.AddLast(new TreeItemContext() { Id = 0 });	// Lexer
+					SelectTreeViewItem(treeView, contextPath.First);
 					// Focus is only given to visible controls, because Focus fails on hidden ones.
 					if (lexerTypeRadioButtonList.IsVisible) lexerTypeRadioButtonList.Focus();
 					break;
