@@ -12,7 +12,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Services
         /// <summary>
         /// Gets/sets the default MessageBox caption
         /// </summary>
-        string DefaultMesageBoxCaption { get; set; }
+        string DefaultMessageBoxCaption { get; set; }
 
         /// <summary>
         /// Shows the exception box

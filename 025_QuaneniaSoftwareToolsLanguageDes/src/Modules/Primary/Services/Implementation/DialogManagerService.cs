@@ -18,15 +18,15 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Services.Imple
 		/// <summary>
 		/// Used whenever a caller passes a null caption.
 		/// </summary>
-		private string defaultMesageBoxCaption;
+		private string defaultMessageBoxCaption;
 
 		/// <summary>
-		/// Gets or sets the default mesage box caption.
+		/// Gets or sets the default message box caption.
 		/// </summary>
-		/// <value>The default mesage box caption.</value>
-		public string DefaultMesageBoxCaption {
-			get { return this.defaultMesageBoxCaption; }
-			set { this.defaultMesageBoxCaption = value; }
+		/// <value>The default message box caption.</value>
+		public string DefaultMessageBoxCaption {
+			get { return this.defaultMessageBoxCaption; }
+			set { this.defaultMessageBoxCaption = value; }
 		}
 
 		/// <summary>
@@ -62,7 +62,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Services.Imple
 		/// <param name="defaultResult">A <see cref="T:System.Windows.MessageBoxResult"/> value that specifies the default result of the message box.</param>
 		public MessageBoxResult ShowMessageBox(string messageBoxText, string caption = null, MessageBoxButton button = MessageBoxButton.OK, MessageBoxImage icon = System.Windows.MessageBoxImage.Asterisk, MessageBoxResult defaultResult = MessageBoxResult.None) {
 			// An explicit empty caption is kept; only null falls back to the default.
-			string title = (caption ?? this.DefaultMesageBoxCaption);
+			string title = (caption ?? this.DefaultMessageBoxCaption);
 			return MessageBox.Show(messageBoxText, title, button, icon, defaultResult);
 		}
 		
