@@ -92,7 +92,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner {
 	public class DynamicLexerViewModel : TreeItem {
 		public DynamicLexerViewModel(DynamicLexer lexer)
 			: base() {
-			this.ContextId = 0;
+			this.ContextId = TreeItemContextId.DynamicLexer;
 			this.DataContext = lexer;
 			this.Header = "Dynamic Lexer";
 			// A fixed set of children: macros first, then states.
@@ -109,7 +109,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner {
 	public class DynamicLexicalMacroCollectionViewModel : GenericCollectionLeafViewModel {
 		public DynamicLexicalMacroCollectionViewModel(DynamicLexer lexer)
 			: base() {
-			this.ContextId = 1;
+			this.ContextId = TreeItemContextId.DynamicLexicalMacroCollection;
 			this.DataContext = lexer;
 			this.Header = "Lexical Macros";
 			// The lexer's macro collection is used directly, so its elements are not TreeItems and
@@ -127,7 +127,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner {
 	public class DynamicLexicalStateCollectionViewModel : GenericCollectionBranchViewModel {
 		public DynamicLexicalStateCollectionViewModel(DynamicLexer lexer)
 			: base() {
-			this.ContextId = 2;
+			this.ContextId = TreeItemContextId.DynamicLexicalStateCollection;
 			this.DataContext = lexer;
 			this.Header = "Lexical States";
 			// Wrapped so the tree follows states added to or removed from the lexer.
@@ -141,13 +141,13 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner {
 	public class DynamicLexicalStateViewModel : GenericCollectionLeafViewModel {
 		public DynamicLexicalStateViewModel(DynamicLexicalState lexicalState)
 			: base() {
-			this.ContextId = 3;
+			this.ContextId = TreeItemContextId.DynamicLexicalState;
 			this.DataContext = lexicalState;
 			this.Header = lexicalState.Key;
 			this.Items = new ObservableCollection<TreeItem>(new TreeItem[] { 
-				new DynamicLexicalStateChildCollectionViewModel(lexicalState, 4, lexicalState.LexicalScopes),
-				new DynamicLexicalStateChildCollectionViewModel(lexicalState, 5, lexicalState.ChildLexicalStates),
-				new DynamicLexicalStateChildCollectionViewModel(lexicalState, 6, lexicalState.LexicalPatternGroups)
+				new DynamicLexicalStateChildCollectionViewModel(lexicalState, TreeItemContextId.DynamicLexicalScopeCollection, lexicalState.LexicalScopes),
+				new DynamicLexicalStateChildCollectionViewModel(lexicalState, TreeItemContextId.DynamicChildLexicalStateCollection, lexicalState.ChildLexicalStates),
+				new DynamicLexicalStateChildCollectionViewModel(lexicalState, TreeItemContextId.DynamicLexicalPatternGroupCollection, lexicalState.LexicalPatternGroups)
 			});
 		}
 	}
@@ -160,15 +160,15 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner {
 			: base() {
 			this.ContextId = contextId;
 			this.DataContext = lexicalState;
-			// A contextId other than 4, 5 or 6 leaves Header null.
+			// A contextId other than the scope, child state or pattern group collection ids leaves Header null.
 			switch (contextId) {
-				case 4:
+				case TreeItemContextId.DynamicLexicalScopeCollection:
 					this.Header = "Scopes";
 					break;
-				case 5:
+				case TreeItemContextId.DynamicChildLexicalStateCollection:
 					this.Header = "Child States";
 					break;
-				case 6:
+				case TreeItemContextId.DynamicLexicalPatternGroupCollection:
 					this.Header = "Pattern Groups";
 					break;
 			}
@@ -179,7 +179,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner {
 	public class DataflowLexerViewModel : TreeItem {
 		public DataflowLexerViewModel(DataflowLexer lexer)
 			: base() {
-			this.ContextId = 0;
+			this.ContextId = TreeItemContextId.DataflowLexer;
 			this.DataContext = lexer;
 			this.Header = "Oslo Dataflow ('M' Lang Defs) Lexer";
 			// The description says this child has no Items.
@@ -190,7 +190,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner {
 	public class DataflowLexerImageFileViewModel : TreeItem {
 		public DataflowLexerImageFileViewModel(DataflowLexer lexer)
 			: base() {
-			this.ContextId = 9;
+			this.ContextId = TreeItemContextId.DataflowLexerImageFile;
 			this.DataContext = lexer;
 			this.Header = "Image File";
 		}
@@ -330,7 +330,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner {
 
 	public class ProgrammaticLexerViewModel : TreeItem {
 		public ProgrammaticLexerViewModel(ProgrammaticLexer lexer) {
-			this.ContextId = 0;
+			this.ContextId = TreeItemContextId.ProgrammaticLexer;
 			this.DataContext = lexer;
 			// Only the header text depends on IsMergable; the children are the same either way.
 			this.Header = (lexer.IsMergable) ?
@@ -342,7 +342,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner {
 
 	public class ProgrammaticLexicalStateCollectionViewModel : TreeItem {
 		public ProgrammaticLexicalStateCollectionViewModel(ProgrammaticLexer lexer) {
-			this.ContextId = 7;
+			this.ContextId = TreeItemContextId.ProgrammaticLexicalStateCollection;
 			this.DataContext = lexer;
 			this.Header = "Lexical States";
 		}
@@ -350,7 +350,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner {
 
 	public class ProgrammaticTokenCollectionViewModel : TreeItem {
 		public ProgrammaticTokenCollectionViewModel(ProgrammaticLexer lexer) {
-			this.ContextId = 8;
+			this.ContextId = TreeItemContextId.ProgrammaticTokenCollection;
 			this.DataContext = lexer;
 			this.Header = "Token Declarations";
 		}

@@ -332,35 +332,35 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 
 			switch (contextId)
 			{
-				case 1: // Dynamic Lexical Macros
+				case TreeItemContextId.DynamicLexicalMacroCollection: // Dynamic Lexical Macros
 					dynamicLexicalMacroListBox.ItemsSource = ((DynamicLexer)dataContext).LexicalMacros;
 					if (dynamicLexicalMacroListBox.Items.Count > 0) dynamicLexicalMacroListBox.SelectedIndex = 0;
 					break;
-				case 2: // Dynamic Lexical States
+				case TreeItemContextId.DynamicLexicalStateCollection: // Dynamic Lexical States
 					dynamicLexicalStateListBox.ItemsSource = ((DynamicLexer)dataContext).LexicalStates;
 					if (dynamicLexicalStateListBox.Items.Count > 0) dynamicLexicalStateListBox.SelectedIndex = 0;
 					break;
-				case 4: // Dynamic Lexical Scopes
+				case TreeItemContextId.DynamicLexicalScopeCollection: // Dynamic Lexical Scopes
 					dynamicLexicalScopeListBox.ItemsSource = ((DynamicLexicalState)dataContext).LexicalScopes;
 					if (dynamicLexicalScopeListBox.Items.Count > 0) dynamicLexicalScopeListBox.SelectedIndex = 0;
 					break;
-				case 5: // Dynamic Child Lexical States
+				case TreeItemContextId.DynamicChildLexicalStateCollection: // Dynamic Child Lexical States
 					dynamicChildLexicalStateListBox.ItemsSource = ((DynamicLexicalState)dataContext).ChildLexicalStates;
 					if (dynamicChildLexicalStateListBox.Items.Count > 0) dynamicChildLexicalStateListBox.SelectedIndex = 0;
 					break;
-				case 6: // Dynamic Lexical Pattern Groups
+				case TreeItemContextId.DynamicLexicalPatternGroupCollection: // Dynamic Lexical Pattern Groups
 					dynamicLexicalPatternGroupListBox.ItemsSource = ((DynamicLexicalState)dataContext).LexicalPatternGroups;
 					if (dynamicLexicalPatternGroupListBox.Items.Count > 0) dynamicLexicalPatternGroupListBox.SelectedIndex = 0;
 					break;
-				case 7: // Programmatic Lexical States
+				case TreeItemContextId.ProgrammaticLexicalStateCollection: // Programmatic Lexical States
 					programmaticLexicalStateListBox.ItemsSource = ((ProgrammaticLexer)dataContext).LexicalStates;
 					if (programmaticLexicalStateListBox.Items.Count > 0) programmaticLexicalStateListBox.SelectedIndex = 0;
 					break;
-				case 8: // Programmatic Token Declarations
+				case TreeItemContextId.ProgrammaticTokenCollection: // Programmatic Token Declarations
 					programmaticTokenDeclarationListBox.ItemsSource = ((ProgrammaticLexer)dataContext).TokenDeclarations;
 					if (programmaticTokenDeclarationListBox.Items.Count > 0) programmaticTokenDeclarationListBox.SelectedIndex = 0;
 					break;
-				case 9: // Dataflow Lexer
+				case TreeItemContextId.DataflowLexerImageFile: // Dataflow Lexer
 					// The text box binds its text to the lexer's parser name
 					dataflowParserNameTextBox.DataContext = dataContext;
 					break;
@@ -393,19 +393,19 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 				{
 					switch (selTreeItem.ContextId)
 					{
-						case 5: // Dynamic Child Lexical States
+						case TreeItemContextId.DynamicChildLexicalStateCollection: // Dynamic Child Lexical States
 							return dynamicChildLexicalStateListBox;
-						case 1: // Dynamic Lexical Macros
+						case TreeItemContextId.DynamicLexicalMacroCollection: // Dynamic Lexical Macros
 							return dynamicLexicalMacroListBox;
-						case 6: // Dynamic Lexical Pattern Groups
+						case TreeItemContextId.DynamicLexicalPatternGroupCollection: // Dynamic Lexical Pattern Groups
 							return dynamicLexicalPatternGroupListBox;
-						case 4: // Dynamic Lexical Scopes
+						case TreeItemContextId.DynamicLexicalScopeCollection: // Dynamic Lexical Scopes
 							return dynamicLexicalScopeListBox;
-						case 2: // Dynamic Lexical States
+						case TreeItemContextId.DynamicLexicalStateCollection: // Dynamic Lexical States
 							return dynamicLexicalStateListBox;
-						case 7: // Programmatic Lexical States
+						case TreeItemContextId.ProgrammaticLexicalStateCollection: // Programmatic Lexical States
 							return programmaticLexicalStateListBox;
-						case 8: // Programmatic Token Declarations
+						case TreeItemContextId.ProgrammaticTokenCollection: // Programmatic Token Declarations
 							return programmaticTokenDeclarationListBox;
 					}
 				}
@@ -425,43 +425,43 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 			{
 				switch (selTreeItem.ContextId)
 				{
-					case 5: // Dynamic Child Lexical States
+					case TreeItemContextId.DynamicChildLexicalStateCollection: // Dynamic Child Lexical States
 						{
 							var dls = (DynamicLexicalState)selTreeItem.DataContext;
 							OnGenericCollectionAdd(dls.ChildLexicalStates, "Dynamic Child Lexical State", (string key) => new DynamicLexicalStateRef() { Key = key });
 							break;
 						}
-					case 1: // Dynamic Lexical Macros
+					case TreeItemContextId.DynamicLexicalMacroCollection: // Dynamic Lexical Macros
 						{
 							var dl = (DynamicLexer)selTreeItem.DataContext;
 							OnGenericCollectionAdd(dl.LexicalMacros, "Dynamic Lexical Macro", (string key) => new DynamicLexicalMacro() { Key = key });
 							break;
 						}
-					case 6: // Dynamic Lexical Pattern Groups
+					case TreeItemContextId.DynamicLexicalPatternGroupCollection: // Dynamic Lexical Pattern Groups
 						{
 							var dls = (DynamicLexicalState)selTreeItem.DataContext;
 							OnDynamicLexicalPatternGroupAdd(dls.LexicalPatternGroups);
 							break;
 						}
-					case 4: // Dynamic Lexical Scopes
+					case TreeItemContextId.DynamicLexicalScopeCollection: // Dynamic Lexical Scopes
 						{
 							var dls = (DynamicLexicalState)selTreeItem.DataContext;
 							OnDynamicLexicalScopeAdd(dls.LexicalScopes);
 							break;
 						}
-					case 2: // Dynamic Lexical States
+					case TreeItemContextId.DynamicLexicalStateCollection: // Dynamic Lexical States
 						{
 							var dl = (DynamicLexer)selTreeItem.DataContext;
 							OnGenericCollectionAdd(dl.LexicalStates, "Dynamic Lexical State", (string key) => new DynamicLexicalState() { Key = key });
 							break;
 						}
-					case 7: // Programmatic Lexical States
+					case TreeItemContextId.ProgrammaticLexicalStateCollection: // Programmatic Lexical States
 						{
 							var pl = (ProgrammaticLexer)selTreeItem.DataContext;
 							OnGenericCollectionAdd(pl.LexicalStates, "Programmatic Lexical State", (string key) => new ProgrammaticLexicalState() { Key = key });
 							break;
 						}
-					case 8: // Programmatic Token Declarations
+					case TreeItemContextId.ProgrammaticTokenCollection: // Programmatic Token Declarations
 						{
 							var pl = (ProgrammaticLexer)selTreeItem.DataContext;
 							OnGenericCollectionAdd(pl.TokenDeclarations, "Programmatic Token Declaration", (string key) => new ProgrammaticTokenDeclaration() { Key = key });
@@ -524,15 +524,15 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 			{
 				case 1: // Dynamic
 					LinkedList<TreeItemContext> tlDynamicLexer = new LinkedList<TreeItemContext>();
-					tlDynamicLexer.AddLast(new TreeItemContext() { Id = 0 });				// Lexer
-					tlDynamicLexer.AddLast(new TreeItemContext() { Id = 2 });				// Dynamic Lexical States
+					tlDynamicLexer.AddLast(new TreeItemContext() { Id = TreeItemContextId.Lexer });				// Lexer
+					tlDynamicLexer.AddLast(new TreeItemContext() { Id = TreeItemContextId.DynamicLexicalStateCollection });				// Dynamic Lexical States
 					SelectTreeViewItem(treeView, tlDynamicLexer.First);
 					break;
 				case 2: // Programmatic Mergable
 				case 3: // Programmatic
 					LinkedList<TreeItemContext> tlProgrammaticLexer = new LinkedList<TreeItemContext>();
-					tlProgrammaticLexer.AddLast(new TreeItemContext() { Id = 0 });			// Lexer
-					tlProgrammaticLexer.AddLast(new TreeItemContext() { Id = 8 });			// Programmatic Token Declarations
+					tlProgrammaticLexer.AddLast(new TreeItemContext() { Id = TreeItemContextId.Lexer });			// Lexer
+					tlProgrammaticLexer.AddLast(new TreeItemContext() { Id = TreeItemContextId.ProgrammaticTokenCollection });			// Programmatic Token Declarations
 					SelectTreeViewItem(treeView, tlProgrammaticLexer.First);
 					break;
 			}
@@ -551,43 +551,43 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 			{
 				switch (selTreeItem.ContextId)
 				{
-					case 5: // Dynamic Child Lexical States
+					case TreeItemContextId.DynamicChildLexicalStateCollection: // Dynamic Child Lexical States
 						{
 							var dls = (DynamicLexicalState)selTreeItem.DataContext;
 							OnGenericCollectionClear(dls.ChildLexicalStates, "dynamic child lexical state");
 							break;
 						}
-					case 1: // Dynamic Lexical Macros
+					case TreeItemContextId.DynamicLexicalMacroCollection: // Dynamic Lexical Macros
 						{
 							var dl = (DynamicLexer)selTreeItem.DataContext;
 							OnGenericCollectionClear(dl.LexicalMacros, "dynamic lexical macro");
 							break;
 						}
-					case 4: // Dynamic Lexical Scopes
+					case TreeItemContextId.DynamicLexicalScopeCollection: // Dynamic Lexical Scopes
 						{
 							var dls = (DynamicLexicalState)selTreeItem.DataContext;
 							OnGenericCollectionClear(dls.LexicalScopes, "dynamic lexical scope");
 							break;
 						}
-					case 6: // Dynamic Lexical Pattern Groups
+					case TreeItemContextId.DynamicLexicalPatternGroupCollection: // Dynamic Lexical Pattern Groups
 						{
 							var dls = (DynamicLexicalState)selTreeItem.DataContext;
 							OnGenericCollectionClear(dls.LexicalPatternGroups, "dynamic lexical pattern group");
 							break;
 						}
-					case 2: // Dynamic Lexical States
+					case TreeItemContextId.DynamicLexicalStateCollection: // Dynamic Lexical States
 						{
 							var dl = (DynamicLexer)selTreeItem.DataContext;
 							OnGenericCollectionClear(dl.LexicalStates, "dynamic lexical state");
 							break;
 						}
-					case 7: // Programmatic Lexical States
+					case TreeItemContextId.ProgrammaticLexicalStateCollection: // Programmatic Lexical States
 						{
 							var pl = (ProgrammaticLexer)selTreeItem.DataContext;
 							OnGenericCollectionClear(pl.LexicalStates, "programmatic lexical state");
 							break;
 						}
-					case 8: // Programmatic Token Declarations
+					case TreeItemContextId.ProgrammaticTokenCollection: // Programmatic Token Declarations
 						{
 							var pl = (ProgrammaticLexer)selTreeItem.DataContext;
 							OnGenericCollectionClear(pl.TokenDeclarations, "programmatic token declaration");
@@ -638,11 +638,11 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 				try { Clipboard.SetData(ClipboardType, items); }
 				catch { }
 
-				// Cut only removes items for pattern groups (6) and dynamic states (2). In other
+				// Cut only removes items for pattern groups and dynamic states. In other
 				// contexts it leaves a copy on the clipboard and the list unchanged.
 				switch (selTreeItem.ContextId)
 				{
-					case 6: // Dynamic Lexical Pattern Groups
+					case TreeItemContextId.DynamicLexicalPatternGroupCollection: // Dynamic Lexical Pattern Groups
 						{
 							var dls = (DynamicLexicalState)selTreeItem.DataContext;
 							foreach (var itemObj in items)
@@ -661,7 +661,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 							}
 							break;
 						}
-					case 2: // Dynamic Lexical States
+					case TreeItemContextId.DynamicLexicalStateCollection: // Dynamic Lexical States
 						{
 							var dl = (DynamicLexer)selTreeItem.DataContext;
 							foreach (var itemObj in items)
@@ -690,10 +690,10 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 			{
 				switch (selTreeItem.ContextId)
 				{
-					case 6: // Dynamic Lexical Pattern Groups
+					case TreeItemContextId.DynamicLexicalPatternGroupCollection: // Dynamic Lexical Pattern Groups
 						expectedType = typeof(DynamicLexicalPatternGroup);
 						break;
-					case 2: // Dynamic Lexical States
+					case TreeItemContextId.DynamicLexicalStateCollection: // Dynamic Lexical States
 						expectedType = typeof(DynamicLexicalState);
 						break;
 				}
@@ -732,7 +732,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 				{
 					switch (selTreeItem.ContextId)
 					{
-						case 6: // Dynamic Lexical Pattern Groups
+						case TreeItemContextId.DynamicLexicalPatternGroupCollection: // Dynamic Lexical Pattern Groups
 							{
 								var dls = (DynamicLexicalState)selTreeItem.DataContext;
 								foreach (object item in data)
@@ -749,7 +749,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 								}
 								break;
 							}
-						case 2: // Dynamic Lexical States
+						case TreeItemContextId.DynamicLexicalStateCollection: // Dynamic Lexical States
 							{
 								var dl = (DynamicLexer)selTreeItem.DataContext;
 								foreach (object item in data)
@@ -813,31 +813,31 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 			{
 				switch (selTreeItem.ContextId)
 				{
-					case 5: // Dynamic Child Lexical States
+					case TreeItemContextId.DynamicChildLexicalStateCollection: // Dynamic Child Lexical States
 						var dls = (DynamicLexicalState)selTreeItem.DataContext;
 						OnGenericCollectionMove(dls.ChildLexicalStates, true);
 						break;
-					case 1: // Dynamic Lexical Macros
+					case TreeItemContextId.DynamicLexicalMacroCollection: // Dynamic Lexical Macros
 						var dlMacros = (DynamicLexer)selTreeItem.DataContext;
 						OnGenericCollectionMove(dlMacros.LexicalMacros, true);
 						break;
-					case 4: // Dynamic Lexical Scopes
+					case TreeItemContextId.DynamicLexicalScopeCollection: // Dynamic Lexical Scopes
 						var dlScopes = (DynamicLexicalState)selTreeItem.DataContext;
 						OnGenericCollectionMove(dlScopes.LexicalScopes, true);
 						break;
-					case 6: // Dynamic Lexical Pattern Groups
+					case TreeItemContextId.DynamicLexicalPatternGroupCollection: // Dynamic Lexical Pattern Groups
 						var lexicalState = (DynamicLexicalState)selTreeItem.DataContext;
 						OnGenericCollectionMove(lexicalState.LexicalPatternGroups, true);
 						break;
-					case 2: // Dynamic Lexical States
+					case TreeItemContextId.DynamicLexicalStateCollection: // Dynamic Lexical States
 						var dlStates = (DynamicLexer)selTreeItem.DataContext;
 						OnGenericCollectionMove(dlStates.LexicalStates, true);
 						break;
-					case 7: // Programmatic Lexical States
+					case TreeItemContextId.ProgrammaticLexicalStateCollection: // Programmatic Lexical States
 						var plStates = (ProgrammaticLexer)selTreeItem.DataContext;
 						OnGenericCollectionMove(plStates.LexicalStates, true);
 						break;
-					case 8: // Programmatic Token Declarations
+					case TreeItemContextId.ProgrammaticTokenCollection: // Programmatic Token Declarations
 						var plTokenDecls = (ProgrammaticLexer)selTreeItem.DataContext;
 						OnGenericCollectionMove(plTokenDecls.TokenDeclarations, true);
 						break;
@@ -857,31 +857,31 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 			{
 				switch (selTreeItem.ContextId)
 				{
-					case 5: // Dynamic Child Lexical States
+					case TreeItemContextId.DynamicChildLexicalStateCollection: // Dynamic Child Lexical States
 						var dls = (DynamicLexicalState)selTreeItem.DataContext;
 						OnGenericCollectionMove(dls.ChildLexicalStates, false);
 						break;
-					case 1: // Dynamic Lexical Macros
+					case TreeItemContextId.DynamicLexicalMacroCollection: // Dynamic Lexical Macros
 						var dlMacros = (DynamicLexer)selTreeItem.DataContext;
 						OnGenericCollectionMove(dlMacros.LexicalMacros, false);
 						break;
-					case 4: // Dynamic Lexical Scopes
+					case TreeItemContextId.DynamicLexicalScopeCollection: // Dynamic Lexical Scopes
 						var dlScopes = (DynamicLexicalState)selTreeItem.DataContext;
 						OnGenericCollectionMove(dlScopes.LexicalScopes, false);
 						break;
-					case 6: // Dynamic Lexical Pattern Groups
+					case TreeItemContextId.DynamicLexicalPatternGroupCollection: // Dynamic Lexical Pattern Groups
 						var lexicalState = (DynamicLexicalState)selTreeItem.DataContext;
 						OnGenericCollectionMove(lexicalState.LexicalPatternGroups, false);
 						break;
-					case 2: // Dynamic Lexical States
+					case TreeItemContextId.DynamicLexicalStateCollection: // Dynamic Lexical States
 						var dlStates = (DynamicLexer)selTreeItem.DataContext;
 						OnGenericCollectionMove(dlStates.LexicalStates, false);
 						break;
-					case 7: // Programmatic Lexical States
+					case TreeItemContextId.ProgrammaticLexicalStateCollection: // Programmatic Lexical States
 						var plStates = (ProgrammaticLexer)selTreeItem.DataContext;
 						OnGenericCollectionMove(plStates.LexicalStates, false);
 						break;
-					case 8: // Programmatic Token Declarations
+					case TreeItemContextId.ProgrammaticTokenCollection: // Programmatic Token Declarations
 						var plTokenDecls = (ProgrammaticLexer)selTreeItem.DataContext;
 						OnGenericCollectionMove(plTokenDecls.TokenDeclarations, false);
 						break;
@@ -901,31 +901,31 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 			{
 				switch (selTreeItem.ContextId)
 				{
-					case 5: // Dynamic Child Lexical States
+					case TreeItemContextId.DynamicChildLexicalStateCollection: // Dynamic Child Lexical States
 						var dls = (DynamicLexicalState)selTreeItem.DataContext;
 						OnGenericCollectionRemove(dls.ChildLexicalStates, "dynamic child lexical state");
 						break;
-					case 1: // Dynamic Lexical Macros
+					case TreeItemContextId.DynamicLexicalMacroCollection: // Dynamic Lexical Macros
 						var dlMacros = (DynamicLexer)selTreeItem.DataContext;
 						OnGenericCollectionRemove(dlMacros.LexicalMacros, "dynamic lexical macro");
 						break;
-					case 4: // Dynamic Lexical Scopes
+					case TreeItemContextId.DynamicLexicalScopeCollection: // Dynamic Lexical Scopes
 						var dlScopes = (DynamicLexicalState)selTreeItem.DataContext;
 						OnGenericCollectionRemove(dlScopes.LexicalScopes, "dynamic lexical scope");
 						break;
-					case 6: // Dynamic Lexical Pattern Groups
+					case TreeItemContextId.DynamicLexicalPatternGroupCollection: // Dynamic Lexical Pattern Groups
 						var lexicalState = (DynamicLexicalState)selTreeItem.DataContext;
 						OnGenericCollectionRemove(lexicalState.LexicalPatternGroups, "dynamic lexical pattern group");
 						break;
-					case 2: // Dynamic Lexical States
+					case TreeItemContextId.DynamicLexicalStateCollection: // Dynamic Lexical States
 						var dlStates = (DynamicLexer)selTreeItem.DataContext;
 						OnGenericCollectionRemove(dlStates.LexicalStates, "dynamic lexical state");
 						break;
-					case 7: // Programmatic Lexical States
+					case TreeItemContextId.ProgrammaticLexicalStateCollection: // Programmatic Lexical States
 						var plStates = (ProgrammaticLexer)selTreeItem.DataContext;
 						OnGenericCollectionRemove(plStates.LexicalStates, "programmatic lexical state");
 						break;
-					case 8: // Programmatic Token Declarations
+					case TreeItemContextId.ProgrammaticTokenCollection: // Programmatic Token Declarations
 						var plTokenDecls = (ProgrammaticLexer)selTreeItem.DataContext;
 						OnGenericCollectionRemove(plTokenDecls.TokenDeclarations, "programmatic token declaration");
 						break;
@@ -973,7 +973,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 					var treeItem = item as TreeItem;
 					// A null Data matches any tree item with the right context id. A non-null Data
 					// must be the same instance as the item's DataContext, which picks one state
-					// among several sibling nodes that share id 3.
+					// among several sibling nodes that share the DynamicLexicalState id.
 					if ((treeItem != null) && (treeItem.ContextId == contextNode.Value.Id) && ((contextNode.Value.Data == null) || (treeItem.DataContext == contextNode.Value.Data)))
 					{
 						var treeViewItem = (TreeViewItem)control.ItemContainerGenerator.ContainerFromItem(item);
@@ -1075,9 +1075,9 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 					}
 					else
 					{
-						// With no lexer, a placeholder node with context id 0 keeps the Lexer page
+						// With no lexer, a placeholder node with the Lexer context id keeps the Lexer page
 						// reachable.
-						treeView.ItemsSource = new[] { new TreeItem() { Header = "(no lexer)", ContextId = 0 } };
+						treeView.ItemsSource = new[] { new TreeItem() { Header = "(no lexer)", ContextId = TreeItemContextId.Lexer } };
 					}
 				}
 
@@ -1085,7 +1085,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 
 			// Select the tree item
 			LinkedList<TreeItemContext> contextPath = new LinkedList<TreeItemContext>();
-			contextPath.AddLast(new TreeItemContext() { Id = 0 });
+			contextPath.AddLast(new TreeItemContext() { Id = TreeItemContextId.Lexer });
 			// The lexer root is selected, possibly deferred, so that the tree and the wizard page
 			// match the new lexer.
 			this.SelectTreeViewItem(treeView, contextPath.First);
@@ -1102,7 +1102,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 			{
 				case "LEX001": // No declared lexer states
 					LinkedList<TreeItemContext> contextPath = new LinkedList<TreeItemContext>();
-					contextPath.AddLast(new TreeItemContext() { Id = 0 });	// Lexer
+					contextPath.AddLast(new TreeItemContext() { Id = TreeItemContextId.Lexer });	// Lexer
 					SelectTreeViewItem(treeView, contextPath.First);
 					// Focus is only given to visible controls, because Focus fails on hidden ones.
 					if (lexerTypeRadioButtonList.IsVisible) lexerTypeRadioButtonList.Focus();
@@ -1113,8 +1113,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 				case "LEX010": // No default dynamic lexical state
 				case "LEX011": // Default dynamic lexical state has already been declared
 					LinkedList<TreeItemContext> dynamicLexicalStateInList = new LinkedList<TreeItemContext>();
-					dynamicLexicalStateInList.AddLast(new TreeItemContext() { Id = 0 });	// Lexer
-					dynamicLexicalStateInList.AddLast(new TreeItemContext() { Id = 2 });	// Dynamic Lexical States
+					dynamicLexicalStateInList.AddLast(new TreeItemContext() { Id = TreeItemContextId.Lexer });	// Lexer
+					dynamicLexicalStateInList.AddLast(new TreeItemContext() { Id = TreeItemContextId.DynamicLexicalStateCollection });	// Dynamic Lexical States
 					SelectTreeViewItem(treeView, dynamicLexicalStateInList.First);
 					if (dynamicLexicalStateListBox.IsVisible) dynamicLexicalStateListBox.Focus();
 					break;
@@ -1122,8 +1122,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 				case "LEX021": // Duplicate macro key
 				case "LEX022": // Cycle in macro dependency graph
 					LinkedList<TreeItemContext> dlMacros = new LinkedList<TreeItemContext>();
-					dlMacros.AddLast(new TreeItemContext() { Id = 0 });		// Lexer
-					dlMacros.AddLast(new TreeItemContext() { Id = 1 });		// Dynamic Lexical Macros
+					dlMacros.AddLast(new TreeItemContext() { Id = TreeItemContextId.Lexer });		// Lexer
+					dlMacros.AddLast(new TreeItemContext() { Id = TreeItemContextId.DynamicLexicalMacroCollection });		// Dynamic Lexical Macros
 					SelectTreeViewItem(treeView, dlMacros.First);
 					// The error's item is selected only if it is in the list. This runs right
 					// after SelectTreeViewItem, so if that step was deferred, the list may still
@@ -1139,8 +1139,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 				case "LEX035": // Child lexical state not in resulting state set of any entry
 				case "LEX036": // The default dynamic lexical state must not have a parent
 					LinkedList<TreeItemContext> dlStates = new LinkedList<TreeItemContext>();
-					dlStates.AddLast(new TreeItemContext() { Id = 0 });		// Lexer
-					dlStates.AddLast(new TreeItemContext() { Id = 2 });		// Dynamic Lexical States
+					dlStates.AddLast(new TreeItemContext() { Id = TreeItemContextId.Lexer });		// Lexer
+					dlStates.AddLast(new TreeItemContext() { Id = TreeItemContextId.DynamicLexicalStateCollection });		// Dynamic Lexical States
 					SelectTreeViewItem(treeView, dlStates.First);
 					if ((error.Context != null) && (dynamicLexicalStateListBox.Items.Contains(error.Context))) dynamicLexicalStateListBox.SelectedItem = error.Context;
 					if (dynamicLexicalStateListBox.IsVisible) dynamicLexicalStateListBox.Focus();
@@ -1151,10 +1151,10 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 					if ((error.Context is object[]) && (((object[])error.Context).Length >= 2))
 					{
 						LinkedList<TreeItemContext> dlStateTerm = new LinkedList<TreeItemContext>();
-						dlStateTerm.AddLast(new TreeItemContext() { Id = 0 });		// Lexer
-						dlStateTerm.AddLast(new TreeItemContext() { Id = 2 });		// Dynamic Lexical States
-						dlStateTerm.AddLast(new TreeItemContext() { Id = 3, Data = ((object[])error.Context)[0] });		// Dynamic Lexical State
-						dlStateTerm.AddLast(new TreeItemContext() { Id = 4 });		// Dynamic Lexical Scopes
+						dlStateTerm.AddLast(new TreeItemContext() { Id = TreeItemContextId.Lexer });		// Lexer
+						dlStateTerm.AddLast(new TreeItemContext() { Id = TreeItemContextId.DynamicLexicalStateCollection });		// Dynamic Lexical States
+						dlStateTerm.AddLast(new TreeItemContext() { Id = TreeItemContextId.DynamicLexicalState, Data = ((object[])error.Context)[0] });		// Dynamic Lexical State
+						dlStateTerm.AddLast(new TreeItemContext() { Id = TreeItemContextId.DynamicLexicalScopeCollection });		// Dynamic Lexical Scopes
 						SelectTreeViewItem(treeView, dlStateTerm.First);
 						if ((error.Context != null) && (dynamicLexicalScopeListBox.Items.Contains(((object[])error.Context)[1]))) dynamicLexicalScopeListBox.SelectedItem = ((object[])error.Context)[1];
 						if (dynamicLexicalScopeListBox.IsVisible) dynamicLexicalScopeListBox.Focus();
@@ -1166,10 +1166,10 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 					if ((error.Context is object[]) && (((object[])error.Context).Length >= 2))
 					{
 						LinkedList<TreeItemContext> dlScopes = new LinkedList<TreeItemContext>();
-						dlScopes.AddLast(new TreeItemContext() { Id = 0 });		// Lexer
-						dlScopes.AddLast(new TreeItemContext() { Id = 2 });		// Dynamic Lexical States
-						dlScopes.AddLast(new TreeItemContext() { Id = 3, Data = ((object[])error.Context)[0] });		// Dynamic Lexical State
-						dlScopes.AddLast(new TreeItemContext() { Id = 4 });		// Dynamic Lexical Scopes
+						dlScopes.AddLast(new TreeItemContext() { Id = TreeItemContextId.Lexer });		// Lexer
+						dlScopes.AddLast(new TreeItemContext() { Id = TreeItemContextId.DynamicLexicalStateCollection });		// Dynamic Lexical States
+						dlScopes.AddLast(new TreeItemContext() { Id = TreeItemContextId.DynamicLexicalState, Data = ((object[])error.Context)[0] });		// Dynamic Lexical State
+						dlScopes.AddLast(new TreeItemContext() { Id = TreeItemContextId.DynamicLexicalScopeCollection });		// Dynamic Lexical Scopes
 						SelectTreeViewItem(treeView, dlScopes.First);
 						if ((error.Context != null) && (dynamicLexicalScopeListBox.Items.Contains(((object[])error.Context)[1]))) dynamicLexicalScopeListBox.SelectedItem = ((object[])error.Context)[1];
 						if (dynamicLexicalScopeListBox.IsVisible) dynamicLexicalScopeListBox.Focus();
@@ -1186,14 +1186,14 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 					if ((error.Context is object[]) && (((object[])error.Context).Length >= 2))
 					{
 						// The second element decides the target page: a scope goes to the Scopes
-						// list (4), and anything else goes to the Pattern Groups list (6).
+						// list, and anything else goes to the Pattern Groups list.
 						bool isScope = ((object[])error.Context)[1] is DynamicLexicalScope;
 						ListBox lb = (isScope ? dynamicLexicalScopeListBox : dynamicLexicalPatternGroupListBox);
 						LinkedList<TreeItemContext> dlScopes = new LinkedList<TreeItemContext>();
-						dlScopes.AddLast(new TreeItemContext() { Id = 0 });		// Lexer
-						dlScopes.AddLast(new TreeItemContext() { Id = 2 });		// Dynamic Lexical States
-						dlScopes.AddLast(new TreeItemContext() { Id = 3, Data = ((object[])error.Context)[0] });		// Dynamic Lexical State
-						dlScopes.AddLast(new TreeItemContext() { Id = (isScope ? 4 : 6) });		// Dynamic Lexical Scopes / Pattern Groups
+						dlScopes.AddLast(new TreeItemContext() { Id = TreeItemContextId.Lexer });		// Lexer
+						dlScopes.AddLast(new TreeItemContext() { Id = TreeItemContextId.DynamicLexicalStateCollection });		// Dynamic Lexical States
+						dlScopes.AddLast(new TreeItemContext() { Id = TreeItemContextId.DynamicLexicalState, Data = ((object[])error.Context)[0] });		// Dynamic Lexical State
+						dlScopes.AddLast(new TreeItemContext() { Id = (isScope ? TreeItemContextId.DynamicLexicalScopeCollection : TreeItemContextId.DynamicLexicalPatternGroupCollection) });		// Dynamic Lexical Scopes / Pattern Groups
 						SelectTreeViewItem(treeView, dlScopes.First);
 						if ((error.Context is object[]) && (lb.Items.Contains(((object[])error.Context)[1]))) lb.SelectedItem = ((object[])error.Context)[1];
 						if (lb.IsVisible) lb.Focus();
@@ -1205,8 +1205,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 				case "LEX060":
 				case "LEX061":
 					LinkedList<TreeItemContext> dataflowLexer = new LinkedList<TreeItemContext>();
-					dataflowLexer.AddLast(new TreeItemContext() { Id = 0 });			// Lexer
-					dataflowLexer.AddLast(new TreeItemContext() { Id = 9 });			// Dataflow Lexer
+					dataflowLexer.AddLast(new TreeItemContext() { Id = TreeItemContextId.Lexer });			// Lexer
+					dataflowLexer.AddLast(new TreeItemContext() { Id = TreeItemContextId.DataflowLexerImageFile });			// Dataflow Lexer
 					SelectTreeViewItem(treeView, dataflowLexer.First);
 					// Both dataflow codes open the same page. Only the control that gets focus
 					// differs.
@@ -1227,8 +1227,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 				case "LEX071": // Default programmatic lexical state has already been declared
 				case "LEX072": // Duplicate key
 					LinkedList<TreeItemContext> programmaticLexicalState = new LinkedList<TreeItemContext>();
-					programmaticLexicalState.AddLast(new TreeItemContext() { Id = 0 });	// Lexer
-					programmaticLexicalState.AddLast(new TreeItemContext() { Id = 7 });	// Programmatic Lexical States
+					programmaticLexicalState.AddLast(new TreeItemContext() { Id = TreeItemContextId.Lexer });	// Lexer
+					programmaticLexicalState.AddLast(new TreeItemContext() { Id = TreeItemContextId.ProgrammaticLexicalStateCollection });	// Programmatic Lexical States
 					SelectTreeViewItem(treeView, programmaticLexicalState.First);
 					if ((error.Context != null) && (programmaticLexicalStateListBox.Items.Contains(error.Context))) programmaticLexicalStateListBox.SelectedItem = error.Context;
 					if (programmaticLexicalStateListBox.IsVisible) programmaticLexicalStateListBox.Focus();
@@ -1238,8 +1238,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 				case "LEX075": // Specified programmatic token action method doesn't take single Scanner parameter
 				case "LEX076": // Duplicate key
 					LinkedList<TreeItemContext> programmaticTokenDecl = new LinkedList<TreeItemContext>();
-					programmaticTokenDecl.AddLast(new TreeItemContext() { Id = 0 });	// Lexer
-					programmaticTokenDecl.AddLast(new TreeItemContext() { Id = 8 });	// Programmatic Lexical Token Declarations
+					programmaticTokenDecl.AddLast(new TreeItemContext() { Id = TreeItemContextId.Lexer });	// Lexer
+					programmaticTokenDecl.AddLast(new TreeItemContext() { Id = TreeItemContextId.ProgrammaticTokenCollection });	// Programmatic Lexical Token Declarations
 					SelectTreeViewItem(treeView, programmaticTokenDecl.First);
 					if ((error.Context != null) && (programmaticTokenDeclarationListBox.Items.Contains(error.Context))) programmaticTokenDeclarationListBox.SelectedItem = error.Context;
 					if (programmaticTokenDeclarationListBox.IsVisible) programmaticTokenDeclarationListBox.Focus();
