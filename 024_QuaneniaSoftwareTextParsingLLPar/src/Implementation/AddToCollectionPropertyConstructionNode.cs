@@ -66,7 +66,7 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 		private void ProcessAstNodeList(TAstNode targetAstNode, IAstNodeMatchCollection matches) {
 			// A null collection on the target is skipped silently, leaving the node's offsets
 			// unchanged as well.
-			var collection = (ICollection<TItem>)this.propGetter(targetAstNode);
+			var collection = this.propGetter(targetAstNode);
 			if (collection == null)
 				return;
 

@@ -178,7 +178,7 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 		/// <returns>The <see cref="IParseError"/> reported.</returns>
 		public IParseError ReportError(ParseErrorLevel level, string description) {
 			// The null token makes GetErrorTextPositionRange use the reader's current position.
-			return this.ReportError(level, description, (IToken)null);
+			return this.ReportError(level, description, null);
 		}
 
 		/// <summary>
@@ -247,7 +247,7 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 		/// <param name="nonTerminal">The expected <see cref="NonTerminal"/>.</param>
 		/// <returns>The <see cref="IParseError"/> reported.</returns>
 		public IParseError ReportNonTerminalExpectedError(NonTerminal nonTerminal) {
-			return this.ReportNonTerminalExpectedError(nonTerminal, (IToken)null);
+			return this.ReportNonTerminalExpectedError(nonTerminal, null);
 		}
 
 		/// <summary>
@@ -297,7 +297,7 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 		/// <param name="terminal">The expected <see cref="Terminal"/>.</param>
 		/// <returns>The <see cref="IParseError"/> reported.</returns>
 		public IParseError ReportTerminalExpectedError(Terminal terminal) {
-			return this.ReportTerminalExpectedError(terminal, (IToken)null);
+			return this.ReportTerminalExpectedError(terminal, null);
 		}
 
 		/// <summary>

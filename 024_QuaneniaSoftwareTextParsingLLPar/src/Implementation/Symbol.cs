@@ -331,7 +331,7 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 				throw new ArgumentNullException("right");
 			// Both sides are wrapped as fresh unlabeled terms and combined by the EbnfTerm
 			// operator; the cast assumes that operator yields an EbnfAlternation for two terms.
-			return (EbnfAlternation)((EbnfTerm)left.ToTerm() | (EbnfTerm)right.ToTerm());
+			return left.ToTerm() | right.ToTerm();
 		}
 
 		/// <summary>
@@ -347,7 +347,7 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 				throw new ArgumentNullException("left");
 			// The right term is passed through as given, so a null right side reaches the EbnfTerm
 			// operator unchecked.
-			return (EbnfTerm)left.ToTerm() | right;
+			return left.ToTerm() | right;
 		}
 
 		/// <summary>
@@ -363,7 +363,7 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 				throw new ArgumentNullException("right");
 			// The left term is passed through as given, so a null left side reaches the EbnfTerm
 			// operator unchecked.
-			return left | (EbnfTerm)right.ToTerm();
+			return left | right.ToTerm();
 		}
 
 		/// <summary>
@@ -382,7 +382,7 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 				throw new ArgumentNullException("right");
 			// Each call to ToTerm makes a new term, so using the same symbol on both sides, as in
 			// a + a, yields two distinct term objects.
-			return (EbnfConcatenation)((EbnfTerm)left.ToTerm() + (EbnfTerm)right.ToTerm());
+			return left.ToTerm() + right.ToTerm();
 		}
 
 		/// <summary>
@@ -396,7 +396,7 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 		public static EbnfConcatenation operator +(Symbol left, EbnfTerm right) {
 			if (left == null)
 				throw new ArgumentNullException("left");
-			return (EbnfTerm)left.ToTerm() + right;
+			return left.ToTerm() + right;
 		}
 
 		/// <summary>
@@ -410,7 +410,7 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 		public static EbnfConcatenation operator +(EbnfTerm left, Symbol right) {
 			if (right == null)
 				throw new ArgumentNullException("right");
-			return left + (EbnfTerm)right.ToTerm();
+			return left + right.ToTerm();
 		}
 
 		/// <summary>
@@ -425,7 +425,7 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 			if (symbol == null)
 				throw new ArgumentNullException("symbol");
 			// The null check on the tree constructor, if any, is left to the EbnfTerm operator.
-			return (EbnfTerm)symbol.ToTerm() > treeConstructor;
+			return symbol.ToTerm() > treeConstructor;
 		}
 
 		/// <summary>

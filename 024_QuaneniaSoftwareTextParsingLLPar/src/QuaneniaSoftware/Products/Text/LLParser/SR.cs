@@ -56,7 +56,7 @@ namespace QuaneniaSoftware.Products.Text.LLParser
 		{
 			// A null argument array is passed so the string is returned without formatting
 			// arguments.
-			return GetString(name, (object[])null);
+			return GetString(name, null);
 		}
 
 		/// <summary>Retrieves the string for the specified name.</summary>
