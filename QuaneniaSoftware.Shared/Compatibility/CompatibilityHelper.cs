@@ -108,8 +108,8 @@ namespace QuaneniaSoftware.Compatibility {
 					// An axis already fully in the viewport stays null and keeps its offset;
 					// otherwise the element's left edge is scrolled to the viewport's left edge,
 					// e.g. offset 100 and bounds left -30 give 70, never below 0.
-					double? newHorizontalOffset = (frameworkElementBoundingRect.Left >= 0) && (frameworkElementBoundingRect.Right <= parentScrollViewer.ViewportWidth) ? null : (double?)Math.Max(0, parentScrollViewer.HorizontalOffset + frameworkElementBoundingRect.Left);
-					double? newVerticalOffset = (frameworkElementBoundingRect.Top >= 0) && (frameworkElementBoundingRect.Bottom <= parentScrollViewer.ViewportHeight) ? null : (double?)Math.Max(0, parentScrollViewer.VerticalOffset + frameworkElementBoundingRect.Top);
+					double? newHorizontalOffset = (frameworkElementBoundingRect.Left >= 0) && (frameworkElementBoundingRect.Right <= parentScrollViewer.ViewportWidth) ? null : Math.Max(0, parentScrollViewer.HorizontalOffset + frameworkElementBoundingRect.Left);
+					double? newVerticalOffset = (frameworkElementBoundingRect.Top >= 0) && (frameworkElementBoundingRect.Bottom <= parentScrollViewer.ViewportHeight) ? null : Math.Max(0, parentScrollViewer.VerticalOffset + frameworkElementBoundingRect.Top);
 					// ChangeView runs only when at least one axis has to move.
 					if ((newHorizontalOffset != null) || (newVerticalOffset != null))
 						parentScrollViewer.ChangeView(newHorizontalOffset, newVerticalOffset, null);
@@ -285,7 +285,7 @@ namespace QuaneniaSoftware.Compatibility {
 			while (currentElement != null) {
 				if (currentElement == element)
 					return true;
-				currentElement = VisualTreeHelper.GetParent(currentElement) as DependencyObject;
+				currentElement = VisualTreeHelper.GetParent(currentElement);
 			}
 			return false;
 		}
@@ -295,11 +295,11 @@ namespace QuaneniaSoftware.Compatibility {
 		}
 
 		public static double MinimumHorizontalDragDistance {
-			get { return (double)0x04; }
+			get { return 0x04; }
 		}
 
 		public static double MinimumVerticalDragDistance {
-			get { return (double)0x04; }
+			get { return 0x04; }
 		}
 
 		/// <summary>
@@ -324,15 +324,15 @@ namespace QuaneniaSoftware.Compatibility {
 		}
 
 		public static int MouseDoubleClickTime {
-			get { return (int)0x1f4; }
+			get { return 0x1f4; }
 		}
 
 		public static int MouseHoverTime {
-			get { return (int)0x190; }
+			get { return 0x190; }
 		}
 
 		public static int MouseWheelDeltaForOneLine {
-			get { return (int)0x78; }
+			get { return 0x78; }
 		}
 
 		public static Path ParsePathGeometry(string data) {

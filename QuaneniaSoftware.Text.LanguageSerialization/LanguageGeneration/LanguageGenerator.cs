@@ -171,7 +171,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
 
 			string classificationTypeKey = String.IsNullOrEmpty(group.ClassificationTypeKey) ? null : group.ClassificationTypeKey;
 			CodeExpression classificationType = ((classificationTypeKey != null) && (project.ClassificationTypes[classificationTypeKey] != null))
-				? (CodeExpression)new CodePropertyReferenceExpression(new CodeArgumentReferenceExpression("classificationTypeProvider"), classificationTypeKey)
+				? new CodePropertyReferenceExpression(new CodeArgumentReferenceExpression("classificationTypeProvider"), classificationTypeKey)
 				: new CodePrimitiveExpression(null);
 			string tokenKey = String.IsNullOrEmpty(group.TokenKey) ? null : group.TokenKey;
 
@@ -284,8 +284,8 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
 				HighlightingStyle style = classificationType.DefaultStyle ?? new HighlightingStyle();
 				CodeStatement register = new CodeExpressionStatement(new CodeMethodInvokeExpression(ThisField("registryValue"), "Register", field,
 					new CodeObjectCreateExpression("HighlightingStyle", CreateBrushExpression(style.Foreground), CreateBrushExpression(style.Background),
-						style.IsBold ? (CodeExpression)new CodePrimitiveExpression(true) : new CodePrimitiveExpression(null),
-						style.IsItalic ? (CodeExpression)new CodePrimitiveExpression(true) : new CodePrimitiveExpression(null),
+						style.IsBold ? new CodePrimitiveExpression(true) : new CodePrimitiveExpression(null),
+						style.IsItalic ? new CodePrimitiveExpression(true) : new CodePrimitiveExpression(null),
 						TypeField("HighlightingStyleLineStyle", "Default"))));
 				property.GetStatements.Add(new CodeConditionStatement(new CodeBinaryOperatorExpression(field, CodeBinaryOperatorType.IdentityEquality, new CodePrimitiveExpression(null)),
 					new CodeVariableDeclarationStatement(typeof(string), "key", new CodePrimitiveExpression(classificationType.Key)),

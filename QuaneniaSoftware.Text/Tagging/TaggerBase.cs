@@ -71,7 +71,7 @@ namespace QuaneniaSoftware.Text.Tagging {
 					lock (properties) {
 						List<object> keys = new List<object>();
 						foreach (KeyValuePair<object, object> pair in properties) {
-							if (pair.Value == (object)this)
+							if (pair.Value == this)
 								keys.Add(pair.Key);
 						}
 						foreach (object propertyKey in keys)

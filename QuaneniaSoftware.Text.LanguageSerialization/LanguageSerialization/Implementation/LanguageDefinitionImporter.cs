@@ -48,7 +48,7 @@ namespace QuaneniaSoftware.Text.LanguageSerialization.Implementation {
 		/// </summary>
 		private static bool? GetBooleanAttribute(XElement element, string name) {
 			string value = GetAttribute(element, name);
-			return (value != null) ? (bool?)XmlConvert.ToBoolean(value.ToLowerInvariant()) : null;
+			return (value != null) ? XmlConvert.ToBoolean(value.ToLowerInvariant()) : null;
 		}
 
 		/// <summary>

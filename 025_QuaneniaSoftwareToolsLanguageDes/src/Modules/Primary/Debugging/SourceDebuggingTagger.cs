@@ -96,8 +96,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 
 			// When the debugger is stopped or has no token reader, both highlights are cleared.
 			if ((state != null) && (tokenReader != null) && (debugger.Mode != DebuggerMode.Stopped)) {
-				this.currentTokenTextRange = (tokenReader.Token == null ? null : (TextRange?)tokenReader.Token.TextRange);
-				this.lookAheadTokenTextRange = (tokenReader.LookAheadToken == null ? null : (TextRange?)tokenReader.LookAheadToken.TextRange);
+				this.currentTokenTextRange = (tokenReader.Token == null ? null : tokenReader.Token.TextRange);
+				this.lookAheadTokenTextRange = (tokenReader.LookAheadToken == null ? null : tokenReader.LookAheadToken.TextRange);
 			}
 			else {
 				this.currentTokenTextRange = null;

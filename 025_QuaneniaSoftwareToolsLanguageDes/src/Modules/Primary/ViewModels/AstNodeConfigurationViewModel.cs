@@ -157,7 +157,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 							// Keeps the first character and lowercases the rest. A description of
 							// "Return Type" becomes "Return type". Descriptions that are null,
 							// empty or one character long are left as they are.
-							if ((!String.IsNullOrEmpty(astNodeProperty.Description)) && (astNodeProperty.Description.Length > 1)) astNodeProperty.Description = (String)(astNodeProperty.Description[0] + astNodeProperty.Description.Substring(1).ToLowerInvariant());
+							if ((!String.IsNullOrEmpty(astNodeProperty.Description)) && (astNodeProperty.Description.Length > 1)) astNodeProperty.Description = (astNodeProperty.Description[0] + astNodeProperty.Description.Substring(1).ToLowerInvariant());
 
 							// Add the string
 							this.SelectedAstNode.Item.Properties.Insert(insertIndex++, astNodeProperty);
@@ -202,7 +202,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 							astNode.Description = StringHelper.CreateDescription(astNode.Key);
 							// Same casing rule as for properties: "Return Type" becomes "Return
 							// type".
-							if ((!String.IsNullOrEmpty(astNode.Description)) && (astNode.Description.Length > 1)) astNode.Description = (String)(astNode.Description[0] + astNode.Description.Substring(1).ToLowerInvariant());
+							if ((!String.IsNullOrEmpty(astNode.Description)) && (astNode.Description.Length > 1)) astNode.Description = (astNode.Description[0] + astNode.Description.Substring(1).ToLowerInvariant());
 
 							// Add the string
 							this.LanguageProject.AstNodes.Insert(insertIndex++, astNode);

@@ -810,7 +810,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 			/// <summary>
 			/// Gets the identifier.
 			/// </summary>
-			public int? Id { get { return (this.Terminal != null) ? this.Terminal.Id : (int?)null; } }
+			public int? Id { get { return (this.Terminal != null) ? this.Terminal.Id : null; } }
 
 			/// <summary>
 			/// Gets the key.
