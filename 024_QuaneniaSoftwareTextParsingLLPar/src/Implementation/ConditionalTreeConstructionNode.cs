@@ -65,7 +65,7 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 									// collection and adopts any earlier single result as its first
 									// child.
 									if (!createdNode) {
-										var tempNode = result;
+										var previousResult = result;
 										
 										// Create a parent node
 										result = new DefaultAstNode();
@@ -75,8 +75,8 @@ namespace QuaneniaSoftware.Text.Parsing.LLParser.Implementation {
 										createdNode = true;
 										
 										// Add the original result as a child
-										if (tempNode != null)
-											result.Children.Add(tempNode);
+										if (previousResult != null)
+											result.Children.Add(previousResult);
 									}
 									
 									// Short-circuit the list
