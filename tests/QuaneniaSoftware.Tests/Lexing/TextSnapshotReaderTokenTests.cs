@@ -60,7 +60,7 @@ namespace QuaneniaSoftware.Tests.Lexing {
 
 			Assert.False(isAtStart);
 			Assert.Same(reverse, forward);
-			Assert.Equal(new object[] { 12009, 5, new TextPosition(1, 1), 12008 }, new object[] { forward.Id, reverseOffset, forward.StartPosition, reader.Token.Id });
+			Assert.Equal(new object[] { XmlTokenId.StartTagName, 5, new TextPosition(1, 1), XmlTokenId.StartTagEnd }, new object[] { forward.Id, reverseOffset, forward.StartPosition, reader.Token.Id });
 		}
 
 		/// <summary>
@@ -71,9 +71,9 @@ namespace QuaneniaSoftware.Tests.Lexing {
 			string text = "<a><b></b></a>";
 			ITextSnapshotReader reader = CreateReader(text, text.LastIndexOf("</", StringComparison.Ordinal));
 
-			bool isMatchFound = reader.GoToPreviousMatchingTokenById(12016, 12007);
+			bool isMatchFound = reader.GoToPreviousMatchingTokenById(XmlTokenId.EndTagStart, XmlTokenId.StartTagStart);
 			int matchOffset = reader.Offset;
-			bool isIdFound = reader.GoToNextTokenWithId(12015, 12016);
+			bool isIdFound = reader.GoToNextTokenWithId(XmlTokenId.EndTagText, XmlTokenId.EndTagStart);
 
 			Assert.Equal(new object[] { true, 0, true, 6 }, new object[] { isMatchFound, matchOffset, isIdFound, reader.Offset });
 		}

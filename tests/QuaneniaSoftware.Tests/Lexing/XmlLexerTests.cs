@@ -124,7 +124,7 @@ namespace QuaneniaSoftware.Tests.Lexing {
 			reader.Offset = offset;
 
 			IToken token = coordinator.GetNextToken();
-			Assert.Equal(new[] { 12012, 3 }, new[] { token.Id, token.LexicalStateId });
+			Assert.Equal(new[] { XmlTokenId.StartTagAttributeValueText, 3 }, new[] { token.Id, token.LexicalStateId });
 		}
 
 		/// <summary>
