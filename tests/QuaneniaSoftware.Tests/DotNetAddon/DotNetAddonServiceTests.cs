@@ -15,7 +15,7 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.DotNetAddon {
 
 	/// <summary>
-	/// 010's UI-free editor services over 014's C# and VB languages: formatters, code-block finders, the VB case
+	/// The .NET add-on's UI-free editor services over the C# and VB languages: formatters, code-block finders, the VB case
 	/// corrector and the documentation comment completion items.
 	/// </summary>
 	[Collection("AmbientParseRequestDispatcher")]

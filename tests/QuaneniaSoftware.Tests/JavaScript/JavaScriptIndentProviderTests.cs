@@ -7,7 +7,7 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.JavaScript {
 
 	/// <summary>
-	/// 021's indent providers give a line of JavaScript or JSON the indent of its enclosing brace, one level in, and a
+	/// The JavaScript and JSON indent providers give a line of JavaScript or JSON the indent of its enclosing brace, one level in, and a
 	/// closing brace the indent of its opening line.
 	/// </summary>
 	[Collection("AmbientParseRequestDispatcher")]

@@ -9,7 +9,7 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.JavaScript {
 
 	/// <summary>
-	/// 021's outliners fold the function bodies of JavaScript and the objects and arrays of JSON from the parse data.
+	/// The JavaScript and JSON outliners fold the function bodies of JavaScript and the objects and arrays of JSON from the parse data.
 	/// </summary>
 	[Collection("AmbientParseRequestDispatcher")]
 	public class JavaScriptOutlinerTests {

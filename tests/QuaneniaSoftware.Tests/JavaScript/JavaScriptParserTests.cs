@@ -13,7 +13,7 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.JavaScript {
 
 	/// <summary>
-	/// 020's lexer and grammar parse JavaScript into its syntax tree, with errors and automatic semicolon insertion.
+	/// The JavaScript lexer and grammar parse JavaScript into its syntax tree, with errors and automatic semicolon insertion.
 	/// </summary>
 	[Collection("AmbientParseRequestDispatcher")]
 	public class JavaScriptParserTests {

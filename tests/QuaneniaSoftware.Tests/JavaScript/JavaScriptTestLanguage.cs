@@ -8,7 +8,7 @@ using JavaScriptSRName = QuaneniaSoftware.Products.Text.Addons.JavaScript.SRName
 namespace QuaneniaSoftware.Tests.JavaScript {
 
 	/// <summary>
-	/// The JavaScript and JSON languages as their syntax languages join them (020's lexers and parsers), without the
+	/// The JavaScript and JSON languages as their syntax languages join them (the JavaScript and JSON lexers and parsers), without the
 	/// editor's services.
 	/// </summary>
 	internal static class JavaScriptTestLanguage {

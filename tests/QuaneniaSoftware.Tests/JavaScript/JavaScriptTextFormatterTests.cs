@@ -7,7 +7,7 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.JavaScript {
 
 	/// <summary>
-	/// 021's formatter sets the spacing between tokens, places opening braces and indents JavaScript by block depth.
+	/// The JavaScript formatter sets the spacing between tokens, places opening braces and indents JavaScript by block depth.
 	/// </summary>
 	[Collection("AmbientParseRequestDispatcher")]
 	public class JavaScriptTextFormatterTests {

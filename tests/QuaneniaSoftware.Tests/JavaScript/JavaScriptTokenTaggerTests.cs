@@ -10,7 +10,7 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.JavaScript {
 
 	/// <summary>
-	/// 020's token tagger gives each JavaScript token the classification type it is highlighted with.
+	/// The JavaScript token tagger gives each JavaScript token the classification type it is highlighted with.
 	/// </summary>
 	[Collection("AmbientParseRequestDispatcher")]
 	public class JavaScriptTokenTaggerTests {

@@ -10,7 +10,7 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.JavaScript {
 
 	/// <summary>
-	/// 020's JSON lexer and grammar parse a JSON document into object, array and literal expressions, and report a
+	/// The JSON lexer and grammar parse a JSON document into object, array and literal expressions, and report a
 	/// malformed one.
 	/// </summary>
 	[Collection("AmbientParseRequestDispatcher")]

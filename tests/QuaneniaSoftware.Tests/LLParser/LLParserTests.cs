@@ -15,7 +15,7 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.LLParser {
 
 	/// <summary>
-	/// The LL(*) parser framework (024) through a grammar of a tiny assignment language (<see cref="CalcGrammar"/>).
+	/// The LL(*) parser framework through a grammar of a tiny assignment language (<see cref="CalcGrammar"/>).
 	/// </summary>
 	public class LLParserTests {
 

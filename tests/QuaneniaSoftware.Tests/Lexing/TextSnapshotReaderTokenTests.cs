@@ -10,7 +10,7 @@ namespace QuaneniaSoftware.Tests.Lexing {
 
 	/// <summary>
 	/// The token members of the snapshot reader, which lexes the snapshot with the lexer of its document's language
-	/// (016's <see cref="XmlLexer"/> here).
+	/// (the <see cref="XmlLexer"/> here).
 	/// </summary>
 	public class TextSnapshotReaderTokenTests {
 

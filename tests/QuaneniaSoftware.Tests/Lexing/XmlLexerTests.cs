@@ -13,8 +13,8 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.Lexing {
 
 	/// <summary>
-	/// 016's generated <see cref="XmlLexer"/> on the dynamic lexer, driven token by token by the
-	/// <see cref="MergableLexerCoordinator"/> as 024's <c>MergableTokenReader</c> drives it.
+	/// The generated <see cref="XmlLexer"/> on the dynamic lexer, driven token by token by the
+	/// <see cref="MergableLexerCoordinator"/> as the LL parser's <c>MergableTokenReader</c> drives it.
 	/// </summary>
 	public class XmlLexerTests {
 
@@ -93,7 +93,7 @@ namespace QuaneniaSoftware.Tests.Lexing {
 
 		/// <summary>
 		/// At the end of the text the coordinator gives a zero-length token with id -1 in the current lexical state, as
-		/// 024's token readers expect.
+		/// the LL parser's token readers expect.
 		/// </summary>
 		[Fact]
 		public void EndOfTextGivesZeroLengthEndToken() {

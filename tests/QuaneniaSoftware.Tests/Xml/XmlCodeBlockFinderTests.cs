@@ -8,7 +8,7 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.Xml {
 
 	/// <summary>
-	/// 022's code block finder expands a selection in an element by its name, its attributes and the element.
+	/// The XML code block finder expands a selection in an element by its name, its attributes and the element.
 	/// </summary>
 	[Collection("AmbientParseRequestDispatcher")]
 	public class XmlCodeBlockFinderTests {

@@ -11,7 +11,7 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.Xml {
 
 	/// <summary>
-	/// The completion provider that 022's language registers, whose session the language requests after a typed '&lt;',
+	/// The completion provider that the XML syntax language registers, whose session the language requests after a typed '&lt;',
 	/// a space in a tag or a quote. The session's popup cannot be shown off Windows: the list is taken as it opens.
 	/// </summary>
 	[Collection("AmbientParseRequestDispatcher")]

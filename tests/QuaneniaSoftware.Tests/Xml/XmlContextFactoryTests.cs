@@ -9,7 +9,7 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.Xml {
 
 	/// <summary>
-	/// 016's context factory gives, at a caret offset, the kind of place, the element hierarchy, the target element or
+	/// The XML context factory gives, at a caret offset, the kind of place, the element hierarchy, the target element or
 	/// attribute and the namespace prefixes.
 	/// </summary>
 	[Collection("AmbientParseRequestDispatcher")]

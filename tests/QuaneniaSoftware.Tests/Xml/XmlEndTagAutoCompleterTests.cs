@@ -9,7 +9,7 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.Xml {
 
 	/// <summary>
-	/// 022's end tag auto-completer, run when '>' is typed, adds the end tag of the start tag just closed unless it is
+	/// The XML end tag auto-completer, run when '>' is typed, adds the end tag of the start tag just closed unless it is
 	/// already there.
 	/// </summary>
 	[Collection("AmbientParseRequestDispatcher")]

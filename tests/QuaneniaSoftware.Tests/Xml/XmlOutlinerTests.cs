@@ -8,7 +8,7 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.Xml {
 
 	/// <summary>
-	/// 022's outliner gives a fold for each element with child nodes, from just after its name to just before the end
+	/// The XML outliner gives a fold for each element with child nodes, from just after its name to just before the end
 	/// tag closes; only nested elements count as implementation.
 	/// </summary>
 	[Collection("AmbientParseRequestDispatcher")]

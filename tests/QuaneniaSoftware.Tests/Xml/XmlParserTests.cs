@@ -8,7 +8,7 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.Xml {
 
 	/// <summary>
-	/// 016's grammar parses XML into its syntax tree and reports where the document is not well-formed.
+	/// The XML grammar parses XML into its syntax tree and reports where the document is not well-formed.
 	/// </summary>
 	[Collection("AmbientParseRequestDispatcher")]
 	public class XmlParserTests {

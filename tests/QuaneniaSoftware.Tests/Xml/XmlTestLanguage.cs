@@ -12,7 +12,7 @@ using XmlSRName = QuaneniaSoftware.Products.Text.Addons.Xml.SRName;
 namespace QuaneniaSoftware.Tests.Xml {
 
 	/// <summary>
-	/// The XML language as the XML syntax language joins it (016's lexer and grammar, read through the XML token reader),
+	/// The XML language as the XML syntax language joins it (the XML lexer and grammar, read through the XML token reader),
 	/// without the editor's classification types.
 	/// </summary>
 	internal static class XmlTestLanguage {

@@ -8,7 +8,7 @@ using Xunit;
 namespace QuaneniaSoftware.Tests.Xml {
 
 	/// <summary>
-	/// 022's formatter indents XML by element depth and handles attribute spacing and empty lines as its modes say.
+	/// The XML formatter indents XML by element depth and handles attribute spacing and empty lines as its modes say.
 	/// </summary>
 	[Collection("AmbientParseRequestDispatcher")]
 	public class XmlTextFormatterTests {
