@@ -48,8 +48,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Dialogs {
 			string[] patterns = this.patternTextBox.Text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 			if (patterns != null) {
 				foreach (string pattern in patterns) {
-					string pattern2 = pattern.Trim();
-					if (!vm.Patterns.Contains(pattern2)) vm.Patterns.Add(pattern2);
+					string trimmedPattern = pattern.Trim();
+					if (!vm.Patterns.Contains(trimmedPattern)) vm.Patterns.Add(trimmedPattern);
 				}
 			}
 
