@@ -36,7 +36,7 @@ namespace QuaneniaSoftware.Tests.CSharp {
 				new[] { CSharpTokenId.WhiteSpace, Normal }, new[] { CSharpTokenId.NumberLiteralHex, Normal }, new[] { CSharpTokenId.SemiColon, Normal },
 			};
 			Assert.Equal(expected, tokens.Select(t => new[] { t.Id, t.LexicalStateId }).ToArray());
-			// The numbers that the editor add-on's completion compares documentation comment tokens and their state with
+			// The numbers of the documentation comment tokens and of their lexical state
 			Assert.Equal(new[] { 10017, 10000, 10018, 10019, 10018 }, tokens.Take(5).Select(t => t.Id).ToArray());
 			Assert.All(tokens.Take(5), t => Assert.Equal(10001, t.LexicalStateId));
 			Assert.Equal("@\"a\"\"b\"", "/// <summary>x</summary>\n#region R\nvar s = @\"a\"\"b\"; // c\nx >>= 0x1F;".Substring(tokens[17].StartOffset, tokens[17].Length));
