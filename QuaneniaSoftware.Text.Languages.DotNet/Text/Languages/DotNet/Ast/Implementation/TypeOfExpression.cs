@@ -1,0 +1,68 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using QuaneniaSoftware.Text;
+using QuaneniaSoftware.Text.Implementation;
+using QuaneniaSoftware.Text.Parsing;
+using QuaneniaSoftware.Text.Parsing.Implementation;
+
+namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
+{
+	#region TypeOfExpression
+
+	/// <summary>
+	/// An AST node that represents a typeof expression.
+	/// </summary>
+	[GeneratedCodeAttribute("LanguageDesigner", "12.2.572.0")]
+	public class TypeOfExpression : Expression
+	{
+		#region Private
+
+		private QualifiedName typeValue;
+		#endregion
+		#region Id
+		
+		/// <summary>
+		/// Retrieves the identifier for this AST node type.
+		/// </summary>
+		/// <value>The identifier for this AST node type.</value>
+		public override Int32 Id {
+			get {
+				return DotNetAstNodeId.TypeOfExpression;
+			}
+		}
+		#endregion
+		#region Type
+
+		/// <summary>
+		/// Gets or sets the <see cref="QualifiedName"/>.
+		/// </summary>
+		/// <value>The <see cref="QualifiedName"/>.</value>
+		public QualifiedName Type {
+			get {
+				return this.typeValue;
+			}
+			set {
+				this.typeValue = value;
+			}
+		}
+		#endregion
+		#region Children support
+
+		/// <summary>
+		/// Retrieves an enumerator for the children of this node.
+		/// </summary>
+		/// <returns>An enumerator for the children of this node; or <c>null</c> if this node has no children.</returns>
+		protected override IEnumerator<IAstNode> GetChildrenEnumerator() {
+			IEnumerator<IAstNode> baseEnumerator = base.GetChildrenEnumerator();
+			if (baseEnumerator != null)
+				while (baseEnumerator.MoveNext())
+					yield return baseEnumerator.Current;
+			if (this.typeValue != null)
+				yield return this.typeValue;
+		}
+		#endregion
+
+	}
+	#endregion
+}
