@@ -1,0 +1,57 @@
+namespace QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation
+{
+  using AstNodeBase = QuaneniaSoftware.Text.Parsing.Implementation.AstNodeBase;
+  using IAstNode = QuaneniaSoftware.Text.Parsing.IAstNode;
+  using System.Collections.Generic;
+  using System.CodeDom.Compiler;
+  
+  /// <summary>
+  /// Represents a AST node type.
+  /// </summary>
+  [GeneratedCodeAttribute("LanguageDesigner", "12.2.572.0")]
+  public class CheckedStatement : Statement
+  {
+    
+    private Statement childStatementValue;
+    
+    /// <summary>
+    /// Gets the runtime language designer ID.
+    /// </summary>
+    /// <value>The runtime language designer ID.</value>
+    public override int Id
+    {
+      get
+      {
+        return DotNetAstNodeId.CheckedStatement;
+      }
+    }
+    
+    public Statement ChildStatement
+    {
+      get
+      {
+        return this.childStatementValue;
+      }
+      set
+      {
+        this.childStatementValue = value;
+      }
+    }
+    
+    protected override System.Collections.Generic.IEnumerator<IAstNode> GetChildrenEnumerator()
+    {
+      System.Collections.Generic.IEnumerator<IAstNode> baseEnumerator = base.GetChildrenEnumerator();
+      if ((baseEnumerator != null))
+      {
+        while (baseEnumerator.MoveNext())
+        {
+          yield return baseEnumerator.Current;
+        }
+      }
+      if ((this.childStatementValue != null))
+      {
+        yield return this.childStatementValue;
+      }
+    }
+  }
+}
