@@ -34,8 +34,8 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.BarCodes {
 			this.ValueDisplayStyle = LinearBarCodeValueDisplayStyle.QuietZoneExtension;
 			this.ValueIntrusionOffset = 5;
 
-			// The instruction dictionary must be assigned before any bar data is built, because
-			// every GetInstructionChar call in OnValueChanged looks characters up through it.
+			// The instruction dictionary is read only when the bar data is drawn, after layout.
+			// GetInstructionChar, which builds the bar data in OnValueChanged, does not use it.
 			this.Instructions = CreateCharInstructionDictionary();
 		}
 
