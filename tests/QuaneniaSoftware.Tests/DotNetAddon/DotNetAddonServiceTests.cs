@@ -47,6 +47,12 @@ namespace QuaneniaSoftware.Tests.DotNetAddon {
 		}
 
 		[Fact]
+		public void CSharpFormatterKeepsBareStatementKeywordsAndBaseNextToTheirPunctuation() {
+			CodeDocument document = CSharpTestLanguage.CreateDocument("class A : B {\nvoid M() {\nwhile (true) {\ncontinue;\n}\ntry {\nbase.M();\n} catch {\nthrow;\n}\nreturn;\n}\n}");
+			Assert.Equal("class A : B {\n    void M() {\n        while (true) {\n            continue;\n        }\n        try {\n            base.M();\n        } catch {\n            throw;\n        }\n        return;\n    }\n}\n", Format(document, new CSharpTextFormatter()));
+		}
+
+		[Fact]
 		public void VBFormatterSpacesTokensAndIndentsBlocks() {
 			CodeDocument document = CreateVBDocument("Class A\nDim x As Integer=a+b\nEnd Class");
 			Assert.Equal("Class A\n    Dim x As Integer = a + b\nEnd Class\n", Format(document, new VBTextFormatter()));

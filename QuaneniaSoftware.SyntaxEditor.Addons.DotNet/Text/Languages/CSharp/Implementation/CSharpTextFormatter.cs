@@ -161,6 +161,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 
 			if (CSharpTokenId.IsKeywordClassificationType(firstTokenId)) {
 				switch (firstTokenId) {
+					case CSharpTokenId.Base:
 					case CSharpTokenId.Bool:
 					case CSharpTokenId.Break:
 					case CSharpTokenId.Byte:
@@ -186,7 +187,7 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 						switch (secondTokenId) {
 							case CSharpTokenId.LineTerminator:
 							// Keeps no space between a type keyword or literal keyword and
-							// punctuation, so that "int[]", "this." and "null;" are written
+							// punctuation, so that "int[]", "this.", "base." and "null;" are written
 							// without gaps.
 							case CSharpTokenId.OpenSquareBracket:						// '['
 							case CSharpTokenId.CloseSquareBracket:					// ']'
@@ -211,10 +212,13 @@ namespace QuaneniaSoftware.Text.Languages.CSharp.Implementation {
 								break;
 						}
 						break;
+					case CSharpTokenId.Continue:
 					case CSharpTokenId.Get:
+					case CSharpTokenId.Return:
 					case CSharpTokenId.Set:
-						// Writes "get;" and "set;" without a space before the semicolon, and puts
-						// a single space before anything else, such as '{'.
+					case CSharpTokenId.Throw:
+						// Writes "get;", "set;", "return;", "continue;" and "throw;" without a space
+						// before the semicolon, and puts a single space before anything else, such as '{'.
 						if (secondTokenId != CSharpTokenId.SemiColon)
 							whitespace = " ";
 						break;
