@@ -34,6 +34,18 @@ namespace QuaneniaSoftware.Tests.JavaScript {
 			Assert.Equal(expected, Format(Snippet, isOpeningBraceOnNewLine));
 		}
 
+		/// <summary>
+		/// A return or continue that ends at its semicolon gets no space before it; one followed by a value or label
+		/// keeps a single space.
+		/// </summary>
+		[Theory]
+		[InlineData("while(a){\ncontinue;\n}", "while (a) {\n  continue;\n}\n")]
+		[InlineData("function f(){\nreturn;\n}", "function f() {\n  return;\n}\n")]
+		[InlineData("function f(){\nreturn(a);\n}", "function f() {\n  return (a);\n}\n")]
+		public void KeywordIsSpacedFromWhatFollows(string text, string expected) {
+			Assert.Equal(expected, Format(text, false));
+		}
+
 	}
 
 }

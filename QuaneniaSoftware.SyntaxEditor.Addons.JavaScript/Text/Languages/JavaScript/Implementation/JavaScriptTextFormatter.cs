@@ -244,6 +244,14 @@ namespace QuaneniaSoftware.Text.Languages.JavaScript.Implementation {
 								break;
 						}
 						break;
+
+					case JavaScriptTokenId.KeywordContinue:
+					case JavaScriptTokenId.KeywordReturn:
+						// Writes "return;" and "continue;" without a space before the semicolon, and puts
+						// a single space before a value or label.
+						if (secondTokenId != JavaScriptTokenId.SemiColon)
+							adjustment = " ";
+						break;
 	
 					default:
 						adjustment = " ";
