@@ -71,11 +71,15 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation
 				try
 				{
 					tokenReader.Advance();
+					// Empty braces are a dictionary display
+					if ((!tokenReader.IsAtEnd) && (tokenReader.LookAheadToken.Id == PythonTokenId.CloseCurlyBrace))
+						return true;
 					while (!tokenReader.IsAtEnd)
 					{
-						// The scan stops at the first right curly brace, so nested curly braces
-						// are not balanced; a left brace, right brace, newline or semicolon before
-						// it means the braces are not treated as a dictionary display.
+						// The scan stops at the first colon, which makes a dictionary display, or at
+						// the first right curly brace, which makes a set display; nested braces are
+						// not balanced, and a left or right square brace, newline or semicolon before
+						// either means the braces are not treated as a dictionary display.
 						switch (tokenReader.LookAheadToken.Id)
 						{
 							case PythonTokenId.OpenSquareBrace:
@@ -84,11 +88,9 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation
 							case PythonTokenId.SemiColon:
 								return false;
 							case PythonTokenId.CloseCurlyBrace:
-								return true;
-							// A colon does not decide the result; scanning simply continues past
-							// it.
+								return false;
 							case PythonTokenId.Colon:
-								break;
+								return true;
 						}
 						tokenReader.Advance();
 					}
