@@ -86,8 +86,8 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				// the state.
 				state.UntargetableParseErrorTokenIds = new int[] { 
 					-1, 
-					VBLexicalStateId.XmlNamespaceImportsClause, 
-					VBLexicalStateId.ImportsStatement 
+					VBTokenId.LineContinuation, 
+					VBTokenId.LineTerminator 
 				};
 			}
 		}
