@@ -1,5 +1,6 @@
 using System.Linq;
 using QuaneniaSoftware.Text.Implementation;
+using QuaneniaSoftware.Text.Languages.CSharp.Implementation;
 using QuaneniaSoftware.Text.Languages.DotNet;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast;
 using QuaneniaSoftware.Text.Languages.DotNet.Ast.Implementation;
@@ -60,6 +61,24 @@ namespace QuaneniaSoftware.Tests.DotNet {
 			Assert.True(projectAssembly.SourceFiles.Remove("File1.vb"));
 			Assert.True(projectAssembly.SourceFiles.Remove("File2.vb"));
 			Assert.Empty(Resolve(projectAssembly, "Sample.Gadget").Results);
+		}
+
+		[Fact]
+		public void GenericMethodTypesResolveToTheirOwnTypeParameters() {
+			LLParser.LLParserTests.SetStrings();
+			var parser = new CSharpParser();
+			var source = (IDotNetParseData)parser.Parse(new ParseRequest("test", new StringTextBufferReader("namespace Sample { class C<T> { U M<U>(U a, T b) { return a; } } interface I<T> { U N<U>(U a, T b); } }"), parser, null));
+			var projectAssembly = new CSharpProjectAssembly("Project");
+			projectAssembly.SourceFiles.Add("File1.cs", (CompilationUnit)source.Ast);
+			var types = projectAssembly.Namespaces.Single(n => n.FullName == "Sample").Types;
+			Assert.Equal(2, types.Count);
+			foreach (var type in types) {
+				ITypeMemberDefinition method = type.Members.Single(m => m.Kind == TypeMemberDefinitionKind.Method);
+				// The method's own U is its type parameter, and the type's T stays the type's.
+				Assert.Same(method.TypeParameters.Single(), method.ReturnType);
+				Assert.Same(method.TypeParameters.Single(), method.Parameters[0].Type);
+				Assert.Same(type.TypeParameters.Single(), method.Parameters[1].Type);
+			}
 		}
 
 		[Fact]

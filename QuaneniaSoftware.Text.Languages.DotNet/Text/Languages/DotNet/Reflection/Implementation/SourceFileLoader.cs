@@ -405,15 +405,11 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 			if (!memberDecl.HasTypeParameters)
 				throw new ArgumentNullException("memberDecl");
 
-			// These flags are set before InitializeMethodDefinition runs because that method
-			// checks IsGenericMethodDefinition to decide whether to push type parameters. The
-			// interface overload below sets them afterward, since its base initializer does not
-			// read them.
+			// These flags and the type parameters are set before InitializeMethodDefinition runs
+			// because that method checks IsGenericMethodDefinition to decide whether to push the
+			// type parameters while it reads the return and parameter types.
 			member.flags |= TypeMemberDefinitionBase.Flags.IsGenericMethod;
 			member.flags |= TypeMemberDefinitionBase.Flags.IsGenericMethodDefinition;
-
-			// Initialize base members
-			this.InitializeMethodDefinition(member, declaringTypeDef, memberDecl);
 
 			// Load type parameters
 			member.typeParameters = new TypeParameterCollection();
@@ -425,6 +421,9 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 				member.typeParameters.Add(typeParameter);
 			}
 			member.typeParameters.IsReadOnlyCore = true;
+
+			// Initialize base members
+			this.InitializeMethodDefinition(member, declaringTypeDef, memberDecl);
 		}
 
 		/// <summary>
@@ -444,9 +443,6 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 			if (!memberDecl.HasTypeParameters)
 				throw new ArgumentNullException("memberDecl");
 
-			// Initialize base members
-			this.InitializeMethodDefinition(member, declaringTypeDef, memberDecl);
-
 			member.flags |= TypeMemberDefinitionBase.Flags.IsGenericMethod;
 			member.flags |= TypeMemberDefinitionBase.Flags.IsGenericMethodDefinition;
 
@@ -460,6 +456,9 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 				member.typeParameters.Add(typeParameter);
 			}
 			member.typeParameters.IsReadOnlyCore = true;
+
+			// Initialize base members
+			this.InitializeMethodDefinition(member, declaringTypeDef, memberDecl);
 		}
 
 		/// <summary>
@@ -516,16 +515,16 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 				member.flags |= TypeMemberDefinitionBase.Flags.IsAsync;
 
 			member.name = (memberDecl.Name != null ? memberDecl.Name.Text : null);
+
+			// Method type parameters are in scope while the return and parameter types are read,
+			// so a return or parameter type T resolves to the method's T.
+			if (member.IsGenericMethodDefinition)
+				this.PushTypeParameters(member.TypeParameters);
+
 			member.returnType = ((memberDecl.ReturnType != null) && (memberDecl.ReturnType.Type != null) ? this.GetTypeReference(memberDecl.ReturnType.Type) : null);
 
 			// Load parameters
 			if (memberDecl.HasParameters) {
-				// Method type parameters are in scope only while parameters are read, so a
-				// parameter of type T resolves to the method's T. The return type is resolved
-				// above, before the push, so it sees only enclosing type parameters.
-				if (member.IsGenericMethodDefinition)
-					this.PushTypeParameters(member.TypeParameters);
-
 				bool isFirst = true;
 				member.parameters = new ParameterDefinitionCollection();
 				foreach (var parameterDecl in memberDecl.Parameters) {
@@ -544,10 +543,10 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 					isFirst = false;
 				}
 				member.parameters.IsReadOnlyCore = true;
-
-				if (member.IsGenericMethodDefinition)
-					this.PopTypeParameters();
 			}
+
+			if (member.IsGenericMethodDefinition)
+				this.PopTypeParameters();
 		}
 
 		/// <summary>
@@ -568,6 +567,8 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 			this.InitializeTypeMemberBase(member, declaringTypeDef, memberDecl);
 
 			member.name = (memberDecl.Name != null ? memberDecl.Name.Text : null);
+			if (member.IsGenericMethodDefinition)
+				this.PushTypeParameters(member.TypeParameters);
 			member.returnType = ((memberDecl.ReturnType != null) && (memberDecl.ReturnType.Type != null) ? this.GetTypeReference(memberDecl.ReturnType.Type) : null);
 
 			// Load parameters
@@ -580,6 +581,9 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 				}
 				member.parameters.IsReadOnlyCore = true;
 			}
+
+			if (member.IsGenericMethodDefinition)
+				this.PopTypeParameters();
 		}
 
 		/// <summary>
