@@ -16,6 +16,7 @@ namespace QuaneniaSoftware.Tests.DotNet {
 		public static string Describe(T item, int times) { return null; }
 		public event EventHandler Changed { add { } remove { } }
 		internal void Hidden() { }
+		public Environment.SpecialFolder[,][] Folders { get { return null; } }
 	}
 
 	public class BinaryAssemblyReflectionTests {
@@ -51,6 +52,10 @@ namespace QuaneniaSoftware.Tests.DotNet {
 			Assert.Contains(sample.Members, m => (m.Name == "Changed") && (m.Kind == TypeMemberDefinitionKind.Event));
 			// Only members visible outside the assembly are reflected.
 			Assert.DoesNotContain(sample.Members, m => m.Name == "Hidden");
+			// An array of a nested type keeps its ranks.
+			IQualifiedName folders = sample.Members.Single(m => m.Name == "Folders").ReturnType.QualifiedName;
+			Assert.Equal("System.Environment.SpecialFolder", string.Join(".", folders.Identifiers.Select(i => i.Text)));
+			Assert.Equal(new[] { 2, 1 }, folders.ArrayRankSpecifiers);
 		}
 
 		[Fact]

@@ -251,9 +251,9 @@ namespace QuaneniaSoftware.Text.Languages.DotNet.Reflection.Implementation {
 			ISimpleName[] declaringParts;
 			// Check for a nested type
 			if (reflectedType.DeclaringType != null) {
-				// For a nested type the namespace parts come from the declaring type's name, so
-				// only the simple name is appended here.
-				IQualifiedName declaringTypeName = BinaryAssemblyLoader.CreateQualifiedName(reflectedType.DeclaringType, null, 0);
+				// For a nested type the namespace parts, array ranks and pointer level come from
+				// the declaring type's name, so only the simple name is appended here.
+				IQualifiedName declaringTypeName = BinaryAssemblyLoader.CreateQualifiedName(reflectedType.DeclaringType, arrayRankSpecifiers, pointerLevel);
 				if (declaringTypeName != null) {
 					// Just return the nested type name since the namespace parts are defined in the declaring type
 					return new QualifiedName(declaringTypeName, simpleName);
