@@ -57,10 +57,10 @@ namespace QuaneniaSoftware.UI.Xaml.Controls.SyntaxEditor.Automation.Peers {
 		/// </returns>
 		/// <param name="patternInterface">An element of the enumeration. - Specifies the pattern for which to retrieve the implementation.</param>
 		protected override object GetPatternCore(Windows.UI.Xaml.Automation.Peers.PatternInterface patternInterface) {
-			// Text, TextChild and Value are all served by this peer.
+			// Text and Value are served by this peer. The view is not a child of another text
+			// control, so TextChild is left to the base.
 			switch (patternInterface) {
 				case Windows.UI.Xaml.Automation.Peers.PatternInterface.Text:
-				case Windows.UI.Xaml.Automation.Peers.PatternInterface.TextChild:
 				case Windows.UI.Xaml.Automation.Peers.PatternInterface.Value:
 					return this;
 			}
