@@ -71,7 +71,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 			// a weak reference, so the subscription does not keep this view model alive.
 			appShutdownEvent.Subscribe(OnAppShutdownEvent, ThreadOption.UIThread, false);
 			var documentClosedEvent = eventAggregator.GetEvent<DocumentClosedEvent>();
-			// Opening and closing documents both update whether there are code documents to close.
+			// Opening and closing documents both update whether there are documents and code
+			// documents to close.
 			documentClosedEvent.Subscribe(OnDocumentOpenedClosedEvent, ThreadOption.UIThread, false);
 			var documentOpenedEvent = eventAggregator.GetEvent<DocumentOpenedEvent>();
 			documentOpenedEvent.Subscribe(OnDocumentOpenedClosedEvent, ThreadOption.UIThread, false);
@@ -540,6 +541,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 		/// <param name="parameter">A parameter that was passed from the sender.</param>
 		private void OnDocumentOpenedClosedEvent(object parameter) {
 			this.CloseAllCodeDocumentsCommand.RaiseCanExecuteChanged();
+			this.CloseDocumentCommand.RaiseCanExecuteChanged();
 		}
 
 	  /// <summary>
