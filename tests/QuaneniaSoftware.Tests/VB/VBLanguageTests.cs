@@ -155,6 +155,17 @@ namespace QuaneniaSoftware.Tests.VB {
 		}
 
 		[Fact]
+		public void ParsesTypeParametersOfClassesInterfacesAndStructures() {
+			var data = Parse("Class C(Of T)\nEnd Class\nInterface I(Of T, U)\nEnd Interface\nStructure S(Of T)\nEnd Structure\n");
+
+			Assert.Empty(((IParseErrorProvider)data).Errors ?? Enumerable.Empty<IParseError>());
+			var members = ((CompilationUnit)data.Ast).Members;
+			Assert.Equal("T", Assert.IsType<ClassDeclaration>(members[0]).TypeParameters.Single().Name);
+			Assert.Equal(new[] { "T", "U" }, Assert.IsType<InterfaceDeclaration>(members[1]).TypeParameters.Select(p => p.Name));
+			Assert.Equal("T", Assert.IsType<StructureDeclaration>(members[2]).TypeParameters.Single().Name);
+		}
+
+		[Fact]
 		public void ParsesTheExampleTextWithoutErrors() {
 			// Generics, arrays, For/For Each/Do loops, lambdas, nested classes and documentation comments
 			var data = Parse(new VBExampleTextProvider().ExampleText);

@@ -361,12 +361,14 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 				});
 
 			typeDeclarationCore.Production =
-				((this.T(VBTokenId.Class) + this.identifierOrContextualKeyword["name"] + statementTerminator.OneOrMore()
+				((this.T(VBTokenId.Class) + this.identifierOrContextualKeyword["name"] + typeParameterList["typeParameters"].Optional() + statementTerminator.OneOrMore()
 					+ baseTypeStatement.ZeroOrMore().SetLabel("bases")
 					+ classMemberDeclaration.OnInitialize(PushPendingDocumentationComment).OnComplete(Completed(ApplyDefaultAccessModifiersInClass)).OnError(this.ErrorBlockClass).ZeroOrMore().SetLabel("members")
 					+ @end + this.T(VBTokenId.Class) + statementTerminator.ZeroOrMore().SetLabel("end"))
 				> Build(m => {
 					ClassDeclaration declaration = new ClassDeclaration() { Name = Node<SimpleName>(m, "name"), Body = new ClassBody() };
+					foreach (TypeParameter typeParameter in Children<TypeParameter>(m, "typeParameters"))
+						declaration.TypeParameters.Add(typeParameter);
 					foreach (QualifiedName baseType in Descendants<QualifiedName>(m, "bases"))
 						declaration.BaseTypes.Add(baseType);
 					foreach (IAstNode member in Children<IAstNode>(m, "members"))
@@ -401,12 +403,14 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					SpanMatches(declaration.Body, m);
 					return declaration;
 				}))
-				| ((this.T(VBTokenId.Interface) + this.identifierOrContextualKeyword["name"] + statementTerminator.OneOrMore()
+				| ((this.T(VBTokenId.Interface) + this.identifierOrContextualKeyword["name"] + typeParameterList["typeParameters"].Optional() + statementTerminator.OneOrMore()
 					+ baseTypeStatement.ZeroOrMore().SetLabel("bases")
 					+ interfaceMemberDeclaration.OnInitialize(PushPendingDocumentationComment).OnComplete(Completed(ApplyDefaultAccessModifiersInInterface)).OnError(this.ErrorBlockInterface).ZeroOrMore().SetLabel("members")
 					+ @end + this.T(VBTokenId.Interface) + statementTerminator.ZeroOrMore().SetLabel("end"))
 				> Build(m => {
 					InterfaceDeclaration declaration = new InterfaceDeclaration() { Name = Node<SimpleName>(m, "name"), Body = new InterfaceBody() };
+					foreach (TypeParameter typeParameter in Children<TypeParameter>(m, "typeParameters"))
+						declaration.TypeParameters.Add(typeParameter);
 					foreach (QualifiedName baseType in Descendants<QualifiedName>(m, "bases"))
 						declaration.BaseTypes.Add(baseType);
 					foreach (IAstNode member in Children<IAstNode>(m, "members"))
@@ -415,11 +419,13 @@ namespace QuaneniaSoftware.Text.Languages.VB.Implementation {
 					return declaration;
 				}))
 				| (delegateDeclaration["d"] > AstFrom("d"))
-				| ((this.T(VBTokenId.Structure) + this.identifierOrContextualKeyword["name"] + statementTerminator.OneOrMore()
+				| ((this.T(VBTokenId.Structure) + this.identifierOrContextualKeyword["name"] + typeParameterList["typeParameters"].Optional() + statementTerminator.OneOrMore()
 					+ classMemberDeclaration.OnInitialize(PushPendingDocumentationComment).OnComplete(Completed(ApplyDefaultAccessModifiersInStructure)).OnError(this.ErrorBlockStruct).ZeroOrMore().SetLabel("members")
 					+ @end + this.T(VBTokenId.Structure) + statementTerminator.ZeroOrMore().SetLabel("end"))
 				> Build(m => {
 					StructureDeclaration declaration = new StructureDeclaration() { Name = Node<SimpleName>(m, "name"), Body = new StructureBody() };
+					foreach (TypeParameter typeParameter in Children<TypeParameter>(m, "typeParameters"))
+						declaration.TypeParameters.Add(typeParameter);
 					foreach (IAstNode member in Children<IAstNode>(m, "members"))
 						declaration.Body.Members.Add(member);
 					SpanMatches(declaration.Body, m);
